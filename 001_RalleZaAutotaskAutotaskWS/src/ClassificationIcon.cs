@@ -1,0 +1,66 @@
+namespace RalleZa.Autotask.AutotaskWS {
+    using System.Xml.Serialization;
+
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://autotask.net/ATWS/v1_6/")]
+    public class ClassificationIcon : Entity {
+
+        private object activeField;
+
+        private object descriptionField;
+
+        private object nameField;
+
+        private object relativeUrlField;
+
+        private object systemField;
+
+        public object Active {
+            get {
+                return this.activeField;
+            }
+            set {
+                this.activeField = value;
+            }
+        }
+
+        public object Description {
+            get {
+                return this.descriptionField;
+            }
+            set {
+                this.descriptionField = value;
+            }
+        }
+
+        public object Name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+            }
+        }
+
+        public object RelativeUrl {
+            get {
+                return this.relativeUrlField;
+            }
+            set {
+                this.relativeUrlField = value;
+            }
+        }
+
+        public object System {
+            get {
+                return this.systemField;
+            }
+            set {
+                this.systemField = value;
+            }
+        }
+    }
+}

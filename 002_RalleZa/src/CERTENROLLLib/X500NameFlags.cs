@@ -1,0 +1,35 @@
+using System.Runtime.InteropServices;
+
+namespace CERTENROLLLib
+{
+    [TypeIdentifier("728ab348-217d-11da-b2a4-000e7bbb2b09", "CERTENROLLLib.X500NameFlags")]
+    public enum X500NameFlags
+    {
+        /// <summary>
+        /// Values 0 to 4 choose one format, and the larger values are bits ORed onto it.
+        /// </summary>
+        XCN_CERT_NAME_STR_NONE,
+        XCN_CERT_SIMPLE_NAME_STR,
+        XCN_CERT_OID_NAME_STR,
+        XCN_CERT_X500_NAME_STR,
+        XCN_CERT_XML_NAME_STR,
+        XCN_CERT_NAME_STR_SEMICOLON_FLAG = 0x40000000,
+        XCN_CERT_NAME_STR_NO_PLUS_FLAG = 0x20000000,
+        XCN_CERT_NAME_STR_NO_QUOTING_FLAG = 0x10000000,
+        XCN_CERT_NAME_STR_CRLF_FLAG = 0x8000000,
+        XCN_CERT_NAME_STR_COMMA_FLAG = 0x4000000,
+        XCN_CERT_NAME_STR_REVERSE_FLAG = 0x2000000,
+        XCN_CERT_NAME_STR_FORWARD_FLAG = 0x1000000,
+        /// <summary>
+        /// 0x4c000000 is SEMICOLON 0x40000000 | CRLF 0x8000000 | COMMA 0x4000000.
+        /// </summary>
+        XCN_CERT_NAME_STR_AMBIGUOUS_SEPARATOR_FLAGS = 0x4c000000,
+        XCN_CERT_NAME_STR_DISABLE_IE4_UTF8_FLAG = 0x10000,
+        XCN_CERT_NAME_STR_ENABLE_T61_UNICODE_FLAG = 0x20000,
+        XCN_CERT_NAME_STR_ENABLE_UTF8_UNICODE_FLAG = 0x40000,
+        XCN_CERT_NAME_STR_FORCE_UTF8_DIR_STR_FLAG = 0x80000,
+        XCN_CERT_NAME_STR_DISABLE_UTF8_DIR_STR_FLAG = 0x100000,
+        XCN_CERT_NAME_STR_ENABLE_PUNYCODE_FLAG = 0x200000,
+        XCN_CERT_NAME_STR_DS_ESCAPED = 0x800000,
+    }
+}

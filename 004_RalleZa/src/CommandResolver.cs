@@ -1,0 +1,107 @@
+using System;
+using RalleZa.Types;
+using RalleZa.Types.Extensions;
+using RalleZa.Types.Integrations.Virtualization;
+using RalleZa.Types.Integrations.Virtualization.VMware;
+
+/// <summary>
+/// Maps a command type string to a handler that renders that command as display text; each handler
+/// holds a formatter over its own payload type.
+/// </summary>
+internal sealed class CommandResolver : IArcProvider
+    {
+    private readonly IBeyService myBeyService;
+
+    public CommandResolver ( IBeyService beyService ) {
+        myBeyService = beyService;
+        }
+
+    /// <summary>
+    /// Returns null for any command type not listed, so callers must handle an unknown type.
+    /// </summary>
+    public DataPacketHandlerBase2 GetArc ( string commandType ) {
+        switch (commandType)
+            {
+            case "VMware.HypervisorCommand":
+                {
+                var command = new FormattedCommand<UniqueData<ItemBasedData<VMwareHostCommand>>>( this );
+                command.SetFormatter ( data => data.Data.Data.GetEnumDescription () );
+                return command;
+                }
+            case "VMware.VMCommand":
+                {
+                var command = new FormattedCommand<UniqueData<ItemBasedData<VMwareVirtualMachineCommand>>>( this );
+                // The enum description serves as a format string, with the item identifier filling
+                // its {0} placeholder.
+                command.SetFormatter ( data => string.Format ( data.Data.Data.GetEnumDescription (), ((ItemBasedData)data.Data).Identifier ) );
+                return command;
+                }
+            case "VMware.VMBaseCommand":
+                {
+                var command = new FormattedCommand<UniqueData<ItemBasedData<VirtualMachineCommand>>>( this );
+                command.SetFormatter ( data => string.Format ( data.Data.Data.GetEnumDescription (), ((ItemBasedData)data.Data).Identifier ) );
+                return command;
+                }
+            case "VMware.CreateSnapshot":
+                {
+                var command = new FormattedCommand<CreateSnapshotRequestData>( this );
+                // The description is used as a prefix here, not a format string, and the text ends
+                // with a closing quote.
+                command.SetFormatter ( data => VirtualMachineCommand.CreateSnapshot.GetEnumDescription () + ((ItemBasedData)data).Identifier + "/" + data.Name + "\"" );
+                return command;
+                }
+            case "VMware.RevertSnapshot":
+                {
+                var command = new FormattedCommand<UniqueData<SnapshotData>>( this );
+                command.SetFormatter ( data => VirtualMachineCommand.RevertSnapshot.GetEnumDescription () + ((ItemBasedData)data.Data).Identifier + "/" + data.Data.SnapshotId + "\"" );
+                return command;
+                }
+            case "VMware.DeleteSnapshot":
+                {
+                var command = new FormattedCommand<UniqueData<SnapshotData>>( this );
+                // Delete formats its text from the RevertSnapshot description.
+                command.SetFormatter ( data => VirtualMachineCommand.RevertSnapshot.GetEnumDescription () + ((ItemBasedData)data.Data).Identifier + "/" + data.Data.SnapshotId + "\"" );
+                return command;
+                }
+            case "VMware.Acknowledge":
+                {
+                var command = new FormattedCommand<AcknowledgeAlarmRequestData>( this );
+                command.SetFormatter ( data => VirtualMachineCommand.AcknowledgeAlarm.GetEnumDescription () + data.AlarmIdentifier + "\"" );
+                return command;
+                }
+            case "VMware.ReplicationCommand":
+                {
+                var command = new FormattedCommand<UniqueData<ItemBasedData<VirtualMachineReplicationCommand>>>( this );
+                command.SetFormatter ( data => string.Format ( data.Data.Data.GetEnumDescription (), ((ItemBasedData)data.Data).Identifier ) );
+                return command;
+                }
+            }
+
+        return null;
+        }
+
+    /// <summary>
+    /// Holds a per-payload formatter; it stays null until SetFormatter is called.
+    /// </summary>
+    private sealed class FormattedCommand<T> : DataPacketHandlerBase2
+        {
+        private readonly CommandResolver myOwner;
+        private Func<T, string> myFormatter;
+
+        internal FormattedCommand ( CommandResolver owner ) {
+            myOwner = owner;
+            }
+
+        private bool HasFormatter () {
+            return GetFormatter () != null;
+            }
+
+        internal Func<T, string> GetFormatter () {
+            return myFormatter;
+            }
+
+        internal void SetFormatter ( Func<T, string> formatter ) {
+            myFormatter = formatter;
+            }
+        }
+    }

@@ -1,0 +1,20 @@
+using Autofac;
+
+public sealed class ContainerBootstrap
+{
+    /// <summary>
+    /// Builds one container from all modules and hands it to LifetimeScopeHolder. Until this runs,
+    /// nothing can be resolved from that scope.
+    /// </summary>
+    public static void RegisterModules(MonitorService monitorService)
+    {
+        var builder = new ContainerBuilder();
+
+        builder.RegisterModule(new ServiceRegistrationModule(monitorService));
+        builder.RegisterModule(new RalleZa.CommandHandlers.DependencyInjection());
+        builder.RegisterModule<ComponentModule>();
+        builder.RegisterModule<AddonsModule>();
+
+        LifetimeScopeHolder.SetLifetimeScope(builder.Build());
+    }
+}

@@ -1,0 +1,11 @@
+using RalleZa.Types.Addons;
+
+/// <summary>
+/// Gives a display name and a short name for each addon type.
+/// </summary>
+internal interface IAddonNameProvider
+{
+    string GetAddonDisplayName(AddonType addonType);
+
+    string GetAddonShortName(AddonType addonType);
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Finds a packet handler by name.
+/// </summary>
+internal interface IArcProvider
+{
+    DataPacketHandlerBase2 GetArc(string name);
+}

@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// Count sets how many items are taken.
+/// </summary>
+internal interface IBhjQuery
+{
+    List<NamedOperationBase> GetItems(bool includeAll, int count);
+
+    List<NamedOperationBase> GetAllItems();
+}

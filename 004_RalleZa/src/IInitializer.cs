@@ -1,0 +1,7 @@
+/// <summary>
+/// A single setup step.
+/// </summary>
+internal interface IInitializer
+{
+    void Run();
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// Enumerates service status entries.
+/// </summary>
+internal interface IJuSource
+{
+    IEnumerable<ServiceStatusInfo> GetJus();
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Supplies a single name.
+/// </summary>
+public interface INameProvider
+{
+    string GetName();
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// A unit of work run by a single synchronous call.
+/// </summary>
+internal interface IProcessor
+{
+    void Execute();
+}

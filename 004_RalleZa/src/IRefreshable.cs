@@ -1,0 +1,7 @@
+/// <summary>
+/// Restores the implementer to its starting state.
+/// </summary>
+internal interface IRefreshable
+{
+    void Reset();
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Reloads state on request.
+/// </summary>
+public interface IReloadable
+{
+    void Reload();
+}

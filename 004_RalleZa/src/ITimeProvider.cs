@@ -1,0 +1,11 @@
+using System;
+
+/// <summary>
+/// Gives an interval and the current time with its offset.
+/// </summary>
+internal interface ITimeProvider
+{
+    TimeSpan GetInterval();
+
+    DateTimeOffset GetNowOffset();
+}

@@ -1,0 +1,9 @@
+using System;
+
+/// <summary>
+/// Supplies one timeout value.
+/// </summary>
+internal interface ITimeSource
+{
+    TimeSpan GetTimeout2();
+}

@@ -1,0 +1,11 @@
+/// <summary>
+/// Enumerator-style contract: move, read the current value, reset.
+/// </summary>
+internal interface IValueHolder
+{
+    bool MoveNext();
+
+    object GetCurrent();
+
+    void Reset();
+}

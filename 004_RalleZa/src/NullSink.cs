@@ -1,0 +1,6 @@
+/// <summary>
+/// Has no members and holds no state.
+/// </summary>
+public sealed class NullSink
+{
+}

@@ -1,0 +1,13 @@
+namespace RalleZa.Service
+{
+    using RalleZa.Utils.System;
+
+    internal interface IRestartableService : IStartStoppable
+    {
+        /// <summary>
+        /// Adds Restart to Start and Stop, so a restart is one call rather than two made by the
+        /// caller.
+        /// </summary>
+        void Restart();
+    }
+}

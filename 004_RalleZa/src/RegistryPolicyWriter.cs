@@ -1,0 +1,57 @@
+using System.Collections.Generic;
+using Microsoft.Win32;
+using RalleZa.Types;
+
+public sealed class RegistryPolicyWriter : RegistryPolicyApplier
+{
+    /// <summary>
+    /// For these kinds, blank data is traced and not written.
+    /// </summary>
+    private static readonly IList<RegistryValueKind> NumericValueKinds = new List<RegistryValueKind>
+    {
+        RegistryValueKind.Binary,
+        RegistryValueKind.DWord,
+        RegistryValueKind.QWord
+    };
+
+    public RegistryPolicyWriter(IHandleResolver handleResolver, IIdentityProvider identityProvider)
+        : base(handleResolver, identityProvider)
+    {
+    }
+
+    protected override void ProcessEntry(ReportSettings settings, IRegistryKey registryKey)
+    {
+        // The trace happens before the write, so the attempt is recorded even if SetValue throws.
+        TraceLog.Trace(StringResolver.GetString(-3826997),
+            StringResolver.GetString(-3840704) + settings.GetPolicy().GetName() +
+            StringResolver.GetString(-3840610) + settings.GetPolicy().GetData() +
+            StringResolver.GetString(-3840762) + registryKey.GetPath() +
+            StringResolver.GetString(-3804412), false);
+        registryKey.SetValue(settings.GetPolicy().GetName(), settings.GetPolicy().GetData(), settings.GetPolicy().GetKind());
+    }
+
+    protected override void ProcessEntries(List<ConfigurationHolder> entries, IRegistryKey registryKey)
+    {
+        foreach (ConfigurationHolder entry in entries)
+        {
+            TraceLog.Trace(StringResolver.GetString(-3826997),
+                StringResolver.GetString(-3840631) + entry.GetProfile().GetName() +
+                StringResolver.GetString(-3840610) + entry.GetProfile().GetData() +
+                StringResolver.GetString(-3840762) + registryKey.GetPath() +
+                StringResolver.GetString(-3804412), false);
+            // ApplyKeyPair runs for every entry, before the blank-numeric check.
+            ApplyKeyPair(entry.GetProfile(), registryKey);
+            // Numeric kinds with blank data are traced with the flag set and not written, which
+            // leaves any existing value in place.
+            if (NumericValueKinds.Contains(entry.GetProfile().GetKind()) && string.IsNullOrWhiteSpace(entry.GetProfile().GetData()))
+            {
+                TraceLog.Trace(StringResolver.GetString(-3826997),
+                    StringResolver.GetString(-3840571) + entry.GetProfile().GetName() + StringResolver.GetString(-3841021), true);
+            }
+            else
+            {
+                registryKey.SetValue(entry.GetProfile().GetName(), entry.GetProfile().GetData(), entry.GetProfile().GetKind());
+            }
+        }
+    }
+}

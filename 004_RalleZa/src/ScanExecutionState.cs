@@ -1,0 +1,4 @@
+public sealed class ScanExecutionState
+{
+    public ScanRecord[] ExecutedScans { get; set; }
+}

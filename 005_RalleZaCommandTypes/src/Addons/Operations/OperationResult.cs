@@ -1,0 +1,13 @@
+namespace RalleZa.CommandTypes.Addons.Operations
+{
+    public class OperationResult
+    {
+
+        /// <summary>
+        /// Defaults to false, so a result counts as success unless IsError is set.
+        /// </summary>
+        public bool IsError;
+        public string ErrorMessage;
+
+    }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Empty sealed type with no members.
+/// </summary>
+internal sealed class ReservedType
+{
+}

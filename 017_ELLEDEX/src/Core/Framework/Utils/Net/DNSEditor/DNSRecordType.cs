@@ -1,0 +1,15 @@
+using Core.Framework.Utils.Net.DNSEditor.DNSMadeEasy.API.Proxy;
+
+namespace Core.Framework.Utils.Net.DNSEditor
+{
+    #region Enums
+    /// <summary>
+    /// Record kinds the DNS editor can handle.
+    /// </summary>
+    public enum DNSRecordType
+    {
+        A,
+        CNAME
+    }
+    #endregion
+}
