@@ -1,4 +1,4 @@
-namespace RalleZa.CommandTypes.Addons.Operations
+namespace RalleZa.CommandTypes.Operations
 {
     public class IntegerResult : OperationResult
     {
