@@ -645,5 +645,316 @@ namespace WUApiLib {
         
         orcAborted = 5,
     }
+    [TypeIdentifier()]
+    [GuidAttribute("2EE48F22-AF3C-405F-8970-F71BE12EE9A2")]
+    [ComImportAttribute()]
+    public interface IAutomaticUpdatesSettings {
+    }
+
+    [TypeIdentifier()]
+    [GuidAttribute("673425BF-C082-4C7C-BDFD-569464B8E0CE")]
+    [ComImportAttribute()]
+    public interface IAutomaticUpdates {
+
+        /// <summary>
+        /// Callers cast the result to IAutomaticUpdatesSettings2 where they need the newer members.
+        /// </summary>
+        [DispIdAttribute(1610743813)]
+        IAutomaticUpdatesSettings Settings {
+            [DispIdAttribute(1610743813)]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
+        [DispIdAttribute(1610743814)]
+        bool ServiceEnabled {
+            [DispIdAttribute(1610743814)]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        [DispIdAttribute(1610743815)]
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        void EnableService();
+    }
+
+    /// <summary>
+    /// The coclass; <c>new AutomaticUpdates()</c> creates the class that CoClass names.
+    /// </summary>
+    [GuidAttribute("673425BF-C082-4C7C-BDFD-569464B8E0CE")]
+    [CoClass(typeof(AutomaticUpdatesClass))]
+    [ComImportAttribute()]
+    public interface AutomaticUpdates : IAutomaticUpdates {
+    }
+
+    [TypeIdentifier()]
+    [GuidAttribute("ADE87BF7-7B56-4275-8FAB-B9B0E591844B")]
+    [ComImportAttribute()]
+    public interface ISystemInformation {
+
+        [DispIdAttribute(1610743810)]
+        bool RebootRequired {
+            [DispIdAttribute(1610743810)]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            get;
+        }
+    }
+
+    [GuidAttribute("ADE87BF7-7B56-4275-8FAB-B9B0E591844B")]
+    [CoClass(typeof(SystemInformationClass))]
+    [ComImportAttribute()]
+    public interface SystemInformation : ISystemInformation {
+    }
+
+    [TypeIdentifier()]
+    [GuidAttribute("816858A4-260D-4260-933A-2585F1ABC76B")]
+    [ComImportAttribute()]
+    public interface IUpdateSession {
+
+        [DispIdAttribute(1610743812)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        IUpdateSearcher CreateUpdateSearcher();
+    }
+
+    [TypeIdentifier()]
+    [GuidAttribute("91CAF7B0-EB23-49ED-9937-C52D817F46F7")]
+    [ComImportAttribute()]
+    public interface IUpdateSession2 : IUpdateSession {
+
+        /// <summary>
+        /// A Windows locale id; it picks the language of titles and descriptions that searches
+        /// return.
+        /// </summary>
+        [DispIdAttribute(1610809345)]
+        uint UserLocale {
+            [DispIdAttribute(1610809345)]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            get;
+            [DispIdAttribute(1610809345)]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [param: In()]
+            set;
+        }
+    }
+
+    [GuidAttribute("91CAF7B0-EB23-49ED-9937-C52D817F46F7")]
+    [CoClass(typeof(UpdateSessionClass))]
+    [ComImportAttribute()]
+    public interface UpdateSession : IUpdateSession2 {
+    }
+
+    [TypeIdentifier()]
+    [GuidAttribute("07F7438C-7709-4CA5-B518-91279288134E")]
+    [ComImportAttribute()]
+    public interface IUpdateCollection : System.Collections.IEnumerable {
+
+        [DispIdAttribute(0)]
+        IUpdate this[[In()] int index] {
+            [DispIdAttribute(0)]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
+        [DispIdAttribute(1610743809)]
+        int Count {
+            [DispIdAttribute(1610743809)]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        /// <summary>
+        /// Returns the index at which the update was added.
+        /// </summary>
+        [DispIdAttribute(1610743811)]
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        int Add([In()] [MarshalAs(UnmanagedType.Interface)] IUpdate value);
+    }
+
+    [GuidAttribute("07F7438C-7709-4CA5-B518-91279288134E")]
+    [CoClass(typeof(UpdateCollectionClass))]
+    [ComImportAttribute()]
+    public interface UpdateCollection : IUpdateCollection {
+    }
+
+    [TypeIdentifier()]
+    [GuidAttribute("EFF90582-2DDC-480F-A06D-60F3FBC362C3")]
+    [ComImportAttribute()]
+    public interface IStringCollection : System.Collections.IEnumerable {
+
+        [DispIdAttribute(0)]
+        string this[[In()] int index] {
+            [DispIdAttribute(0)]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+
+        [DispIdAttribute(1610743809)]
+        int Count {
+            [DispIdAttribute(1610743809)]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        [DispIdAttribute(1610743811)]
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        int Add([In()] [MarshalAs(UnmanagedType.BStr)] string value);
+    }
+
+    [GuidAttribute("EFF90582-2DDC-480F-A06D-60F3FBC362C3")]
+    [CoClass(typeof(StringCollectionClass))]
+    [ComImportAttribute()]
+    public interface StringCollection : IStringCollection {
+    }
+
+    [TypeIdentifier()]
+    [GuidAttribute("68F1C6F9-7ECC-4666-A464-247FE12496C3")]
+    [ComImportAttribute()]
+    public interface IUpdateDownloader {
+
+        [DispIdAttribute(1610743811)]
+        DownloadPriority Priority {
+            [DispIdAttribute(1610743811)]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            get;
+            [DispIdAttribute(1610743811)]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [param: In()]
+            set;
+        }
+
+        [DispIdAttribute(1610743812)]
+        UpdateCollection Updates {
+            [DispIdAttribute(1610743812)]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+            [DispIdAttribute(1610743812)]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [param: In()]
+            [param: MarshalAs(UnmanagedType.Interface)]
+            set;
+        }
+
+        /// <summary>
+        /// Runs synchronously; the result holds one entry for each update, in the order of Updates.
+        /// </summary>
+        [DispIdAttribute(1610743814)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        IDownloadResult Download();
+    }
+
+    [GuidAttribute("68F1C6F9-7ECC-4666-A464-247FE12496C3")]
+    [CoClass(typeof(UpdateDownloaderClass))]
+    [ComImportAttribute()]
+    public interface UpdateDownloader : IUpdateDownloader {
+    }
+
+    [TypeIdentifier()]
+    [GuidAttribute("A43C56D6-7451-48D4-AF96-B6CD2D0D9B7A")]
+    [ComImportAttribute()]
+    public interface IInstallationResult {
+
+        [DispIdAttribute(1610743809)]
+        int HResult {
+            [DispIdAttribute(1610743809)]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        [DispIdAttribute(1610743810)]
+        bool RebootRequired {
+            [DispIdAttribute(1610743810)]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        [DispIdAttribute(1610743811)]
+        OperationResultCode ResultCode {
+            [DispIdAttribute(1610743811)]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        [DispIdAttribute(1610743812)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        IUpdateInstallationResult GetUpdateResult([In()] int updateIndex);
+    }
+
+    [TypeIdentifier()]
+    [GuidAttribute("7B929C68-CCDC-4226-96B1-8724600B54C2")]
+    [ComImportAttribute()]
+    public interface IUpdateInstaller {
+
+        [DispIdAttribute(1610743813)]
+        UpdateCollection Updates {
+            [DispIdAttribute(1610743813)]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+            [DispIdAttribute(1610743813)]
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            [param: In()]
+            [param: MarshalAs(UnmanagedType.Interface)]
+            set;
+        }
+
+        /// <summary>
+        /// Runs synchronously and installs only updates that are already downloaded.
+        /// </summary>
+        [DispIdAttribute(1610743818)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        IInstallationResult Install();
+    }
+
+    [TypeIdentifier()]
+    [GuidAttribute("3442D4FE-224D-4CEE-98CF-30E0C4D229E6")]
+    [ComImportAttribute()]
+    public interface IUpdateInstaller2 : IUpdateInstaller {
+    }
+
+    [TypeIdentifier()]
+    [GuidAttribute("16D11C35-099A-444A-9B6E-FF8E7AE2A0A4")]
+    [ComImportAttribute()]
+    public interface IUpdateInstaller3 : IUpdateInstaller2 {
+    }
+
+    [GuidAttribute("EF8208EA-2304-492D-9109-23813B0958E1")]
+    [CoClass(typeof(UpdateInstallerClass))]
+    [ComImportAttribute()]
+    public interface UpdateInstaller : IUpdateInstaller4 {
+    }
+
+    [TypeIdentifier("b596cc9f-56e5-419e-a622-e01bb457431e", "WUApiLib.DeploymentAction")]
+    public enum DeploymentAction {
+
+        daNone = 0,
+
+        daInstallation = 1,
+
+        daUninstallation = 2,
+
+        daDetectionOnly = 3,
+
+        daOptionalInstallation = 4,
+    }
+
+    [TypeIdentifier("b596cc9f-56e5-419e-a622-e01bb457431e", "WUApiLib.DownloadPriority")]
+    public enum DownloadPriority {
+
+        dpLow = 1,
+
+        dpNormal = 2,
+
+        dpHigh = 3,
+
+        dpExtraHigh = 4,
+    }
 }
 #pragma warning restore 1591

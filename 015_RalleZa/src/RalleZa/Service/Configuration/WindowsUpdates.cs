@@ -22,7 +22,7 @@ using AutomaticUpdates = WUApiLib.AutomaticUpdates;
 namespace RalleZa.Service.Configuration
 {
     [Obfuscation(Exclude = true, Feature = "renaming")]
-    public class WindowsUpdates
+    public class WindowsUpdates : IWindowsUpdates
     {
         public delegate void CriticalOrImportantUpdatesAvailable(int criticalCount, int importantCount);
         public event CriticalOrImportantUpdatesAvailable OnCriticalOrImportantUpdatesAvailable;
@@ -32,6 +32,9 @@ namespace RalleZa.Service.Configuration
 
         public delegate void RebootPendingDelegate();
         public event RebootPendingDelegate OnRebootPending;
+
+        public delegate void UpdatesInstallationFinishedDelegate();
+        public event UpdatesInstallationFinishedDelegate OnUpdatesInstallationFinished;
 
         public event EventHandler<UpdateStateChangedEventArgs> OnUpdatesStateChanged;
 
@@ -619,6 +622,7 @@ namespace RalleZa.Service.Configuration
 
                 patchManagementHistoryService.SaveInstallationsToReport(options.PolicyId, started, finished, result);
                 EmitUpdatesState();
+                OnUpdatesInstallationFinished?.Invoke();
 
                 RestartOrNotify(options.Restart.GetValueOrDefault());
             }

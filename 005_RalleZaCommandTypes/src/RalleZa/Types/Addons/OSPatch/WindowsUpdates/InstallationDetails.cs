@@ -1,0 +1,25 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace RalleZa.Types.Addons.OSPatch.WindowsUpdates
+{
+    /// <summary>
+    /// One successful installation read from the Windows Update history.
+    /// </summary>
+    [DataContract]
+    public class InstallationDetails
+    {
+        [DataMember]
+        public string UpdateId { get; set; }
+        [DataMember]
+        public int RevisionNumber { get; set; }
+        [DataMember]
+        public string Title { get; set; }
+        [DataMember]
+        public string Description { get; set; }
+        [DataMember]
+        public bool InstalledByAgent { get; set; }
+        [DataMember]
+        public DateTime InstallationTime { get; set; }
+    }
+}
