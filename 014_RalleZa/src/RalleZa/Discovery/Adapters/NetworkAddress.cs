@@ -79,28 +79,18 @@ namespace RalleZa.Discovery.Adapters
 
                 if (!subNetwork.FirstUsable.Equals(subNetwork.LastUsable))
                 {
-                    sbNmap.Append(RANGE_INDICATOR);
-
                     if (isIPv4)
                     {
+                        sbNmap.Append(RANGE_INDICATOR);
                         // Only the last octet of the upper bound is written, giving the
                         // "a.b.c.first-last" form.
                         sbNmap.Append(subNetwork.LastUsable.GetAddressBytes().Last()); // Workaround for the icofc bug.                        
                     }
                     else
                     {
-                        var lastOctetsBytes = subNetwork.LastUsable.GetAddressBytes();
-
-                        for(int i = 0; i < lastOctetsBytes.Length; i++)
-                        {
-                            // Writes the last two bytes as four hex digits, the part that varies
-                            // inside a /112 chunk.
-                            if(i >= (lastOctetsBytes.Length - 2))
-                            {
-                                sbNmap.Append(lastOctetsBytes[i].ToString("x2"));
-                            }
-                        }
-
+                        // nmap takes no IPv6 ranges, only CIDR: the chunk is written as its first
+                        // address and prefix length, e.g. "fe80::/112".
+                        sbNmap.Append('/').Append(subNetwork.Cidr);
                     }
                                         
                     sbProbe.Append(RANGE_INDICATOR).Append(subNetwork.LastUsable);
