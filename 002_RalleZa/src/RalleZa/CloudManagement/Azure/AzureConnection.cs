@@ -146,7 +146,7 @@ namespace RalleZa.CloudManagement.Azure
                 var subscriptionDetails = new SubscriptionDetails();
                 subscriptionDetails.Id = data.ID;
                 subscriptionDetails.Name = data.Name;
-                subscriptionDetails.Status = EnumConverter<SubscriptionStatus>.Convert(data.Status);
+                subscriptionDetails.Status = EnumConverter<Types.SubscriptionStatus>.Convert(data.Status);
                 subscriptionDetails.AccountAdminEmail = data.AccountAdminEmail;
                 subscriptionDetails.ServiceAdminEmail = data.ServiceAdminEmail;
                 subscriptionDetails.MaxCoreCount = data.MaxCoreCount;
@@ -255,7 +255,7 @@ namespace RalleZa.CloudManagement.Azure
                 if (persistentRole.OSVirtualHardDisk != null)
                     vmDetails.OperatingSystemDisk = new VirtualMachineDisk(persistentRole.OSVirtualHardDisk.Name, cachedVM, DecodeBase64(persistentRole.OSVirtualHardDisk.Label), persistentRole.OSVirtualHardDisk.SourceImage);
                 //deployment
-                vmDetails.DeploymentSlot = EnumConverter<DeploymentSlot>.Convert(deployment.Slot);
+                vmDetails.DeploymentSlot = EnumConverter<Types.DeploymentSlot>.Convert(deployment.Slot);
                 //configuration sets with NetworkConfigurationSet type
                 var network = persistentRole.ConfigurationSets.OfType<NetworkConfigurationSet>().FirstOrDefault();
                 // Both endpoint lists are always created, possibly empty, which the details
@@ -342,7 +342,7 @@ namespace RalleZa.CloudManagement.Azure
 
         private AzureServiceManagementClient GetConnection()
         {
-            return new AzureServiceManagementClient(GetBinding(), new EndpointAddress(SERVICE_URL), Settings.ClientCertificate);
+            return new AzureServiceManagementClient(GetBinding(), new EndpointAddress(Settings.ServiceUrl ?? SERVICE_URL), Settings.ClientCertificate);
         }
 
         private static WebHttpBinding GetBinding()

@@ -15,6 +15,7 @@ namespace RalleZa.CloudManagement.Azure.API
     [ServiceContract, Obfuscation(Exclude = true, ApplyToMembers = true)]
     interface IAzureServiceManagement
     {
+        [OperationContract]
         [WebInvoke(UriTemplate = "/{subscriptionId}/services/hostedservices", Method = "GET")]
         HostedServices ListHostedServices(string subscriptionId);
 
@@ -22,12 +23,15 @@ namespace RalleZa.CloudManagement.Azure.API
         /// embedDetail is sent as the embed-detail query value. The default of true applies only to
         /// C# callers that leave it out.
         /// </summary>
+        [OperationContract]
         [WebInvoke(UriTemplate = "/{subscriptionId}/services/hostedservices/{serviceName}?embed-detail={embedDetail}", Method = "GET")]
         HostedService GetHostedServiceProperties(string subscriptionId, string serviceName, Boolean embedDetail = true);
 
+        [OperationContract]
         [WebInvoke(UriTemplate = "/{subscriptionId}/services/hostedservices/{serviceName}/deployments/{deploymentName}", Method = "GET")]
         Deployment GetDeployment(string subscriptionId, string serviceName, string deploymentName);
 
+        [OperationContract]
         [WebInvoke(UriTemplate = "/{subscriptionId}/services/hostedservices/{serviceName}/deployments/{deploymentName}/roles/{roleName}", Method = "GET")]
         PersistentVMRole GetRole(string subscriptionId, string serviceName, string deploymentName, string roleName);
 
@@ -35,12 +39,15 @@ namespace RalleZa.CloudManagement.Azure.API
         /// Shutdown, start and restart all POST to this same URI. The operation object, sent as the
         /// request body, is what tells them apart.
         /// </summary>
+        [OperationContract]
         [WebInvoke(UriTemplate = "/{subscriptionId}/services/hostedservices/{serviceName}/deployments/{deploymentName}/roleinstances/{roleName}/Operations", Method = "POST")]
         void ShutdownRole(string subscriptionId, string serviceName, string deploymentName, string roleName, ShutdownRoleOperation operation);
 
+        [OperationContract]
         [WebInvoke(UriTemplate = "/{subscriptionId}/services/hostedservices/{serviceName}/deployments/{deploymentName}/roleinstances/{roleName}/Operations", Method = "POST")]
         void StartRole(string subscriptionId, string serviceName, string deploymentName, string roleName, StartRoleOperation operation);
 
+        [OperationContract]
         [WebInvoke(UriTemplate = "/{subscriptionId}/services/hostedservices/{serviceName}/deployments/{deploymentName}/roleinstances/{roleName}/Operations", Method = "POST")]
         void RestartRole(string subscriptionId, string serviceName, string deploymentName, string roleName, RestartRoleOperation operation);
         
@@ -48,9 +55,11 @@ namespace RalleZa.CloudManagement.Azure.API
         /// The URI ends at the deployment with no role segment, so this DELETE addresses the whole
         /// deployment.
         /// </summary>
+        [OperationContract]
         [WebInvoke(UriTemplate = "/{subscriptionId}/services/hostedservices/{serviceName}/deployments/{deploymentName}", Method = "DELETE")]
         void DeleteRole(string subscriptionId, string serviceName, string deploymentName);
 
+        [OperationContract]
         [WebInvoke(UriTemplate = "/{subscriptionId}", Method = "GET")]
         Subscription GetSubscriptionDetails(string subscriptionId);
     }
