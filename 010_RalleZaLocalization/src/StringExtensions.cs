@@ -22,7 +22,7 @@ namespace RalleZa.Localization
 
             // Reversing before stacking puts the first parameter on top, so placeholders take
             // values in the order they appear. The digits inside the braces are never read.
-            Stack<object> reverse = new Stack<object>(parameters.Reverse());
+            Stack<object> reverse = new Stack<object>(Enumerable.Reverse(parameters));
 
             for (var i = 0; i < template.Length; i++)
             {
