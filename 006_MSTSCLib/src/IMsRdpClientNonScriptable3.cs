@@ -1,0 +1,18 @@
+namespace MSTSCLib;
+
+/// <summary>
+/// Written from the members that MsRdpClient7NotSafeForScriptingClass implements, so that the class
+/// compiles. It carries no interface id, so it does not bind to the native control; nothing in the
+/// repo creates the control.
+/// </summary>
+public interface IMsRdpClientNonScriptable3 : IMsRdpClientNonScriptable2
+{
+    new string ClearTextPassword { set; }
+    new string PortablePassword { get; set; }
+    new string PortableSalt { get; set; }
+    new string BinaryPassword { get; set; }
+    new string BinarySalt { get; set; }
+    new void ResetPassword();
+    new void NotifyRedirectDeviceChange(ulong wParam, long lParam);
+    new void SendKeys(int numKeys, ref bool pbArrayKeyUp, ref int plKeyData);
+}
