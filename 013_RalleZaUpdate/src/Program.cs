@@ -6,6 +6,8 @@ using System.Reflection;
 using System.Security.Cryptography;
 using System.ServiceProcess;
 using System.Threading;
+using ELLEDEX.Framework.Utils;
+using LogFile = ELLEDEX.Framework.Utils.Log.Simple;
 
 namespace RalleZa.Update
 {
@@ -138,8 +140,8 @@ namespace RalleZa.Update
         private static void UpgradeService(LogFile log)
         {
             log.Write("Upgrading the VSA X service...");
-            var sUpdatePath = Path.Combine(StartPath, "updates") + "\\";
-            var sBackupPath = Path.Combine(StartPath, "backup") + "\\";
+            var sUpdatePath = Path.Combine(StartPath, "updates") + Path.DirectorySeparatorChar;
+            var sBackupPath = Path.Combine(StartPath, "backup") + Path.DirectorySeparatorChar;
             var arrUpdatedFiles = new ArrayList();
             var isMustRestoreOldFiles = false;
 
@@ -260,7 +262,7 @@ namespace RalleZa.Update
                     {
                         try
                         {
-                            var fileName = IOOperations.ExtractFileName(file);
+                            var fileName = Path.GetFileName(file);
                             var fileRelativePath = file.Remove(0, sUpdatePath.Length);
                             var fileDestinationPath = Path.Combine(StartPath, fileRelativePath);
 
@@ -482,8 +484,8 @@ namespace RalleZa.Update
         {
             log.Write("Upgrading the Dashboard...");
             bool appKilled = false;
-            var sUpdatePath = Path.Combine(StartPath, "updates") + "\\";
-            var sBackupPath = Path.Combine(StartPath, "backup") + "\\";
+            var sUpdatePath = Path.Combine(StartPath, "updates") + Path.DirectorySeparatorChar;
+            var sBackupPath = Path.Combine(StartPath, "backup") + Path.DirectorySeparatorChar;
             var arrUpdatedFiles = new ArrayList();
             var isMustRestoreOldFiles = false;
 
@@ -525,7 +527,7 @@ namespace RalleZa.Update
                     {
                         try
                         {
-                            string fileName = IOOperations.ExtractFileName(file);
+                            string fileName = Path.GetFileName(file);
                             string sPath = StartPath + fileName;
                             string sBkPath = sBackupPath + fileName;
                             if (IOOperations.FileExists(sPath) && !useBackup)
@@ -637,8 +639,8 @@ namespace RalleZa.Update
         {
             log.Write("Upgrading the Remote Control App...");
             bool appKilled = false;
-            var sUpdatePath = StartPath + "updates\\";
-            var sBackupPath = StartPath + "backup\\";
+            var sUpdatePath = StartPath + "updates" + Path.DirectorySeparatorChar;
+            var sBackupPath = StartPath + "backup" + Path.DirectorySeparatorChar;
             var arrUpdatedFiles = new ArrayList();
             var isMustRestoreOldFiles = false;
 
@@ -678,7 +680,7 @@ namespace RalleZa.Update
                     {
                         try
                         {
-                            string fileName = IOOperations.ExtractFileName(file);
+                            string fileName = Path.GetFileName(file);
                             string sPath = StartPath + fileName;
                             string sBkPath = sBackupPath + fileName;
                             if (IOOperations.FileExists(sPath) && !useBackup)
@@ -832,10 +834,10 @@ namespace RalleZa.Update
         {
             get
             {
-                string sPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase).Substring(6);
-                if (!sPath.EndsWith("\\"))
+                string sPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+                if (!sPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
                 {
-                    sPath += "\\";
+                    sPath += Path.DirectorySeparatorChar;
                 }
                 return sPath;
             }
