@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace RalleZa.Types.Addons
+{
+    [DataContract]
+    public class AddonBase
+    {
+    }
+}

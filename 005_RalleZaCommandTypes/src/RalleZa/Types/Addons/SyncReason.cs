@@ -1,0 +1,7 @@
+namespace RalleZa.Types.Addons
+{
+    public enum SyncReason
+    {
+        Restore,
+    }
+}

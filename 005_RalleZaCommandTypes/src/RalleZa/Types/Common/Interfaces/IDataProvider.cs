@@ -1,0 +1,7 @@
+namespace RalleZa.Types.Common.Interfaces
+{
+    public interface IDataProvider<T>
+    {
+        T GetData();
+    }
+}

@@ -1,0 +1,8 @@
+namespace RalleZa.Types.Deployment
+{
+    public enum InstallerPackageType
+    {
+        X64,
+        X86,
+    }
+}

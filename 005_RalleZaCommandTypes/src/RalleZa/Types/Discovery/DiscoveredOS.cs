@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace RalleZa.Types.Discovery
+{
+    [DataContract]
+    public class DiscoveredOS
+    {
+    }
+}

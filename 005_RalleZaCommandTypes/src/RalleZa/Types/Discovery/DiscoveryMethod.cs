@@ -1,0 +1,8 @@
+namespace RalleZa.Types.Discovery
+{
+    public enum DiscoveryMethod
+    {
+        ActiveDirectory,
+        ICMP,
+    }
+}

@@ -1,0 +1,8 @@
+namespace RalleZa.Types.Discovery
+{
+    public enum DiscoveryStatus
+    {
+        Deploying,
+        None,
+    }
+}

@@ -1,0 +1,14 @@
+using System.Runtime.Serialization;
+
+namespace RalleZa.Types.Discovery
+{
+    [DataContract]
+    public class PersistedDiscoveredSystem
+    {
+        [DataMember]
+        public string IPAddress { get; set; }
+
+        [DataMember]
+        public string MACAddress { get; set; }
+    }
+}

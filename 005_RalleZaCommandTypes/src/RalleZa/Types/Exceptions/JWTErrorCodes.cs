@@ -1,0 +1,9 @@
+namespace RalleZa.Types.Exceptions
+{
+    public enum JWTErrorCodes
+    {
+        IncorrectJwt,
+        SignatureVerification,
+        TokenExpired,
+    }
+}

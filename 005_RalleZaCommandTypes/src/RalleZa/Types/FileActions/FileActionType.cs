@@ -1,0 +1,11 @@
+namespace RalleZa.Types.FileActions
+{
+    public enum FileActionType
+    {
+        Copy,
+        CreateFolder,
+        Delete,
+        Move,
+        Rename,
+    }
+}

@@ -1,0 +1,10 @@
+namespace RalleZa.Types.FileTransfer
+{
+    public enum FileTransferEventType
+    {
+        Failed,
+        Succeeded,
+        TransferInterrupt,
+        TransferStart,
+    }
+}

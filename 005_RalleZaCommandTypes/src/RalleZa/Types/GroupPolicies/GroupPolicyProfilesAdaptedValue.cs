@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace RalleZa.Types.GroupPolicies
+{
+    [DataContract]
+    public class GroupPolicyProfilesAdaptedValue
+    {
+    }
+}

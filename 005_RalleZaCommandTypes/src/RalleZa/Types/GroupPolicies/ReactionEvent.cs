@@ -1,0 +1,8 @@
+namespace RalleZa.Types.GroupPolicies
+{
+    public enum ReactionEvent
+    {
+        NotStarted,
+        Stopped,
+    }
+}

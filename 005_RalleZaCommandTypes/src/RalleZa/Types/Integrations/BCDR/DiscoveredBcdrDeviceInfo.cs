@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace RalleZa.Types.Integrations.BCDR
+{
+    [DataContract]
+    public class DiscoveredBcdrDeviceInfo
+    {
+    }
+}

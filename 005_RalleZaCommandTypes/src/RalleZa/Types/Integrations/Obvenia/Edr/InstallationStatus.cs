@@ -1,0 +1,11 @@
+namespace RalleZa.Types.Integrations.Obvenia.Edr
+{
+    public enum InstallationStatus
+    {
+        Installed,
+        MissingPolicy,
+        NotInstalled,
+        ProductMissing,
+        Unknown,
+    }
+}

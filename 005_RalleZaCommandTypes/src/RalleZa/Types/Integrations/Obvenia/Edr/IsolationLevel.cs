@@ -1,0 +1,9 @@
+namespace RalleZa.Types.Integrations.Obvenia.Edr
+{
+    public enum IsolationLevel
+    {
+        IsolatedAndAllowLogin,
+        NotIsolated,
+        Unknown,
+    }
+}

@@ -1,0 +1,10 @@
+namespace RalleZa.Types.Integrations.Virtualization
+{
+    public enum ConnectorType
+    {
+        VMware,
+        VMWare = VMware,
+        HyperV,
+        Nutanix,
+    }
+}

@@ -1,0 +1,20 @@
+using System.Runtime.Serialization;
+
+namespace RalleZa.Types.Integrations.Virtualization
+{
+    [DataContract]
+    public class Device
+    {
+        [DataMember]
+        public string Identifier { get; set; }
+
+        [DataMember]
+        public string Name { get; set; }
+
+        [DataMember]
+        public string Description { get; set; }
+
+        [DataMember]
+        public string ParentIdentifier { get; set; }
+    }
+}

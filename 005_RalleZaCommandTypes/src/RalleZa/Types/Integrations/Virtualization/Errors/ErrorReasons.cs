@@ -1,0 +1,30 @@
+namespace RalleZa.Types.Integrations.Virtualization.Errors
+{
+    public enum ErrorReasons
+    {
+        CommandError,
+        CommandExecutionFailed,
+        CommandFailed,
+        ConnectionError,
+        CouldNotExecuteCommand,
+        ErrorOccurred,
+        ExceptionRaised,
+        ExceptionReason,
+        FAILURE,
+        FailedToLogin,
+        GenericError,
+        HasErrors,
+        InternalError,
+        InvalidCredentials,
+        MACHINE_NOT_FOUND,
+        OperationFailed,
+        SnapshotRevertFailed,
+        UnexpectedClientError,
+        UnexpectedError,
+        UnhandledError,
+        Unknown,
+        UnknownReason,
+        VirtualizationConnectionTestFailed,
+        VsphereActionDidntSucceed,
+    }
+}

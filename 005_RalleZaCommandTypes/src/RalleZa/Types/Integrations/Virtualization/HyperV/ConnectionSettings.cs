@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace RalleZa.Types.Integrations.Virtualization.HyperV
+{
+    [DataContract]
+    public class ConnectionSettings
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace RalleZa.Types.Integrations.Virtualization
+{
+    [DataContract]
+    public class StartDataCollectingRequestData
+    {
+        [DataMember]
+        public long? ConnectionId { get; set; }
+    }
+}

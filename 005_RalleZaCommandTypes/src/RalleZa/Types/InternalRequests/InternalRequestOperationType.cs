@@ -1,0 +1,7 @@
+namespace RalleZa.Types.InternalRequests
+{
+    public enum InternalRequestOperationType
+    {
+        AgentCreation,
+    }
+}

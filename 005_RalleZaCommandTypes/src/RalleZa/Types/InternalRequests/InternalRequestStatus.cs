@@ -1,0 +1,8 @@
+namespace RalleZa.Types.InternalRequests
+{
+    public enum InternalRequestStatus
+    {
+        Abandoned,
+        Completed,
+    }
+}

@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace RalleZa.Types.NetworkMonitoring
+{
+    [DataContract]
+    public class NetworkMonitoringProbeStatusDetails
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace RalleZa.Types.NetworkMonitoring
+{
+    [DataContract]
+    public class RemoteDeviceState
+    {
+        [DataMember]
+        public NetworkDeviceMetric<bool> IsOnline { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace RalleZa.Types.PerformanceCounters
+{
+    [DataContract]
+    public class PerformanceCounterInstances
+    {
+    }
+}

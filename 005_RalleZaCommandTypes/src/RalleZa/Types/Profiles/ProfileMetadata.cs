@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace RalleZa.Types.Profiles
+{
+    [DataContract]
+    public class ProfileMetadata
+    {
+        [DataMember]
+        public int ProfileId { get; set; }
+    }
+}

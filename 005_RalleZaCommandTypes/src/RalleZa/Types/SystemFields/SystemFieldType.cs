@@ -1,0 +1,7 @@
+namespace RalleZa.Types.SystemFields
+{
+    public enum SystemFieldType
+    {
+
+    }
+}

@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace RalleZa.Types.SystemRegistry.Actions
+{
+    [DataContract]
+    public class RegistryKeyDeleteRequest : RegistryActionRequest
+    {
+    }
+}

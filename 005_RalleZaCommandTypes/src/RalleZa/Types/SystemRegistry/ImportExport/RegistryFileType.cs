@@ -1,0 +1,14 @@
+namespace RalleZa.Types.SystemRegistry.ImportExport
+{
+    public enum RegistryFileType
+    {
+        Auto,
+        BackupFile,
+        Binary,
+        File,
+        Folder,
+        Rdat,
+        Reg,
+        Txt,
+    }
+}
