@@ -1,5 +1,3 @@
-using Localisation;
-using ELLEDEX.Framework.SQL;
 using ELLEDEX.Framework.Utils;
 using System;
 using System.Data.SqlClient;

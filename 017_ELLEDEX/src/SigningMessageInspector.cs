@@ -1,4 +1,3 @@
-using Localisation;
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;

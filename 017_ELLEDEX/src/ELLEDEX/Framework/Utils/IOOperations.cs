@@ -146,6 +146,21 @@ namespace ELLEDEX.Framework.Utils
         }
 
         /// <summary>
+        /// Without Append this is Write(FileName, FileContent), which replaces the file; with it
+        /// the UTF-8 text is added at the end of the file, which is created when missing.
+        /// </summary>
+        public static void Write(string FileName, string FileContent, bool Append)
+        {
+            if (!Append)
+            {
+                Write(FileName, FileContent);
+                return;
+            }
+
+            File.AppendAllText(FileName, FileContent, new UTF8Encoding());
+        }
+
+        /// <summary>
         /// Writes into a new UTF-8 file. Any existing file is deleted first.
         /// </summary>
         public static void Write(string FileName, TextWriter Writer)

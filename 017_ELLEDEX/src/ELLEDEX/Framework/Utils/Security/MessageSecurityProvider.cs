@@ -9,6 +9,12 @@ namespace ELLEDEX.Framework.Utils.Security
     /// </summary>
     public class MessageSecurityProvider : IDisposable
     {
+        /// <summary>
+        /// Version of the symmetric AES-256 exchange without signatures, the one a sync request
+        /// of version 2 asks for (see MessageSecurity)
+        /// </summary>
+        public const int Aes256 = 2;
+
         private static readonly string _oid;
         private readonly RSACryptoServiceProvider _provider;
         private bool _disposed;

@@ -1,5 +1,3 @@
-using Core.Framework.Utils.Net.DNSEditor.DNSMadeEasy.API.Proxy;
-
 namespace Core.Framework.Utils.Net.DNSEditor
 {
     #region Enums

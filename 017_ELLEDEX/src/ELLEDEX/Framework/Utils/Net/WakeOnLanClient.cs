@@ -1,7 +1,7 @@
 using System.Net;
 using System.Net.Sockets;
 
-namespace Core.Framework.Utils.Net
+namespace ELLEDEX.Framework.Utils.Net
 {
     public class WakeOnLanClient : UdpClient
     {

@@ -3,7 +3,7 @@ using System.Diagnostics;
 using System.Net;
 using System.Threading;
 
-namespace Core.Framework.Utils.Net
+namespace ELLEDEX.Framework.Utils.Net
 {
     /// <summary>
     /// Checks whether a URL answers, on a background thread, and reports the time taken, the status
