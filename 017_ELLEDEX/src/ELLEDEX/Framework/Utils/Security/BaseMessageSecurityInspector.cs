@@ -56,6 +56,8 @@ namespace ELLEDEX.Framework.Utils.Security
 
             // Get a copy of the contents inside as a stringified XML document
             XmlDictionaryReader reader = source.GetReaderAtBodyContents();
+            // Mono hands the reader over before its first node; move it onto the body element
+            reader.MoveToContent();
 
             byte[] messageBytes;
 
@@ -119,6 +121,8 @@ namespace ELLEDEX.Framework.Utils.Security
 
             // Get a copy of the contents inside as a stringified XML document
             XmlDictionaryReader reader = source.GetReaderAtBodyContents();
+            // Mono hands the reader over before its first node; move it onto the body element
+            reader.MoveToContent();
             byte[] messageBuffer = Encoding.UTF8.GetBytes(reader.ReadOuterXml());
 
             // encrypt data

@@ -242,7 +242,8 @@ namespace ELLEDEX.Framework.Utils.Security
             {
                 str = str.Replace("\0", string.Empty);
 
-                str += "=";
+                // restore base64 padding up to a whole group of 4; a full group gets none
+                str = str.PadRight((str.Length + 3) / 4 * 4, '=');
             }
 
             return str;

@@ -69,6 +69,10 @@ namespace ELLEDEX.Framework.Utils.Security
         /// <param name="correlationState">the client token returned by AfterReceiveRequest</param>
         public void BeforeSendReply(ref Message reply, object correlationState)
         {
+            // Faults, such as the resync fault, go out as they are
+            if (reply.IsFault)
+                return;
+
             reply = EncryptMessage(reply, GetSecurity(correlationState as string));
         }
 
