@@ -48,7 +48,7 @@ namespace ELLEDEX.Framework.Utils
         {
             if (string.IsNullOrEmpty(xml)) return xml;
             // The ampersand is unescaped last, so "&amp;lt;" becomes "&lt;" rather than "<".
-            return xml.Replace("&amp;", "&").Replace("&lt;", "<").Replace("&gt;", ">").Replace("&quot;", "\"").Replace("&apos;", "'");
+            return xml.Replace("&lt;", "<").Replace("&gt;", ">").Replace("&quot;", "\"").Replace("&apos;", "'").Replace("&amp;", "&");
         }
         #endregion
 
