@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace RalleZa.Types
+{
+    [DataContract]
+    public class ADDetails
+    {
+        [DataMember]
+        public List<string> Domains { get; set; }
+
+        [DataMember]
+        public string ForestMode { get; set; }
+
+        [DataMember]
+        public string ForestName { get; set; }
+    }
+}

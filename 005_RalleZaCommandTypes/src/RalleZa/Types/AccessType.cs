@@ -1,0 +1,9 @@
+namespace RalleZa.Types
+{
+    public enum AccessType
+    {
+        Deny,
+        Modify,
+        Permit
+    }
+}

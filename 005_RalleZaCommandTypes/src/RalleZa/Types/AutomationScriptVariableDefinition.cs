@@ -1,0 +1,17 @@
+using System.Runtime.Serialization;
+
+namespace RalleZa.Types
+{
+    [DataContract]
+    public class AutomationScriptVariableDefinition
+    {
+        [DataMember]
+        public ScriptVariableDataType DataType { get; set; }
+
+        [DataMember]
+        public string Id { get; set; }
+
+        [DataMember]
+        public string Name { get; set; }
+    }
+}

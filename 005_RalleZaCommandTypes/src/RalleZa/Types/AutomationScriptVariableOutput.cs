@@ -1,0 +1,20 @@
+using System.Runtime.Serialization;
+
+namespace RalleZa.Types
+{
+    [DataContract]
+    public class AutomationScriptVariableOutput
+    {
+        [DataMember]
+        public ScriptVariableDataType DataType { get; set; }
+
+        [DataMember]
+        public string Id { get; set; }
+
+        [DataMember]
+        public string Name { get; set; }
+
+        [DataMember]
+        public string Value { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+using System.Runtime.Serialization;
+
+namespace RalleZa.Types
+{
+    [DataContract]
+    public class EventLogSource
+    {
+        [DataMember]
+        public string Identifier { get; set; }
+
+        [DataMember]
+        public string Name { get; set; }
+    }
+}

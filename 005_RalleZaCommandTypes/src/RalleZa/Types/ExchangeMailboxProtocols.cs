@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace RalleZa.Types
+{
+    [DataContract]
+    public class ExchangeMailboxProtocols
+    {
+        [DataMember]
+        public string Identity { get; set; }
+    }
+}

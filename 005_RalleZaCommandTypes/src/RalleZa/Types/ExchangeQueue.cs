@@ -1,0 +1,14 @@
+using System.Runtime.Serialization;
+
+namespace RalleZa.Types
+{
+    [DataContract]
+    public class ExchangeQueue
+    {
+        [DataMember]
+        public string Identity { get; set; }
+
+        [DataMember]
+        public string MessageCount { get; set; }
+    }
+}

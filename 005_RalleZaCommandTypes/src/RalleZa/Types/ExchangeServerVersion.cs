@@ -1,0 +1,15 @@
+namespace RalleZa.Types
+{
+    /// <summary>
+    /// Exchange server generation the agent talks to. The manager's 2007/2010 choice is the agent's
+    /// 2010 value, and its 2013 choice the agent's 2013 value.
+    /// </summary>
+    public enum ExchangeServerVersion
+    {
+        Ex2007,
+        Ex2013,
+        Online,
+        EXCHANGE_SERVER_2010 = Ex2007,
+        EXCHANGE_SERVER_2013 = Ex2013
+    }
+}

@@ -1,0 +1,14 @@
+using System.Runtime.Serialization;
+
+namespace RalleZa.Types
+{
+    [DataContract]
+    public class FileContent
+    {
+        [DataMember]
+        public byte[] Content { get; set; }
+
+        [DataMember]
+        public string FileItem { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace RalleZa.Types
+{
+    public enum MessageType
+    {
+        INFO,
+        TITLE,
+        TestAlertBox,
+        TestEmail
+    }
+}

@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace RalleZa.Types
+{
+    [DataContract]
+    public class NetworkInterfacesData
+    {
+        [DataMember]
+        public NetworkInterfaceAddress[] NetworkInterfaces { get; set; }
+    }
+}

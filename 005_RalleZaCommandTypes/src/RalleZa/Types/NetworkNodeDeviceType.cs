@@ -1,0 +1,14 @@
+namespace RalleZa.Types
+{
+    public enum NetworkNodeDeviceType
+    {
+        MeshAccessPoint,
+        MeshBridge,
+        MeshController,
+        MeshExtender,
+        MeshGateway,
+        MeshRepeater,
+        MeshRouter,
+        MeshSatellite
+    }
+}

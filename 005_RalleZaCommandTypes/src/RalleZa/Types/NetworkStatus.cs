@@ -1,0 +1,20 @@
+using System.Runtime.Serialization;
+
+namespace RalleZa.Types
+{
+    [DataContract]
+    public class NetworkStatus
+    {
+        [DataMember]
+        public string DownloadPerSecond { get; set; }
+
+        [DataMember]
+        public string IPAddresses { get; set; }
+
+        [DataMember]
+        public string Name { get; set; }
+
+        [DataMember]
+        public string UploadPerSecond { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace RalleZa.Types
+{
+    [DataContract]
+    public class PluginGroup
+    {
+        [DataMember]
+        public List<string> Items { get; set; }
+
+        [DataMember]
+        public string Title { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace RalleZa.Types
+{
+    public enum PluginItemStyle
+    {
+        Error,
+        Ok,
+        Warning
+    }
+}

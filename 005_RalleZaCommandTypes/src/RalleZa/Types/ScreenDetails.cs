@@ -1,0 +1,14 @@
+using System.Runtime.Serialization;
+
+namespace RalleZa.Types
+{
+    [DataContract]
+    public class ScreenDetails
+    {
+        [DataMember]
+        public string Identifier { get; set; }
+
+        [DataMember]
+        public string Image { get; set; }
+    }
+}

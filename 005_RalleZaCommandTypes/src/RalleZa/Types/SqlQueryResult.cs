@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace RalleZa.Types
+{
+    [DataContract]
+    public class SqlQueryResult
+    {
+        [DataMember]
+        public string RequestId { get; set; }
+    }
+}

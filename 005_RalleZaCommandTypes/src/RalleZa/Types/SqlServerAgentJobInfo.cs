@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace RalleZa.Types
+{
+    [DataContract]
+    public class SqlServerAgentJobInfo
+    {
+        [DataMember]
+        public string JobId { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+namespace RalleZa.Types
+{
+    /// <summary>
+    /// Temperature unit of the hardware values; the metric/imperial and upper-case spellings are
+    /// aliases of the same two units.
+    /// </summary>
+    public enum UnitOfMeasure
+    {
+        Celsius,
+        Fahrenheit,
+        Metric = Celsius,
+        Imperial = Fahrenheit,
+        CELSIUS = Celsius,
+        Celcius = Celsius
+    }
+}

@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace RalleZa.Types
+{
+    [DataContract]
+    public class VMwareClusterDetails
+    {
+        [DataMember]
+        public string Identifier { get; set; }
+    }
+}

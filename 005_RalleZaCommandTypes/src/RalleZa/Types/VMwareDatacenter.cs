@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace RalleZa.Types
+{
+    [DataContract]
+    public class VMwareDatacenter
+    {
+        [DataMember]
+        public string Identifier { get; set; }
+    }
+}

@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace RalleZa.Types
+{
+    [DataContract]
+    public class VMwareDatacenterDetails
+    {
+        [DataMember]
+        public List<VMwareCluster> Clusters { get; set; }
+
+        [DataMember]
+        public List<VMwareHost> Hosts { get; set; }
+
+        [DataMember]
+        public string Identifier { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace RalleZa.Types
+{
+    [DataContract]
+    public class VMwareEvents
+    {
+        [DataMember]
+        public string Source { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace RalleZa.Types
+{
+    public enum VMwareHostState
+    {
+        Disconnected,
+        NotResponding
+    }
+}

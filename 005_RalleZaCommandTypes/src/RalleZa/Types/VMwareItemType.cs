@@ -1,0 +1,11 @@
+namespace RalleZa.Types
+{
+    public enum VMwareItemType
+    {
+        All,
+        Cluster,
+        Datacenter,
+        Host,
+        VirtualMachine
+    }
+}

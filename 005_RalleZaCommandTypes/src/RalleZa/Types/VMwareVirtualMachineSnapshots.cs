@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace RalleZa.Types
+{
+    [DataContract]
+    public class VMwareVirtualMachineSnapshots
+    {
+        [DataMember]
+        public string VirtualMachineIdentifier { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace RalleZa.Types
+{
+    public enum VMwareVirtualMachineState
+    {
+        PoweredOn
+    }
+}

@@ -1,0 +1,10 @@
+namespace RalleZa.Types
+{
+    public enum VirtualizationItemType
+    {
+        HyperVHost,
+        HyperVVirtualMachine,
+        VMwareHost,
+        VMwareVirtualMachine
+    }
+}

@@ -1,0 +1,17 @@
+using System.Runtime.Serialization;
+
+namespace RalleZa.Types
+{
+    [DataContract]
+    public class WebUrl
+    {
+        [DataMember]
+        public string Name { get; set; }
+
+        [DataMember]
+        public string StatusString { get; set; }
+
+        [DataMember]
+        public string Url { get; set; }
+    }
+}
