@@ -5,5 +5,7 @@ namespace RalleZa.Types
     [DataContract]
     public class AsmxOpt<T>
     {
+        [DataMember]
+        public T Value { get; set; }
     }
 }

@@ -16,5 +16,13 @@ namespace RalleZa.Types
 
         [DataMember]
         public bool UsePercentage { get; set; }
+
+        /// <summary>
+        /// The limit as the settings list shows it: a free-space percentage or a size in MB.
+        /// </summary>
+        public string ConditionString()
+        {
+            return UsePercentage ? "< " + Percentage + " %" : "< " + SizeMB + " MB";
+        }
     }
 }

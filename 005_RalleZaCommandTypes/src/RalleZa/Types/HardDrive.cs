@@ -31,5 +31,21 @@ namespace RalleZa.Types
 
         [DataMember]
         public ulong TotalSizeBytes { get; set; }
+
+        /// <summary>
+        /// The drive's name, or its identifier when it has none.
+        /// </summary>
+        public string GetName()
+        {
+            return string.IsNullOrEmpty(Name) ? Id : Name;
+        }
+
+        /// <summary>
+        /// Name and path for messages, e.g. "System (C:\)".
+        /// </summary>
+        public string GetDisplayString()
+        {
+            return string.IsNullOrEmpty(Path) || Path == GetName() ? GetName() : GetName() + " (" + Path + ")";
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.Serialization;
 
 namespace RalleZa.Types
@@ -10,5 +11,17 @@ namespace RalleZa.Types
 
         [DataMember]
         public string Name { get; set; }
+
+        /// <summary>
+        /// How the service starts, as the service manager names it ("Auto", "Manual", "Disabled").
+        /// </summary>
+        [DataMember]
+        public string StartMode { get; set; }
+
+        public bool IsAutomaticallyStarted()
+        {
+            return string.Equals(StartMode, "Auto", StringComparison.OrdinalIgnoreCase)
+                || string.Equals(StartMode, "Automatic", StringComparison.OrdinalIgnoreCase);
+        }
     }
 }

@@ -8,5 +8,10 @@ namespace RalleZa.Types
     {
         [DataMember]
         public List<ComputerAccessPolicy> ComputerAccessPolicy { get; set; }
+
+        /// <summary>
+        /// Identifier of the policy that applies to every device without one of its own.
+        /// </summary>
+        public const string DEFAULT_ACCESS_POLICY = "DEFAULT_ACCESS_POLICY";
     }
 }

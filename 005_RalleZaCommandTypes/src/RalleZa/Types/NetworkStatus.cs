@@ -9,12 +9,21 @@ namespace RalleZa.Types
         public string DownloadPerSecond { get; set; }
 
         [DataMember]
+        public double DownloadPerSecondValue { get; set; }
+
+        [DataMember]
         public string IPAddresses { get; set; }
+
+        [DataMember]
+        public string Id { get; set; }
 
         [DataMember]
         public string Name { get; set; }
 
         [DataMember]
         public string UploadPerSecond { get; set; }
+
+        [DataMember]
+        public double UploadPerSecondValue { get; set; }
     }
 }

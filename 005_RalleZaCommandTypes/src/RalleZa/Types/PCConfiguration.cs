@@ -1,5 +1,9 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Runtime.Serialization;
+using System.Text;
+using System.Xml;
+using System.Xml.Serialization;
 
 namespace RalleZa.Types
 {
@@ -65,5 +69,40 @@ namespace RalleZa.Types
 
         [DataMember]
         public string Version { get; set; }
+
+        private static readonly XmlSerializer Serializer = new XmlSerializer(typeof(PCConfiguration));
+
+        /// <summary>
+        /// The configuration as an XML document, the form the manager exports and the server keeps.
+        /// </summary>
+        public static string ConfigurationToXml(PCConfiguration configuration)
+        {
+            StringBuilder xml = new StringBuilder();
+            using (XmlWriter writer = XmlWriter.Create(xml, new XmlWriterSettings { Indent = true, Encoding = Encoding.UTF8 }))
+            {
+                Serializer.Serialize(writer, configuration);
+            }
+            return xml.ToString();
+        }
+
+        /// <summary>
+        /// Reads a configuration that ConfigurationToXml wrote; malformed XML throws.
+        /// </summary>
+        public static PCConfiguration ConfigurationFromXml(string xml)
+        {
+            using (StringReader reader = new StringReader(xml))
+            {
+                return (PCConfiguration)Serializer.Deserialize(reader);
+            }
+        }
+
+        /// <summary>
+        /// True when the export carried any of the optional parts (account, proxy, mobile devices,
+        /// settings password), so the importer chooses which of them to take.
+        /// </summary>
+        public bool HasExtraOptionsExported()
+        {
+            return IncludeAccountDetails || IncludeProxySettings || IncludeMobileDevices || IncludeAgentSettingsProtectionPassword;
+        }
     }
 }

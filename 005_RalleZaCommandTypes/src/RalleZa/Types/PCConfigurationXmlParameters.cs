@@ -1,4 +1,5 @@
 using System.Runtime.Serialization;
+using Newtonsoft.Json;
 
 namespace RalleZa.Types
 {
@@ -13,5 +14,14 @@ namespace RalleZa.Types
 
         [DataMember]
         public bool IncludeAgentSettingsProtectionPassword { get; set; }
+
+        /// <summary>
+        /// The export options the server sends as the request's arguments (JSON); blank arguments
+        /// give null.
+        /// </summary>
+        public static PCConfigurationXmlParameters Deserialize(string arguments)
+        {
+            return string.IsNullOrWhiteSpace(arguments) ? null : JsonConvert.DeserializeObject<PCConfigurationXmlParameters>(arguments);
+        }
     }
 }

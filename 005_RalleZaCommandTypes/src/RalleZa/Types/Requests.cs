@@ -5,5 +5,7 @@ namespace RalleZa.Types
     [DataContract]
     public class Requests
     {
+        [DataMember]
+        public string AgentRequestIdentifier { get; set; }
     }
 }

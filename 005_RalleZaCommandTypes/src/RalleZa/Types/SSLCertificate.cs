@@ -10,5 +10,13 @@ namespace RalleZa.Types
 
         [DataMember]
         public string ServerName { get; set; }
+
+        /// <summary>
+        /// Key of the certificate check in the notification keys: server and port.
+        /// </summary>
+        public string GetHaskKey()
+        {
+            return ServerName + ":" + Port;
+        }
     }
 }

@@ -1,3 +1,6 @@
+using System;
+using System.Linq;
+using System.Reflection;
 using System.Runtime.Serialization;
 
 namespace RalleZa.Types
@@ -12,7 +15,7 @@ namespace RalleZa.Types
         public bool BitdefenderNewIntegrationSupported { get; set; }
 
         [DataMember]
-        public string ComputerConfigurations { get; set; }
+        public bool ComputerConfigurations { get; set; }
 
         [DataMember]
         public bool IsAgentLegacyMode { get; set; }
@@ -21,7 +24,7 @@ namespace RalleZa.Types
         public bool IsDisabledWindowsUpdateSupported { get; set; }
 
         [DataMember]
-        public string Login { get; set; }
+        public bool Login { get; set; }
 
         [DataMember]
         public bool ObveniaEdrSupported { get; set; }
@@ -30,7 +33,7 @@ namespace RalleZa.Types
         public bool ObveniaEndpointBackupSupported { get; set; }
 
         [DataMember]
-        public string PolicyProfiles { get; set; }
+        public bool PolicyProfiles { get; set; }
 
         [DataMember]
         public bool SupportAdditionalAgentAddress { get; set; }
@@ -39,9 +42,41 @@ namespace RalleZa.Types
         public bool SupportLowStorageNotification { get; set; }
 
         [DataMember]
-        public string TopologyTreeView { get; set; }
+        public bool TopologyTreeView { get; set; }
 
         [DataMember]
-        public string WebsocketsV1 { get; set; }
+        public bool WebsocketsV1 { get; set; }
+
+        /// <summary>
+        /// The server sends its features as a comma-separated list of the names of the features it
+        /// supports; a name this agent does not know is skipped.
+        /// </summary>
+        public static ServerSupportedFeatures Parse(string features)
+        {
+            ServerSupportedFeatures result = new ServerSupportedFeatures();
+            if (string.IsNullOrWhiteSpace(features))
+            {
+                return result;
+            }
+            foreach (string name in features.Split(new[] { ',', ';' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                PropertyInfo property = typeof(ServerSupportedFeatures).GetProperty(name.Trim(), BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+                if (property != null && property.PropertyType == typeof(bool))
+                {
+                    property.SetValue(result, true);
+                }
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// The names of the supported features, comma-separated, in the form Parse reads.
+        /// </summary>
+        public override string ToString()
+        {
+            return string.Join(",", typeof(ServerSupportedFeatures).GetProperties()
+                .Where(p => p.PropertyType == typeof(bool) && (bool)p.GetValue(this))
+                .Select(p => p.Name));
+        }
     }
 }

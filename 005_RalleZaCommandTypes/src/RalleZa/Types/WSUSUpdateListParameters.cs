@@ -1,9 +1,18 @@
 using System.Runtime.Serialization;
+using Newtonsoft.Json;
 
 namespace RalleZa.Types
 {
     [DataContract]
     public class WSUSUpdateListParameters
     {
+        /// <summary>
+        /// The list options the server sends as the request's arguments (JSON); blank arguments give
+        /// null.
+        /// </summary>
+        public static WSUSUpdateListParameters Parse(string arguments)
+        {
+            return string.IsNullOrWhiteSpace(arguments) ? null : JsonConvert.DeserializeObject<WSUSUpdateListParameters>(arguments);
+        }
     }
 }

@@ -13,5 +13,13 @@ namespace RalleZa.Types
 
         [DataMember]
         public string Url { get; set; }
+
+        /// <summary>
+        /// Key of the site check in the notification keys: the address.
+        /// </summary>
+        public string GetHaskKey()
+        {
+            return Url;
+        }
     }
 }
