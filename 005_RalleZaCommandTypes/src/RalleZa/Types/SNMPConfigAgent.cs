@@ -10,6 +10,9 @@ namespace RalleZa.Types
         public string AuthenticationPassword { get; set; }
 
         [DataMember]
+        public SNMPConfigAgentAuthenticationProvider AuthenticationProvider { get; set; }
+
+        [DataMember]
         public string AuthenticationUsername { get; set; }
 
         [DataMember]
@@ -28,6 +31,12 @@ namespace RalleZa.Types
         public string PrivacyPhrase { get; set; }
 
         [DataMember]
+        public SNMPConfigAgentSecurityLevel SecurityLevel { get; set; }
+
+        [DataMember]
         public List<SNMPConfigAgentVariable> Variables { get; set; }
+
+        [DataMember]
+        public SNMPConfigAgentVersion Version { get; set; }
     }
 }

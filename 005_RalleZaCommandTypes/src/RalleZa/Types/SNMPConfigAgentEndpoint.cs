@@ -10,5 +10,15 @@ namespace RalleZa.Types
 
         [DataMember]
         public int Port { get; set; }
+
+        public SNMPConfigAgentEndpoint()
+        {
+        }
+
+        public SNMPConfigAgentEndpoint(string host, int port)
+        {
+            Host = host;
+            Port = port;
+        }
     }
 }

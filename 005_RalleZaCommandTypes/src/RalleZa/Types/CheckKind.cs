@@ -1,0 +1,10 @@
+namespace RalleZa.Types
+{
+    public enum CheckKind
+    {
+        BelowCpuUsage,
+        CpuUsage,
+        LowMemory,
+        NetworkPing
+    }
+}

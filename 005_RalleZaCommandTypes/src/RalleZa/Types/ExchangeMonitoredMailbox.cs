@@ -1,0 +1,20 @@
+using System.Runtime.Serialization;
+
+namespace RalleZa.Types
+{
+    [DataContract]
+    public class ExchangeMonitoredMailbox
+    {
+        [DataMember]
+        public string DisplayName { get; set; }
+
+        [DataMember]
+        public string Identifier { get; set; }
+
+        [DataMember]
+        public decimal SizeThreshold { get; set; }
+
+        [DataMember]
+        public string UserPrincipalName { get; set; }
+    }
+}

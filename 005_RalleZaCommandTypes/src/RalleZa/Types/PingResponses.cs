@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Runtime.Serialization;
+using System.Text;
+using System.Xml;
+using System.Xml.Serialization;
+
+namespace RalleZa.Types
+{
+    [DataContract]
+    public class PingResponses
+    {
+        [DataMember]
+        public List<PingResponse> List { get; set; }
+
+        private static readonly XmlSerializer Serializer = new XmlSerializer(typeof(PingResponses));
+
+        /// <summary>
+        /// The list as the XML file the manager exports.
+        /// </summary>
+        public static string ToXml(PingResponses list)
+        {
+            StringBuilder xml = new StringBuilder();
+            using (XmlWriter writer = XmlWriter.Create(xml, new XmlWriterSettings { Indent = true }))
+            {
+                Serializer.Serialize(writer, list);
+            }
+            return xml.ToString();
+        }
+
+        /// <summary>
+        /// Reads a file that ToXml wrote; malformed XML throws.
+        /// </summary>
+        public static PingResponses FromXml(string xml)
+        {
+            using (StringReader reader = new StringReader(xml))
+            {
+                return (PingResponses)Serializer.Deserialize(reader);
+            }
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace RalleZa.Types
+{
+    public enum WSBNotificationType
+    {
+        BackupStarted,
+        BackupInProgress,
+        BackupFinalizedSuccessfully,
+        BackupFinalizedSuccessfullyWithWarnings,
+        Error,
+        WSBNotification
+    }
+}
