@@ -21,6 +21,9 @@ namespace RalleZa.Types
         public string Name { get; set; }
 
         [DataMember]
+        public NotificationPriority NotificationPriority { get; set; }
+
+        [DataMember]
         public float Value { get; set; }
 
         /// <summary>

@@ -24,6 +24,9 @@ namespace RalleZa.Types
         public string Name { get; set; }
 
         [DataMember]
+        public NotificationPriority NotificationPriority { get; set; }
+
+        [DataMember]
         public List<string> SourceIdentifiers { get; set; }
 
         /// <summary>

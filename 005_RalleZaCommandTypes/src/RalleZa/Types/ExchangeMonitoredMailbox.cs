@@ -12,6 +12,9 @@ namespace RalleZa.Types
         public string Identifier { get; set; }
 
         [DataMember]
+        public NotificationPriority NotificationPriority { get; set; }
+
+        [DataMember]
         public decimal SizeThreshold { get; set; }
 
         [DataMember]

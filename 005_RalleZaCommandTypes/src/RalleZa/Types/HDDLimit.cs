@@ -12,6 +12,9 @@ namespace RalleZa.Types
         public int Percentage { get; set; }
 
         [DataMember]
+        public NotificationPriority Priority { get; set; }
+
+        [DataMember]
         public int SizeMB { get; set; }
 
         [DataMember]

@@ -12,6 +12,9 @@ namespace RalleZa.Types
         public string DeviceIdentifier { get; set; }
 
         [DataMember]
+        public NotificationPriority NotificationPriority { get; set; }
+
+        [DataMember]
         public int Value { get; set; }
 
         [DataMember]

@@ -3,7 +3,6 @@ using System.IO;
 using System.Runtime.Serialization;
 using System.Text;
 using System.Xml;
-using System.Xml.Serialization;
 
 namespace RalleZa.Types
 {
@@ -70,7 +69,7 @@ namespace RalleZa.Types
         [DataMember]
         public string Version { get; set; }
 
-        private static readonly XmlSerializer Serializer = new XmlSerializer(typeof(PCConfiguration));
+        private static readonly DataContractSerializer Serializer = new DataContractSerializer(typeof(PCConfiguration));
 
         /// <summary>
         /// The configuration as an XML document, the form the manager exports and the server keeps.
@@ -80,7 +79,7 @@ namespace RalleZa.Types
             StringBuilder xml = new StringBuilder();
             using (XmlWriter writer = XmlWriter.Create(xml, new XmlWriterSettings { Indent = true, Encoding = Encoding.UTF8 }))
             {
-                Serializer.Serialize(writer, configuration);
+                Serializer.WriteObject(writer, configuration);
             }
             return xml.ToString();
         }
@@ -90,9 +89,9 @@ namespace RalleZa.Types
         /// </summary>
         public static PCConfiguration ConfigurationFromXml(string xml)
         {
-            using (StringReader reader = new StringReader(xml))
+            using (XmlReader reader = XmlReader.Create(new StringReader(xml)))
             {
-                return (PCConfiguration)Serializer.Deserialize(reader);
+                return (PCConfiguration)Serializer.ReadObject(reader);
             }
         }
 

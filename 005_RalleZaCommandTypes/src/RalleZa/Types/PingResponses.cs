@@ -3,7 +3,6 @@ using System.IO;
 using System.Runtime.Serialization;
 using System.Text;
 using System.Xml;
-using System.Xml.Serialization;
 
 namespace RalleZa.Types
 {
@@ -13,7 +12,7 @@ namespace RalleZa.Types
         [DataMember]
         public List<PingResponse> List { get; set; }
 
-        private static readonly XmlSerializer Serializer = new XmlSerializer(typeof(PingResponses));
+        private static readonly DataContractSerializer Serializer = new DataContractSerializer(typeof(PingResponses));
 
         /// <summary>
         /// The list as the XML file the manager exports.
@@ -23,7 +22,7 @@ namespace RalleZa.Types
             StringBuilder xml = new StringBuilder();
             using (XmlWriter writer = XmlWriter.Create(xml, new XmlWriterSettings { Indent = true }))
             {
-                Serializer.Serialize(writer, list);
+                Serializer.WriteObject(writer, list);
             }
             return xml.ToString();
         }
@@ -33,9 +32,9 @@ namespace RalleZa.Types
         /// </summary>
         public static PingResponses FromXml(string xml)
         {
-            using (StringReader reader = new StringReader(xml))
+            using (XmlReader reader = XmlReader.Create(new StringReader(xml)))
             {
-                return (PingResponses)Serializer.Deserialize(reader);
+                return (PingResponses)Serializer.ReadObject(reader);
             }
         }
     }

@@ -12,6 +12,9 @@ namespace RalleZa.Types
         public SNMPVariableValueComparator Comparator { get; set; }
 
         [DataMember]
+        public NotificationPriority Priority { get; set; }
+
+        [DataMember]
         public string Value { get; set; }
 
         [DataMember]

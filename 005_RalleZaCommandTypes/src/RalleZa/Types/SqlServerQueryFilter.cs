@@ -19,6 +19,12 @@ namespace RalleZa.Types
         public int IntervalInMinutes { get; set; }
 
         [DataMember]
+        public NotificationPriority NotificationPriority { get; set; }
+
+        [DataMember]
+        public NotificationPriority NotificationPriorityOnError { get; set; }
+
+        [DataMember]
         public bool NotifyOnError { get; set; }
 
         [DataMember]
