@@ -5,5 +5,10 @@ namespace RalleZa.Types
     [DataContract]
     public class AutomationScript
     {
+        [DataMember]
+        public string Text { get; set; }
+
+        [DataMember]
+        public AutomationScriptPlatformType Type { get; set; }
     }
 }

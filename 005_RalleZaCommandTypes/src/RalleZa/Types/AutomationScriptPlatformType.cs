@@ -1,6 +1,14 @@
+using System.Runtime.Serialization;
+
 namespace RalleZa.Types
 {
-    public enum AutomationScriptPlatformType
+    [DataContract]
+    public class AutomationScriptPlatformType
     {
+        [DataMember]
+        public int Id { get; set; }
+
+        [DataMember]
+        public string Name { get; set; }
     }
 }

@@ -19,6 +19,6 @@ namespace RalleZa.Types
         public long MaximumOutputInBytes { get; set; }
 
         [DataMember]
-        public List<string> Scripts { get; set; }
+        public List<AutomationScriptData> Scripts { get; set; }
     }
 }

@@ -19,7 +19,7 @@ namespace RalleZa.Types
         public string ScriptProgress { get; set; }
 
         [DataMember]
-        public string ScriptSequence { get; set; }
+        public int ScriptSequence { get; set; }
 
         [DataMember]
         public string ScriptUUID { get; set; }

@@ -1,9 +1,6 @@
-using System.Runtime.Serialization;
-
 namespace RalleZa.Types
 {
-    [DataContract]
-    public class ERAClientFilter
+    public enum ERAClientFilter
     {
     }
 }

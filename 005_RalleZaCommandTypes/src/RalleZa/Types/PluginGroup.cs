@@ -7,7 +7,7 @@ namespace RalleZa.Types
     public class PluginGroup
     {
         [DataMember]
-        public List<string> Items { get; set; }
+        public List<PluginItem> Items { get; set; }
 
         [DataMember]
         public string Title { get; set; }

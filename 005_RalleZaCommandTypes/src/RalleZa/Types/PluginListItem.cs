@@ -9,7 +9,7 @@ namespace RalleZa.Types
         public string Description { get; set; }
 
         [DataMember]
-        public string Id { get; set; }
+        public int Id { get; set; }
 
         [DataMember]
         public string Name { get; set; }

@@ -13,7 +13,7 @@ namespace RalleZa.Types
         public int AgentLibsVersion { get; set; }
 
         [DataMember]
-        public bool AutoLoginEnabled { get; set; }
+        public AsmxOpt<bool> AutoLoginEnabled { get; set; }
 
         [DataMember]
         public List<RDAgent> AvailableRemoteSessions { get; set; }
