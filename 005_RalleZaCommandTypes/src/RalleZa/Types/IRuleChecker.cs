@@ -1,9 +1,9 @@
-using System.Runtime.Serialization;
-
 namespace RalleZa.Types
 {
-    [DataContract]
-    public class IRuleChecker
+    /// <summary>
+    /// Marks the component that checks the monitoring rules (the agent's service).
+    /// </summary>
+    public interface IRuleChecker
     {
     }
 }

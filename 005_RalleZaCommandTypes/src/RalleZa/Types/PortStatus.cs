@@ -22,5 +22,24 @@ namespace RalleZa.Types
 
         [DataMember]
         public PortStatusType Status { get; set; }
+
+        /// <summary>
+        /// A status belongs to a configured port when both name the same port number, protocol and
+        /// computer; the name and the state do not count.
+        /// </summary>
+        public override bool Equals(object obj)
+        {
+            PortStatus other = obj as PortStatus;
+            return other != null
+                && other.Number == Number
+                && other.ProtocolType == ProtocolType
+                && other.LocalComputer == LocalComputer
+                && string.Equals(other.RemoteComputer, RemoteComputer, System.StringComparison.OrdinalIgnoreCase);
+        }
+
+        public override int GetHashCode()
+        {
+            return Number ^ (int)ProtocolType;
+        }
     }
 }

@@ -8,5 +8,18 @@ namespace RalleZa.Types
     {
         [DataMember]
         public List<PortStatus> Ports { get; set; }
+
+        public PortStatuses()
+        {
+            Ports = new List<PortStatus>();
+        }
+
+        /// <summary>
+        /// An empty result, as the agent keeps it after the checked ports were cleared.
+        /// </summary>
+        public PortStatuses(bool cleared)
+            : this()
+        {
+        }
     }
 }

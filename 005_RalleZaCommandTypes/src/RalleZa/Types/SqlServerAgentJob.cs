@@ -5,5 +5,8 @@ namespace RalleZa.Types
     [DataContract]
     public class SqlServerAgentJob
     {
+        public enum SQLJobRunStatus
+        {
+        }
     }
 }

@@ -5,5 +5,8 @@ namespace RalleZa.Types
     [DataContract]
     public class SqlServerAgentJobStep
     {
+        public enum SQLJobStepType
+        {
+        }
     }
 }

@@ -16,7 +16,7 @@ namespace RalleZa.Types
         public string DisplayName { get; set; }
 
         [DataMember]
-        public decimal IntervalInMinutes { get; set; }
+        public int IntervalInMinutes { get; set; }
 
         [DataMember]
         public NotificationPriority NotificationPriority { get; set; }
