@@ -1,9 +1,6 @@
-using System.Runtime.Serialization;
-
 namespace RalleZa.Types
 {
-    [DataContract]
-    public class SCOMSearchFilter
+    public enum SCOMSearchFilter
     {
     }
 }
