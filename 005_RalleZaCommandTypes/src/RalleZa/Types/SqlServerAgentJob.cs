@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+
+namespace RalleZa.Types
+{
+    [DataContract]
+    public class SqlServerAgentJob
+    {
+        public enum SQLJobRunStatus
+        {
+        }
+    }
+}
