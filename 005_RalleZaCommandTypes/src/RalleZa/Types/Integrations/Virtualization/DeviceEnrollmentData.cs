@@ -5,5 +5,7 @@ namespace RalleZa.Types.Integrations.Virtualization
     [DataContract]
     public class DeviceEnrollmentData : ItemBasedData
     {
+        [DataMember]
+        public VirtualizationItemType ItemType { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace RalleZa.Types.Integrations.Virtualization.HyperV
@@ -5,5 +6,7 @@ namespace RalleZa.Types.Integrations.Virtualization.HyperV
     [DataContract]
     public class HyperVHosts
     {
+        [DataMember]
+        public List<VirtualMachine> Hosts { get; set; }
     }
 }

@@ -10,6 +10,9 @@ namespace RalleZa.Types.Integrations.Virtualization.VMware
         public string UniqueId { get; set; }
 
         [DataMember]
+        public VMwareAlarmFilterType FilterType { get; set; }
+
+        [DataMember]
         public string LastIdentifier { get; set; }
     }
 }
