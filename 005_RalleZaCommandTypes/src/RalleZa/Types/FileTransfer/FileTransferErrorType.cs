@@ -1,7 +1,12 @@
 namespace RalleZa.Types.FileTransfer
 {
+    /// <summary>
+    /// Why a file transfer failed; None and NoError both mean it did not.
+    /// </summary>
     public enum FileTransferErrorType
     {
+        None = 0,
+        NoError = None,
         AnotherOperationInProgress,
         Canceled,
         ErrorOccurredWhenCheckingFreeSpace,
@@ -10,9 +15,7 @@ namespace RalleZa.Types.FileTransfer
         FileSystemObjectCannotBeRenamed,
         IoError,
         LocallyCancelled,
-        NoError,
         NoFreeSpaceAvailable,
-        None,
         OperationAborted,
         OperationMayBeRetried,
         REMOTE_DELETE_NOT_ALLOWED,

@@ -2,10 +2,10 @@ namespace RalleZa.Types.Integrations.Obvenia.Edr
 {
     public enum InstallationStatus
     {
+        Unknown,
+        NotInstalled,
         Installed,
         MissingPolicy,
-        NotInstalled,
         ProductMissing,
-        Unknown,
     }
 }

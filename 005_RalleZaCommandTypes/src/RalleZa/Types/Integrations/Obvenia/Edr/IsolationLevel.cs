@@ -2,8 +2,8 @@ namespace RalleZa.Types.Integrations.Obvenia.Edr
 {
     public enum IsolationLevel
     {
-        IsolatedAndAllowLogin,
-        NotIsolated,
         Unknown,
+        NotIsolated,
+        IsolatedAndAllowLogin,
     }
 }
