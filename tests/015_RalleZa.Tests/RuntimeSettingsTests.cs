@@ -1,0 +1,144 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using Microsoft.Win32;
+using Xunit;
+
+namespace RalleZa.Service.Configuration.Tests
+{
+    /// <summary>
+    /// The shared settings, written and read as the manager and the agent do. The brand's publisher
+    /// name is new for each run, so the settings live under a key of their own.
+    /// </summary>
+    public class RuntimeSettingsTests : IDisposable
+    {
+        private static readonly string Publisher = "RalleZaTests" + Guid.NewGuid().ToString("N");
+
+        static RuntimeSettingsTests()
+        {
+            GlobalBrandConfig.AddBrandConfig(new TestBrand(Publisher), true);
+        }
+
+        public void Dispose()
+        {
+            Registry.LocalMachine.DeleteSubKeyTree(@"Software\" + Publisher, false);
+        }
+
+        /// <summary>Runs the settings probe as a process of its own and returns what it printed.</summary>
+        private static string Probe(params string[] args)
+        {
+            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(Path.GetDirectoryName(typeof(RuntimeSettingsTests).Assembly.Location), "015_RalleZa.SettingsProbe.exe") + "\" " + Publisher + " " + string.Join(" ", args))
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true
+            };
+            using (var process = Process.Start(start))
+            {
+                string output = process.StandardOutput.ReadToEnd().Trim();
+                string error = process.StandardError.ReadToEnd();
+                Assert.True(process.WaitForExit(60000));
+                Assert.True(process.ExitCode == 0, error);
+                return output;
+            }
+        }
+
+        [Fact]
+        public void ValueSavedByOneProcessIsReadByAnother()
+        {
+            RuntimeSettings.ComputerConfigurationDataUpdated = true;
+            RuntimeSettings.SyslogPort = 1514;
+
+            Assert.Equal("True", Probe("get", "ComputerConfigurationDataUpdated"));
+            Assert.Equal("1514", Probe("get", "SyslogPort"));
+
+            Probe("set", "ComputerConfigurationDataUpdated", "False");
+            Probe("set", "GroupName", "Branch");
+
+            Assert.False(RuntimeSettings.ComputerConfigurationDataUpdated);
+            Assert.Equal("Branch", RuntimeSettings.GroupName);
+        }
+
+        [Fact]
+        public void UnsetValuesGiveTheirDefaultsAndNullUnsetsAgain()
+        {
+            Assert.Equal(514, RuntimeSettings.SyslogPort);
+            Assert.Equal(Environment.MachineName, RuntimeSettings.ComputerName);
+            Assert.False(RuntimeSettings.DebugLog);
+            Assert.Null(RuntimeSettings.DebugLogExpiryTime);
+            Assert.Empty(RuntimeSettings.NetworkInterfaces);
+
+            var expiry = new DateTime(2030, 1, 2, 3, 4, 5, DateTimeKind.Utc);
+            RuntimeSettings.DebugLogExpiryTime = expiry;
+            Assert.Equal(expiry, RuntimeSettings.DebugLogExpiryTime);
+            Assert.Equal(DateTimeKind.Utc, RuntimeSettings.DebugLogExpiryTime.Value.Kind);
+
+            RuntimeSettings.DebugLogExpiryTime = null;
+            Assert.Null(RuntimeSettings.DebugLogExpiryTime);
+        }
+
+        [Fact]
+        public void ComputerIdentifierIsMadeOnceAndChangedOnRequest()
+        {
+            string identifier = RuntimeSettings.ComputerIdentifier;
+
+            Assert.False(string.IsNullOrEmpty(identifier));
+            Assert.Equal(identifier, RuntimeSettings.ComputerIdentifier);
+            Assert.Equal(identifier, Probe("get", "ComputerIdentifier"));
+
+            RuntimeSettings.ChangeComputerIdentifier();
+            Assert.NotEqual(identifier, RuntimeSettings.ComputerIdentifier);
+        }
+
+        [Fact]
+        public void ServerChangedIsRaisedOnlyWhenTheAddressChanges()
+        {
+            int raised = 0;
+            Action handler = () => raised++;
+            RuntimeSettings.ServerChanged += handler;
+            try
+            {
+                RuntimeSettings.CustomServerAddress = "127.0.0.1:8080";
+                RuntimeSettings.CustomServerAddress = "127.0.0.1:8080";
+                Assert.Equal(1, raised);
+
+                RuntimeSettings.CustomServerAddress = "127.0.0.1:8081";
+                Assert.Equal(2, raised);
+            }
+            finally
+            {
+                RuntimeSettings.ServerChanged -= handler;
+            }
+        }
+
+        [Fact]
+        public void ListsAndPluginValuesKeepTheirShape()
+        {
+            RuntimeSettings.SNMPAgentVariableKeysForDisplay = new System.Collections.Generic.List<string> { "1.3.6.1.2.1.1.5.0", "sysName" };
+            RuntimeSettings.SetPluginValue("Vendor.Plugin", "Threshold", "12");
+
+            Assert.Equal(new[] { "1.3.6.1.2.1.1.5.0", "sysName" }, RuntimeSettings.SNMPAgentVariableKeysForDisplay);
+            Assert.Equal("12", RuntimeSettings.GetPluginValue("Vendor.Plugin", "Threshold"));
+            Assert.Null(RuntimeSettings.GetPluginValue("Other.Plugin", "Threshold"));
+        }
+
+        [Fact]
+        public void SessionTaskIsRemovedFromAndPutBackIntoTheLogOnStart()
+        {
+            const string run = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Run";
+
+            Assert.True(DataFactory.RemovePCMonitorTaskToAllUsers(false));
+            using (var key = Registry.LocalMachine.OpenSubKey(run))
+            {
+                Assert.EndsWith("PCMonitorTask.exe\"", (string)key.GetValue("PCMonitorTask"));
+            }
+
+            Assert.True(DataFactory.RemovePCMonitorTaskToAllUsers(true));
+            Assert.True(DataFactory.RemovePCMonitorTaskToAllUsers(true));
+            using (var key = Registry.LocalMachine.OpenSubKey(run))
+            {
+                Assert.Null(key.GetValue("PCMonitorTask"));
+            }
+        }
+    }
+}
