@@ -105,8 +105,9 @@ namespace RalleZa.Controls.MFA
 
                 if (authorization.AuthorizationResult == MFAAuthorizationResult.Approved)
                 {
-                    DialogResult = DialogResult.OK;
+                    // canClose first: Mono tries the close as soon as DialogResult is set.
                     canClose = true;
+                    DialogResult = DialogResult.OK;
                     Close();
                 }
                 else if (authorization.AuthorizationResult == MFAAuthorizationResult.Denied)
@@ -274,6 +275,9 @@ namespace RalleZa.Controls.MFA
                         MessageBox.Show(this, "A new set of backup codes have been generated, login to the WebApp and store them securely.", "Two Factor Authentication", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                     canClose = true;
+                    // Mono tries the close as soon as bOK sets DialogResult, before this handler
+                    // runs, so the result is set again now that the close may go through.
+                    DialogResult = DialogResult.OK;
                 }
                 else if (authorization.AuthorizationResult == MFAAuthorizationResult.Denied)
                     MessageBox.Show(this, displayedProvider == MFAProviderTypes.TOTP ? "Incorrect one-time passcode." : "Incorrect backup code.", "Two Factor Authentication", MessageBoxButtons.OK, MessageBoxIcon.Error);
