@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace RalleZa.Types.Integrations.Virtualization
+{
+    [DataContract]
+    public class DeviceEnrollmentData : ItemBasedData
+    {
+        [DataMember]
+        public VirtualizationItemType ItemType { get; set; }
+    }
+}
