@@ -43,11 +43,68 @@ namespace RalleZa.Types
         public string MobileDeviceIdentifier { get; set; }
 
         /// <summary>
+        /// The command's name, which also keys the data-packet handlers.
+        /// </summary>
+        public string Name
+        {
+            get { return GetCommandString(Command); }
+        }
+
+        /// <summary>
         /// The command's name as logs show it.
         /// </summary>
         public static string GetCommandString(Command command)
         {
             return command.ToString();
+        }
+
+        /// <summary>
+        /// A value a user typed into a plug-in page; these run before the rest of a batch.
+        /// </summary>
+        public bool IsInputCommand()
+        {
+            switch (Command)
+            {
+                case Command.PluginTextBoxInput:
+                case Command.PluginPasswordInput:
+                case Command.PluginNumberInput:
+                case Command.PluginDropDownInput:
+                case Command.PluginDateInput:
+                case Command.PluginCheckBoxInput:
+                    return true;
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// Upkeep the server sends on its own (no one waits for the answer); a poll that brings
+        /// only these counts as empty.
+        /// </summary>
+        public bool IsServiceRequest()
+        {
+            switch (Command)
+            {
+                case Command.NoOperation:
+                case Command.SendStatistics:
+                case Command.StartComputerStatistics:
+                case Command.AuthenticationToken:
+                case Command.RefreshAgentAddress:
+                case Command.ReloadConfiguration:
+                case Command.SupportedFeatures:
+                    return true;
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>
+        /// Whether a sleeping computer should wake for this request: for anything someone asked
+        /// for, not for upkeep.
+        /// </summary>
+        public bool ShouldWakeUpSystem()
+        {
+            return !IsServiceRequest();
         }
 
         /// <summary>

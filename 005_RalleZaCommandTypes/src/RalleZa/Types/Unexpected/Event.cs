@@ -14,6 +14,12 @@ namespace RalleZa.Types.Unexpected
         [DataMember]
         public string Identifier { get; set; }
 
+        /// <summary>
+        /// The computer the entries come from.
+        /// </summary>
+        [DataMember]
+        public string SystemIdentifier { get; set; }
+
         [DataMember]
         public string Header { get; set; }
 
