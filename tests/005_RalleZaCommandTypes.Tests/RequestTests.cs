@@ -30,6 +30,17 @@ namespace RalleZa.Types.Tests
         }
 
         [Fact]
+        public void ArgumentsSplitOnEitherSeparatorForm()
+        {
+            string encoded = CommandSettings.EncodeArguments(new object[] { 7, "a b", 1.5 });
+
+            Assert.Equal("7|a b|1.5", encoded);
+            Assert.Equal(new[] { "7", "a b", "1.5" }, CommandSettings.DecodeArguments(encoded));
+            Assert.Equal(new[] { "x", "y", "" }, CommandSettings.DecodeArguments("x&#124;y|"));
+            Assert.Empty(CommandSettings.DecodeArguments(null));
+        }
+
+        [Fact]
         public void InputCommandsAndUpkeepAreTold()
         {
             Assert.True(new Request { Command = Command.PluginTextBoxInput }.IsInputCommand());

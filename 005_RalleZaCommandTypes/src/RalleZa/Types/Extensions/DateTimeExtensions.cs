@@ -13,5 +13,14 @@ namespace RalleZa.Types.Extensions
         {
             return UnixEpoch.AddSeconds(seconds);
         }
+
+        /// <summary>
+        /// Cuts the time down to a whole number of ticks, e.g. TimeSpan.TicksPerSecond drops the
+        /// fraction of a second; the kind is kept.
+        /// </summary>
+        public static DateTime Trim(this DateTime date, long ticks)
+        {
+            return new DateTime(date.Ticks - date.Ticks % ticks, date.Kind);
+        }
     }
 }
