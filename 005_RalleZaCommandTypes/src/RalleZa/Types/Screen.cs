@@ -22,6 +22,6 @@ namespace RalleZa.Types
         public DateTime StartDateTime { get; set; }
 
         [DataMember]
-        public string Status { get; set; }
+        public UserAgentStatus Status { get; set; }
     }
 }
