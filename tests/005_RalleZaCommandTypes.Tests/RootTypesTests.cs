@@ -80,6 +80,16 @@ namespace RalleZa.Types.Tests
         }
 
         [Fact]
+        public void RegistrationReplyMustEchoTheRequestAndCarryCommands()
+        {
+            Requests reply = new Requests { AgentRequestIdentifier = "r1", Commands = new Request[0] };
+
+            Assert.True(reply.Validate("r1", "m1"));
+            Assert.False(reply.Validate("r2", "m1"));
+            Assert.False(new Requests { AgentRequestIdentifier = "r1" }.Validate("r1", "m1"));
+        }
+
+        [Fact]
         public void TaskSerialNumberSurvivesItsTextForm()
         {
             AutomationTaskSerialNumber serial = new AutomationTaskSerialNumber { TaskId = "7", TaskExecutionId = "8" };
