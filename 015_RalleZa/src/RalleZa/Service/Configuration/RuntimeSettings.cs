@@ -4,6 +4,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using ELLEDEX.Framework.Utils;
+using RalleZa.Types;
 
 namespace RalleZa.Service.Configuration
 {
@@ -256,7 +257,6 @@ namespace RalleZa.Service.Configuration
         public static bool RemoteDesktopAskUserPermission { get => GetBool(nameof(RemoteDesktopAskUserPermission)); set => Set(nameof(RemoteDesktopAskUserPermission), value); }
         public static bool RemoteDesktopUserPermissionDefaultAllow { get => GetBool(nameof(RemoteDesktopUserPermissionDefaultAllow)); set => Set(nameof(RemoteDesktopUserPermissionDefaultAllow), value); }
         public static bool SCOMWindowsAuthentication { get => GetBool(nameof(SCOMWindowsAuthentication)); set => Set(nameof(SCOMWindowsAuthentication), value); }
-        public static bool Secure { get => GetBool(nameof(Secure)); set => Set(nameof(Secure), value); }
         public static bool SendFileWatchNotifications { get => GetBool(nameof(SendFileWatchNotifications)); set => Set(nameof(SendFileWatchNotifications), value); }
         public static bool SendNotificationOnADUserLocked { get => GetBool(nameof(SendNotificationOnADUserLocked)); set => Set(nameof(SendNotificationOnADUserLocked), value); }
         public static bool SendNotificationOnAmazonAlarmsTriggered { get => GetBool(nameof(SendNotificationOnAmazonAlarmsTriggered)); set => Set(nameof(SendNotificationOnAmazonAlarmsTriggered), value); }
@@ -409,7 +409,6 @@ namespace RalleZa.Service.Configuration
         public static int EmailServerPort { get => GetInt(nameof(EmailServerPort), 25); set => Set(nameof(EmailServerPort), value); }
         public static int EventsPerPage { get => GetInt(nameof(EventsPerPage)); set => Set(nameof(EventsPerPage), value); }
         public static int ExchangeHighQueueSize { get => GetInt(nameof(ExchangeHighQueueSize)); set => Set(nameof(ExchangeHighQueueSize), value); }
-        public static int FipsProxyPort { get => GetInt(nameof(FipsProxyPort)); set => Set(nameof(FipsProxyPort), value); }
         public static int LowMemoryPercentage { get => GetInt(nameof(LowMemoryPercentage)); set => Set(nameof(LowMemoryPercentage), value); }
         public static int LowMemoryTimeInterval { get => GetInt(nameof(LowMemoryTimeInterval)); set => Set(nameof(LowMemoryTimeInterval), value); }
         public static int NotificationOnSSLCertificateExpirationDays { get => GetInt(nameof(NotificationOnSSLCertificateExpirationDays)); set => Set(nameof(NotificationOnSSLCertificateExpirationDays), value); }
@@ -435,10 +434,10 @@ namespace RalleZa.Service.Configuration
 
         public static DateTime ComputerConfigurationNextScheduledUpdate { get => GetDateTime(nameof(ComputerConfigurationNextScheduledUpdate)); set => Set(nameof(ComputerConfigurationNextScheduledUpdate), value); }
         public static DateTime LastNetworkDiscoveryScan { get => GetDateTime(nameof(LastNetworkDiscoveryScan)); set => Set(nameof(LastNetworkDiscoveryScan), value); }
-        public static DateTime ObveniaBackupAgentInstallationStartDate { get => GetDateTime(nameof(ObveniaBackupAgentInstallationStartDate)); set => Set(nameof(ObveniaBackupAgentInstallationStartDate), value); }
         public static DateTime ObveniaEndpointBackupAgentInstallationStartDate { get => GetDateTime(nameof(ObveniaEndpointBackupAgentInstallationStartDate)); set => Set(nameof(ObveniaEndpointBackupAgentInstallationStartDate), value); }
 
         public static DateTime? DebugLogExpiryTime { get => GetNullableDateTime(nameof(DebugLogExpiryTime)); set => Set(nameof(DebugLogExpiryTime), value); }
+        public static DateTime? ObveniaBackupAgentInstallationStartDate { get => GetNullableDateTime(nameof(ObveniaBackupAgentInstallationStartDate)); set => Set(nameof(ObveniaBackupAgentInstallationStartDate), value); }
         public static DateTime? NextPatchStatusPublishTime { get => GetNullableDateTime(nameof(NextPatchStatusPublishTime)); set => Set(nameof(NextPatchStatusPublishTime), value); }
 
         public static TimeSpan ObveniaEdrAgentDataCacheExpirationInterval { get => GetTimeSpan(nameof(ObveniaEdrAgentDataCacheExpirationInterval)); set => Set(nameof(ObveniaEdrAgentDataCacheExpirationInterval), value); }
@@ -449,6 +448,8 @@ namespace RalleZa.Service.Configuration
         public static TimeSpan ObveniaEndpointBackupAgentInstallationStatusReportInterval { get => GetTimeSpan(nameof(ObveniaEndpointBackupAgentInstallationStatusReportInterval)); set => Set(nameof(ObveniaEndpointBackupAgentInstallationStatusReportInterval), value); }
 
         public static bool? SyncAllNetworkInterfaces { get => GetNullableBool(nameof(SyncAllNetworkInterfaces)); set => Set(nameof(SyncAllNetworkInterfaces), value); }
+        public static bool? Secure { get => GetNullableBool(nameof(Secure)); set => Set(nameof(Secure), value); }
+        public static int? FipsProxyPort { get => GetNullableInt(nameof(FipsProxyPort)); set => Set(nameof(FipsProxyPort), value); }
 
         public static string[] NetworkInterfaces { get => GetStrings(nameof(NetworkInterfaces)); set => Set(nameof(NetworkInterfaces), value); }
         public static string[] ScheduledTasks { get => GetStrings(nameof(ScheduledTasks)); set => Set(nameof(ScheduledTasks), value); }
@@ -456,6 +457,53 @@ namespace RalleZa.Service.Configuration
         public static string[] ServicesExcludedFromNotifications { get => GetStrings(nameof(ServicesExcludedFromNotifications)); set => Set(nameof(ServicesExcludedFromNotifications), value); }
 
         public static byte[] ActiveDirectoryDiscoverySettings { get => GetBytes(nameof(ActiveDirectoryDiscoverySettings)); set => Set(nameof(ActiveDirectoryDiscoverySettings), value); }
+
+        // Priorities are kept as their numbers, since the enum gives one level several names.
+        public static NotificationPriority? PriorityMonitorVMwareAlarms { get => GetPriority(nameof(PriorityMonitorVMwareAlarms)); set => Set(nameof(PriorityMonitorVMwareAlarms), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnADUserLocked { get => GetPriority(nameof(PrioritySendNotificationOnADUserLocked)); set => Set(nameof(PrioritySendNotificationOnADUserLocked), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnAmazonAlarmsTriggered { get => GetPriority(nameof(PrioritySendNotificationOnAmazonAlarmsTriggered)); set => Set(nameof(PrioritySendNotificationOnAmazonAlarmsTriggered), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnAntivirusDisabled { get => GetPriority(nameof(PrioritySendNotificationOnAntivirusDisabled)); set => Set(nameof(PrioritySendNotificationOnAntivirusDisabled), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnAntivirusOutOfDate { get => GetPriority(nameof(PrioritySendNotificationOnAntivirusOutOfDate)); set => Set(nameof(PrioritySendNotificationOnAntivirusOutOfDate), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnApplicationInstall { get => GetPriority(nameof(PrioritySendNotificationOnApplicationInstall)); set => Set(nameof(PrioritySendNotificationOnApplicationInstall), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnApplicationUninstall { get => GetPriority(nameof(PrioritySendNotificationOnApplicationUninstall)); set => Set(nameof(PrioritySendNotificationOnApplicationUninstall), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnBackupFailure { get => GetPriority(nameof(PrioritySendNotificationOnBackupFailure)); set => Set(nameof(PrioritySendNotificationOnBackupFailure), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnBackupSuccess { get => GetPriority(nameof(PrioritySendNotificationOnBackupSuccess)); set => Set(nameof(PrioritySendNotificationOnBackupSuccess), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnBelowCPUUsage { get => GetPriority(nameof(PrioritySendNotificationOnBelowCPUUsage)); set => Set(nameof(PrioritySendNotificationOnBelowCPUUsage), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnCPUUsage { get => GetPriority(nameof(PrioritySendNotificationOnCPUUsage)); set => Set(nameof(PrioritySendNotificationOnCPUUsage), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnERAClientThreat { get => GetPriority(nameof(PrioritySendNotificationOnERAClientThreat)); set => Set(nameof(PrioritySendNotificationOnERAClientThreat), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnExchangeDatabaseDismounted { get => GetPriority(nameof(PrioritySendNotificationOnExchangeDatabaseDismounted)); set => Set(nameof(PrioritySendNotificationOnExchangeDatabaseDismounted), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnExchangeDatabaseMounted { get => GetPriority(nameof(PrioritySendNotificationOnExchangeDatabaseMounted)); set => Set(nameof(PrioritySendNotificationOnExchangeDatabaseMounted), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnExchangeHighQueueSize { get => GetPriority(nameof(PrioritySendNotificationOnExchangeHighQueueSize)); set => Set(nameof(PrioritySendNotificationOnExchangeHighQueueSize), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnFirewallDisabled { get => GetPriority(nameof(PrioritySendNotificationOnFirewallDisabled)); set => Set(nameof(PrioritySendNotificationOnFirewallDisabled), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnHyperVReplicationCritical { get => GetPriority(nameof(PrioritySendNotificationOnHyperVReplicationCritical)); set => Set(nameof(PrioritySendNotificationOnHyperVReplicationCritical), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnHyperVReplicationWarning { get => GetPriority(nameof(PrioritySendNotificationOnHyperVReplicationWarning)); set => Set(nameof(PrioritySendNotificationOnHyperVReplicationWarning), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnIISAppPoolStop { get => GetPriority(nameof(PrioritySendNotificationOnIISAppPoolStop)); set => Set(nameof(PrioritySendNotificationOnIISAppPoolStop), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnIISWebSiteStop { get => GetPriority(nameof(PrioritySendNotificationOnIISWebSiteStop)); set => Set(nameof(PrioritySendNotificationOnIISWebSiteStop), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnLowBattery { get => GetPriority(nameof(PrioritySendNotificationOnLowBattery)); set => Set(nameof(PrioritySendNotificationOnLowBattery), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnLowMemory { get => GetPriority(nameof(PrioritySendNotificationOnLowMemory)); set => Set(nameof(PrioritySendNotificationOnLowMemory), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnPortNotAccessible { get => GetPriority(nameof(PrioritySendNotificationOnPortNotAccessible)); set => Set(nameof(PrioritySendNotificationOnPortNotAccessible), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnRebootRequired { get => GetPriority(nameof(PrioritySendNotificationOnRebootRequired)); set => Set(nameof(PrioritySendNotificationOnRebootRequired), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnSCOMAlerts { get => GetPriority(nameof(PrioritySendNotificationOnSCOMAlerts)); set => Set(nameof(PrioritySendNotificationOnSCOMAlerts), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnSCOMWarnings { get => GetPriority(nameof(PrioritySendNotificationOnSCOMWarnings)); set => Set(nameof(PrioritySendNotificationOnSCOMWarnings), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnSMARTWarning { get => GetPriority(nameof(PrioritySendNotificationOnSMARTWarning)); set => Set(nameof(PrioritySendNotificationOnSMARTWarning), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnSSLCertificateExpiration { get => GetPriority(nameof(PrioritySendNotificationOnSSLCertificateExpiration)); set => Set(nameof(PrioritySendNotificationOnSSLCertificateExpiration), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnServiceStop { get => GetPriority(nameof(PrioritySendNotificationOnServiceStop)); set => Set(nameof(PrioritySendNotificationOnServiceStop), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnShutDown { get => GetPriority(nameof(PrioritySendNotificationOnShutDown)); set => Set(nameof(PrioritySendNotificationOnShutDown), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnSqlServerHighDatabaseSize { get => GetPriority(nameof(PrioritySendNotificationOnSqlServerHighDatabaseSize)); set => Set(nameof(PrioritySendNotificationOnSqlServerHighDatabaseSize), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnSqlServerLongQueryExecutionTime { get => GetPriority(nameof(PrioritySendNotificationOnSqlServerLongQueryExecutionTime)); set => Set(nameof(PrioritySendNotificationOnSqlServerLongQueryExecutionTime), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnStartUp { get => GetPriority(nameof(PrioritySendNotificationOnStartUp)); set => Set(nameof(PrioritySendNotificationOnStartUp), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnStorageCraftFailedBackups { get => GetPriority(nameof(PrioritySendNotificationOnStorageCraftFailedBackups)); set => Set(nameof(PrioritySendNotificationOnStorageCraftFailedBackups), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnStorageCraftLicenseExpiration { get => GetPriority(nameof(PrioritySendNotificationOnStorageCraftLicenseExpiration)); set => Set(nameof(PrioritySendNotificationOnStorageCraftLicenseExpiration), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnStorageCraftSuccessfulBackups { get => GetPriority(nameof(PrioritySendNotificationOnStorageCraftSuccessfulBackups)); set => Set(nameof(PrioritySendNotificationOnStorageCraftSuccessfulBackups), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnSuspend { get => GetPriority(nameof(PrioritySendNotificationOnSuspend)); set => Set(nameof(PrioritySendNotificationOnSuspend), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnUSBDeviceInsert { get => GetPriority(nameof(PrioritySendNotificationOnUSBDeviceInsert)); set => Set(nameof(PrioritySendNotificationOnUSBDeviceInsert), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnUSBDeviceRemove { get => GetPriority(nameof(PrioritySendNotificationOnUSBDeviceRemove)); set => Set(nameof(PrioritySendNotificationOnUSBDeviceRemove), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnUserLogin { get => GetPriority(nameof(PrioritySendNotificationOnUserLogin)); set => Set(nameof(PrioritySendNotificationOnUserLogin), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnUserLogout { get => GetPriority(nameof(PrioritySendNotificationOnUserLogout)); set => Set(nameof(PrioritySendNotificationOnUserLogout), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnVMwareWarnings { get => GetPriority(nameof(PrioritySendNotificationOnVMwareWarnings)); set => Set(nameof(PrioritySendNotificationOnVMwareWarnings), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnWSUSSynchronization { get => GetPriority(nameof(PrioritySendNotificationOnWSUSSynchronization)); set => Set(nameof(PrioritySendNotificationOnWSUSSynchronization), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnWakeUp { get => GetPriority(nameof(PrioritySendNotificationOnWakeUp)); set => Set(nameof(PrioritySendNotificationOnWakeUp), (int?)value); }
+        public static NotificationPriority? PrioritySendNotificationOnWebSiteNotAvailable { get => GetPriority(nameof(PrioritySendNotificationOnWebSiteNotAvailable)); set => Set(nameof(PrioritySendNotificationOnWebSiteNotAvailable), (int?)value); }
 
         // The Get forms that the agent calls read the same values.
         public static bool GetDisplayLiveScreen() => DisplayLiveScreen;
@@ -551,7 +599,12 @@ namespace RalleZa.Service.Configuration
 
         private static int GetInt(string name, int defaultValue = 0)
         {
-            return int.TryParse(Read(name), NumberStyles.Integer, CultureInfo.InvariantCulture, out int value) ? value : defaultValue;
+            return GetNullableInt(name) ?? defaultValue;
+        }
+
+        private static int? GetNullableInt(string name)
+        {
+            return int.TryParse(Read(name), NumberStyles.Integer, CultureInfo.InvariantCulture, out int value) ? value : (int?)null;
         }
 
         private static DateTime GetDateTime(string name)
@@ -562,6 +615,11 @@ namespace RalleZa.Service.Configuration
         private static DateTime? GetNullableDateTime(string name)
         {
             return DateTime.TryParse(Read(name), CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind, out DateTime value) ? value : (DateTime?)null;
+        }
+
+        private static NotificationPriority? GetPriority(string name)
+        {
+            return (NotificationPriority?)GetNullableInt(name);
         }
 
         private static TimeSpan GetTimeSpan(string name)
