@@ -123,6 +123,55 @@ namespace RalleZa.Service.Configuration.Tests
         }
 
         [Fact]
+        public void ObjectSettingsRoundTripAndReportChanges()
+        {
+            Assert.Empty(RuntimeSettings.PortList);
+            RuntimeSettings.PortList = new System.Collections.Generic.List<RalleZa.Types.PortStatus>
+            {
+                new RalleZa.Types.PortStatus { Name = "web", Number = 8080, RemoteComputer = "127.0.0.1" }
+            };
+            var port = Assert.Single(RuntimeSettings.PortList);
+            Assert.Equal("web", port.Name);
+            Assert.Equal(8080, port.Number);
+
+            var changes = new System.Collections.Generic.List<Tuple<RalleZa.Types.AgentCommunicationData, RalleZa.Types.AgentCommunicationData>>();
+            Action<RalleZa.Types.AgentCommunicationData, RalleZa.Types.AgentCommunicationData> handler = (o, n) => changes.Add(Tuple.Create(o, n));
+            RuntimeSettings.AgentCommunicationDataChanged += handler;
+            try
+            {
+                RuntimeSettings.AgentCommunicationData = new RalleZa.Types.AgentCommunicationData { RelayUrl = "https://127.0.0.1:9443/" };
+                RuntimeSettings.AgentCommunicationData = new RalleZa.Types.AgentCommunicationData { RelayUrl = "https://127.0.0.1:9443/" };
+                RuntimeSettings.AgentCommunicationData = new RalleZa.Types.AgentCommunicationData { IsFipsCompliantEnabled = true };
+            }
+            finally
+            {
+                RuntimeSettings.AgentCommunicationDataChanged -= handler;
+            }
+            Assert.Equal(2, changes.Count);
+            Assert.Null(changes[0].Item1);
+            Assert.Equal("https://127.0.0.1:9443/", changes[1].Item1.RelayUrl);
+            Assert.True(changes[1].Item2.IsFipsCompliantEnabled);
+        }
+
+        [Fact]
+        public void ConnectionsUseTheFipsProxyWhileItRunsElseTheUsersProxy()
+        {
+            Assert.Null(RuntimeSettings.ProxySettingsComputed);
+
+            RuntimeSettings.UseProxyServer = true;
+            RuntimeSettings.ProxyServerName = "127.0.0.1";
+            RuntimeSettings.ProxyServerPort = 3128;
+            Assert.Equal(3128, RuntimeSettings.ProxySettingsComputed.Port);
+
+            RuntimeSettings.FipsProxyPort = 4443;
+            Assert.Equal(4443, RuntimeSettings.ProxySettingsComputed.Port);
+            Assert.Equal("127.0.0.1", RuntimeSettings.ProxySettingsComputed.Server);
+
+            RuntimeSettings.FipsProxyPort = null;
+            Assert.Equal(3128, RuntimeSettings.ProxySettingsComputed.Port);
+        }
+
+        [Fact]
         public void SessionTaskIsRemovedFromAndPutBackIntoTheLogOnStart()
         {
             const string run = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Run";

@@ -1,0 +1,132 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Runtime.Serialization;
+using System.Xml;
+using ELLEDEX.Framework.Utils.Net;
+using ELLEDEX.Framework.Utils.Security;
+using RalleZa.Types;
+
+namespace RalleZa.Service.Configuration
+{
+    /// <summary>
+    /// The settings that hold whole objects. Each is stored as the data contract XML of its value,
+    /// in one string value like the others; a list that is unset reads as empty.
+    /// </summary>
+    public static partial class RuntimeSettings
+    {
+        /// <summary>Raised with the old and the new data after AgentCommunicationData changed.</summary>
+        public static event Action<AgentCommunicationData, AgentCommunicationData> AgentCommunicationDataChanged;
+
+        public static AgentCommunicationData AgentCommunicationData
+        {
+            get => GetObject<AgentCommunicationData>(nameof(AgentCommunicationData));
+            set
+            {
+                string old = Read(nameof(AgentCommunicationData));
+                string data = ToXml(value);
+                if (data == old)
+                {
+                    return;
+                }
+                Set(nameof(AgentCommunicationData), data);
+                AgentCommunicationDataChanged?.Invoke(FromXml<AgentCommunicationData>(old), value);
+            }
+        }
+
+        /// <summary>The proxy the user set, or null when none is used.</summary>
+        public static ProxySettings ProxySettings => UseProxyServer
+            ? new ProxySettings { Server = ProxyServerName, Port = ProxyServerPort, Username = ProxyServerUsername, Password = ProxyServerPassword }
+            : null;
+
+        /// <summary>
+        /// The proxy connections go through: the agent's FIPS proxy on this machine while it runs,
+        /// else the user's.
+        /// </summary>
+        public static ProxySettings ProxySettingsComputed => FipsProxyPort.HasValue
+            ? new ProxySettings { Server = "127.0.0.1", Port = FipsProxyPort.Value }
+            : ProxySettings;
+
+        /// <summary>The key and IV agreed with the server for message security.</summary>
+        public static SymmetricKeyPair SymmetricKeyPair { get => GetObject<SymmetricKeyPair>(nameof(SymmetricKeyPair)); set => SetObject(nameof(SymmetricKeyPair), value); }
+
+        public static int GroupPolicySerialNumber { get => GetInt(nameof(GroupPolicySerialNumber)); set => Set(nameof(GroupPolicySerialNumber), value); }
+        public static ExchangeServerVersion ExchangeServerVersion { get => (ExchangeServerVersion)GetInt(nameof(ExchangeServerVersion)); set => Set(nameof(ExchangeServerVersion), (int)value); }
+        public static UnitOfMeasure UnitOfMeasure { get => (UnitOfMeasure)GetInt(nameof(UnitOfMeasure)); set => Set(nameof(UnitOfMeasure), (int)value); }
+
+        public static UnitOfMeasure GetUnitOfMeasure() => UnitOfMeasure;
+
+        public static List<AzureSubscriptionSettings> AzureSubscriptions { get => GetList<AzureSubscriptionSettings>(nameof(AzureSubscriptions)); set => SetObject(nameof(AzureSubscriptions), value); }
+        public static List<PingResponse> DevicesPingResponses { get => GetList<PingResponse>(nameof(DevicesPingResponses)); set => SetObject(nameof(DevicesPingResponses), value); }
+        public static List<EventLogFilter> EventLogFilters { get => GetList<EventLogFilter>(nameof(EventLogFilters)); set => SetObject(nameof(EventLogFilters), value); }
+        public static List<ExchangeMonitoredMailbox> ExchangeMonitoredMailboxes { get => GetList<ExchangeMonitoredMailbox>(nameof(ExchangeMonitoredMailboxes)); set => SetObject(nameof(ExchangeMonitoredMailboxes), value); }
+        public static List<FileWatch> FileWatches { get => GetList<FileWatch>(nameof(FileWatches)); set => SetObject(nameof(FileWatches), value); }
+        public static List<HDDLimit> HDDList { get => GetList<HDDLimit>(nameof(HDDList)); set => SetObject(nameof(HDDList), value); }
+        public static List<HardwareParameter> HardwareParameters { get => GetList<HardwareParameter>(nameof(HardwareParameters)); set => SetObject(nameof(HardwareParameters), value); }
+        public static List<MobileDevice> MobileDevices { get => GetList<MobileDevice>(nameof(MobileDevices)); set => SetObject(nameof(MobileDevices), value); }
+        public static List<ProcessCondition> PerformanceCounters { get => GetList<ProcessCondition>(nameof(PerformanceCounters)); set => SetObject(nameof(PerformanceCounters), value); }
+        public static List<PluginInfo> Plugins { get => GetList<PluginInfo>(nameof(Plugins)); set => SetObject(nameof(Plugins), value); }
+        public static List<PortStatus> PortList { get => GetList<PortStatus>(nameof(PortList)); set => SetObject(nameof(PortList), value); }
+        public static List<ProcessCondition> ProcessConditions { get => GetList<ProcessCondition>(nameof(ProcessConditions)); set => SetObject(nameof(ProcessConditions), value); }
+        public static List<SNMPConfigAgent> SNMPAgents { get => GetList<SNMPConfigAgent>(nameof(SNMPAgents)); set => SetObject(nameof(SNMPAgents), value); }
+        public static List<SNMPNotification> SNMPNotifications { get => GetList<SNMPNotification>(nameof(SNMPNotifications)); set => SetObject(nameof(SNMPNotifications), value); }
+        public static List<SSLCertificate> SSLCertificates { get => GetList<SSLCertificate>(nameof(SSLCertificates)); set => SetObject(nameof(SSLCertificates), value); }
+        public static List<SqlServerQueryFilter> SqlServerQueryFilters { get => GetList<SqlServerQueryFilter>(nameof(SqlServerQueryFilters)); set => SetObject(nameof(SqlServerQueryFilters), value); }
+        public static List<RalleZa.Types.WebUrl> Urls { get => GetList<RalleZa.Types.WebUrl>(nameof(Urls)); set => SetObject(nameof(Urls), value); }
+
+        private static List<T> GetList<T>(string name)
+        {
+            return GetObject<List<T>>(name) ?? new List<T>();
+        }
+
+        private static T GetObject<T>(string name) where T : class
+        {
+            return FromXml<T>(Read(name));
+        }
+
+        private static void SetObject(string name, object value)
+        {
+            Set(name, ToXml(value));
+        }
+
+        private static string ToXml(object value)
+        {
+            if (value == null)
+            {
+                return null;
+            }
+            using (var writer = new StringWriter())
+            {
+                using (var xml = XmlWriter.Create(writer))
+                {
+                    new DataContractSerializer(value.GetType()).WriteObject(xml, value);
+                }
+                return writer.ToString();
+            }
+        }
+
+        /// <summary>Null for a value that is unset or is no longer readable as T.</summary>
+        private static T FromXml<T>(string data) where T : class
+        {
+            if (string.IsNullOrEmpty(data))
+            {
+                return null;
+            }
+            try
+            {
+                using (var reader = XmlReader.Create(new StringReader(data)))
+                {
+                    return (T)new DataContractSerializer(typeof(T)).ReadObject(reader);
+                }
+            }
+            catch (SerializationException)
+            {
+                return null;
+            }
+            catch (XmlException)
+            {
+                return null;
+            }
+        }
+    }
+}
