@@ -172,6 +172,28 @@ namespace RalleZa.Service.Configuration.Tests
         }
 
         [Fact]
+        public void ServerEncryptsTheSymmetricPairForTheStoredAgentKey()
+        {
+            Assert.Null(RuntimeSettings.GetServerSecurityProvider());
+            string publicKey = new string(RuntimeSettings.GetAgentPublicKey());
+            Assert.Equal(publicKey, new string(RuntimeSettings.GetAgentPublicKey()));
+
+            byte[] pair = new byte[48];
+            new Random(7).NextBytes(pair);
+            string sent;
+            using (var server = new ELLEDEX.Framework.Utils.Security.MessageSecurityProvider(2, publicKey))
+            {
+                sent = Convert.ToBase64String(server.Encrypt(pair));
+            }
+            var keys = ELLEDEX.Framework.Utils.Security.SymmetricKeyPair.Deserialize(RuntimeSettings.GetAgentSecurityProvider(false), sent);
+            Assert.Equal(pair, System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Concat(keys.Key, keys.IV)));
+
+            RuntimeSettings.SetServerSecurityProvider(2, null);
+            Assert.Equal(2, RuntimeSettings.GetServerSecurityProvider().Version);
+            Assert.NotEqual(publicKey, new string(RuntimeSettings.GetAgentSecurityProvider(true).Export(false).ToCharArray()));
+        }
+
+        [Fact]
         public void SessionTaskIsRemovedFromAndPutBackIntoTheLogOnStart()
         {
             const string run = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Run";

@@ -50,6 +50,52 @@ namespace RalleZa.Service.Configuration
         /// <summary>The key and IV agreed with the server for message security.</summary>
         public static SymmetricKeyPair SymmetricKeyPair { get => GetObject<SymmetricKeyPair>(nameof(SymmetricKeyPair)); set => SetObject(nameof(SymmetricKeyPair), value); }
 
+        /// <summary>
+        /// The agent's own key pair, made on first use and kept in the settings, so the agent and
+        /// the manager read what the server encrypted for either of them. renew makes a new pair.
+        /// </summary>
+        public static MessageSecurityProvider GetAgentSecurityProvider(bool renew)
+        {
+            string key = GetString("AgentSecurityKey");
+            if (renew || string.IsNullOrEmpty(key))
+            {
+                using (var provider = new MessageSecurityProvider(MessageSecurityProvider.Aes256))
+                {
+                    key = provider.Export(true);
+                }
+                Set("AgentSecurityKey", key);
+            }
+            return new MessageSecurityProvider(GetInt("ServerSecurityProviderVersion", MessageSecurityProvider.Aes256), key);
+        }
+
+        /// <summary>The public half of the agent's key pair, as the sync request sends it.</summary>
+        public static char[] GetAgentPublicKey()
+        {
+            using (var provider = GetAgentSecurityProvider(false))
+            {
+                return provider.Export(false).ToCharArray();
+            }
+        }
+
+        /// <summary>Keeps the security version the server chose and its public key (none for AES).</summary>
+        public static void SetServerSecurityProvider(int version, string publicKey)
+        {
+            Set("ServerSecurityProviderVersion", version);
+            Set("ServerSecurityProviderKey", publicKey);
+        }
+
+        /// <summary>Null until the agent synchronized with the server.</summary>
+        public static MessageSecurityProvider GetServerSecurityProvider()
+        {
+            int? version = GetNullableInt("ServerSecurityProviderVersion");
+            if (!version.HasValue)
+            {
+                return null;
+            }
+            string key = GetString("ServerSecurityProviderKey");
+            return new MessageSecurityProvider(version.Value, key, key != null);
+        }
+
         public static int GroupPolicySerialNumber { get => GetInt(nameof(GroupPolicySerialNumber)); set => Set(nameof(GroupPolicySerialNumber), value); }
         public static ExchangeServerVersion ExchangeServerVersion { get => (ExchangeServerVersion)GetInt(nameof(ExchangeServerVersion)); set => Set(nameof(ExchangeServerVersion), (int)value); }
         public static UnitOfMeasure UnitOfMeasure { get => (UnitOfMeasure)GetInt(nameof(UnitOfMeasure)); set => Set(nameof(UnitOfMeasure), (int)value); }
