@@ -194,6 +194,21 @@ namespace RalleZa.Service.Configuration.Tests
         }
 
         [Fact]
+        public void HardDrivesListTheRootFileSystemWithItsFreeShare()
+        {
+            RuntimeSettings.EmailFilesEnabled = true;
+
+            var drives = DataFactory.GetHardDrives();
+
+            Assert.True(drives.EmailEnabled);
+            Assert.False(drives.FileBrowsingEnabled);
+            var root = Assert.Single(drives.Drives, d => d.Path == Path.GetPathRoot(Path.GetTempPath()));
+            Assert.True(root.TotalSizeBytes > 0);
+            Assert.InRange(root.FreePercentage, 0, 100);
+            Assert.True(root.FreeSizeMB <= (long)(root.TotalSizeBytes / (1024 * 1024)));
+        }
+
+        [Fact]
         public void SessionTaskIsRemovedFromAndPutBackIntoTheLogOnStart()
         {
             const string run = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Run";

@@ -1,5 +1,9 @@
 using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
 using ELLEDEX.Framework.Utils;
+using RalleZa.Types;
 
 namespace RalleZa.Service.Configuration
 {
@@ -22,6 +26,42 @@ namespace RalleZa.Service.Configuration
                 string productType = key?.GetValue("ProductType") as string;
                 return productType == "ServerNT" || productType == "LanmanNT";
             }
+        }
+
+        /// <summary>
+        /// The fixed drives that are ready, with their size and free space, and whether files may
+        /// be browsed and e-mailed from them.
+        /// </summary>
+        public static HardDrives GetHardDrives()
+        {
+            return new HardDrives
+            {
+                Drives = DriveInfo.GetDrives().Where(d => d.DriveType == DriveType.Fixed && d.IsReady).Select(ToHardDrive).ToList(),
+                EmailEnabled = RuntimeSettings.EmailFilesEnabled,
+                FileBrowsingEnabled = RuntimeSettings.FileBrowsingEnabled
+            };
+        }
+
+        private static HardDrive ToHardDrive(DriveInfo drive)
+        {
+            long total = drive.TotalSize;
+            long free = drive.AvailableFreeSpace;
+            return new HardDrive
+            {
+                Id = drive.Name,
+                Name = string.IsNullOrEmpty(drive.VolumeLabel) ? drive.Name : drive.VolumeLabel,
+                Path = drive.RootDirectory.FullName,
+                TotalSizeBytes = (ulong)total,
+                TotalSize = FormatSize(total),
+                FreeSize = FormatSize(free),
+                FreeSizeMB = (int)(free / (1024 * 1024)),
+                FreePercentage = total == 0 ? 0 : (int)(100 * free / total)
+            };
+        }
+
+        private static string FormatSize(long bytes)
+        {
+            return (bytes / (1024.0 * 1024 * 1024)).ToString("0.##", CultureInfo.InvariantCulture) + " GB";
         }
 
         /// <summary>
