@@ -123,6 +123,92 @@ namespace RalleZa.Service.Configuration.Tests
         }
 
         [Fact]
+        public void ObjectSettingsRoundTripAndReportChanges()
+        {
+            Assert.Empty(RuntimeSettings.PortList);
+            RuntimeSettings.PortList = new System.Collections.Generic.List<RalleZa.Types.PortStatus>
+            {
+                new RalleZa.Types.PortStatus { Name = "web", Number = 8080, RemoteComputer = "127.0.0.1" }
+            };
+            var port = Assert.Single(RuntimeSettings.PortList);
+            Assert.Equal("web", port.Name);
+            Assert.Equal(8080, port.Number);
+
+            var changes = new System.Collections.Generic.List<Tuple<RalleZa.Types.AgentCommunicationData, RalleZa.Types.AgentCommunicationData>>();
+            Action<RalleZa.Types.AgentCommunicationData, RalleZa.Types.AgentCommunicationData> handler = (o, n) => changes.Add(Tuple.Create(o, n));
+            RuntimeSettings.AgentCommunicationDataChanged += handler;
+            try
+            {
+                RuntimeSettings.AgentCommunicationData = new RalleZa.Types.AgentCommunicationData { RelayUrl = "https://127.0.0.1:9443/" };
+                RuntimeSettings.AgentCommunicationData = new RalleZa.Types.AgentCommunicationData { RelayUrl = "https://127.0.0.1:9443/" };
+                RuntimeSettings.AgentCommunicationData = new RalleZa.Types.AgentCommunicationData { IsFipsCompliantEnabled = true };
+            }
+            finally
+            {
+                RuntimeSettings.AgentCommunicationDataChanged -= handler;
+            }
+            Assert.Equal(2, changes.Count);
+            Assert.Null(changes[0].Item1);
+            Assert.Equal("https://127.0.0.1:9443/", changes[1].Item1.RelayUrl);
+            Assert.True(changes[1].Item2.IsFipsCompliantEnabled);
+        }
+
+        [Fact]
+        public void ConnectionsUseTheFipsProxyWhileItRunsElseTheUsersProxy()
+        {
+            Assert.Null(RuntimeSettings.ProxySettingsComputed);
+
+            RuntimeSettings.UseProxyServer = true;
+            RuntimeSettings.ProxyServerName = "127.0.0.1";
+            RuntimeSettings.ProxyServerPort = 3128;
+            Assert.Equal(3128, RuntimeSettings.ProxySettingsComputed.Port);
+
+            RuntimeSettings.FipsProxyPort = 4443;
+            Assert.Equal(4443, RuntimeSettings.ProxySettingsComputed.Port);
+            Assert.Equal("127.0.0.1", RuntimeSettings.ProxySettingsComputed.Server);
+
+            RuntimeSettings.FipsProxyPort = null;
+            Assert.Equal(3128, RuntimeSettings.ProxySettingsComputed.Port);
+        }
+
+        [Fact]
+        public void ServerEncryptsTheSymmetricPairForTheStoredAgentKey()
+        {
+            Assert.Null(RuntimeSettings.GetServerSecurityProvider());
+            string publicKey = new string(RuntimeSettings.GetAgentPublicKey());
+            Assert.Equal(publicKey, new string(RuntimeSettings.GetAgentPublicKey()));
+
+            byte[] pair = new byte[48];
+            new Random(7).NextBytes(pair);
+            string sent;
+            using (var server = new ELLEDEX.Framework.Utils.Security.MessageSecurityProvider(2, publicKey))
+            {
+                sent = Convert.ToBase64String(server.Encrypt(pair));
+            }
+            var keys = ELLEDEX.Framework.Utils.Security.SymmetricKeyPair.Deserialize(RuntimeSettings.GetAgentSecurityProvider(false), sent);
+            Assert.Equal(pair, System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Concat(keys.Key, keys.IV)));
+
+            RuntimeSettings.SetServerSecurityProvider(2, null);
+            Assert.Equal(2, RuntimeSettings.GetServerSecurityProvider().Version);
+            Assert.NotEqual(publicKey, new string(RuntimeSettings.GetAgentSecurityProvider(true).Export(false).ToCharArray()));
+        }
+
+        [Fact]
+        public void HardDrivesListTheRootFileSystemWithItsFreeShare()
+        {
+            RuntimeSettings.EmailFilesEnabled = true;
+
+            var drives = DataFactory.GetHardDrives();
+
+            Assert.True(drives.EmailEnabled);
+            Assert.False(drives.FileBrowsingEnabled);
+            var root = Assert.Single(drives.Drives, d => d.Path == Path.GetPathRoot(Path.GetTempPath()));
+            Assert.True(root.TotalSizeBytes > 0);
+            Assert.InRange(root.FreePercentage, 0, 100);
+            Assert.True(root.FreeSizeMB <= (long)(root.TotalSizeBytes / (1024 * 1024)));
+        }
+
+        [Fact]
         public void SessionTaskIsRemovedFromAndPutBackIntoTheLogOnStart()
         {
             const string run = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Run";
