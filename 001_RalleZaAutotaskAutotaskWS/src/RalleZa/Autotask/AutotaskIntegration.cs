@@ -12,11 +12,11 @@ namespace RalleZa.Autotask
     {
         private readonly string _atUsername;
         private readonly string _atPassword;
-        private readonly Framework.Utils.Net.ProxySettings _atProxy;
+        private readonly ELLEDEX.Framework.Utils.Net.ProxySettings _atProxy;
         private readonly bool _atUseDefaultProxy;
         private string _url;
 
-        public AutotaskIntegration(string webServiceUrlEndpoint, string username, string password, Framework.Utils.Net.ProxySettings proxy, bool useDefaultProxy)
+        public AutotaskIntegration(string webServiceUrlEndpoint, string username, string password, ELLEDEX.Framework.Utils.Net.ProxySettings proxy, bool useDefaultProxy)
         {
             SetUrl(webServiceUrlEndpoint);
             _atUsername = username;
@@ -149,7 +149,7 @@ namespace RalleZa.Autotask
         {
             using (var at = GetATWebService(true))
             {
-                AT.ATWSResponse response = at.query(@"<queryxml><entity>Account</entity><query><filter><condition><field>IsActive</field><op>equals</op><value>1</value></condition></filter></query></queryxml>");
+                AT.ATWSResponse response = at.query(@"<queryxml><entity>Account</entity><query><filter><condition><field>Active</field><op>equals</op><value>1</value></condition></filter></query></queryxml>");
                 var accounts = GetAccountsInfo(response);
                 int count = accounts.Count;
                 if (count > 0)
@@ -178,7 +178,7 @@ namespace RalleZa.Autotask
 
                             try
                             {
-                                response = at.query(string.Format(@"<queryxml><entity>Account</entity><query><filter><condition><field>IsActive</field><op>equals</op><value>1</value></condition><condition><field>id</field><op>greaterthan</op><value>{0}</value></condition></filter></query></queryxml>", maxId));
+                                response = at.query(string.Format(@"<queryxml><entity>Account</entity><query><filter><condition><field>Active</field><op>equals</op><value>1</value></condition><condition><field>id</field><op>greaterthan</op><value>{0}</value></condition></filter></query></queryxml>", maxId));
                                 var accounts2 = GetAccountsInfo(response);
                                 if (accounts2 != null && accounts2.Count > 0)
                                 {

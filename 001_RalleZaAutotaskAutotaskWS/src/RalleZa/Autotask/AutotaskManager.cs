@@ -25,6 +25,16 @@ namespace RalleZa.Autotask
 
         private string _url;
 
+        /// <summary>
+        /// Address of the web service. A non-https address is where the zone lookup is asked; the
+        /// https address of the zone found there replaces it. Set it before the first call.
+        /// </summary>
+        public string Url
+        {
+            get { return _url; }
+            set { _url = value; }
+        }
+
         public AutotaskManager(ProxySettings proxy, bool useDefaultProxy)
         {
             _proxy = proxy;
@@ -106,7 +116,7 @@ namespace RalleZa.Autotask
                         {
                             foreach (var value in statusField.PicklistValues)
                             {
-                                var v = value as AT.PicklistValue;
+                                var v = value as AT.PickListValue;
                                 if (v != null)
                                 {
                                     queues.Add(new Queue(v.Value, v.Label));
