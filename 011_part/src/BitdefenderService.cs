@@ -144,9 +144,7 @@ public sealed class BitdefenderService
         catch (Exception exception)
         {
             logger.Log("Install", exception);
-            // A failed quick scan returns a BooleanResult with Result left at its default, typed
-            // as OperationResult.
-            var result = new BooleanResult();
+            var result = new OperationResult();
             result.IsError = true;
             result.ErrorMessage = exception.Message;
             return result;

@@ -11,6 +11,8 @@ internal static class Launcher
 
     private static string appDirectory;
 
+    private static int agentProcessId;
+
     private static void Main(string[] args)
     {
         var debug = false;
@@ -30,18 +32,17 @@ internal static class Launcher
                 var index = lower.IndexOf("--pid", StringComparison.InvariantCultureIgnoreCase);
                 if (index != -1)
                 {
-                    // Skips twelve characters past the start of "--pid", so the value is read from
-                    // that offset onward.
-                    index += 12;
+                    // Skips "--pid" and the one character after it, as in "--pid=1234", so the
+                    // value is read from that offset onward.
+                    index += 6;
                     if (index < arg.Length)
                     {
                         var value = arg.Substring(index);
                         if (!string.IsNullOrWhiteSpace(value))
                         {
                             value = value.Trim();
-                            int pid;
-                            // The parsed pid is never stored; a bad value is ignored silently.
-                            int.TryParse(value, out pid);
+                            // The agent's process id; a bad value is ignored silently.
+                            int.TryParse(value, out agentProcessId);
                         }
                     }
                 }
@@ -122,18 +123,26 @@ internal static class Launcher
         var directory = string.Empty;
         if (!string.IsNullOrWhiteSpace(assemblyName.CodeBase))
         {
-            var codeBaseDirectory = Path.GetDirectoryName(assemblyName.CodeBase);
+            var codeBaseDirectory = Path.GetDirectoryName(new Uri(assemblyName.CodeBase).LocalPath);
             if (!string.IsNullOrWhiteSpace(codeBaseDirectory))
             {
-                // Drops the first six characters of the CodeBase directory, e.g. "file:\C:\app"
-                // becomes "C:\app", then a trailing backslash is added.
-                directory = codeBaseDirectory.Substring(6);
-                if (!directory.EndsWith("\\")) directory += "\\";
+                // The local path of the CodeBase URI's folder, e.g. "file:///C:/app/x.exe" gives
+                // "C:\app", then a trailing separator is added.
+                directory = codeBaseDirectory;
+                if (!directory.EndsWith(Path.DirectorySeparatorChar.ToString())) directory += Path.DirectorySeparatorChar;
             }
         }
 
         appDirectory = directory;
         return directory;
+    }
+
+    /// <summary>
+    /// The agent's process id given by --pid, or 0 when none was given.
+    /// </summary>
+    public static int GetAgentProcessId()
+    {
+        return agentProcessId;
     }
 
     private static Logger CreateLogger(bool debug)
