@@ -1,0 +1,11 @@
+namespace RalleZa.Types.Integrations.Obvenia.Edr
+{
+    public enum InstallationStatus
+    {
+        Unknown,
+        NotInstalled,
+        Installed,
+        MissingPolicy,
+        ProductMissing,
+    }
+}
