@@ -1,9 +1,9 @@
 namespace RalleZa.Types
 {
     /// <summary>
-    /// The commands the server sends the agent in a <see cref="Request"/>, and the data kinds
-    /// the agent sends back over the web socket channel. Sent by name. First the commands in the
-    /// order the agent dispatches them, then the rest.
+    /// The commands the server sends the agent in a <see cref="Request"/>, sent by name. First
+    /// the commands in the order the agent dispatches them, then the rest. (What the agent sends
+    /// over the web socket channel is <see cref="WebSockets.Command"/>.)
     /// </summary>
     public enum Command
     {
@@ -365,11 +365,6 @@ namespace RalleZa.Types
         Reboot,
         RunAdHocScript,
         STOP_MONITORING_SERVICE,
-        SetPowerShellState,
-        SetTerminalState,
-        SetTerminalStatus,
-        SetUserChat,
-        SetUserChats,
         StartScheduledTask,
         StopAutomationTask,
         StopScheduledTask,
