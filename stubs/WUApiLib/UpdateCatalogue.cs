@@ -6,9 +6,11 @@
 // history, and hidden flags stay set for later searches, as on the real service.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
+using System.Xml.Serialization;
 using Microsoft.Win32;
 
 namespace WUApiLib
@@ -35,7 +37,32 @@ namespace WUApiLib
         private static readonly List<CatalogueUpdate> updates = new List<CatalogueUpdate>();
         private static readonly List<HistoryEntry> history = new List<HistoryEntry>();
 
+        /// <summary>
+        /// A program started with wua-catalogue.xml beside it finds those updates in the catalogue.
+        /// </summary>
+        static UpdateCatalogue()
+        {
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "wua-catalogue.xml");
+            if (File.Exists(path))
+            {
+                Load(path);
+            }
+        }
+
         public static bool ServiceEnabled { get; set; } = true;
+
+        /// <summary>
+        /// Adds the updates of an XML file: an ArrayOfCatalogueUpdate element holding one
+        /// CatalogueUpdate element per update, with child elements named like its properties.
+        /// </summary>
+        public static void Load(string path)
+        {
+            using (var stream = File.OpenRead(path))
+            {
+                var loaded = (List<CatalogueUpdate>)new XmlSerializer(typeof(List<CatalogueUpdate>)).Deserialize(stream);
+                loaded.ForEach(Add);
+            }
+        }
         public static bool IncludeRecommendedUpdates { get; set; }
         public static bool RebootRequired { get; set; }
 
