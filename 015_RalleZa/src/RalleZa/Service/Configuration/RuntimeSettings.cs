@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Security;
 using ELLEDEX.Framework.Utils;
 using RalleZa.Types;
 
@@ -81,6 +82,22 @@ namespace RalleZa.Service.Configuration
         public static string GetPluginValue(string plugin, string key) => GetString(@"Plugins\" + plugin + @"\" + key);
 
         public static void SetPluginValue(string plugin, string key, string value) => Set(@"Plugins\" + plugin + @"\" + key, value);
+
+        /// <summary>A new SecureString each call; the caller disposes it.</summary>
+        public static SecureString GetSecureAccountPassword() => ToSecureString(AccountPassword);
+
+        public static SecureString GetSecureExchangeServerPassword() => ToSecureString(ExchangeServerPassword);
+
+        private static SecureString ToSecureString(string value)
+        {
+            var secure = new SecureString();
+            foreach (char c in value ?? string.Empty)
+            {
+                secure.AppendChar(c);
+            }
+            secure.MakeReadOnly();
+            return secure;
+        }
 
         public static List<string> SNMPAgentVariableKeysForDisplay
         {
