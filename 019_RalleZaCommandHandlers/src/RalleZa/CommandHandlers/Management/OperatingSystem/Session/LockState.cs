@@ -1,0 +1,9 @@
+namespace RalleZa.CommandHandlers.Management.OperatingSystem.Session
+{
+    public enum LockState
+    {
+        Unknown,
+        Locked,
+        Unlocked
+    }
+}
