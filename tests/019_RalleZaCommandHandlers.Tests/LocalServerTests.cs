@@ -121,7 +121,7 @@ namespace RalleZa.CommandHandlers.Tests
         }
 
         [Fact]
-        public void SupportRequestsComeFromRegisteredAgentsOrSupportForms()
+        public void SupportRequestsComeFromTheUsersOfAgentsOrSupportForms()
         {
             var requests = new ConcurrentQueue<Tuple<string, SupportRequestNotification>>();
             server.OnRequestSupport += (id, request) =>
@@ -138,14 +138,43 @@ namespace RalleZa.CommandHandlers.Tests
 
                 Assert.False(channel.RequestSupport("nobody", request));
                 Assert.True(channel.RequestSupport("support-ada", request));
-                channel.RegisterUserAgent(new UserAgent { Identifier = "tray-1", Name = "ada" });
+                channel.RegisterUserAgent(new UserAgent { Identifier = "tray-1", Name = "grace" });
                 Assert.True(channel.RequestSupport("tray-1", request));
 
-                Assert.Equal(new[] { "support-ada", "tray-1" }, requests.Select(r => r.Item1).ToArray());
+                Assert.Equal(new[] { "ada", "grace" }, requests.Select(r => r.Item1).ToArray());
                 Assert.Equal("Ada", requests.First().Item2.FirstName);
                 Assert.Equal("printer", requests.First().Item2.RequestMessage);
                 ((ICommunicationObject)channel).Abort();
             }
+        }
+
+        [Fact]
+        public void UserServerBroadcastsMessagesAndRaisesScriptResults()
+        {
+            Environment.SetEnvironmentVariable("RALLEZA_USER_SERVER_PORT", TestSettings.FreePort().ToString());
+            var userServer = container.Resolve<IUserServer>();
+            AutomationAdHocExecutionResult received = null;
+            userServer.OnSetRunScriptResultEvent += result => received = result;
+            userServer.Start();
+            var messages = new ConcurrentQueue<string>();
+            using (var agent = new SessionAgent())
+            using (var factory = new DuplexChannelFactory<ILocalServer>(new InstanceContext(agent), LocalChannel.CreateBinding(),
+                new EndpointAddress(LocalChannel.UserServerAddress)))
+            {
+                agent.AddStringPairHandler((title, text) => messages.Enqueue(title + "|" + text));
+                ILocalServer channel = factory.CreateChannel();
+                channel.RegisterUserAgent(new UserAgent { Identifier = "task-1", Name = "ada" });
+
+                userServer.SendMessageToAllLoggedInUsers("Maintenance", "Restart at five");
+                var result = new AutomationAdHocExecutionResult();
+                channel.SetRunScriptResult(result);
+
+                Assert.True(WaitFor(() => messages.Contains("Maintenance|Restart at five")));
+                Assert.NotNull(received);
+                Assert.Equal(1, userServer.ClientsCount);
+                ((ICommunicationObject)channel).Abort();
+            }
+            userServer.Stop();
         }
 
         private void OnTrace(string source, string message)

@@ -11,7 +11,8 @@ namespace RalleZa.CommandHandlers.Communication
     /// <summary>
     /// The agent's local server, which the tray helpers of the user sessions register with. The
     /// events tell what the users ask for; the calls reach one agent (by its identifier) or all.
-    /// An event's string argument is the identifier of the agent it came from.
+    /// An event's first string is the identifier of the agent it came from; for a support request,
+    /// the name of the agent's user.
     /// </summary>
     public interface IServer
     {

@@ -24,7 +24,7 @@ namespace RalleZa.CommandHandlers.Communication
             initialTrayIconEnabled = this.trayIconEnabled = trayIconEnabled;
         }
 
-        /// <summary>Raised with the identifier of the agent whose user asks for support.</summary>
+        /// <summary>Raised with the name of the user who asks for support.</summary>
         public event Func<string, SupportRequestNotification, bool> SupportRequested;
 
         /// <summary>Raised with the agent's identifier, its session and whether the connection is complete.</summary>
@@ -62,6 +62,10 @@ namespace RalleZa.CommandHandlers.Communication
             }
         }
 
+        /// <summary>
+        /// The request is raised with the name of the agent's user; a support form, which runs
+        /// without registering, names itself "support-" and its user.
+        /// </summary>
         public bool RequestSupport(string userAgentIdentifier, SupportRequestNotification request)
         {
             try
@@ -71,13 +75,16 @@ namespace RalleZa.CommandHandlers.Communication
                 {
                     return false;
                 }
-                // A support form runs without registering; it names itself "support-<user>".
-                if (GetRegisteredUserAgent(userAgentIdentifier) == null
-                    && (userAgentIdentifier == null || !userAgentIdentifier.StartsWith("support-")))
+                string source = GetRegisteredUserAgent(userAgentIdentifier)?.Name;
+                if (string.IsNullOrWhiteSpace(source) && userAgentIdentifier != null && userAgentIdentifier.StartsWith("support-"))
                 {
-                    throw new Exception("Invalid user agent: " + userAgentIdentifier);
+                    source = userAgentIdentifier.Substring("support-".Length);
                 }
-                return handler(userAgentIdentifier, request);
+                if (string.IsNullOrWhiteSpace(source))
+                {
+                    throw new Exception("Invalid user agent name.");
+                }
+                return handler(source, request);
             }
             catch (Exception ex)
             {

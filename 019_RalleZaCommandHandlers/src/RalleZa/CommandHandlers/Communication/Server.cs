@@ -32,7 +32,7 @@ namespace RalleZa.CommandHandlers.Communication
             localServer.OnRemoteControlReportEvent += (id, request) => OnRemoteControlReportEvent?.Invoke(id, request);
             localServer.RemoteControlConnected += (id, sessionId, complete) => OnRemoteControlConnectionSuccess?.Invoke(id, sessionId, complete);
             localServer.OnUserAgentUnregistered += id => OnUserAgentUnregistered?.Invoke(id);
-            localServer.OnUserAgentRegistered += agent => OnUserAgentRegistered?.Invoke((UserAgent)agent);
+            localServer.OnUserAgentRegistered += agent => OnUserAgentRegistered?.Invoke(agent as UserAgent);
             localServer.SessionEnded += sessionId => OnSessionEnding?.Invoke(sessionId);
             host = new LocalServerHost(localServer, () => LocalChannel.ServerAddress);
         }
