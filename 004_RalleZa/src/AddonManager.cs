@@ -9,6 +9,7 @@ using System.Linq;
 using System.ServiceModel;
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using RalleZa.Service.Configuration.Communication;
 using RalleZa.Service.Configuration;
 

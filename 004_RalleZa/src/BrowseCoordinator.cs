@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using RalleZa.Service.Configuration;
 using RalleZa.Service.Configuration.Recording;
 using RalleZa.Types;

@@ -4,6 +4,7 @@ using RalleZa.Common.Integrations.Virtualization.Handlers;
 using RalleZa.Types;
 using RalleZa.Types.Integrations.Virtualization;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using System.Threading;
 
 [ActionHandlerRegistration("SYNC_VMWARE_CLUSTER_DETAILS", default(ActionHandlerRegistrationAttribute.RegistrationScope))]

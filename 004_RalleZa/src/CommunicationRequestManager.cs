@@ -24,6 +24,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 
 public sealed partial class CommunicationRequestManager : IRequestManager, ICommunicationHost
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using Autofac.Features.Indexed;
 using RalleZa.Common.Integrations.Virtualization;
 using RalleZa.Common.Integrations.Virtualization.Handlers;

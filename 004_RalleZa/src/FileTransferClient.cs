@@ -6,6 +6,7 @@ using System.Net;
 using System.Net.Http;
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using RalleZa.Types;
 using RalleZa.Types.FileTransfer;
 using RalleZa.Types.RD;

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using RalleZa.Service.Configuration;
 using RalleZa.Types;
 using RalleZa.Types.FileTransfer;

@@ -4,6 +4,7 @@ using RalleZa.Types.Integrations.Virtualization;
 using RalleZa.Types.Integrations.Virtualization.VMware;
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 
 [ActionHandlerRegistration("SYNC_VMWARE_CLUSTER_ALARMS", ActionHandlerRegistrationAttribute.HandlerMode.Default)]
 internal sealed class GetVMwareAlarmsHandler : PacketHandlerBase<GetAlarmsRequestData>

@@ -21,6 +21,7 @@ using RalleZa.Types.Integrations.Virtualization.ErrorHandling;
 using Newtonsoft.Json;
 using RalleZa.Utils.RMM.FirewallRules;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using RalleZa.Utils.RMM.BuiltinServices;
 using RalleZa.Types.Integrations.Virtualization;
 using RalleZa.Common.Integrations.Virtualization;

@@ -4,6 +4,7 @@ using System.Linq;
 using System.ServiceProcess;
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using RalleZa.Service.Configuration;
 using RalleZa.Service.Configuration.Management.VMware;
 using RalleZa.Service.Configuration.Management.Azure;

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Net;
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using Google.Protobuf;
 using RalleZa.Service.Configuration;
 using RalleZa.CommandHandlers.Automation;

@@ -8,6 +8,7 @@ using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.ServiceProcess;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using Google.Protobuf;
 using ELLEDEX.Framework.Utils.Net;
 using RalleZa;

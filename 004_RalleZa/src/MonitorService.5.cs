@@ -5,6 +5,7 @@ using System.Timers;
 using System.Threading;
 using System.ServiceProcess;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using Google.Protobuf;
 using RalleZa.Types;
 using RalleZa.Types.NetworkMonitoring;

@@ -6,6 +6,7 @@ using System.ServiceModel;
 using System.ServiceProcess;
 using System.Text;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using System.Timers;
 using ELLEDEX.Framework.Common;
 using ELLEDEX.Framework.Utils;

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.ServiceProcess;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 
 using RalleZa.CommandHandlers.Automation;
 using RalleZa.Service.Configuration;

@@ -7,6 +7,7 @@ using System.ServiceProcess;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using System.Timers;
 using RalleZa.Client.Requests;
 using RalleZa.CommandHandlers.Automation;

@@ -1,6 +1,7 @@
 using RalleZa.Types;
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 
 internal abstract class PacketHandlerBase<T> : ContextHandlerBase<T>
 {

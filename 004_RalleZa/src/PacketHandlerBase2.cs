@@ -1,5 +1,6 @@
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using RalleZa.Types;
 
 /// <summary>

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Management;
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using ELLEDEX.Framework.Utils;
 using RalleZa.Common;
 using RalleZa.Types;

@@ -8,6 +8,7 @@ using RalleZa.Types;
 using System.Management;
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 
 /// <summary>
 /// Groups the watch list by session and checks each session. The handler fires once a condition has

@@ -9,6 +9,7 @@ using System;
 using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 
 /// <summary>
 /// Starts and watches the protection helper process and talks to it over a pipe. A background loop

@@ -8,6 +8,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Security;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using RemoteDesktopService = RalleZa.Service.RemoteDesktop.RemoteDesktop;
 
 /// <summary>

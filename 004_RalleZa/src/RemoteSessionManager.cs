@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.DirectoryServices.AccountManagement;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using RalleZa;
 using RalleZa.CommandHandlers.Communication;
 using RalleZa.Common;

@@ -14,6 +14,7 @@ using System;
 using System.Collections.Generic;
 using System.ServiceProcess;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 
 public sealed partial class
     MonitorService : ServiceBase, IRuleChecker,

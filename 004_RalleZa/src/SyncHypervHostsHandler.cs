@@ -4,6 +4,7 @@ using RalleZa.Types.Integrations.Virtualization;
 using RalleZa.Types.Integrations.Virtualization.HyperV;
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using RalleZa.Types;
 using RalleZa.Common.Integrations.Virtualization;
 

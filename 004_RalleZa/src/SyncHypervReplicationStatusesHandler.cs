@@ -3,6 +3,7 @@ using RalleZa.Types;
 using RalleZa.Types.Integrations.Virtualization;
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 
 /// <summary>
 /// Fetches the replication statuses of one virtual machine from its connector and stores them under

@@ -1,5 +1,6 @@
 using System;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using RalleZa.Types;
 using RalleZa.Types.Unexpected;
 using RalleZa.Types.Unexpected.Collect;

@@ -8,6 +8,7 @@ using System;
 using System.Net.Sockets;
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using System.Web.Services.Protocols;
 
 /// <summary>

@@ -3,6 +3,7 @@ using RalleZa.Types;
 using RalleZa.Types.Integrations.Virtualization.VMware;
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 
 [ActionHandlerRegistration("SYNC_VMWARE_DATACENTER_EVENTS")]
 internal sealed class VMwareEventsHandler2 : PacketHandlerBase<GetEventsRequestData>

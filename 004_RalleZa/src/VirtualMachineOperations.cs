@@ -3,6 +3,7 @@ using RalleZa.Types.Integrations.Virtualization.HyperV;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 
 /// <summary>
 /// Binds one connector id to a machine service and a sync client. Reads go to the service, and

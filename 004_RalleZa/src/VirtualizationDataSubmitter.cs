@@ -3,6 +3,7 @@ using RalleZa.Types.Integrations.Virtualization.HyperV;
 using RalleZa.Types;
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 
 /// <summary>
 /// Each method wraps one payload with its connector id and sends it under a fixed message name.

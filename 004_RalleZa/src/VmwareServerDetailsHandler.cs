@@ -1,4 +1,5 @@
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using RalleZa.Common.Integrations.Virtualization;
 using RalleZa.Common.Integrations.Virtualization.Handlers;
 using RalleZa.Types;

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using Google.Protobuf;
 using ELLEDEX.Framework.Utils;
 using ELLEDEX.Framework.Utils.Native;

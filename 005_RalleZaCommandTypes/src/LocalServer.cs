@@ -162,7 +162,7 @@ namespace RalleZa.CommandTypes
 
                     WriteLog("User agent " + userAgentIdentifier + " unregistered");
 
-                    Task.Factory.StartNew(() =>
+                    System.Threading.Tasks.Task.Factory.StartNew(() =>
                     {
                         try
                         {

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.Serialization;
+using System.ServiceProcess;
 
 namespace RalleZa.Types
 {
@@ -17,6 +18,9 @@ namespace RalleZa.Types
         /// </summary>
         [DataMember]
         public string StartMode { get; set; }
+
+        [DataMember]
+        public ServiceControllerStatus Status { get; set; }
 
         public bool IsAutomaticallyStarted()
         {

@@ -2,6 +2,7 @@ namespace RalleZa.Service.Addons.Relay
 {
     using System.Threading;
     using System.Threading.Tasks;
+    using Task = System.Threading.Tasks.Task;
     using RalleZa.Types;
 
     internal interface IRequestSender

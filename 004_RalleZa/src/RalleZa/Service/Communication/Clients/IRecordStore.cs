@@ -2,6 +2,7 @@ namespace RalleZa.Service.Communication.Clients
 {
     using System.Threading;
     using System.Threading.Tasks;
+    using Task = System.Threading.Tasks.Task;
 
     using RalleZa.Types;
 

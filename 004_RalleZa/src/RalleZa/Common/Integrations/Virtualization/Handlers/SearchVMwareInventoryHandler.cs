@@ -3,6 +3,7 @@ using RalleZa.Types.Integrations.Virtualization;
 using RalleZa.Types.Integrations.Virtualization.VMware;
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 
 namespace RalleZa.Common.Integrations.Virtualization.Handlers
 {
