@@ -4,7 +4,6 @@ using System.Linq;
 using RalleZa.Common.Extensions.Legacy;
 using RalleZa.Types;
 using RalleZa.Types.GroupPolicies;
-using RalleZa.Types.Policy;
 
 /// <summary>
 /// Holds one installed service and the subset of its event policies whose action is

@@ -2,7 +2,6 @@ using System;
 using MMUtilsFw.ExtensionMethods;
 
 using TheDotNetSDK = System.Diagnostics;
-using AgentTypes;
 using RalleZa.Types;
 using RalleZa.Common;
 using RalleZa.Core.MonitorDataEngine;

@@ -19,6 +19,7 @@ using RalleZa.Types.RD.Event;
 using RalleZa.Types.SystemFields;
 using RalleZa.Types.Terminal;
 using RalleZa.Types.WebSockets;
+using Command = RalleZa.Types.WebSockets.Command;
 using System;
 using System.Collections.Generic;
 using System.Linq;

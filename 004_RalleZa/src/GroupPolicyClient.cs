@@ -6,7 +6,6 @@ using System.Security;
 using System.Management;
 using System.Threading;
 using RalleZa.Types;
-using RalleZa.Types.Services;
 using RalleZa.Service.Configuration.Native.GroupPolicyObject;
 using System.Runtime.InteropServices;
 

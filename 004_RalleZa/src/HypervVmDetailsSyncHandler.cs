@@ -17,7 +17,6 @@ using System.CodeDom;
 using RalleZa.Common.OperationResults;
 using MMCommonFw.Tasks.Extensions;
 using RalleZa.Common.FileSystem;
-using RalleZa.Types.Integrations.Virtualization.ErrorHandling;
 using Newtonsoft.Json;
 using RalleZa.Utils.RMM.FirewallRules;
 using System.Threading.Tasks;

@@ -7,6 +7,8 @@ using RalleZa.Service.Configuration.Management;
 using RalleZa.Service.Configuration.Management.SCOM;
 using RalleZa.Service.Configuration.Profiles;
 using RalleZa.Types;
+using Notification = RalleZa.Types.Notification;
+using NotificationPriority = RalleZa.Types.NotificationPriority;
 using RalleZa.Types.Profiles;
 using RalleZa.Types.Profiles.Settings;
 using Newtonsoft.Json;

@@ -6,6 +6,7 @@ using RalleZa.Common;
 using RalleZa.Service.Configuration;
 using RalleZa.Service.Configuration.Profiles;
 using RalleZa.Types;
+using Notification = RalleZa.Types.Notification;
 using System;
 using System.Reflection;
 using System.ServiceProcess;

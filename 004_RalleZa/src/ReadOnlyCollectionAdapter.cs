@@ -12,7 +12,6 @@ using RalleZa.Common.ThirdPartyAppsIntegrations;
 using RalleZa.LocalizationProvider;
 using RalleZa.Types;
 using RalleZa.Types.Addons.OSPatch.WindowsUpdates;
-using RalleZa.Types.DataForwarding.Data;
 using RalleZa.Utils.File;
 using RalleZa.Utils.Text;
 using Microsoft.Threading.Tasks;

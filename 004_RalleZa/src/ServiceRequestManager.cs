@@ -15,6 +15,7 @@ using RalleZa.Types.RD;
 using RalleZa.Types.RD.Event;
 using RalleZa.Types.Unexpected;
 using RalleZa.Types.WebSockets;
+using Command = RalleZa.Types.WebSockets.Command;
 using RequestManager = RalleZa.Service.Configuration.Communication.IRequestManager;
 using WebSocketRequestManager = RalleZa.Service.Communication.WebSocketRequestManager;
 using RalleZa.Types.FileTransfer;

@@ -2,6 +2,7 @@ using System;
 using Google.Protobuf;
 using RalleZa.Types;
 using RalleZa.Types.NetworkMonitoring;
+using OrganizationStructure = RalleZa.Types.OrganizationStructure;
 
 public static class SystemComparisonExtensions
 {

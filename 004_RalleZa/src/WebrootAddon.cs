@@ -17,6 +17,7 @@ using RalleZa.Service.Configuration;
 using RalleZa.Types;
 using RalleZa.Types.Addons;
 using RalleZa.Types.Addons.Webroot;
+using Status = RalleZa.CommandTypes.Addons.Webroot.Status;
 
 internal sealed class WebrootAddon : AddonAgent
 {

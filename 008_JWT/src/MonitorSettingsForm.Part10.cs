@@ -4,7 +4,6 @@ using RalleZa.Service.Configuration;
 using RalleZa.Configuration;
 using RalleZa.Configuration.General.MotherShip;
 using RalleZa.Types;
-using RalleZa.Types.Win32_Service;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Diagnostics.Eventing.Reader;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.Security.Cryptography;
@@ -28,6 +29,57 @@ namespace RalleZa.Types
 
         [DataMember]
         public List<string> SourceIdentifiers { get; set; }
+
+        /// <summary>
+        /// True when the entry comes from one of the filter's sources (the log name, without regard
+        /// to case), is of one of its event types (any type when it lists none) and its message
+        /// holds one of its keywords (any message when it lists none, case ignored).
+        /// </summary>
+        public bool Matches(string logName, EventLogEntry entry)
+        {
+            return Matches(logName, entry.EntryType, entry.Message);
+        }
+
+        /// <summary>
+        /// The same test for an entry of a log that is read through the event log service: the
+        /// record's level gives its type (critical and error are errors, audits come from its
+        /// keywords), and a record whose text cannot be formatted has no message.
+        /// </summary>
+        public bool Matches(EventRecord record)
+        {
+            const long AuditFailure = 0x10000000000000L;
+            const long AuditSuccess = 0x20000000000000L;
+            long keywords = record.Keywords ?? 0;
+            EventLogEntryType type = (keywords & AuditFailure) != 0 ? EventLogEntryType.FailureAudit
+                : (keywords & AuditSuccess) != 0 ? EventLogEntryType.SuccessAudit
+                : record.Level == 1 || record.Level == 2 ? EventLogEntryType.Error
+                : record.Level == 3 ? EventLogEntryType.Warning
+                : EventLogEntryType.Information;
+            string message;
+            try
+            {
+                message = record.FormatDescription();
+            }
+            catch (EventLogException)
+            {
+                message = null;
+            }
+            return Matches(record.LogName, type, message);
+        }
+
+        private bool Matches(string logName, EventLogEntryType type, string message)
+        {
+            if (SourceIdentifiers == null || !SourceIdentifiers.Any(source => string.Equals(source, logName, StringComparison.OrdinalIgnoreCase)))
+            {
+                return false;
+            }
+            if (EventTypes != null && EventTypes.Count > 0 && !EventTypes.Contains(type))
+            {
+                return false;
+            }
+            return Keywords == null || Keywords.Count == 0
+                || (message != null && Keywords.Any(keyword => message.IndexOf(keyword, StringComparison.OrdinalIgnoreCase) >= 0));
+        }
 
         /// <summary>
         /// Identifies the filter by what it matches: name, event types, sources and keywords.

@@ -37,6 +37,9 @@ namespace RalleZa.Types
         public List<PCConfigurationNetworkInterface> AvailableNetworkInterfaces { get; set; }
 
         [DataMember]
+        public List<Task> AvailableScheduledTasks { get; set; }
+
+        [DataMember]
         public List<PCConfigurationService> AvailableServices { get; set; }
 
         [DataMember]

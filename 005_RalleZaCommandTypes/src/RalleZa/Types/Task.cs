@@ -13,5 +13,8 @@ namespace RalleZa.Types
 
         [DataMember]
         public string Description { get; set; }
+
+        [DataMember]
+        public string Path { get; set; }
     }
 }

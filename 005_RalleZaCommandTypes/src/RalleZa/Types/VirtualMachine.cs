@@ -13,5 +13,11 @@ namespace RalleZa.Types
 
         [DataMember]
         public string Name { get; set; }
+
+        [DataMember]
+        public VirtualMachineHealthState HealthState { get; set; }
+
+        [DataMember]
+        public VirtualMachineState State { get; set; }
     }
 }

@@ -4,31 +4,14 @@ using RalleZa.Types.Profiles;
 namespace RalleZa.Types.GroupPolicies
 {
     /// <summary>
-    /// What the agent does when a monitored service stops or fails to start: the action, the
-    /// priority of the notification it sends, the minutes it waits (<see cref="Ordinal"/>, by which
-    /// actions are ordered), and the profile the setting comes from.
+    /// A service event policy that comes from a group policy.
     /// </summary>
     [DataContract]
-    public class SingleAction
+    public class SingleAction : ServiceEventPolicy
     {
         public SingleAction(ServiceEventAction action, NotificationPriority priority, int minutes, ProfileMetadata metadata)
+            : base(action, priority, minutes, metadata)
         {
-            Action = action;
-            Priority = priority;
-            Ordinal = minutes;
-            Metadata = metadata;
         }
-
-        [DataMember]
-        public ServiceEventAction Action { get; set; }
-
-        [DataMember]
-        public NotificationPriority Priority { get; set; }
-
-        [DataMember]
-        public int Ordinal { get; set; }
-
-        [DataMember]
-        public ProfileMetadata Metadata { get; set; }
     }
 }

@@ -1,6 +1,5 @@
 namespace RalleZa.Service.Backup.OCI
 {
-    using RalleZa.Types.Integrations.OCI;
 
 
     public interface IUrlComposer

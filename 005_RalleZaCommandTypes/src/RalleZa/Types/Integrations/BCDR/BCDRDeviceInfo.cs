@@ -6,6 +6,9 @@ namespace RalleZa.Types.Integrations.BCDR
     public class BCDRDeviceInfo
     {
         [DataMember]
+        public string ObveniaBCDRDeviceIP { get; set; }
+
+        [DataMember]
         public string ObveniaDeviceSerialNumber { get; set; }
 
         [DataMember]

@@ -1,0 +1,18 @@
+using System.Runtime.Serialization;
+using Newtonsoft.Json;
+
+namespace RalleZa.Types
+{
+    [DataContract]
+    public class WSUSUpdateApprovalParameters
+    {
+        /// <summary>
+        /// The options the server sends as the request's arguments (JSON); blank arguments give
+        /// null.
+        /// </summary>
+        public static WSUSUpdateApprovalParameters Parse(string arguments)
+        {
+            return string.IsNullOrWhiteSpace(arguments) ? null : JsonConvert.DeserializeObject<WSUSUpdateApprovalParameters>(arguments);
+        }
+    }
+}

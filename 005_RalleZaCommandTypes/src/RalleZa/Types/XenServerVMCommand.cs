@@ -1,0 +1,6 @@
+namespace RalleZa.Types
+{
+    public enum XenServerVMCommand
+    {
+    }
+}
