@@ -18,6 +18,7 @@ using WUApiLib;
 using RalleZa.Types.Addons.OSPatch;
 using RalleZa.Types.Addons.OSPatch.WindowsUpdates;
 using AutomaticUpdates = WUApiLib.AutomaticUpdates;
+using Task = System.Threading.Tasks.Task;
 
 namespace RalleZa.Service.Configuration
 {
