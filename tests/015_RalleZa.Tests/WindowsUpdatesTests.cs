@@ -17,7 +17,7 @@ namespace RalleZa.Service.Configuration.Tests
     /// The stand-in's catalogue is one per process, so these tests share one collection.
     /// </summary>
     [Collection("Windows Update catalogue")]
-    public class WindowsUpdatesTests
+    public class WindowsUpdatesTests : IDisposable
     {
         private readonly HistoryService history = new HistoryService();
         private readonly WindowsUpdates windowsUpdates;
@@ -26,6 +26,12 @@ namespace RalleZa.Service.Configuration.Tests
         {
             UpdateCatalogue.Reset();
             windowsUpdates = new WindowsUpdates(history, new ComputerDetails());
+        }
+
+        /// <summary>Takes away the restart flag an installation left in the registry.</summary>
+        public void Dispose()
+        {
+            UpdateCatalogue.Reset();
         }
 
         private static CatalogueUpdate Add(string title, Action<CatalogueUpdate> setup = null)
