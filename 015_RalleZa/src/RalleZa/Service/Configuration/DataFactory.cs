@@ -64,6 +64,16 @@ namespace RalleZa.Service.Configuration
             return (bytes / (1024.0 * 1024 * 1024)).ToString("0.##", CultureInfo.InvariantCulture) + " GB";
         }
 
+        public static double ConvertCelsiusToFahrenheit(double celsius)
+        {
+            return celsius * 9 / 5 + 32;
+        }
+
+        public static double ConvertFahrenheitToCelsius(double fahrenheit)
+        {
+            return (fahrenheit - 32) * 5 / 9;
+        }
+
         /// <summary>
         /// Takes the session helper out of the log-on start of every user (remove), or puts it back.
         /// Returns whether the start entry is as asked.
