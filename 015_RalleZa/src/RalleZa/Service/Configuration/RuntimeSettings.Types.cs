@@ -6,6 +6,9 @@ using System.Xml;
 using ELLEDEX.Framework.Utils.Net;
 using ELLEDEX.Framework.Utils.Security;
 using RalleZa.Types;
+using RalleZa.Types.Addons;
+using RalleZa.Types.Discovery;
+using RalleZa.Types.Integrations.Virtualization;
 
 namespace RalleZa.Service.Configuration
 {
@@ -119,6 +122,31 @@ namespace RalleZa.Service.Configuration
         public static List<SSLCertificate> SSLCertificates { get => GetList<SSLCertificate>(nameof(SSLCertificates)); set => SetObject(nameof(SSLCertificates), value); }
         public static List<SqlServerQueryFilter> SqlServerQueryFilters { get => GetList<SqlServerQueryFilter>(nameof(SqlServerQueryFilters)); set => SetObject(nameof(SqlServerQueryFilters), value); }
         public static List<RalleZa.Types.WebUrl> Urls { get => GetList<RalleZa.Types.WebUrl>(nameof(Urls)); set => SetObject(nameof(Urls), value); }
+
+        public static IEnumerable<PersistedDiscoveredSystem> PersistedNetworkMonitoringDiscoveredSystems
+        {
+            get => GetList<PersistedDiscoveredSystem>(nameof(PersistedNetworkMonitoringDiscoveredSystems));
+            set => SetObject(nameof(PersistedNetworkMonitoringDiscoveredSystems), value == null ? null : new List<PersistedDiscoveredSystem>(value));
+        }
+
+        // What each add-on keeps between starts, by the add-on type's id.
+        public static PersistedAddonSettings GetPersistedAddonSettings(int addonTypeId) => GetObject<PersistedAddonSettings>("PersistedAddonSettings" + addonTypeId);
+        public static void SetPersistedAddonSettings(int addonTypeId, PersistedAddonSettings settings) => SetObject("PersistedAddonSettings" + addonTypeId, settings);
+        public static PersistedAddonStatus GetPersistedAddonStatus(int addonTypeId) => GetObject<PersistedAddonStatus>("PersistedAddonStatus" + addonTypeId);
+        public static void SetPersistedAddonStatus(int addonTypeId, PersistedAddonStatus status) => SetObject("PersistedAddonStatus" + addonTypeId, status);
+        public static List<AddonActiveEvent> GetAddonActiveEvents(int addonTypeId) => GetList<AddonActiveEvent>("AddonActiveEvents" + addonTypeId);
+        public static void SetAddonActiveEvents(int addonTypeId, List<AddonActiveEvent> events) => SetObject("AddonActiveEvents" + addonTypeId, events);
+
+        // The devices and the last scan of each virtualization connector, by connector type and id.
+        public static PersistedDevice[] GetPersistedVirtualizationDevices(long connectorId, ConnectorType connectorType) => GetObject<PersistedDevice[]>(ConnectorKey("PersistedVirtualizationDevices", connectorId, connectorType)) ?? new PersistedDevice[0];
+        public static void SetPersistedVirtualizationDevices(long connectorId, ConnectorType connectorType, PersistedDevice[] devices) => SetObject(ConnectorKey("PersistedVirtualizationDevices", connectorId, connectorType), devices);
+        public static DateTime? GetVirtualizationLastScanDate(long connectorId, ConnectorType connectorType) => GetNullableDateTime(ConnectorKey("VirtualizationLastScanDate", connectorId, connectorType));
+        public static void SetVirtualizationLastScanDate(long connectorId, ConnectorType connectorType, DateTime? scanDate) => Set(ConnectorKey("VirtualizationLastScanDate", connectorId, connectorType), scanDate);
+
+        private static string ConnectorKey(string name, long connectorId, ConnectorType connectorType)
+        {
+            return name + "_" + connectorType + "_" + connectorId;
+        }
 
         private static List<T> GetList<T>(string name)
         {

@@ -74,6 +74,18 @@ namespace RalleZa.Service.Configuration
 
         public static void NotifyUserProxySettingsChanged() => UserProxySettingsChanged?.Invoke();
 
+        /// <summary>
+        /// Run at start: an agent that never chose gets SyncAllNetworkInterfaces set, on when no
+        /// adapter list was kept, off when one was.
+        /// </summary>
+        public static void SetupSyncAllNetworkInterfacesSetting()
+        {
+            if (SyncAllNetworkInterfaces == null)
+            {
+                SyncAllNetworkInterfaces = NetworkInterfaces.Length == 0;
+            }
+        }
+
         public static void RemoveNextPatchStatusPublishTime() => NextPatchStatusPublishTime = null;
 
         public static void SetInstalledApplicationsTimestamp() => Set("InstalledApplicationsTimestamp", DateTime.UtcNow);
