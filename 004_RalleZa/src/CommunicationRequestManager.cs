@@ -19,11 +19,13 @@ using RalleZa.Types.RD.Event;
 using RalleZa.Types.SystemFields;
 using RalleZa.Types.Terminal;
 using RalleZa.Types.WebSockets;
+using Command = RalleZa.Types.WebSockets.Command;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 
 public sealed partial class CommunicationRequestManager : IRequestManager, ICommunicationHost
 {

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using Google.Protobuf;
 using ELLEDEX.Framework.Utils;
 using ELLEDEX.Framework.Utils.Native;
@@ -16,6 +17,7 @@ using RalleZa.Service.Configuration;
 using RalleZa.Types;
 using RalleZa.Types.Addons;
 using RalleZa.Types.Addons.Webroot;
+using Status = RalleZa.CommandTypes.Addons.Webroot.Status;
 
 internal sealed class WebrootAddon : AddonAgent
 {

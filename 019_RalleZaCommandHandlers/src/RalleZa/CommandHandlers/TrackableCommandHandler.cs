@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Concurrent;
 using System.Linq;
-using System.Threading.Tasks;
 using RalleZa.CommandHandlers.Commands;
 using RalleZa.Types;
 
@@ -39,7 +38,7 @@ namespace RalleZa.CommandHandlers
                 TraceLog.Trace("TrackableCommandHandler", "Command " + command.Id + " is already known; not queued again.", false);
                 return;
             }
-            Task.Run(() =>
+            System.Threading.Tasks.Task.Run(() =>
             {
                 SetStatus(command.Id, Running);
                 try
