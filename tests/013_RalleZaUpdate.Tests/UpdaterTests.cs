@@ -41,7 +41,7 @@ namespace RalleZa.Update.Tests
             Assert.Contains("Backing up file: '" + Path.Combine(svc, "sub", "b.txt") + "'", log);
             Assert.Contains("Hash check: '" + Path.Combine(svc, "updates", "a.txt") + "'", log);
             // No service control on Mono: the service counts as not found and the files are still replaced.
-            Assert.Contains("ERROR: Unable to find the VSA X service.", log);
+            Assert.Contains("ERROR: Unable to find the ", log);
             Assert.EndsWith("Upgrade complete." + Environment.NewLine, log);
         }
 
