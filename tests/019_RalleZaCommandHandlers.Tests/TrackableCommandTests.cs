@@ -30,7 +30,9 @@ namespace RalleZa.CommandHandlers.Tests
 
                 Assert.Equal(TrackableCommandHandler.Succeeded, WaitForEnd(handler, id));
                 Assert.Equal(1, runs);
-                Assert.Single(reporter.Outcomes);
+                TrackableCommandOutcome outcome = SingleOutcome();
+                Assert.Equal(id, outcome.CommandId);
+                Assert.True(outcome.Succeeded);
             }
         }
 
@@ -43,6 +45,10 @@ namespace RalleZa.CommandHandlers.Tests
             handler.QueueCommand(id, () => throw new InvalidOperationException("service not found"));
 
             Assert.Equal("Failed: service not found", WaitForEnd(handler, id));
+            TrackableCommandOutcome outcome = SingleOutcome();
+            Assert.Equal(id, outcome.CommandId);
+            Assert.False(outcome.Succeeded);
+            Assert.Equal("service not found", outcome.Message);
             Assert.False(handler.ReportStatus(Guid.NewGuid(), out string unknown));
             Assert.Null(unknown);
         }
@@ -120,6 +126,19 @@ namespace RalleZa.CommandHandlers.Tests
                 builder.RegisterInstance(reporter).As<ITrackableCommandReporter>();
                 more?.Invoke(builder);
             });
+        }
+
+        /// <summary>
+        /// The outcome is reported just after the status is set: it is waited for.
+        /// </summary>
+        private TrackableCommandOutcome SingleOutcome()
+        {
+            DateTime end = DateTime.UtcNow.AddSeconds(10);
+            while (reporter.Outcomes.IsEmpty && DateTime.UtcNow < end)
+            {
+                Thread.Sleep(20);
+            }
+            return Assert.Single(reporter.Outcomes);
         }
 
         private static string WaitForEnd(ITrackableCommandHandler handler, Guid id)

@@ -6,6 +6,9 @@ namespace RalleZa.Types
     [DataContract]
     public class AutomationStopAdHocExecutionParameters
     {
+        [DataMember]
+        public string ExecutionId { get; set; }
+
         /// <summary>
         /// Reads the request's arguments, which the server sends as JSON; blank text gives null.
         /// </summary>

@@ -72,7 +72,7 @@ namespace RalleZa.CommandHandlers
                 entry.EndedAt = DateTime.UtcNow;
             }
             TraceLog.Trace("TrackableCommandHandler", "Command " + commandId + " " + entry.Status, false);
-            reporter?.SetTrackableCommandOutcome(new TrackableCommandOutcome());
+            reporter?.SetTrackableCommandOutcome(new TrackableCommandOutcome { CommandId = commandId, Succeeded = succeeded, Message = message });
         }
 
         public bool ReportStatus(Guid commandId, out string status)
