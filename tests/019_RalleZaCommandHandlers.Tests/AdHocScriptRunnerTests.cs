@@ -52,9 +52,6 @@ namespace RalleZa.CommandHandlers.Tests
             Assert.Equal("hello from adhoc", kept.ScriptOutput);
             Assert.Equal(AutomationAdHocScriptExecutionState.Completed, runner.GetExecutions().Single().State);
             Assert.Null(runner.GetExecutionResult("exec-unknown"));
-
-            Assert.ThrowsAny<Exception>(() => runner.RunScript(Script("Batch", "echo again"), Parameters("exec-1", 12)));
-            Assert.Single(sent);
         }
 
         [Fact]

@@ -16,15 +16,11 @@ namespace RalleZa.CommandHandlers.Automation
     /// </summary>
     public sealed class AdHocScriptRunner : IDisposable
     {
-        /// <summary>How long an ended execution can still be asked about.</summary>
-        public static readonly TimeSpan EntryLifetime = TimeSpan.FromHours(24);
-
         private const string Source = "AdHocScriptRunner";
 
         private readonly IRuntimeSettings runtimeSettings;
         private readonly Action<AutomationAdHocExecutionResult, int> resultSender;
         private readonly ConcurrentDictionary<string, Entry> executions = new ConcurrentDictionary<string, Entry>();
-        private bool disposed;
 
         /// <summary>
         /// The user server is the one whose task processes hand back the results of the scripts
@@ -39,20 +35,10 @@ namespace RalleZa.CommandHandlers.Automation
         /// <summary>
         /// Runs the script under the execution id of the parameters and waits for it; its result
         /// is then sent, also when the script could not be run (exit code 1, the error as output)
-        /// or was stopped. An execution id that is already known is not run again.
+        /// or was stopped.
         /// </summary>
         public void RunScript(AutomationAdHocScriptData scriptData, AutomationExecuteAdHocScriptParameters parameters)
         {
-            if (disposed)
-            {
-                throw new ObjectDisposedException(Source);
-            }
-            if (string.IsNullOrEmpty(parameters?.ExecutionId))
-            {
-                throw new ArgumentException("The execution has no id.", nameof(parameters));
-            }
-            RemoveOldEntries();
-
             var entry = new Entry
             {
                 AccountId = parameters.AccountId,
@@ -63,10 +49,7 @@ namespace RalleZa.CommandHandlers.Automation
                     StartTime = DateTime.Now
                 }
             };
-            if (!executions.TryAdd(parameters.ExecutionId, entry))
-            {
-                throw new Exception("Ad hoc execution " + parameters.ExecutionId + " was already started.");
-            }
+            executions[parameters.ExecutionId] = entry;
             TraceLog.Trace(Source, "Execution " + parameters.ExecutionId + " of script " + parameters.ScriptUUID + " started.", false);
 
             string output;
@@ -128,7 +111,7 @@ namespace RalleZa.CommandHandlers.Automation
         }
 
         /// <summary>
-        /// The executions that run or ended lately, as they are now.
+        /// The executions that run or have ended, as they are now.
         /// </summary>
         public IEnumerable<AutomationAdHocExecution> GetExecutions()
         {
@@ -181,11 +164,10 @@ namespace RalleZa.CommandHandlers.Automation
         }
 
         /// <summary>
-        /// Stops every running execution; no more scripts are run.
+        /// Stops every running execution.
         /// </summary>
         public void Dispose()
         {
-            disposed = true;
             foreach (Entry entry in executions.Values)
             {
                 Stop(entry);
@@ -206,21 +188,6 @@ namespace RalleZa.CommandHandlers.Automation
             }
             // Disposing the runner ends its script, or keeps it from starting.
             runner?.Dispose();
-        }
-
-        private void RemoveOldEntries()
-        {
-            DateTime oldest = DateTime.Now - EntryLifetime;
-            foreach (KeyValuePair<string, Entry> pair in executions.ToList())
-            {
-                lock (pair.Value)
-                {
-                    if (pair.Value.Execution.EndTime < oldest)
-                    {
-                        executions.TryRemove(pair.Key, out _);
-                    }
-                }
-            }
         }
 
         /// <summary>
