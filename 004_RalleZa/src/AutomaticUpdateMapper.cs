@@ -1,4 +1,4 @@
-using RalleZa.Types.Addons.OSPatch.General.Types;
+using static RalleZa.Types.Addons.OSPatch.General.Types;
 
 internal static class AutomaticUpdateMapper
 {

@@ -5,7 +5,7 @@ using System.Timers;
 using RalleZa.Common.Scheduling;
 using RalleZa.Types;
 using RalleZa.Types.Addons.OSPatch;
-using RalleZa.Types.Addons.OSPatch.OSPatchEvents.Types;
+using static RalleZa.Types.Addons.OSPatch.OSPatchEvents.Types;
 
 /// <summary>
 /// Holdes information regardring the patching schedule.

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Security.Principal;
 using System.Threading;
 using RalleZa.Types.Addons.OSPatch.WindowsUpdates;
-using RalleZa.Types.Addons.OSPatch.WindowsUpdates.UsoClient;
 using MMUtilsFw.ExtensionMethods;
 using RalleZa.Common.OperationResults;
 using RalleZa.Common;

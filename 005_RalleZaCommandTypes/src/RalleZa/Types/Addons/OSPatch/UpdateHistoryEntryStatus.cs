@@ -2,7 +2,8 @@ namespace RalleZa.Types.Addons.OSPatch
 {
     /// <summary>
     /// Final state of one Windows Update history entry, as the agent reads it from the update
-    /// history.
+    /// history. Installing and AbortedOrCancelled are the names the agent's history keeping uses for
+    /// InProgress and Aborted.
     /// </summary>
     public enum UpdateHistoryEntryStatus
     {
@@ -11,6 +12,8 @@ namespace RalleZa.Types.Addons.OSPatch
         Failed,
         Aborted,
         InProgress,
-        RebootPending
+        RebootPending,
+        Installing = InProgress,
+        AbortedOrCancelled = Aborted
     }
 }
