@@ -226,5 +226,84 @@ namespace RalleZa.Service.Configuration.Tests
                 Assert.Null(key.GetValue("PCMonitorTask"));
             }
         }
+
+        [Fact]
+        public void ExportedConfigurationIsImportedWithoutTheComputersOwnValues()
+        {
+            string identifier = RuntimeSettings.ComputerIdentifier;
+            RuntimeSettings.SyslogPort = 1514;
+            RuntimeSettings.ComputerName = "probe-host";
+            RuntimeSettings.UseProxyServer = true;
+            RuntimeSettings.ProxyServerName = "127.0.0.1";
+            RuntimeSettings.AccountPassword = "secret";
+
+            var exported = RalleZa.Types.PCConfiguration.ConfigurationToXml(RuntimeSettings.GetActiveConfiguration(new RalleZa.Types.ExportSettings()));
+            var configuration = RalleZa.Types.PCConfiguration.ConfigurationFromXml(exported);
+            Assert.Equal(RuntimeSettings.CurrentConfigurationVersion, configuration.Version);
+            Assert.False(configuration.Settings.ContainsKey("UseProxyServer"));
+            Assert.False(configuration.Settings.ContainsKey("ComputerIdentifier"));
+            Assert.False(configuration.Settings.ContainsKey("AccountPassword"));
+
+            // Another computer: its own identity, proxy and name, and a setting the export has not.
+            Registry.LocalMachine.DeleteSubKeyTree(@"Software\" + Publisher, false);
+            string otherIdentifier = RuntimeSettings.ComputerIdentifier;
+            RuntimeSettings.ComputerName = "target-host";
+            RuntimeSettings.ProxyServerName = "127.0.0.2";
+            RuntimeSettings.DebugLog = true;
+
+            RuntimeSettings.SetActiveConfiguration(configuration, new RalleZa.Types.ImportSettings { IncludeAccountDetails = true, AccountPassword = "decrypted" });
+
+            Assert.Equal(1514, RuntimeSettings.SyslogPort);
+            Assert.False(RuntimeSettings.DebugLog);
+            Assert.Equal("target-host", RuntimeSettings.ComputerName);
+            Assert.Equal("127.0.0.2", RuntimeSettings.ProxyServerName);
+            Assert.Equal("decrypted", RuntimeSettings.AccountPassword);
+            Assert.Equal(otherIdentifier, RuntimeSettings.ComputerIdentifier);
+            Assert.NotEqual(identifier, otherIdentifier);
+
+            RuntimeSettings.SetActiveConfiguration(configuration, new RalleZa.Types.ImportSettings { IncludeComputerName = true });
+            Assert.Equal("probe-host", RuntimeSettings.ComputerName);
+        }
+
+        [Fact]
+        public void SavedRuleHoldsOnlyWhileEveryConditionHolds()
+        {
+            var cpu = new RalleZa.Types.Counter { CategoryName = "Processor", Name = "% Processor Time", InstanceName = "_Total" };
+            var memory = new RalleZa.Types.Counter { CategoryName = "Memory", Name = "Available MBytes" };
+            var rules = new Rules();
+            rules.RuleList.Add(new Rule
+            {
+                Name = "busy",
+                Active = true,
+                Conditions =
+                {
+                    new RalleZa.Types.CounterCondition { Counter = cpu, Comparator = RalleZa.Types.ValueComparator.GREATER_THAN, Value = 90 },
+                    new RalleZa.Types.CounterCondition { Counter = memory, Comparator = RalleZa.Types.ValueComparator.LESS_THAN, Value = 100 }
+                }
+            });
+            RuntimeSettings.Rules = Rules.FromXml(Rules.ToXml(rules)).RuleList;
+
+            Rule rule = Assert.Single(RuntimeSettings.Rules);
+            var checker = new Checker();
+            checker.Values["Processor"] = 95;
+            checker.Values["Memory"] = 50;
+            Assert.True(rule.IsTrue(checker));
+            Assert.Equal(rules.RuleList[0].GetHash(), rule.GetHash());
+
+            checker.Values["Memory"] = 150;
+            Assert.False(rule.IsTrue(checker));
+
+            checker.Values["Memory"] = -1;
+            Assert.False(rule.IsTrue(checker));
+            Assert.False(new Rule { Active = true }.IsTrue(checker));
+        }
+
+        /// <summary>The agent's service as a rule sees it: a value per counter category.</summary>
+        private class Checker : RalleZa.Types.IRuleChecker
+        {
+            public readonly System.Collections.Generic.Dictionary<string, float> Values = new System.Collections.Generic.Dictionary<string, float>();
+
+            public float GetPerformanceCounterValue(RalleZa.Types.Counter counter) => Values[counter.CategoryName];
+        }
     }
 }

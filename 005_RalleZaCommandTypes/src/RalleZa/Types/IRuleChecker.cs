@@ -5,5 +5,7 @@ namespace RalleZa.Types
     /// </summary>
     public interface IRuleChecker
     {
+        /// <summary>The counter's current value; negative when it cannot be read.</summary>
+        float GetPerformanceCounterValue(Counter counter);
     }
 }

@@ -69,6 +69,12 @@ namespace RalleZa.Types
         [DataMember]
         public string Password { get; set; }
 
+        /// <summary>
+        /// The settings of the configuration, by name, each as the settings store keeps it.
+        /// </summary>
+        [DataMember]
+        public Dictionary<string, string> Settings { get; set; }
+
         [DataMember]
         public string Version { get; set; }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -72,6 +73,48 @@ namespace RalleZa.Service.Configuration
         public static double ConvertFahrenheitToCelsius(double fahrenheit)
         {
             return (fahrenheit - 32) * 5 / 9;
+        }
+
+        /// <summary>
+        /// The hardware sensors (temperatures, fans, voltages) and their readings. No sensor source
+        /// is joined to this part, so none is found: the list of devices is empty.
+        /// </summary>
+        public static HardwareInfo GetHardwareInfo(UnitOfMeasure unitOfMeasure)
+        {
+            return new HardwareInfo { HardwareDevices = new List<HardwareDevice>() };
+        }
+
+        /// <summary>
+        /// The sensors as the configuration lists them; the arguments choose what a sensor source
+        /// reads (values, hard disks, and whether it stays open for CloseHardwareInfo).
+        /// </summary>
+        public static HardwareInfo GetHardwareInfo(bool readValues, bool skipHardDisks, bool keepOpen)
+        {
+            return GetHardwareInfo(RuntimeSettings.UnitOfMeasure);
+        }
+
+        /// <summary>Releases the sensor source; with none open there is nothing to release.</summary>
+        public static void CloseHardwareInfo()
+        {
+        }
+
+        /// <summary>
+        /// The scheduled tasks of this computer. The Task Scheduler is not on this platform, so
+        /// none is found: the list is empty.
+        /// </summary>
+        public static Tasks GetAllTasks()
+        {
+            return new Tasks { ExistingTasks = new List<Task>() };
+        }
+
+        /// <summary>
+        /// Remote control v2 is taken to need Windows 7 or later (Windows NT 6.1), as the manager's
+        /// own version checks name it; elsewhere it is not supported.
+        /// </summary>
+        public static bool IsRCV2Supported()
+        {
+            OperatingSystem os = Environment.OSVersion;
+            return os.Platform == PlatformID.Win32NT && os.Version >= new Version(6, 1);
         }
 
         /// <summary>
