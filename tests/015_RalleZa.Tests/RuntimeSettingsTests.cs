@@ -266,6 +266,23 @@ namespace RalleZa.Service.Configuration.Tests
         }
 
         [Fact]
+        public void TokenSignInTakesServerAndUserFromTheTokensClaims()
+        {
+            Assert.Null(RuntimeSettings.DecodedToken);
+
+            string claims = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("{\"server\":\"127.0.0.1:8080\",\"username\":\"group-7\"}")).TrimEnd('=').Replace('+', '-').Replace('/', '_');
+            RuntimeSettings.AuthenticationToken = "eyJhbGciOiJIUzI1NiJ9." + claims + ".c2ln";
+
+            var token = RuntimeSettings.DecodedToken;
+            Assert.Equal("127.0.0.1:8080", token.Server);
+            Assert.Equal("group-7", token.Username);
+            Assert.Equal(RuntimeSettings.AuthenticationToken, token.JWT);
+
+            RuntimeSettings.AuthenticationToken = "not.a!.token";
+            Assert.Null(RuntimeSettings.DecodedToken);
+        }
+
+        [Fact]
         public void SavedRuleHoldsOnlyWhileEveryConditionHolds()
         {
             var cpu = new RalleZa.Types.Counter { CategoryName = "Processor", Name = "% Processor Time", InstanceName = "_Total" };

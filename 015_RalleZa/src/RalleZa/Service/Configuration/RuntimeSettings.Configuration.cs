@@ -1,6 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using RalleZa.Common.Types;
 using RalleZa.Types;
 
 namespace RalleZa.Service.Configuration
@@ -16,6 +20,41 @@ namespace RalleZa.Service.Configuration
         public static string CurrentConfigurationVersion => "1";
 
         public static List<Rule> Rules { get => GetList<Rule>(nameof(Rules)); set => SetObject(nameof(Rules), value); }
+
+        /// <summary>
+        /// The agent group token of token sign-in (AuthenticationToken), with the server and the
+        /// user name its claims name; null when there is no token or it is no JWT.
+        /// </summary>
+        public static AgentGroupJWT DecodedToken
+        {
+            get
+            {
+                string[] parts = (AuthenticationToken ?? string.Empty).Trim().Split('.');
+                if (parts.Length != 3)
+                {
+                    return null;
+                }
+                try
+                {
+                    string payload = parts[1].Replace('-', '+').Replace('_', '/');
+                    JObject claims = JObject.Parse(Encoding.UTF8.GetString(Convert.FromBase64String(payload.PadRight(payload.Length + (4 - payload.Length % 4) % 4, '='))));
+                    return new AgentGroupJWT
+                    {
+                        JWT = AuthenticationToken.Trim(),
+                        Server = (string)claims.GetValue(nameof(AgentGroupJWT.Server), StringComparison.OrdinalIgnoreCase),
+                        Username = (string)claims.GetValue(nameof(AgentGroupJWT.Username), StringComparison.OrdinalIgnoreCase)
+                    };
+                }
+                catch (FormatException)
+                {
+                    return null;
+                }
+                catch (JsonException)
+                {
+                    return null;
+                }
+            }
+        }
 
         public static AgentInstallTaskArguments ObveniaBackupAgentInstallationSettings { get => GetObject<AgentInstallTaskArguments>(nameof(ObveniaBackupAgentInstallationSettings)); set => SetObject(nameof(ObveniaBackupAgentInstallationSettings), value); }
 
