@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Runtime.Serialization;
 using System.Xml;
 using ELLEDEX.Framework.Utils.Net;
@@ -9,6 +10,7 @@ using RalleZa.Types;
 using RalleZa.Types.Addons;
 using RalleZa.Types.Discovery;
 using RalleZa.Types.Integrations.Virtualization;
+using RalleZa.Types.Profiles;
 
 namespace RalleZa.Service.Configuration
 {
@@ -113,7 +115,8 @@ namespace RalleZa.Service.Configuration
         public static List<HDDLimit> HDDList { get => GetList<HDDLimit>(nameof(HDDList)); set => SetObject(nameof(HDDList), value); }
         public static List<HardwareParameter> HardwareParameters { get => GetList<HardwareParameter>(nameof(HardwareParameters)); set => SetObject(nameof(HardwareParameters), value); }
         public static List<MobileDevice> MobileDevices { get => GetList<MobileDevice>(nameof(MobileDevices)); set => SetObject(nameof(MobileDevices), value); }
-        public static List<ProcessCondition> PerformanceCounters { get => GetList<ProcessCondition>(nameof(PerformanceCounters)); set => SetObject(nameof(PerformanceCounters), value); }
+        /// <summary>The performance counters the manager chose; the agent reads them as GetMonitoredPerformanceCounters.</summary>
+        public static List<Counter> PerformanceCounters { get => GetList<Counter>(nameof(PerformanceCounters)); set => SetObject(nameof(PerformanceCounters), value); }
         public static List<PluginInfo> Plugins { get => GetList<PluginInfo>(nameof(Plugins)); set => SetObject(nameof(Plugins), value); }
         public static List<PortStatus> PortList { get => GetList<PortStatus>(nameof(PortList)); set => SetObject(nameof(PortList), value); }
         public static List<ProcessCondition> ProcessConditions { get => GetList<ProcessCondition>(nameof(ProcessConditions)); set => SetObject(nameof(ProcessConditions), value); }
@@ -122,6 +125,20 @@ namespace RalleZa.Service.Configuration
         public static List<SSLCertificate> SSLCertificates { get => GetList<SSLCertificate>(nameof(SSLCertificates)); set => SetObject(nameof(SSLCertificates), value); }
         public static List<SqlServerQueryFilter> SqlServerQueryFilters { get => GetList<SqlServerQueryFilter>(nameof(SqlServerQueryFilters)); set => SetObject(nameof(SqlServerQueryFilters), value); }
         public static List<RalleZa.Types.WebUrl> Urls { get => GetList<RalleZa.Types.WebUrl>(nameof(Urls)); set => SetObject(nameof(Urls), value); }
+
+        public static List<Counter> GetMonitoredPerformanceCounters() => PerformanceCounters;
+
+        /// <summary>
+        /// The event log filters the manager set, each as the settings of this computer's own
+        /// configuration (profile 0).
+        /// </summary>
+        public static ProfileSettingsWithMetadata<EventLogFilter>[] GetEventLogFilters()
+        {
+            return EventLogFilters.Select(f => new ProfileSettingsWithMetadata<EventLogFilter> { Settings = f }).ToArray();
+        }
+
+        /// <summary>The systems discovery found, kept by the discovery before version 3.</summary>
+        public static List<PersistedDiscoveredSystem> PersistedDiscoveredSystems { get => GetList<PersistedDiscoveredSystem>(nameof(PersistedDiscoveredSystems)); set => SetObject(nameof(PersistedDiscoveredSystems), value); }
 
         public static IEnumerable<PersistedDiscoveredSystem> PersistedNetworkMonitoringDiscoveredSystems
         {

@@ -86,6 +86,16 @@ namespace RalleZa.Service.Configuration
             }
         }
 
+        /// <summary>Drops the settings of the Autotask integration, kept under Autotask\.</summary>
+        public static void DeleteAutotaskSettings() => GetRegistry().DeleteSubKey(@"Autotask\");
+
+        /// <summary>
+        /// Isolation is kept in Isolated alone; this store holds no older isolation values to drop.
+        /// </summary>
+        public static void DeleteOldIsolationValues()
+        {
+        }
+
         public static void RemoveNextPatchStatusPublishTime() => NextPatchStatusPublishTime = null;
 
         public static void SetInstalledApplicationsTimestamp() => Set("InstalledApplicationsTimestamp", DateTime.UtcNow);
