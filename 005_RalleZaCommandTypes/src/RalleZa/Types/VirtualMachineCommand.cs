@@ -5,7 +5,7 @@ namespace RalleZa.Types
     /// <summary>
     /// A command the server sends for a virtual machine. The descriptions are the texts the agent
     /// logs; a snapshot or alarm command's text is followed by the machine or alarm and a closing
-    /// quote.
+    /// quote. The power commands follow for a Hyper-V machine.
     /// </summary>
     public enum VirtualMachineCommand
     {
@@ -14,6 +14,12 @@ namespace RalleZa.Types
         [Description("Revert snapshot \"")]
         RevertSnapshot,
         [Description("Acknowledge alarm \"")]
-        AcknowledgeAlarm
+        AcknowledgeAlarm,
+        Start,
+        TurnOff,
+        ShutDown,
+        Save,
+        Pause,
+        Reset
     }
 }

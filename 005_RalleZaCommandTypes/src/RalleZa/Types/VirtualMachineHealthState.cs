@@ -2,6 +2,9 @@ namespace RalleZa.Types
 {
     public enum VirtualMachineHealthState
     {
-        Healthy
+        Healthy,
+        MajorFailure,
+        CriticalFailure,
+        Unknown
     }
 }

@@ -2,6 +2,9 @@ namespace RalleZa.Types
 {
     public enum VirtualMachineReplicationHealth
     {
+        NotApplicable,
+        Normal,
+        Warning,
         Critical
     }
 }

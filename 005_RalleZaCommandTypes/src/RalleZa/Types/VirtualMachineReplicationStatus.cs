@@ -5,5 +5,10 @@ namespace RalleZa.Types
     [DataContract]
     public class VirtualMachineReplicationStatus
     {
+        [DataMember]
+        public VirtualMachineReplicationHealth Health { get; set; }
+
+        [DataMember]
+        public VirtualMachineReplicationState State { get; set; }
     }
 }

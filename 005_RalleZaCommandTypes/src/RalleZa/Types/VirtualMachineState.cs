@@ -2,6 +2,10 @@ namespace RalleZa.Types
 {
     public enum VirtualMachineState
     {
-        Running
+        Running,
+        Off,
+        Saved,
+        Paused,
+        Unknown
     }
 }

@@ -2,5 +2,9 @@ namespace RalleZa.Types
 {
     public enum XenServerHostCommand
     {
+        Enable,
+        Disable,
+        Reboot,
+        Shutdown
     }
 }

@@ -2,5 +2,14 @@ namespace RalleZa.Types
 {
     public enum XenServerVMCommand
     {
+        Start,
+        CleanShutdown,
+        HardShutdown,
+        CleanReboot,
+        HardReboot,
+        Suspend,
+        Resume,
+        Pause,
+        Unpause
     }
 }

@@ -2,5 +2,9 @@ namespace RalleZa.Types
 {
     public enum XenServerVMPowerState
     {
+        Halted,
+        Paused,
+        Running,
+        Suspended
     }
 }

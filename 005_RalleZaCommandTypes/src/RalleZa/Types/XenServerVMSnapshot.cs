@@ -5,5 +5,10 @@ namespace RalleZa.Types
     [DataContract]
     public class XenServerVMSnapshot
     {
+        [DataMember]
+        public string Identifier { get; set; }
+
+        [DataMember]
+        public string Name { get; set; }
     }
 }
