@@ -2,5 +2,9 @@ namespace RalleZa.Types
 {
     public enum VMwareAlarmState
     {
+        Gray,
+        Green,
+        Yellow,
+        Red
     }
 }

@@ -7,5 +7,11 @@ namespace RalleZa.Types
     {
         [DataMember]
         public string Identifier { get; set; }
+
+        [DataMember]
+        public string Name { get; set; }
+
+        [DataMember]
+        public string ParentIdentifier { get; set; }
     }
 }

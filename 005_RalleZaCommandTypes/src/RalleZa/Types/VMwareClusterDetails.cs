@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace RalleZa.Types
@@ -7,5 +8,14 @@ namespace RalleZa.Types
     {
         [DataMember]
         public string Identifier { get; set; }
+
+        [DataMember]
+        public string Name { get; set; }
+
+        [DataMember]
+        public List<VMwareHost> Hosts { get; set; }
+
+        [DataMember]
+        public string Error { get; set; }
     }
 }

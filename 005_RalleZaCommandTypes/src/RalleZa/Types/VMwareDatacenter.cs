@@ -7,5 +7,8 @@ namespace RalleZa.Types
     {
         [DataMember]
         public string Identifier { get; set; }
+
+        [DataMember]
+        public string Name { get; set; }
     }
 }

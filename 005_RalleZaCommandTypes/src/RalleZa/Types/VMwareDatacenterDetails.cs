@@ -14,5 +14,11 @@ namespace RalleZa.Types
 
         [DataMember]
         public string Identifier { get; set; }
+
+        [DataMember]
+        public string Name { get; set; }
+
+        [DataMember]
+        public string Error { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.Serialization;
 
 namespace RalleZa.Types
@@ -5,5 +6,13 @@ namespace RalleZa.Types
     [DataContract]
     public class VMwareEvent
     {
+        [DataMember]
+        public string Identifier { get; set; }
+
+        [DataMember]
+        public DateTime Time { get; set; }
+
+        [DataMember]
+        public string Message { get; set; }
     }
 }

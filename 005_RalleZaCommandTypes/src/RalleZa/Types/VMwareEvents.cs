@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace RalleZa.Types
@@ -7,5 +8,8 @@ namespace RalleZa.Types
     {
         [DataMember]
         public string Source { get; set; }
+
+        [DataMember]
+        public List<VMwareEvent> Events { get; set; }
     }
 }

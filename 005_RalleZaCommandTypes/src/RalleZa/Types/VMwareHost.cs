@@ -7,5 +7,14 @@ namespace RalleZa.Types
     {
         [DataMember]
         public string Identifier { get; set; }
+
+        [DataMember]
+        public string Name { get; set; }
+
+        [DataMember]
+        public string ParentIdentifier { get; set; }
+
+        [DataMember]
+        public VMwareHostState State { get; set; }
     }
 }

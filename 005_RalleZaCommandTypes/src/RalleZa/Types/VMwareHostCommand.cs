@@ -2,5 +2,9 @@ namespace RalleZa.Types
 {
     public enum VMwareHostCommand
     {
+        Reboot,
+        Shutdown,
+        EnterMaintenanceMode,
+        ExitMaintenanceMode
     }
 }

@@ -10,9 +10,15 @@ namespace RalleZa.Types
         public string Identifier { get; set; }
 
         [DataMember]
+        public string Name { get; set; }
+
+        [DataMember]
         public VMwareHostState State { get; set; }
 
         [DataMember]
         public List<VMwareVirtualMachine> VirtualMachines { get; set; }
+
+        [DataMember]
+        public string Error { get; set; }
     }
 }

@@ -2,6 +2,7 @@ namespace RalleZa.Types
 {
     public enum VMwareHostState
     {
+        Connected,
         Disconnected,
         NotResponding
     }

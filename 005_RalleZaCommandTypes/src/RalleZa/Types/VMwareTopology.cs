@@ -8,5 +8,14 @@ namespace RalleZa.Types
     {
         [DataMember]
         public List<VMwareDatacenter> Datacenters { get; set; }
+
+        [DataMember]
+        public List<VMwareCluster> Clusters { get; set; }
+
+        [DataMember]
+        public List<VMwareHost> Hosts { get; set; }
+
+        [DataMember]
+        public List<VMwareVirtualMachine> VirtualMachines { get; set; }
     }
 }

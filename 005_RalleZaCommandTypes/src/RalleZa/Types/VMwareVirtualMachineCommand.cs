@@ -2,5 +2,11 @@ namespace RalleZa.Types
 {
     public enum VMwareVirtualMachineCommand
     {
+        PowerOn,
+        PowerOff,
+        Suspend,
+        Reset,
+        ShutdownGuest,
+        RebootGuest
     }
 }

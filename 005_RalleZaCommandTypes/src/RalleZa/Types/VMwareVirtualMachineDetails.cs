@@ -9,6 +9,15 @@ namespace RalleZa.Types
         public string Identifier { get; set; }
 
         [DataMember]
+        public string Name { get; set; }
+
+        [DataMember]
         public VMwareVirtualMachineState State { get; set; }
+
+        [DataMember]
+        public string HostIdentifier { get; set; }
+
+        [DataMember]
+        public string Error { get; set; }
     }
 }

@@ -7,5 +7,14 @@ namespace RalleZa.Types
     {
         [DataMember]
         public string Identifier { get; set; }
+
+        [DataMember]
+        public string Name { get; set; }
+
+        [DataMember]
+        public string Description { get; set; }
+
+        [DataMember]
+        public string VirtualMachineIdentifier { get; set; }
     }
 }

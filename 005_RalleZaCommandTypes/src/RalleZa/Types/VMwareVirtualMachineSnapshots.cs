@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace RalleZa.Types
@@ -7,5 +8,11 @@ namespace RalleZa.Types
     {
         [DataMember]
         public string VirtualMachineIdentifier { get; set; }
+
+        [DataMember]
+        public List<VMwareVirtualMachineSnapshot> Snapshots { get; set; }
+
+        [DataMember]
+        public string Error { get; set; }
     }
 }

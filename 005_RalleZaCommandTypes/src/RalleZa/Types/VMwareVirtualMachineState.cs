@@ -2,6 +2,8 @@ namespace RalleZa.Types
 {
     public enum VMwareVirtualMachineState
     {
-        PoweredOn
+        PoweredOn,
+        PoweredOff,
+        Suspended
     }
 }
