@@ -126,6 +126,11 @@ namespace RalleZa.Service.Configuration
         public static List<SqlServerQueryFilter> SqlServerQueryFilters { get => GetList<SqlServerQueryFilter>(nameof(SqlServerQueryFilters)); set => SetObject(nameof(SqlServerQueryFilters), value); }
         public static List<RalleZa.Types.WebUrl> Urls { get => GetList<RalleZa.Types.WebUrl>(nameof(Urls)); set => SetObject(nameof(Urls), value); }
 
+        /// <summary>The modules the module downloader installed, with their versions.</summary>
+        public static ICollection<InstalledServerModule> InstalledServerModules { get => GetList<InstalledServerModule>(nameof(InstalledServerModules)); set => SetObject(nameof(InstalledServerModules), value?.ToList()); }
+        public static ICollection<InstalledServerModule> GetInstalledServerModules() => InstalledServerModules;
+        public static void SetInstalledServerModules(ICollection<InstalledServerModule> modules) => InstalledServerModules = modules;
+
         public static List<Counter> GetMonitoredPerformanceCounters() => PerformanceCounters;
 
         /// <summary>
