@@ -1,0 +1,19 @@
+using System.Collections.Generic;
+
+namespace RalleZa.Service.Configuration.Management.Interfaces
+{
+    /// <summary>The web sites and application pools of this computer's IIS, and the pool commands.</summary>
+    public interface IIISManager
+    {
+        List<IIISWebSite> WebSites { get; }
+
+        List<IIISApplicationPool> ApplicationPools { get; }
+
+        /// <summary>Reads the sites, the pools and their states again.</summary>
+        void UpdateState();
+
+        void StartApplicationPool(string name);
+
+        void RecycleApplicationPool(string name);
+    }
+}
