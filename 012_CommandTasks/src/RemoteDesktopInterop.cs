@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using RalleZa.Types;
 using RalleZa.Types.RD.Event;
 using RalleZa.Types.RD.Interop;
+using Task = System.Threading.Tasks.Task;
 
 /// <summary>
 /// Static bridge to the native remote desktop library; one library instance per process.
