@@ -3,7 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Text;
+using Microsoft.Win32;
 using RalleZa.Service.Configuration.ZenDesk;
 using RalleZa.Types;
 using Xunit;
@@ -45,8 +45,26 @@ namespace RalleZa.Service.Configuration.Tests
         [Fact]
         public void TicketIsCreatedWithPasswordOrToken()
         {
-            var connection = new ZenDeskConnection(url, ZenDeskAuthentication.GetNewBasicAuthentication("helpdesk@example.test", "secret"), false, null);
-            connection.CreateTicket("Agent", "agent@example.test", "Disk full on PC-01", "Drive C: has 1% free", NotificationPriority.CRITICAL);
+            // The account the manager saved, read back as the agent's notifier reads it.
+            string publisher = "RalleZaTests" + Guid.NewGuid().ToString("N");
+            GlobalBrandConfig.AddBrandConfig(new TestBrand(publisher), true);
+            ZendeskConfiguration saved;
+            try
+            {
+                RuntimeSettings.ZendeskSubdomain = url;
+                RuntimeSettings.ZendeskUsername = "helpdesk@example.test";
+                RuntimeSettings.ZendeskUsePassword = true;
+                RuntimeSettings.ZendeskPasswordOrAPIToken = "secret";
+                RuntimeSettings.ZendeskEmail = "agent@example.test";
+                saved = RuntimeSettings.GetZendeskConfiguration();
+            }
+            finally
+            {
+                Registry.LocalMachine.DeleteSubKeyTree(@"Software\" + publisher, false);
+            }
+            Assert.True(saved.UsePassword);
+            var connection = new ZenDeskConnection(saved.Subdomain, ZenDeskAuthentication.GetNewBasicAuthentication(saved.Username, saved.PasswordOrAPIToken), saved.UseDefaultProxySettings, saved.ProxySettings);
+            connection.CreateTicket("Agent", saved.Email, "Disk full on PC-01", "Drive C: has 1% free", NotificationPriority.CRITICAL);
 
             var byToken = new ZenDeskConnection(url, ZenDeskAuthentication.GetNewTokenAuthentication("helpdesk@example.test", "abc123token"), false, null);
             Assert.Equal(2, byToken.CreateTicketSync("Agent", "agent@example.test", "Test", "Test ticket", NotificationPriority.Normal, null));

@@ -131,6 +131,16 @@ namespace RalleZa.Service.Configuration
         public static ICollection<InstalledServerModule> GetInstalledServerModules() => InstalledServerModules;
         public static void SetInstalledServerModules(ICollection<InstalledServerModule> modules) => InstalledServerModules = modules;
 
+        /// <summary>The help desk settings the manager saved.</summary>
+        public static ZendeskConfiguration GetZendeskConfiguration() => new ZendeskConfiguration
+        {
+            Enabled = EnableZendesk, Subdomain = ZendeskSubdomain, Username = ZendeskUsername, UsePassword = ZendeskUsePassword,
+            PasswordOrAPIToken = ZendeskPasswordOrAPIToken, Name = ZendeskName, Email = ZendeskEmail,
+            ForwardCriticalPriority = ZendeskCreateCriticalTickets, ForwardElevatedPriority = ZendeskCreateElevatedTickets,
+            ForwardNormalPriority = ZendeskCreateNormalTickets, ForwardLowPriority = ZendeskCreateLowTickets,
+            UseDefaultProxySettings = UseDefaultSystemProxySettings, ProxySettings = ProxySettings
+        };
+
         public static List<Counter> GetMonitoredPerformanceCounters() => PerformanceCounters;
 
         /// <summary>
