@@ -10,5 +10,8 @@ namespace RalleZa.Types
 
         [DataMember]
         public string Server { get; set; }
+
+        [DataMember]
+        public bool Mounted { get; set; }
     }
 }

@@ -5,5 +5,13 @@ namespace RalleZa.Types
     [DataContract]
     public class ExchangeMailboxMAPIConnectivity
     {
+        [DataMember]
+        public string Identity { get; set; }
+
+        [DataMember]
+        public string Result { get; set; }
+
+        [DataMember]
+        public string Error { get; set; }
     }
 }

@@ -7,5 +7,20 @@ namespace RalleZa.Types
     {
         [DataMember]
         public string Identity { get; set; }
+
+        [DataMember]
+        public bool OWAEnabled { get; set; }
+
+        [DataMember]
+        public bool ActiveSyncEnabled { get; set; }
+
+        [DataMember]
+        public bool POPEnabled { get; set; }
+
+        [DataMember]
+        public bool IMAPEnabled { get; set; }
+
+        [DataMember]
+        public bool MAPIEnabled { get; set; }
     }
 }

@@ -2,5 +2,10 @@ namespace RalleZa.Types
 {
     public enum ExchangeProtocol
     {
+        OWA,
+        ActiveSync,
+        POP,
+        IMAP,
+        MAPI
     }
 }

@@ -10,5 +10,8 @@ namespace RalleZa.Types
 
         [DataMember]
         public string MessageCount { get; set; }
+
+        [DataMember]
+        public string Status { get; set; }
     }
 }

@@ -5,5 +5,7 @@ namespace RalleZa.Types
     /// </summary>
     public enum ExchangeReceiveConnectorCommand
     {
+        Enable,
+        Disable
     }
 }

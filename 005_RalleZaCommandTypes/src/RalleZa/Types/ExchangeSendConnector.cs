@@ -5,5 +5,10 @@ namespace RalleZa.Types
     [DataContract]
     public class ExchangeSendConnector
     {
+        [DataMember]
+        public string Identity { get; set; }
+
+        [DataMember]
+        public bool Enabled { get; set; }
     }
 }

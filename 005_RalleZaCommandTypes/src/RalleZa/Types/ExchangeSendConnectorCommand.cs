@@ -5,5 +5,7 @@ namespace RalleZa.Types
     /// </summary>
     public enum ExchangeSendConnectorCommand
     {
+        Enable,
+        Disable
     }
 }

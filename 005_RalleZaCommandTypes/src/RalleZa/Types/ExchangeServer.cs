@@ -5,5 +5,13 @@ namespace RalleZa.Types
     [DataContract]
     public class ExchangeServer
     {
+        [DataMember]
+        public string Name { get; set; }
+
+        [DataMember]
+        public string ServerRole { get; set; }
+
+        [DataMember]
+        public string AdminDisplayVersion { get; set; }
     }
 }
