@@ -5,5 +5,22 @@ namespace RalleZa.Types
     [DataContract]
     public class SCOMMonitoredObjectDetails
     {
+        [DataMember]
+        public string Id { get; set; }
+
+        [DataMember]
+        public string Name { get; set; }
+
+        [DataMember]
+        public string DisplayName { get; set; }
+
+        [DataMember]
+        public SCOMMonitoredObjectType ObjectType { get; set; }
+
+        [DataMember]
+        public string ClassName { get; set; }
+
+        [DataMember]
+        public string HealthState { get; set; }
     }
 }

@@ -5,5 +5,10 @@ namespace RalleZa.Types
     [DataContract]
     public class SCOMMonitoredObjectTask
     {
+        [DataMember]
+        public string Id { get; set; }
+
+        [DataMember]
+        public string DisplayName { get; set; }
     }
 }

@@ -5,5 +5,19 @@ namespace RalleZa.Types
     [DataContract]
     public class SCOMMonitoredObjectTaskDetails
     {
+        [DataMember]
+        public string Id { get; set; }
+
+        [DataMember]
+        public string Name { get; set; }
+
+        [DataMember]
+        public string DisplayName { get; set; }
+
+        [DataMember]
+        public string Description { get; set; }
+
+        [DataMember]
+        public string Target { get; set; }
     }
 }

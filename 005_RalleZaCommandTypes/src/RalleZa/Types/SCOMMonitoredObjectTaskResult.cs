@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.Serialization;
 
 namespace RalleZa.Types
@@ -5,5 +6,19 @@ namespace RalleZa.Types
     [DataContract]
     public class SCOMMonitoredObjectTaskResult
     {
+        [DataMember]
+        public string Id { get; set; }
+
+        [DataMember]
+        public string TaskId { get; set; }
+
+        [DataMember]
+        public string TaskName { get; set; }
+
+        [DataMember]
+        public SCOMMonitoredObjectTaskStatus Status { get; set; }
+
+        [DataMember]
+        public DateTime TimeStarted { get; set; }
     }
 }

@@ -2,5 +2,10 @@ namespace RalleZa.Types
 {
     public enum SCOMMonitoredObjectTaskStatus
     {
+        Scheduled,
+        Started,
+        Succeeded,
+        Failed,
+        Cancelled
     }
 }

@@ -2,5 +2,8 @@ namespace RalleZa.Types
 {
     public enum SCOMMonitoredObjectType
     {
+        Computer,
+        Group,
+        DistributedApplication
     }
 }

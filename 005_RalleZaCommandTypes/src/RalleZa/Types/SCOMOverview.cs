@@ -5,5 +5,16 @@ namespace RalleZa.Types
     [DataContract]
     public class SCOMOverview
     {
+        [DataMember]
+        public int OpenAlerts { get; set; }
+
+        [DataMember]
+        public int ErrorAlerts { get; set; }
+
+        [DataMember]
+        public int WarningAlerts { get; set; }
+
+        [DataMember]
+        public int MonitoredObjects { get; set; }
     }
 }

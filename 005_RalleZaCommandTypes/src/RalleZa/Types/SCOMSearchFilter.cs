@@ -2,5 +2,9 @@ namespace RalleZa.Types
 {
     public enum SCOMSearchFilter
     {
+        All,
+        MonitoredObjects,
+        Alerts,
+        Tasks
     }
 }
