@@ -5,5 +5,7 @@ namespace RalleZa.Types
     [DataContract]
     public class ERAClientScanLogLine
     {
+        [DataMember]
+        public string Text { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.Serialization;
 
 namespace RalleZa.Types
@@ -5,5 +6,13 @@ namespace RalleZa.Types
     [DataContract]
     public class ERALicenseDetails
     {
+        [DataMember]
+        public string ProductName { get; set; }
+
+        [DataMember]
+        public int Seats { get; set; }
+
+        [DataMember]
+        public DateTime ExpirationDate { get; set; }
     }
 }

@@ -48,7 +48,7 @@ namespace RalleZa.Service.Configuration.Management.SCOM
         /// </summary>
         public static void TestConnection(ConnectionDetails connectionDetails)
         {
-            Connect(connectionDetails).Call("GetObjects", new Dictionary<String, Object> { { "type", SCOMMonitoredObjectType.Computer.ToString() } });
+            Invoke(connectionDetails, "GetObjects", new Dictionary<String, Object> { { "type", SCOMMonitoredObjectType.Computer.ToString() } });
         }
 
         public void UpdateConnectionDetails(ConnectionDetails connectionDetails)
@@ -314,13 +314,14 @@ namespace RalleZa.Service.Configuration.Management.SCOM
                     arguments[(String)parameters[i]] = parameters[i + 1];
                 }
             }
-            return Connect(this.connectionDetails).Call(operation, arguments);
+            return Invoke(this.connectionDetails, operation, arguments);
         }
 
         /// <summary>
-        /// Opens the SDK connection the details ask for; a missing SDK shows as its assembly failing to load.
+        /// Makes one call through the SDK connection the details ask for; a missing SDK shows as its
+        /// assembly failing to load when the call is compiled.
         /// </summary>
-        private static ManagementGroupConnection Connect(ConnectionDetails details)
+        private static List<Dictionary<String, Object>> Invoke(ConnectionDetails details, String operation, Dictionary<String, Object> arguments)
         {
             if (String.IsNullOrWhiteSpace(details.Server))
             {
@@ -328,7 +329,7 @@ namespace RalleZa.Service.Configuration.Management.SCOM
             }
             try
             {
-                return OpenSdkConnection(details, new Uri("http://" + details.Server.Trim() + "/"));
+                return CallSdk(details, new Uri("http://" + details.Server.Trim() + "/"), operation, arguments);
             }
             catch (FileNotFoundException ex)
             {
@@ -337,11 +338,12 @@ namespace RalleZa.Service.Configuration.Management.SCOM
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static ManagementGroupConnection OpenSdkConnection(ConnectionDetails details, Uri serverUri)
+        private static List<Dictionary<String, Object>> CallSdk(ConnectionDetails details, Uri serverUri, String operation, Dictionary<String, Object> arguments)
         {
-            return details.WindowsAuthentication
+            ManagementGroupConnection connection = details.WindowsAuthentication
                 ? new ManagementGroupConnection(serverUri)
                 : new ManagementGroupConnection(serverUri, details.Domain, details.Username, details.Password);
+            return connection.Call(operation, arguments);
         }
 
         private static String Timestamp(DateTime time)
