@@ -78,31 +78,15 @@ namespace RalleZa.Types
         [DataMember]
         public string Version { get; set; }
 
-        private static readonly DataContractSerializer Serializer = new DataContractSerializer(typeof(PCConfiguration));
-
         /// <summary>
         /// The configuration as an XML document, the form the manager exports and the server keeps.
         /// </summary>
-        public static string ConfigurationToXml(PCConfiguration configuration)
-        {
-            StringBuilder xml = new StringBuilder();
-            using (XmlWriter writer = XmlWriter.Create(xml, new XmlWriterSettings { Indent = true, Encoding = Encoding.UTF8 }))
-            {
-                Serializer.WriteObject(writer, configuration);
-            }
-            return xml.ToString();
-        }
+        public static string ConfigurationToXml(PCConfiguration configuration) => DataContractXml<PCConfiguration>.Write(configuration);
 
         /// <summary>
         /// Reads a configuration that ConfigurationToXml wrote; malformed XML throws.
         /// </summary>
-        public static PCConfiguration ConfigurationFromXml(string xml)
-        {
-            using (XmlReader reader = XmlReader.Create(new StringReader(xml)))
-            {
-                return (PCConfiguration)Serializer.ReadObject(reader);
-            }
-        }
+        public static PCConfiguration ConfigurationFromXml(string xml) => DataContractXml<PCConfiguration>.Read(xml);
 
         /// <summary>
         /// True when the export carried any of the optional parts (account, proxy, mobile devices,

@@ -1,8 +1,5 @@
 using System.Collections.Generic;
-using System.IO;
 using System.Runtime.Serialization;
-using System.Text;
-using System.Xml;
 
 namespace RalleZa.Types
 {
@@ -12,30 +9,14 @@ namespace RalleZa.Types
         [DataMember]
         public List<PingResponse> List { get; set; }
 
-        private static readonly DataContractSerializer Serializer = new DataContractSerializer(typeof(PingResponses));
-
         /// <summary>
         /// The list as the XML file the manager exports.
         /// </summary>
-        public static string ToXml(PingResponses list)
-        {
-            StringBuilder xml = new StringBuilder();
-            using (XmlWriter writer = XmlWriter.Create(xml, new XmlWriterSettings { Indent = true }))
-            {
-                Serializer.WriteObject(writer, list);
-            }
-            return xml.ToString();
-        }
+        public static string ToXml(PingResponses list) => DataContractXml<PingResponses>.Write(list);
 
         /// <summary>
         /// Reads a file that ToXml wrote; malformed XML throws.
         /// </summary>
-        public static PingResponses FromXml(string xml)
-        {
-            using (XmlReader reader = XmlReader.Create(new StringReader(xml)))
-            {
-                return (PingResponses)Serializer.ReadObject(reader);
-            }
-        }
+        public static PingResponses FromXml(string xml) => DataContractXml<PingResponses>.Read(xml);
     }
 }

@@ -1,8 +1,5 @@
 using System.Collections.Generic;
-using System.IO;
 using System.Runtime.Serialization;
-using System.Text;
-using System.Xml;
 
 namespace RalleZa.Types
 {
@@ -12,30 +9,14 @@ namespace RalleZa.Types
         [DataMember]
         public List<SqlServerQueryFilter> Items { get; set; }
 
-        private static readonly DataContractSerializer Serializer = new DataContractSerializer(typeof(SqlServerQueryFilters));
-
         /// <summary>
         /// The list as the XML file the manager exports.
         /// </summary>
-        public static string ToXml(SqlServerQueryFilters list)
-        {
-            StringBuilder xml = new StringBuilder();
-            using (XmlWriter writer = XmlWriter.Create(xml, new XmlWriterSettings { Indent = true }))
-            {
-                Serializer.WriteObject(writer, list);
-            }
-            return xml.ToString();
-        }
+        public static string ToXml(SqlServerQueryFilters list) => DataContractXml<SqlServerQueryFilters>.Write(list);
 
         /// <summary>
         /// Reads a file that ToXml wrote; malformed XML throws.
         /// </summary>
-        public static SqlServerQueryFilters FromXml(string xml)
-        {
-            using (XmlReader reader = XmlReader.Create(new StringReader(xml)))
-            {
-                return (SqlServerQueryFilters)Serializer.ReadObject(reader);
-            }
-        }
+        public static SqlServerQueryFilters FromXml(string xml) => DataContractXml<SqlServerQueryFilters>.Read(xml);
     }
 }
