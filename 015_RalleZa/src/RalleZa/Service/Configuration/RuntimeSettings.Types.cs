@@ -126,6 +126,21 @@ namespace RalleZa.Service.Configuration
         public static List<SqlServerQueryFilter> SqlServerQueryFilters { get => GetList<SqlServerQueryFilter>(nameof(SqlServerQueryFilters)); set => SetObject(nameof(SqlServerQueryFilters), value); }
         public static List<RalleZa.Types.WebUrl> Urls { get => GetList<RalleZa.Types.WebUrl>(nameof(Urls)); set => SetObject(nameof(Urls), value); }
 
+        /// <summary>The modules the module downloader installed, with their versions.</summary>
+        public static ICollection<InstalledServerModule> InstalledServerModules { get => GetList<InstalledServerModule>(nameof(InstalledServerModules)); set => SetObject(nameof(InstalledServerModules), value?.ToList()); }
+        public static ICollection<InstalledServerModule> GetInstalledServerModules() => InstalledServerModules;
+        public static void SetInstalledServerModules(ICollection<InstalledServerModule> modules) => InstalledServerModules = modules;
+
+        /// <summary>The help desk settings the manager saved.</summary>
+        public static ZendeskConfiguration GetZendeskConfiguration() => new ZendeskConfiguration
+        {
+            Enabled = EnableZendesk, Subdomain = ZendeskSubdomain, Username = ZendeskUsername, UsePassword = ZendeskUsePassword,
+            PasswordOrAPIToken = ZendeskPasswordOrAPIToken, Name = ZendeskName, Email = ZendeskEmail,
+            ForwardCriticalPriority = ZendeskCreateCriticalTickets, ForwardElevatedPriority = ZendeskCreateElevatedTickets,
+            ForwardNormalPriority = ZendeskCreateNormalTickets, ForwardLowPriority = ZendeskCreateLowTickets,
+            UseDefaultProxySettings = UseDefaultSystemProxySettings, ProxySettings = ProxySettings
+        };
+
         public static List<Counter> GetMonitoredPerformanceCounters() => PerformanceCounters;
 
         /// <summary>
