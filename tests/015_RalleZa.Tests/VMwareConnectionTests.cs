@@ -19,7 +19,7 @@ namespace RalleZa.Service.Configuration.Tests
     public class VMwareConnectionTests : IDisposable
     {
         private const string User = "administrator@vsphere.local";
-        private readonly HostStub stub = new HostStub("vsphere", "vsphere_stub.py");
+        private readonly StandInServer stub = new StandInServer("vsphere", "vsphere_stub.py");
         private readonly Connection connection;
 
         public VMwareConnectionTests()

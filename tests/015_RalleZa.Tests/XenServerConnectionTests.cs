@@ -17,7 +17,7 @@ namespace RalleZa.Service.Configuration.Tests
         private const string Host1 = "6f1c2d3e-0001-4000-8000-000000000001";
         private const string Web = "7e57a1b2-0001-4000-8000-000000000011";
         private const string Db = "7e57a1b2-0002-4000-8000-000000000012";
-        private readonly HostStub stub = new HostStub("xenserver", "xenserver_stub.py");
+        private readonly StandInServer stub = new StandInServer("xenserver", "xenserver_stub.py");
         private readonly Connection connection;
 
         public XenServerConnectionTests()
