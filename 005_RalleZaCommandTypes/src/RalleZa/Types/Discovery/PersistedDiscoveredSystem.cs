@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace RalleZa.Types.Discovery
@@ -10,5 +11,8 @@ namespace RalleZa.Types.Discovery
 
         [DataMember]
         public string MACAddress { get; set; }
+
+        [DataMember]
+        public List<DiscoveryMethod> DiscoveryMethods { get; set; }
     }
 }
