@@ -7,7 +7,7 @@ namespace RalleZa.Types
     public class ADDetails
     {
         [DataMember]
-        public List<string> Domains { get; set; }
+        public List<ADDomain> Domains { get; set; }
 
         [DataMember]
         public string ForestMode { get; set; }

@@ -16,7 +16,7 @@ namespace RalleZa.Types
         public string AuthenticationToken { get; set; }
 
         [DataMember]
-        public List<string> AvailableADDomains { get; set; }
+        public List<ADDomain> AvailableADDomains { get; set; }
 
         [DataMember]
         public List<EventLogSource> AvailableEventLogSources { get; set; }

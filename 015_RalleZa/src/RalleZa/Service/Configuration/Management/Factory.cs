@@ -7,9 +7,10 @@ namespace RalleZa.Service.Configuration.Management
 {
     /// <summary>
     /// Finds the IIS and the Active Directory domain of this computer and gives their managers.
-    /// The managers themselves administer a Windows IIS host and a domain's directory; neither is
-    /// part of this build, so on a computer without IIS or domain (any Linux host) the IIS manager
-    /// is null and the directory manager throws, which the callers take as "not available".
+    /// The IIS manager administers a Windows IIS host, which is not part of this build; the directory
+    /// manager (ADSI.ActiveDirectoryManager) works on the domain's directory over LDAP. On a computer
+    /// without IIS or domain (any Linux host) the IIS manager is null and the directory manager
+    /// throws, which the callers take as "not available".
     /// </summary>
     public static class Factory
     {
@@ -64,7 +65,10 @@ namespace RalleZa.Service.Configuration.Management
             }
         }
 
-        /// <summary>Throws when this computer is in no domain, the directory manager being unavailable then.</summary>
+        /// <summary>
+        /// The manager of the directory of this computer's domain (bound by the domain's name). Throws when
+        /// this computer is in no domain, or when the domain's directory cannot be reached.
+        /// </summary>
         public static IActiveDirectoryManager GetADManager()
         {
             string domain = GetADInfo();
@@ -72,7 +76,7 @@ namespace RalleZa.Service.Configuration.Management
             {
                 throw new InvalidOperationException("This computer is in no Active Directory domain.");
             }
-            throw new NotSupportedException("The directory of the domain " + domain + " cannot be administered from this build.");
+            return new ADSI.ActiveDirectoryManager(domain);
         }
 
         private static Version ReadIISVersion()

@@ -17,7 +17,7 @@ namespace RalleZa.Service.Configuration.Management.Interfaces
 
         string ForestMode { get; }
 
-        List<string> Domains { get; }
+        List<ADDomain> Domains { get; }
 
         bool UserLockNotifications { get; set; }
 
