@@ -170,6 +170,12 @@ class Directory:
             "objectclass": ["objectClass", ["top"]],
         }
 
+    def context_of(self, key):
+        heads = {norm(v) for e in self.entries.values() for v in self.values(e, "nCName")}
+        while key and key not in heads:
+            key = norm(parent(key))
+        return key
+
     def domain_of(self, key):
         while key:
             entry = self.entries.get(key)
@@ -271,11 +277,14 @@ class Directory:
                 key = norm(base)
                 if key not in self.entries:
                     raise LdapError(NO_SUCH_OBJECT, "no such object: " + base)
+                # As on a domain controller, a search stays in the naming context of its base.
+                context = self.context_of(key)
                 candidates = []
                 for other, entry in self.entries.items():
                     if (scope == 0 and other == key) or (scope == 1 and norm(parent(other)) == key) or \
                             (scope == 2 and (other == key or other.endswith("," + key))):
-                        candidates.append(entry)
+                        if other == key or self.context_of(other) == context:
+                            candidates.append(entry)
             found = []
             for entry in candidates:
                 if self.matches(entry, filter_tag, filter_value):
@@ -317,7 +326,7 @@ class Directory:
                 if lower in ("memberof", "distinguishedname", "primarygrouptoken"):
                     raise LdapError(UNWILLING_TO_PERFORM, name + " cannot be changed")
                 if lower == "primarygroupid" and values:
-                    moves.append((self.dn(entry), self.values(entry, name), values[0]))
+                    moves.append((self.dn(entry), list(self.values(entry, name)), values[0]))
                 have = entry.setdefault(lower, [name, []])[1]
                 if operation == 0:
                     for value in values:

@@ -68,14 +68,117 @@ namespace RalleZa.Service.Configuration.Tests
             {
                 Assert.Null(Bind("alice@corp.example.test", "wrong"));
             }
-            for (int i = 0; i < 100 && raised.Count == 0; i++)
-            {
-                Thread.Sleep(100);
-            }
+            WaitFor(raised, 1);
             Thread.Sleep(500);
             lock (raised)
             {
                 Assert.Equal(new[] { "corp.example.test: alice" }, raised);
+            }
+        }
+
+        [Fact]
+        public void AccountsAreFoundByEveryIdentityFormAndInTheirOwnDomain()
+        {
+            const string Dave = "CN=Dave Dunn,DC=emea,DC=corp,DC=example,DC=test";
+            manager.DisableUser(@"EMEA\dave");
+            Assert.False(manager.GetUser("dave", "emea.corp.example.test").Enabled);
+            Assert.Null(manager.GetUser("dave", Corp));
+            manager.EnableUser(Dave);
+            Assert.True(manager.GetUser("dave@emea.corp.example.test", "EMEA").Enabled);
+
+            // An exact name is no wildcard; a search takes one.
+            Assert.Null(manager.GetUser("*", Corp));
+            Assert.Null(manager.GetGroup("S*", Corp));
+            Assert.Equal(new[] { "alice" }, manager.SearchUsersInDomain(Corp, "a*").Select(user => user.Name));
+            Assert.Throws<ArgumentException>(() => manager.UnlockUser("nobody"));
+        }
+
+        [Fact]
+        public void GroupsCarryTheirScopeTypeAndThePrimaryGroup()
+        {
+            Assert.Equal(new[] { "Domain Users Global Security", "Sales Global Security", "Newsletter Universal Distribution", "Helpdesk DomainLocal Security" },
+                manager.SearchGroupsInDomain(Corp, "*").Select(group => group.Name + " " + group.Scope + " " + group.Type));
+
+            // The primary group must be one the user is in; it then leaves the member list and the old one joins it.
+            Assert.ThrowsAny<Exception>(() => manager.SetADUserDefaultGroup("alice", "Helpdesk"));
+            manager.SetADUserDefaultGroup("alice", "Sales");
+            ADUserGroups groups = manager.GetAllGroupsForUser("alice", Corp);
+            Assert.Equal("Sales", groups.PrimaryGroup.Name);
+            Assert.Equal(new[] { "Sales", "Domain Users" }, groups.Groups.Select(group => group.Name));
+            Assert.Empty(manager.GetGroup("Sales", Corp).Members);
+        }
+
+        [Fact]
+        public void ExpirationIsSetAndCleared()
+        {
+            Assert.Null(manager.GetUser("alice", Corp).AccountExpirationDate);
+            Assert.Equal(DateTime.FromFileTime(133900000000000000), manager.GetUser("carol", Corp).AccountExpirationDate);
+
+            var date = new DateTime(2031, 5, 1, 18, 30, 0);
+            manager.SetUserExpirationDate("alice", date);
+            Assert.Equal(date, manager.GetUser("alice", Corp).AccountExpirationDate);
+            manager.SetUserExpirationDate("carol", null);
+            Assert.Null(manager.GetUser("carol", Corp).AccountExpirationDate);
+        }
+
+        [Fact]
+        public void RefusedRequestsChangeNothing()
+        {
+            Assert.Throws<ArgumentOutOfRangeException>(() => manager.ExecuteUserCommand("alice", (ADUserCommandType)7));
+            Assert.True(manager.GetUser("alice", Corp).Enabled);
+
+            // Mono's client sends text only: a password it cannot carry is refused before anything is sent.
+            Assert.Throws<NotSupportedException>(() => manager.ResetUserPassword("alice", "Pässwort-1", true));
+            Assert.Equal(Corp, Bind("alice@corp.example.test", "Alice-secret1"));
+            Assert.NotEqual("0", Read(Alice, "pwdLastSet"));
+        }
+
+        [Fact]
+        public void ALockIsReportedAgainAfterAnUnlockAndNotOnceTurnedOff()
+        {
+            var raised = new List<string>();
+            manager.OnUsersLocked += (domain, users) => { lock (raised) raised.Add(domain + ": " + string.Join(",", users)); };
+            manager.UserLockNotifications = true;
+            manager.UnlockUser("bob");
+            Thread.Sleep(600);
+            for (int i = 0; i < 3; i++)
+            {
+                Bind("bob@corp.example.test", "wrong");
+            }
+            WaitFor(raised, 1);
+            manager.UnlockUser("bob");
+            Thread.Sleep(600);
+            for (int i = 0; i < 3; i++)
+            {
+                Bind("bob@corp.example.test", "wrong");
+            }
+            WaitFor(raised, 2);
+
+            manager.UserLockNotifications = false;
+            manager.UnlockUser("bob");
+            for (int i = 0; i < 3; i++)
+            {
+                Bind("bob@corp.example.test", "wrong");
+            }
+            Thread.Sleep(500);
+            lock (raised)
+            {
+                Assert.Equal(new[] { "corp.example.test: bob", "corp.example.test: bob" }, raised);
+            }
+        }
+
+        private static void WaitFor(List<string> raised, int count)
+        {
+            for (int i = 0; i < 100; i++)
+            {
+                lock (raised)
+                {
+                    if (raised.Count >= count)
+                    {
+                        return;
+                    }
+                }
+                Thread.Sleep(100);
             }
         }
 
