@@ -1,6 +1,7 @@
 using System;
 using System.DirectoryServices.ActiveDirectory;
 using Microsoft.Win32;
+using RalleZa.Service.Configuration.Management.IIS;
 using RalleZa.Service.Configuration.Management.Interfaces;
 
 namespace RalleZa.Service.Configuration.Management
@@ -37,14 +38,14 @@ namespace RalleZa.Service.Configuration.Management
             }
         }
 
-        /// <summary>Null when no IIS is installed.</summary>
+        /// <summary>Null when no IIS is installed; else a manager holding IIS's sites and pools as read now.</summary>
         public static IIISManager GetIISManager()
         {
             if (GetIISVersion(true) == null)
             {
                 return null;
             }
-            throw new NotSupportedException("IIS " + iisVersion + " is installed, but its administration is not part of this build.");
+            return new IISManager();
         }
 
         /// <summary>The name of the Active Directory domain of this computer, null when it is in none.</summary>
