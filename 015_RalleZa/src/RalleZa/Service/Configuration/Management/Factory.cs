@@ -1,16 +1,17 @@
 using System;
 using System.DirectoryServices.ActiveDirectory;
 using Microsoft.Win32;
+using RalleZa.Service.Configuration.Management.IIS;
 using RalleZa.Service.Configuration.Management.Interfaces;
 
 namespace RalleZa.Service.Configuration.Management
 {
     /// <summary>
     /// Finds the IIS and the Active Directory domain of this computer and gives their managers.
-    /// The IIS manager administers a Windows IIS host, which is not part of this build; the directory
-    /// manager (ADSI.ActiveDirectoryManager) works on the domain's directory over LDAP. On a computer
-    /// without IIS or domain (any Linux host) the IIS manager is null and the directory manager
-    /// throws, which the callers take as "not available".
+    /// The IIS manager (IIS.IISManager) works through IIS's administration API, the directory manager
+    /// (ADSI.ActiveDirectoryManager) on the domain's directory over LDAP. On a computer without IIS or
+    /// domain (any Linux host) the IIS manager is null and the directory manager throws, which the
+    /// callers take as "not available".
     /// </summary>
     public static class Factory
     {
@@ -38,14 +39,14 @@ namespace RalleZa.Service.Configuration.Management
             }
         }
 
-        /// <summary>Null when no IIS is installed.</summary>
+        /// <summary>Null when no IIS is installed; else a manager holding IIS's sites and pools as read now.</summary>
         public static IIISManager GetIISManager()
         {
             if (GetIISVersion(true) == null)
             {
                 return null;
             }
-            throw new NotSupportedException("IIS " + iisVersion + " is installed, but its administration is not part of this build.");
+            return new IISManager();
         }
 
         /// <summary>The name of the Active Directory domain of this computer, null when it is in none.</summary>
