@@ -9,7 +9,9 @@ domain, its configuration partition with the Partitions container and crossRef o
 groups), what the manager sends: simple bind (anonymous, or a user's DN, user@domain or
 DOMAIN\\user with its password), search with base, one-level and subtree scope and the filters
 and, or, not, equality, substrings, >=, <= and present, modify with add, delete and replace, and
-unbind. The RootDSE is made from the directory. As a domain controller does, it keeps memberOf from
+unbind. The RootDSE is made from the directory (base "" or, as Mono's client sends for the path
+LDAP://server/RootDSE, "RootDSE"). As a domain controller does, it keeps a search in the naming
+context of its base (a child domain is not searched from its parent), keeps memberOf from
 the groups' member values, returns primaryGroupToken only when asked for, never returns unicodePwd,
 takes a password reset only as the quoted UTF-16LE unicodePwd, takes only 0 (or -1 for pwdLastSet)
 for lockoutTime and pwdLastSet, moves the membership when primaryGroupID changes, and locks a user
@@ -26,7 +28,7 @@ import sys
 import threading
 import time
 
-SUCCESS, OPERATIONS_ERROR, PROTOCOL_ERROR = 0, 1, 2
+SUCCESS, PROTOCOL_ERROR = 0, 2
 NO_SUCH_ATTRIBUTE, ATTRIBUTE_OR_VALUE_EXISTS, NO_SUCH_OBJECT = 16, 20, 32
 INVALID_CREDENTIALS, UNWILLING_TO_PERFORM = 49, 53
 CONSTRUCTED = {"primarygrouptoken"}
