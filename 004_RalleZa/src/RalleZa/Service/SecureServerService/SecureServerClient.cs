@@ -1,6 +1,7 @@
 using System.CodeDom.Compiler;
 using System.Diagnostics;
 using System.ServiceModel;
+using RalleZa.Service.ServerService;
 using RalleZa.Types;
 using RalleZa.Types.Addons;
 using RalleZa.Types.Addons.OSPatch;

@@ -1,6 +1,4 @@
 namespace RalleZa.Service.ServerService {
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class ServerClient : System.ServiceModel.ClientBase<IServer>, IServer {
         
         public void ReportRegistryActionResult(string username, string password, string computerIdentifier, string operationId, RalleZa.Types.SystemRegistry.Actions.RegistryActionResult result) {

@@ -1,8 +1,6 @@
 namespace RalleZa.Service.ServerService {
     
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class ServerClient : System.ServiceModel.ClientBase<IServer>, IServer {
         public void GetManagedStorageFileDownloadInfoV2Async(string username, string password, string computerIdentifier, long fileId, object userState) {
             if ((this.onBeginGetManagedStorageFileDownloadInfoV2Delegate == null)) {

@@ -1,8 +1,6 @@
 namespace RalleZa.Service.ServerService {
     
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class ServerClient : System.ServiceModel.ClientBase<IServer>, IServer {
         
         private System.IAsyncResult OnBeginRegisterMacComputer(object[] inValues, System.AsyncCallback callback, object asyncState) {

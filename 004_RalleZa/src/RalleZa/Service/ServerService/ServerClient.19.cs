@@ -2,8 +2,6 @@ namespace RalleZa.Service.ServerService {
     
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class ServerClient : System.ServiceModel.ClientBase<IServer>, IServer {
         
         

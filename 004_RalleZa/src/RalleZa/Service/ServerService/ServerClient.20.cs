@@ -3,8 +3,6 @@
 namespace RalleZa.Service.ServerService {
     
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class ServerClient : System.ServiceModel.ClientBase<IServer>, IServer {
 
         public void SetFolderContentV2Async(string username, string password, string computerIdentifier, RalleZa.Types.FolderContentV2 folderContents, object userState) {

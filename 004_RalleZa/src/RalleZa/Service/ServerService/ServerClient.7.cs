@@ -1,8 +1,6 @@
 namespace RalleZa.Service.ServerService {
     using System;
 
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class ServerClient : System.ServiceModel.ClientBase<IServer>, IServer {
         
         public void SetXenServerVMSnapshotsAsync(string username, string password, string computerIdentifier, RalleZa.Types.XenServerVMSnapshots snapshots, object userState) {
