@@ -1,0 +1,265 @@
+#!/usr/bin/env python3
+"""Stand-in for the management server that the agent (004) checks in with and that the manager UI
+(008) talks to: the server's IServer/ISecureServer SOAP service.
+
+It listens on 127.0.0.1 only, plain HTTP (the agent's channel with its secure channel off). Every
+POST with a SOAPAction "http://tempuri.org/IServer/<Op>" (or ISecureServer), to any path, is one
+SOAP 1.1 call of operation <Op>: the parameters the caller sends are kept by operation, and the
+reply is <OpResponse xmlns="http://tempuri.org/"> with an <OpResult> where the operation has an
+answer here, empty otherwise (a void operation's reply; a caller of any other operation reads
+null or its type's default).
+
+Answers (DataContract XML, namespace http://schemas.datacontract.org/2004/07/RalleZa.Types):
+- RegisterComputer (and its Windows/Linux/Mac forms) and RegisterSystem with System information
+  register the computer by its identifier (each new computer gets the next id); RegisterOnline,
+  the Register* calls and RegisterSystem hand out the commands (Request[]; Requests with the
+  caller's AgentRequestIdentifier for RegisterSystem) queued for that computer or for any
+  computer. A computer not registered yet gets a Register command instead.
+- GetServerInfo, GetServerInfoForAccount: "serverInfo" of the JSON file given with --data
+  (a BuildNumber below 2 keeps the agent on the plain channel); GetServerSupportedFeatures: its
+  Features; GetAgentCommunicationData: "agentCommunicationData" (no relay, no REST).
+- Nothing to report: HasFeatures, GetCurrentNotifications(ForComputer) answer an empty list,
+  GetServerModulesInfo no modules; update checks, configuration to reload, server modules and the
+  rest answer null. Where the result is a value type: true for what the server takes in
+  (notifications, acknowledgements, reports, settings), false for account, sign-in and removal
+  operations, 0 for GetCentralManagementVersion.
+
+Admin interface on the same port (JSON):
+- POST /admin/commands {"command": "<RalleZa.Types.Command member>", "arguments": "...",
+  "computer": "<computer identifier>"} queues a command (without "computer": for the next
+  computer that checks in) and answers it with its Identifier; GET /admin/commands lists the
+  commands not handed out yet.
+- GET /admin/computers: the registered computers by identifier, with their ids.
+- GET /admin/received: how many calls each operation got; GET /admin/received/<Op>: the calls
+  of <Op> in order, each {"time", "parameters"}. A parameter reads as a string, null (nil), or
+  an object of its members; members of one name that repeat (items of an array) read as a list.
+
+usage: management_server_stub.py --data data.json [--port 0]
+Prints "listening URL" once it accepts connections.
+"""
+import argparse
+import datetime
+import json
+import re
+import sys
+import threading
+import xml.etree.ElementTree as ET
+from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
+from xml.sax.saxutils import escape
+
+SOAP_NS = "http://schemas.xmlsoap.org/soap/envelope/"
+XSI_NS = "http://www.w3.org/2001/XMLSchema-instance"
+OPERATION_NS = "http://tempuri.org/"
+TYPES_NS = "http://schemas.datacontract.org/2004/07/RalleZa.Types"
+REGISTER_OPERATIONS = ("RegisterComputer", "RegisterWindowsComputer", "RegisterLinuxComputer", "RegisterMacComputer")
+# The operations whose result is a value type, which an empty reply leaves unreadable: what the
+# server takes in answers true, the account, sign-in and removal operations false (nothing is
+# done), GetCentralManagementVersion 0.
+ACCEPTED = ("AcknowledgeCommandRequest", "AddNotification", "AddNotificationWithTitle", "ReportUnexpectedEvent",
+            "SendNotification", "SetAssociatedAccounts", "SetGroupPolicyBytes", "SetGroupPolicyXml", "SetIPRestrictions",
+            "SetMobileDeviceAccessPolicy", "SetReportCollectionSettings", "UnregisterSystem")
+REFUSED = ("BlockUnblockMobileDevice", "ChangeAccountPassword", "ChangeEmailAddress", "CompletelyRemoveRegisteredComputer",
+           "CreateAccount", "DeleteGroupPolicy", "DeleteMobileDevice", "EmailAddressIsAvailable", "IsValidAccount",
+           "RemoveRegisteredComputer", "ResetAccountPassword", "ResetPassword", "SendPasswordResetCode",
+           "SendUsernameReminder", "UpdateAccountInfo", "UsernameIsAvailable", "ValidateTwoStepAuthentication")
+
+
+class Items:
+    """An array member: its items are written as elements named after their type."""
+
+    def __init__(self, item_name, values):
+        self.item_name = item_name
+        self.values = values
+
+
+def to_xml(tag, value, attributes=""):
+    if value is None:
+        return '<%s%s i:nil="true"/>' % (tag, attributes)
+    if isinstance(value, bool):
+        text = "true" if value else "false"
+    elif isinstance(value, dict):
+        # DataContract members without an Order are read in ordinal order of their names.
+        text = "".join(to_xml("a:" + name, value[name]) for name in sorted(value))
+    elif isinstance(value, Items):
+        text = "".join(to_xml("a:" + value.item_name, item) for item in value.values)
+    else:
+        text = escape(str(value))
+    return "<%s%s>%s</%s>" % (tag, attributes, text, tag)
+
+
+def local_name(tag):
+    return tag.rsplit("}", 1)[-1]
+
+
+def to_value(element):
+    if element.get("{%s}nil" % XSI_NS) == "true":
+        return None
+    children = list(element)
+    if not children:
+        return element.text or ""
+    names = [local_name(child.tag) for child in children]
+    if len(children) > 1 and len(set(names)) == 1:
+        return [to_value(child) for child in children]
+    return {name: to_value(child) for name, child in zip(names, children)}
+
+
+def parse_call(body):
+    """The operation element of a SOAP 1.1 envelope, with the header dropped where it does not
+    parse (address headers are copied into it as the caller builds them)."""
+    text = body.decode("utf-8")
+    try:
+        envelope = ET.fromstring(text)
+    except ET.ParseError:
+        envelope = ET.fromstring(re.sub(r"<(\w+:|)Header[\s>].*?</\1Header>", "", text, count=1, flags=re.S))
+    soap_body = envelope.find("{%s}Body" % SOAP_NS)
+    if soap_body is None or len(soap_body) == 0:
+        raise ValueError("no SOAP body")
+    return soap_body[0]
+
+
+class ManagementServer:
+    def __init__(self, data):
+        self.data = data
+        self.lock = threading.Lock()
+        self.computers = {}
+        self.queue = []
+        self.received = {}
+        self.next_request = 1
+
+    def queue_command(self, command, arguments, computer):
+        with self.lock:
+            request = {
+                "Arguments": arguments,
+                "Command": command,
+                "ComputerIdentifier": computer,
+                "Identifier": str(self.next_request),
+                "MobileDeviceIdentifier": None,
+            }
+            self.next_request += 1
+            self.queue.append(request)
+            return request
+
+    def register(self, identifier, name):
+        if identifier and identifier not in self.computers:
+            self.computers[identifier] = {"id": len(self.computers) + 1, "name": name}
+
+    def take_commands(self, identifier):
+        if identifier not in self.computers:
+            return [{"Arguments": None, "Command": "Register", "ComputerIdentifier": identifier,
+                     "Identifier": None, "MobileDeviceIdentifier": None}]
+        taken = [r for r in self.queue if r["ComputerIdentifier"] in (None, identifier)]
+        self.queue = [r for r in self.queue if r not in taken]
+        return [dict(r, ComputerIdentifier=identifier) for r in taken]
+
+    def call(self, operation, parameters):
+        """Keeps the call and returns the XML of its result, or None for an empty reply."""
+        with self.lock:
+            self.received.setdefault(operation, []).append(
+                {"time": datetime.datetime.now(datetime.timezone.utc).isoformat(), "parameters": parameters})
+            if operation in REGISTER_OPERATIONS:
+                computer = parameters.get("computer") or {}
+                self.register(computer.get("Identifier"), computer.get("Name"))
+                return Items("Request", self.take_commands(computer.get("Identifier")))
+            if operation == "RegisterOnline":
+                return Items("Request", self.take_commands(parameters.get("computerIdentifier")))
+            if operation == "RegisterSystem":
+                registration = parameters.get("registration") or {}
+                if isinstance(registration.get("System"), dict):
+                    self.register(registration.get("SystemIdentifier"), registration["System"].get("Name"))
+                return {"AgentRequestIdentifier": registration.get("AgentRequestIdentifier"),
+                        "Commands": Items("Request", self.take_commands(registration.get("SystemIdentifier")))}
+        if operation in ("GetServerInfo", "GetServerInfoForAccount"):
+            return self.data["serverInfo"]
+        if operation == "GetServerSupportedFeatures":
+            return self.data["serverInfo"].get("Features") or ""
+        if operation == "GetAgentCommunicationData":
+            return self.data["agentCommunicationData"]
+        if operation in ("HasFeatures", "GetCurrentNotifications", "GetCurrentNotificationsForComputer"):
+            return Items("", [])
+        if operation == "GetServerModulesInfo":
+            return {"Modules": Items("ServerModuleInfo", [])}
+        if operation in ACCEPTED or operation in REFUSED:
+            return operation in ACCEPTED
+        if operation == "GetCentralManagementVersion":
+            return 0
+        return None
+
+
+def make_handler(server):
+    class Handler(BaseHTTPRequestHandler):
+        def log_message(self, *args):
+            pass
+
+        def reply(self, status, data, content_type):
+            self.send_response(status)
+            self.send_header("Content-Type", content_type)
+            self.send_header("Content-Length", str(len(data)))
+            self.end_headers()
+            self.wfile.write(data)
+
+        def reply_json(self, status, body):
+            self.reply(status, json.dumps(body).encode("utf-8"), "application/json; charset=utf-8")
+
+        def reply_soap(self, status, content):
+            envelope = '<s:Envelope xmlns:s="%s"><s:Body>%s</s:Body></s:Envelope>' % (SOAP_NS, content)
+            self.reply(status, envelope.encode("utf-8"), "text/xml; charset=utf-8")
+
+        def do_GET(self):
+            path = self.path.split("?")[0].rstrip("/")
+            with server.lock:
+                if path == "/admin/commands":
+                    return self.reply_json(200, server.queue)
+                if path == "/admin/computers":
+                    return self.reply_json(200, server.computers)
+                if path == "/admin/received":
+                    return self.reply_json(200, {op: len(calls) for op, calls in server.received.items()})
+                if path.startswith("/admin/received/"):
+                    return self.reply_json(200, server.received.get(path[len("/admin/received/"):], []))
+            self.reply_json(404, {"error": "not found"})
+
+        def do_POST(self):
+            length = int(self.headers.get("Content-Length", "0"))
+            body = self.rfile.read(length)
+            if self.path.split("?")[0].rstrip("/") == "/admin/commands":
+                try:
+                    command = json.loads(body.decode("utf-8"))
+                    request = server.queue_command(command["command"], command.get("arguments"), command.get("computer"))
+                except (ValueError, KeyError, TypeError):
+                    return self.reply_json(400, {"error": 'expected {"command": NAME, "arguments": TEXT, "computer": ID}'})
+                return self.reply_json(201, request)
+            try:
+                element = parse_call(body)
+            except (ValueError, ET.ParseError) as error:
+                fault = "<s:Fault><faultcode>s:Client</faultcode><faultstring>%s</faultstring></s:Fault>" % escape(str(error))
+                return self.reply_soap(500, fault)
+            action = self.headers.get("SOAPAction", "").strip('"')
+            operation = action.rsplit("/", 1)[-1] if action else local_name(element.tag)
+            result = server.call(operation, {local_name(child.tag): to_value(child) for child in element})
+            if result is None:
+                content = '<%sResponse xmlns="%s"/>' % (operation, OPERATION_NS)
+            else:
+                content = '<%sResponse xmlns="%s">%s</%sResponse>' % (operation, OPERATION_NS, to_xml(
+                    operation + "Result", result, ' xmlns:a="%s" xmlns:i="%s"' % (TYPES_NS, XSI_NS)), operation)
+            self.reply_soap(200, content)
+
+    return Handler
+
+
+def main():
+    parser = argparse.ArgumentParser()
+    parser.add_argument("--data", required=True)
+    parser.add_argument("--port", type=int, default=0)
+    args = parser.parse_args()
+    with open(args.data, encoding="utf-8") as f:
+        data = json.load(f)
+    server = ThreadingHTTPServer(("127.0.0.1", args.port), make_handler(ManagementServer(data)))
+    print("listening http://127.0.0.1:%d/" % server.server_address[1], flush=True)
+    try:
+        server.serve_forever()
+    except KeyboardInterrupt:
+        pass
+    return 0
+
+
+if __name__ == "__main__":
+    sys.exit(main())
