@@ -14,9 +14,9 @@ namespace RalleZa.Service.CLI
     public sealed class CliServerClient : ClientBase<ICLIServer>, ICLIServer
     {
         /// <summary>
-        /// Only EndpointNotFoundException on the pipe triggers the TCP retry. Any other error, or a
-        /// failed TCP attempt, is wrapped as "Unable to create CLIClient". TestConnection makes a
-        /// round trip, so a channel that opens but cannot reach the server fails here.
+        /// Any error on the pipe triggers the TCP retry (under Mono the pipe address itself is
+        /// refused). A failed TCP attempt is wrapped as "Unable to create CLIClient". TestConnection
+        /// makes a round trip, so a channel that opens but cannot reach the server fails here.
         /// </summary>
         public static CliServerClient Connect()
         {
@@ -29,7 +29,7 @@ namespace RalleZa.Service.CLI
                     client.Open();
                     client.TestConnection();
                 }
-                catch (EndpointNotFoundException)
+                catch (Exception)
                 {
                     client = new CliServerClient(true);
                     client.Open();

@@ -105,6 +105,11 @@ namespace RalleZa.Service.Configuration
 
         public static void SetPluginValue(string plugin, string key, string value) => Set(@"Plugins\" + plugin + @"\" + key, value);
 
+        /// <summary>The variables that scripts set and read through the CLI (setvar, getvar) live under Variables.</summary>
+        public static string GetCliVariable(string name) => GetString(@"Variables\" + name);
+
+        public static void SetCliVariable(string name, string value) => Set(@"Variables\" + name, value);
+
         /// <summary>A new SecureString each call; the caller disposes it.</summary>
         public static SecureString GetSecureAccountPassword() => ToSecureString(AccountPassword);
 
