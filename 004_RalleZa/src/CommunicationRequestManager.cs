@@ -1920,7 +1920,7 @@ public sealed partial class CommunicationRequestManager : IRequestManager, IComm
 
     private ServerConnection NewClient(bool secure, ConnectionRequestor? requestor)
     {
-        return ServerConnection.Create(secure, requestor, _localSettings);
+        return ServerConnection.GetInstance(secure, requestor, _localSettings);
     }
 
     /// <summary>

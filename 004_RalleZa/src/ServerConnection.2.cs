@@ -32,7 +32,7 @@ using RalleZa.Types.SystemRegistry.Search;
 using RalleZa.Types.Terminal;
 using RuntimeSettings = RalleZa.Service.Configuration.RuntimeSettings;
 
-public sealed class ServerConnection : IServerConnection, IDisposable
+public sealed partial class ServerConnection : IServerConnection, IDisposable
 {
     /// <summary>
     /// 52428800 bytes is 50 MiB (50 × 1024 × 1024). The same limit caps the buffer size, the

@@ -1,0 +1,195 @@
+using System;
+using RalleZa.Service.Configuration.Communication;
+using RalleZa.Types;
+using RalleZa.Types.Addons;
+using RalleZa.Types.Addons.Bitdefender;
+using RalleZa.Types.Addons.OSPatch;
+using RalleZa.Types.Addons.OSPatch.WindowsUpdates;
+using RalleZa.Types.Automation.AgentActionStatus;
+using RalleZa.Types.GroupPolicies;
+using Event = RalleZa.Types.Unexpected.Event;
+
+/// <summary>
+/// The requests whose answers the agent waits for: the relay while it is connected, otherwise a
+/// direct connection to the server (SetupActionRequestResult).
+/// </summary>
+public sealed partial class CommunicationRequestManager : IDisposable
+{
+    public Request[] RegisterOnline()
+    {
+        return SetupActionRequestResult(RegisterOnlineViaWebSocket, RegisterOnlineViaServer, null, null);
+    }
+
+    public Request[] RegisterComputer(ComputerInformation computerInformation, bool autoUpdate)
+    {
+        return SetupActionRequestResult(
+            () => _webSocketRequestManager.RegisterComputer(computerInformation),
+            client => client.RegisterComputer(computerInformation), null, null);
+    }
+
+    public Requests RegisterSystem(SystemRegistration registration)
+    {
+        return SetupActionRequestResult(
+            () => _webSocketRequestManager.RegisterSystem(registration),
+            client => client.RegisterSystem(registration), null, null);
+    }
+
+    public ServiceUpdateInfo CheckForUpdate(Version currentVersion)
+    {
+        return SetupActionRequestResult(
+            () => _webSocketRequestManager.CheckForUpdate(currentVersion),
+            client => client.CheckForUpdate(currentVersion), null, null);
+    }
+
+    public ServerInfo GetAccountServerInfo()
+    {
+        return SetupActionRequestResult(GetAccountServerInfoViaWebSocket, client => client.GetServerInfo(), null, null);
+    }
+
+    public PCConfiguration GetPCConfigurationToReload()
+    {
+        return SetupActionRequestResult(GetPCConfigurationToReloadViaWebSocket, GetPCConfigurationViaServer, null, null);
+    }
+
+    public Notification[] GetCurrentNotificationsForComputer()
+    {
+        return SetupActionRequestResult(GetCurrentNotificationsViaWebSocket, GetCurrentNotificationsViaServer, null, null);
+    }
+
+    public GroupPolicyProfilesValue GetGroupPolicyProfilesForComputer(string serialNumber)
+    {
+        return SetupActionRequestResult(
+            () => _webSocketRequestManager.GetGroupPolicyProfilesForComputer(serialNumber),
+            client => client.GetGroupPolicyProfilesForComputer(_localSettings.ComputerIdentifier, serialNumber), null, null);
+    }
+
+    public GroupPolicyAgentResponse GetGroupPolicyBytesForComputer(string serialNumber)
+    {
+        return SetupActionRequestResult(
+            () => _webSocketRequestManager.GetGroupPolicyBytesForComputer(serialNumber),
+            client => client.GetGroupPolicyBytesForComputer(_localSettings.ComputerIdentifier, serialNumber), null, null);
+    }
+
+    public ServerModuleInfo GetServerModuleInfo(int moduleId)
+    {
+        return SetupActionRequestResult(
+            () => _webSocketRequestManager.GetServerModuleInfo(moduleId),
+            client => client.GetServerModuleInfo(moduleId), null, null);
+    }
+
+    public ServerModulesInfo GetServerModulesInfo()
+    {
+        return SetupActionRequestResult(GetServerModulesInfoViaWebSocket, client => client.GetServerModulesInfo(), null, null);
+    }
+
+    public AgentAddons GetAgentAddons()
+    {
+        return SetupActionRequestResult(GetAgentAddonsViaWebSocket, GetAgentAddonsViaServer, null, null);
+    }
+
+    public AddonAgentStatus GetAddon(int addonId)
+    {
+        return SetupActionRequestResult(
+            () => _webSocketRequestManager.GetAddon(addonId),
+            client => client.GetAddon(_localSettings.ComputerIdentifier, addonId), null, null);
+    }
+
+    public AddonAgentStatus SetAddonStatus(AddonAgentStatus status)
+    {
+        return SetupActionRequestResult(
+            () => _webSocketRequestManager.SetAddonStatus(status),
+            client => client.SetAddonStatus(_localSettings.ComputerIdentifier, status), null, null);
+    }
+
+    public AddonAgentStatuses SetAddonStatuses(AddonAgentStatuses statuses)
+    {
+        return SetupActionRequestResult(
+            () => _webSocketRequestManager.SetAddonStatuses(statuses),
+            client => client.SetAddonStatuses(_localSettings.ComputerIdentifier, statuses), null, null);
+    }
+
+    public OSPatchSoftwareFeed[] GetSoftwareGlobalFeeds()
+    {
+        return SetupActionRequestResult(GetSoftwareGlobalFeedsViaWebSocket, GetSoftwareGlobalFeedsViaServer, null, null);
+    }
+
+    public UpdateEvaluationResult[] ProcessWindowsUpdatesV2(AvailableUpdate[] availableUpdates, InstalledUpdate[] installedUpdates, HistoryEntry[] historyEntries, WindowsUpdateFailureModel[] failures)
+    {
+        return SetupActionRequestResult(
+            () => _webSocketRequestManager.ProcessWindowsUpdatesV2(availableUpdates, installedUpdates, historyEntries, failures),
+            client => client.ProcessWindowsUpdatesV2(_localSettings.ComputerIdentifier, availableUpdates, installedUpdates, historyEntries, failures), null, null);
+    }
+
+    public string BitdefenderGetDownloadLink(BitdefenderPackageRequest packageRequest)
+    {
+        return SetupActionRequestResult(
+            () => _webSocketRequestManager.BitdefenderGetDownloadLink(packageRequest),
+            client => client.BitdefenderGetDownloadLink(_localSettings.ComputerIdentifier, packageRequest), null, null);
+    }
+
+    public AutomationTaskData GetAutomationTaskData(AutomationTaskSerialNumber serialNumber)
+    {
+        return SetupActionRequestResult(
+            () => _webSocketRequestManager.GetAutomationTaskData(serialNumber),
+            client => client.GetAutomationTaskData(_localSettings.ComputerIdentifier, serialNumber), null, null);
+    }
+
+    public AutomationAdHocScriptData GetAutomationAdHocScriptData(string scriptUUID, int accountId, string executionId)
+    {
+        return SetupActionRequestResult(
+            () => _webSocketRequestManager.GetAutomationAdHocScriptData(scriptUUID, accountId, executionId),
+            client => client.GetAutomationAdHocScriptData(_localSettings.ComputerIdentifier, scriptUUID, accountId, executionId), null, null);
+    }
+
+    public AutomationSetTaskProgressResponse SetAutomationTaskProgress(AutomationTaskProgress progress)
+    {
+        return SetupActionRequestResult(
+            () => _webSocketRequestManager.SetAutomationTaskProgress(progress),
+            client => client.SetAutomationTaskProgress(_localSettings.ComputerIdentifier, progress), null, null);
+    }
+
+    public SetAgentActionStatusResponse SetAutomationWorkflowActionStatus(SetAgentActionStatusParameters parameters)
+    {
+        return SetupActionRequestResult(
+            () => _webSocketRequestManager.SetAutomationWorkflowActionStatus(parameters),
+            client => client.SetAutomationWorkflowActionStatus(_localSettings.ComputerIdentifier, parameters), null, null);
+    }
+
+    public DataPacketDto GetVirtualizationData(DataPacketDto packet)
+    {
+        return SetupActionRequestResult(
+            () => _webSocketRequestManager.GetVirtualizationData(packet),
+            client => client.GetVirtualizationData(_localSettings.ComputerIdentifier, packet), null, null);
+    }
+
+    public bool SendNotification(Notification notification, ConnectionRequestor? requestor)
+    {
+        return SetupActionRequestResult(
+            () => _webSocketRequestManager.SendNotification(notification),
+            client => client.SendNotification(notification), requestor, null);
+    }
+
+    public bool ReportUnexpectedEvent(Event unexpectedEvent)
+    {
+        return SetupActionRequestResult(
+            () => _webSocketRequestManager.ReportUnexpectedEvent(unexpectedEvent),
+            client => client.ReportUnexpectedEvent(_localSettings.ComputerIdentifier, unexpectedEvent), null, null);
+    }
+
+    public void SetWSUSSynchronizationFinished(WSUSSynchronizationFinishedArguments arguments)
+    {
+        SetupAction(
+            () => _webSocketRequestManager.SetWSUSSynchronizationFinished(arguments),
+            client => client.SetWSUSSynchronizationFinished(_localSettings.ComputerIdentifier, arguments));
+    }
+
+    /// <summary>
+    /// Stops the relay; later sends use direct connections.
+    /// </summary>
+    public void Dispose()
+    {
+        if (_disposedValue) return;
+        Stop();
+        _disposedValue = true;
+    }
+}

@@ -1,0 +1,240 @@
+using System;
+using RalleZa.Types;
+using RalleZa.Types.Addons;
+using RalleZa.Types.Addons.Bitdefender;
+using RalleZa.Types.Addons.OSPatch;
+using RalleZa.Types.Addons.OSPatch.WindowsUpdates;
+using RalleZa.Types.Automation.AgentActionStatus;
+using RalleZa.Types.GroupPolicies;
+using Event = RalleZa.Types.Unexpected.Event;
+
+/// <summary>
+/// The requests the agent makes of the server, in the pattern of the upload methods: with the secure
+/// server selected the call goes through ProcessMessageSecurityFailure, otherwise the plain client.
+/// </summary>
+public sealed partial class ServerConnection
+{
+    internal Requests RegisterSystem(SystemRegistration registration)
+    {
+        if (_useSecureServer)
+        {
+            return ProcessMessageSecurityFailure(s => s.RegisterSystem(_accountUsername, this.GetAccountPassword(), registration));
+        }
+        return GetServerProxy().RegisterSystem(_accountUsername, this.GetAccountPassword(), registration);
+    }
+
+    /// <summary>
+    /// The server answers by the agent's operating system type and version.
+    /// </summary>
+    internal ServiceUpdateInfo CheckForUpdate(Version currentVersion)
+    {
+        if (_useSecureServer)
+        {
+            return ProcessMessageSecurityFailure(s => s.CheckForUpdate((int)default(AgentOSType), currentVersion.ToString()));
+        }
+        return GetServerProxy().CheckForUpdate((int)default(AgentOSType), currentVersion.ToString());
+    }
+
+    /// <summary>
+    /// The server keeps the configuration to reload as the configuration XML.
+    /// </summary>
+    internal PCConfiguration GetPCConfiguration(string computerIdentifier)
+    {
+        string xml = _useSecureServer
+            ? ProcessMessageSecurityFailure(s => s.GetPCConfigurationXmlToReload(_accountUsername, this.GetAccountPassword(), computerIdentifier))
+            : GetServerProxy().GetPCConfigurationXmlToReload(_accountUsername, this.GetAccountPassword(), computerIdentifier);
+        return string.IsNullOrEmpty(xml) ? null : PCConfiguration.ConfigurationFromXml(xml);
+    }
+
+    internal Notification[] GetCurrentNotificationsForComputer(string computerIdentifier)
+    {
+        if (_useSecureServer)
+        {
+            return ProcessMessageSecurityFailure(s => s.GetCurrentNotificationsForComputer(_accountUsername, this.GetAccountPassword(), computerIdentifier));
+        }
+        return GetServerProxy().GetCurrentNotificationsForComputer(_accountUsername, this.GetAccountPassword(), computerIdentifier);
+    }
+
+    internal GroupPolicyProfilesValue GetGroupPolicyProfilesForComputer(string computerIdentifier, string serialNumber)
+    {
+        if (_useSecureServer)
+        {
+            return ProcessMessageSecurityFailure(s => s.GetGroupPolicyProfilesForComputer(_accountUsername, this.GetAccountPassword(), computerIdentifier, serialNumber));
+        }
+        return GetServerProxy().GetGroupPolicyProfilesForComputer(_accountUsername, this.GetAccountPassword(), computerIdentifier, serialNumber);
+    }
+
+    internal GroupPolicyAgentResponse GetGroupPolicyBytesForComputer(string computerIdentifier, string serialNumber)
+    {
+        if (_useSecureServer)
+        {
+            return ProcessMessageSecurityFailure(s => s.GetGroupPolicyBytesByIdentifier(_accountUsername, this.GetAccountPassword(), computerIdentifier, serialNumber));
+        }
+        return GetServerProxy().GetGroupPolicyBytesByIdentifier(_accountUsername, this.GetAccountPassword(), computerIdentifier, serialNumber);
+    }
+
+    internal ServerModuleInfo GetServerModuleInfo(int moduleId)
+    {
+        if (_useSecureServer)
+        {
+            return ProcessMessageSecurityFailure(s => s.GetServerModuleInfo(moduleId));
+        }
+        return GetServerProxy().GetServerModuleInfo(moduleId);
+    }
+
+    internal ServerModulesInfo GetServerModulesInfo()
+    {
+        if (_useSecureServer)
+        {
+            return ProcessMessageSecurityFailure(s => s.GetServerModulesInfo(default(AgentOSType)));
+        }
+        return GetServerProxy().GetServerModulesInfo(default(AgentOSType));
+    }
+
+    internal AgentCommunicationData GetAgentCommunicationData(string computerIdentifier)
+    {
+        if (_useSecureServer)
+        {
+            return ProcessMessageSecurityFailure(s => s.GetAgentCommunicationData(_accountUsername, this.GetAccountPassword(), computerIdentifier));
+        }
+        return GetServerProxy().GetAgentCommunicationData(_accountUsername, this.GetAccountPassword(), computerIdentifier);
+    }
+
+    internal AgentAddons GetAgentAddons(string computerIdentifier)
+    {
+        if (_useSecureServer)
+        {
+            return ProcessMessageSecurityFailure(s => s.GetAgentAddons(_accountUsername, this.GetAccountPassword(), computerIdentifier));
+        }
+        return GetServerProxy().GetAgentAddons(_accountUsername, this.GetAccountPassword(), computerIdentifier);
+    }
+
+    internal AddonAgentStatus GetAddon(string computerIdentifier, int addonId)
+    {
+        if (_useSecureServer)
+        {
+            return ProcessMessageSecurityFailure(s => s.GetAddon(_accountUsername, this.GetAccountPassword(), computerIdentifier, addonId));
+        }
+        return GetServerProxy().GetAddon(_accountUsername, this.GetAccountPassword(), computerIdentifier, addonId);
+    }
+
+    internal AddonAgentStatus SetAddonStatus(string computerIdentifier, AddonAgentStatus status)
+    {
+        if (_useSecureServer)
+        {
+            return ProcessMessageSecurityFailure(s => s.SetAddonStatus(_accountUsername, this.GetAccountPassword(), computerIdentifier, status));
+        }
+        return GetServerProxy().SetAddonStatus(_accountUsername, this.GetAccountPassword(), computerIdentifier, status);
+    }
+
+    internal AddonAgentStatuses SetAddonStatuses(string computerIdentifier, AddonAgentStatuses statuses)
+    {
+        if (_useSecureServer)
+        {
+            return ProcessMessageSecurityFailure(s => s.SetAddonStatuses(_accountUsername, this.GetAccountPassword(), computerIdentifier, statuses));
+        }
+        return GetServerProxy().SetAddonStatuses(_accountUsername, this.GetAccountPassword(), computerIdentifier, statuses);
+    }
+
+    internal OSPatchSoftwareFeed[] GetSoftwareGlobalFeeds(string computerIdentifier)
+    {
+        if (_useSecureServer)
+        {
+            return ProcessMessageSecurityFailure(s => s.GetSoftwareGlobalFeeds(_accountUsername, this.GetAccountPassword(), computerIdentifier));
+        }
+        return GetServerProxy().GetSoftwareGlobalFeeds(_accountUsername, this.GetAccountPassword(), computerIdentifier);
+    }
+
+    internal UpdateEvaluationResult[] ProcessWindowsUpdatesV2(string computerIdentifier, AvailableUpdate[] availableUpdates, InstalledUpdate[] installedUpdates, HistoryEntry[] historyEntries, WindowsUpdateFailureModel[] failures)
+    {
+        if (_useSecureServer)
+        {
+            return ProcessMessageSecurityFailure(s => s.ProcessWindowsUpdatesV2(_accountUsername, this.GetAccountPassword(), computerIdentifier, availableUpdates, installedUpdates, historyEntries, failures));
+        }
+        return GetServerProxy().ProcessWindowsUpdatesV2(_accountUsername, this.GetAccountPassword(), computerIdentifier, availableUpdates, installedUpdates, historyEntries, failures);
+    }
+
+    internal string BitdefenderGetDownloadLink(string computerIdentifier, BitdefenderPackageRequest packageRequest)
+    {
+        if (_useSecureServer)
+        {
+            return ProcessMessageSecurityFailure(s => s.BitdefenderGetDownloadLink(_accountUsername, this.GetAccountPassword(), computerIdentifier, packageRequest));
+        }
+        return GetServerProxy().BitdefenderGetDownloadLink(_accountUsername, this.GetAccountPassword(), computerIdentifier, packageRequest);
+    }
+
+    internal AutomationTaskData GetAutomationTaskData(string computerIdentifier, AutomationTaskSerialNumber serialNumber)
+    {
+        if (_useSecureServer)
+        {
+            return ProcessMessageSecurityFailure(s => s.GetAutomationTaskData(_accountUsername, this.GetAccountPassword(), computerIdentifier, serialNumber));
+        }
+        return GetServerProxy().GetAutomationTaskData(_accountUsername, this.GetAccountPassword(), computerIdentifier, serialNumber);
+    }
+
+    internal AutomationAdHocScriptData GetAutomationAdHocScriptData(string computerIdentifier, string scriptUUID, int accountId, string executionId)
+    {
+        if (_useSecureServer)
+        {
+            return ProcessMessageSecurityFailure(s => s.GetAutomationAdHocScriptData(_accountUsername, this.GetAccountPassword(), computerIdentifier, scriptUUID, accountId, executionId));
+        }
+        return GetServerProxy().GetAutomationAdHocScriptData(_accountUsername, this.GetAccountPassword(), computerIdentifier, scriptUUID, accountId, executionId);
+    }
+
+    internal AutomationSetTaskProgressResponse SetAutomationTaskProgress(string computerIdentifier, AutomationTaskProgress progress)
+    {
+        if (_useSecureServer)
+        {
+            return ProcessMessageSecurityFailure(s => s.SetAutomationTaskProgress(_accountUsername, this.GetAccountPassword(), computerIdentifier, progress));
+        }
+        return GetServerProxy().SetAutomationTaskProgress(_accountUsername, this.GetAccountPassword(), computerIdentifier, progress);
+    }
+
+    internal SetAgentActionStatusResponse SetAutomationWorkflowActionStatus(string computerIdentifier, SetAgentActionStatusParameters parameters)
+    {
+        if (_useSecureServer)
+        {
+            return ProcessMessageSecurityFailure(s => s.SetAutomationWorkflowActionStatus(_accountUsername, this.GetAccountPassword(), computerIdentifier, parameters));
+        }
+        return GetServerProxy().SetAutomationWorkflowActionStatus(_accountUsername, this.GetAccountPassword(), computerIdentifier, parameters);
+    }
+
+    internal DataPacketDto GetVirtualizationData(string computerIdentifier, DataPacketDto packet)
+    {
+        if (_useSecureServer)
+        {
+            return ProcessMessageSecurityFailure(s => s.GetVirtualizationData(_accountUsername, this.GetAccountPassword(), computerIdentifier, packet));
+        }
+        return GetServerProxy().GetVirtualizationData(_accountUsername, this.GetAccountPassword(), computerIdentifier, packet);
+    }
+
+    internal bool SendNotification(Notification notification)
+    {
+        if (_useSecureServer)
+        {
+            return ProcessMessageSecurityFailure(s => s.SendNotification(_accountUsername, this.GetAccountPassword(), notification));
+        }
+        return GetServerProxy().SendNotification(_accountUsername, this.GetAccountPassword(), notification);
+    }
+
+    internal bool ReportUnexpectedEvent(string computerIdentifier, Event unexpectedEvent)
+    {
+        if (_useSecureServer)
+        {
+            return ProcessMessageSecurityFailure(s => s.ReportUnexpectedEvent(_accountUsername, this.GetAccountPassword(), computerIdentifier, unexpectedEvent));
+        }
+        return GetServerProxy().ReportUnexpectedEvent(_accountUsername, this.GetAccountPassword(), computerIdentifier, unexpectedEvent);
+    }
+
+    internal void SetWSUSSynchronizationFinished(string computerIdentifier, WSUSSynchronizationFinishedArguments arguments)
+    {
+        if (_useSecureServer)
+        {
+            ProcessMessageSecurityFailure(s => s.SetWSUSSynchronizationFinished(_accountUsername, this.GetAccountPassword(), computerIdentifier, arguments));
+        }
+        else
+        {
+            GetServerProxy().SetWSUSSynchronizationFinished(_accountUsername, this.GetAccountPassword(), computerIdentifier, arguments);
+        }
+    }
+}
