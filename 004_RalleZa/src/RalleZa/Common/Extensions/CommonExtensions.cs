@@ -1,0 +1,36 @@
+using System;
+using System.Collections.Generic;
+using ELLEDEX.Framework.Utils;
+
+namespace RalleZa.Common.Extensions
+{
+    /// <summary>
+    /// Small helpers the agent's monitors use on dictionaries, strings and times.
+    /// </summary>
+    public static class CommonExtensions
+    {
+        /// <summary>
+        /// The value of the key, or the default of the value type when the key is absent.
+        /// </summary>
+        public static TValue GetValueOrDefault<TKey, TValue>(this IDictionary<TKey, TValue> dictionary, TKey key)
+        {
+            return dictionary.TryGetValue(key, out TValue value) ? value : default(TValue);
+        }
+
+        /// <summary>
+        /// Ordinal comparison in which null equals only null.
+        /// </summary>
+        public static bool SafeEquals(this string value, string other)
+        {
+            return string.Equals(value, other, StringComparison.Ordinal);
+        }
+
+        /// <summary>
+        /// Seconds since 1970-01-01 UTC.
+        /// </summary>
+        public static long ToUnixEpoch(this DateTime time)
+        {
+            return UnixTimestamp.FromDateTime(time).Timestamp;
+        }
+    }
+}
