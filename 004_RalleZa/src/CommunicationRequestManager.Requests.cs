@@ -113,6 +113,13 @@ public sealed partial class CommunicationRequestManager : IDisposable
         return SetupActionRequestResult(GetSoftwareGlobalFeedsViaWebSocket, GetSoftwareGlobalFeedsViaServer, null, null);
     }
 
+    public KbArticleCVEInfo[] GetCveInfoForKbArticles(int[] kbArticleIds)
+    {
+        return SetupActionRequestResult(
+            () => _webSocketRequestManager.GetCveInfoForKbArticles(kbArticleIds),
+            client => client.GetCveInfoForKbArticles(_localSettings.ComputerIdentifier, kbArticleIds), null, null);
+    }
+
     public UpdateEvaluationResult[] ProcessWindowsUpdatesV2(AvailableUpdate[] availableUpdates, InstalledUpdate[] installedUpdates, HistoryEntry[] historyEntries, WindowsUpdateFailureModel[] failures)
     {
         return SetupActionRequestResult(
@@ -181,6 +188,28 @@ public sealed partial class CommunicationRequestManager : IDisposable
         SetupAction(
             () => _webSocketRequestManager.SetWSUSSynchronizationFinished(arguments),
             client => client.SetWSUSSynchronizationFinished(_localSettings.ComputerIdentifier, arguments));
+    }
+
+    /// <summary>
+    /// The Delta websocket's path for realtime data (the backup fallback of RealtimeSetupAction):
+    /// true when the command went out, false when the websocket is off or the send failed, and the
+    /// caller then opens a direct connection.
+    /// </summary>
+    private bool Send(RalleZa.Types.WebSockets.Command command, object data, out object response)
+    {
+        response = null;
+        AgentWebSocketClient client = GetOrCreateAgentWebSocketClient();
+        if (client == null) return false;
+        try
+        {
+            response = client.SendCommand<object>(command, data);
+            return true;
+        }
+        catch (Exception ex)
+        {
+            Log("Delta websocket: " + command + " not sent", ex);
+            return false;
+        }
     }
 
     /// <summary>

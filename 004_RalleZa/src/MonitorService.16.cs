@@ -391,9 +391,9 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
                 var n = notification;
                 // Each queued notification is applied on its own task, so one slow or failing item
                 // does not hold up the others.
-                TaskEx.Run(() =>
+                Task.Run(() =>
                 {
-                    TraceDebug(string.Format("Applying notification from queue ({0}:{1}:{2})", n.Id, n.Type.Description, n.Type.NativeValue));
+                    LogMessage(string.Format("Applying notification from queue ({0}:{1}:{2})", n.Id, n.Type.Description, n.Type.NativeValue));
                     ShouldNotify(n);
                 });
             }
@@ -430,7 +430,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 
         Func<PagerdutyConfiguration> getSettings = () => RuntimeSettings.GetPagerdutyConfiguration() ;
 
-        pagerDutyClient=new PagerDutyNotifier(getSettings, (m, s) => TraceDebug(m));
+        pagerDutyClient=new PagerDutyNotifier(getSettings, (m, s) => LogMessage(m));
 
         return pagerDutyClient;
     }
@@ -442,9 +442,9 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
             return alertRouter;
         }
 
-        Func<SyslogNotifier.SyslogSettings> getSettings = () => CreateSyslogSettings();
+        Func<SyslogNotifier.SyslogSettings> getSettings = () => DelegateCache.Instance.CreateSyslogSettings();
 
-        alertRouter = new SyslogNotifier(getSettings, (m, s) => TraceDebug(m));
+        alertRouter = new SyslogNotifier(getSettings, (m, s) => LogMessage(m));
         return alertRouter;
     }
 

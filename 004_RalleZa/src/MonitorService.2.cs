@@ -439,7 +439,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
         try
         {
             lastCheckTime = DateTime.Now;
-            ApplyProcessPriority();
+            ConfigureProcessPriority();
             // A disabled service stops before any timer is created.
             if (RuntimeSettings.ServiceIsDisabled())
             {
@@ -462,7 +462,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 
             // The working directory is moved at most once. The flag is set only when the move
             // reports success, so a failed move is tried again on the next start.
-            RunStartupTasks();
+            PerformInitialization();
             if (RuntimeSettings.IsWorkingDirectoryMoved == false && RalleZa.CommandHandlers.Utils.WorkingDir.MoveWorkingDirectory())
             {
                 RuntimeSettings.IsWorkingDirectoryMoved = true;
@@ -753,7 +753,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 
                     // This is started without awaiting, so the timer is re-armed without waiting
                     // for the backup to finish.
-                    GetDeferredAjxService().ProcessBackupAsync(GetCancellationToken());
+                    GetBackgroundCheckHost().ProcessBackupAsync(GetCancellationToken());
                 }
                 catch (Exception ex)
                 {
@@ -809,8 +809,8 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
                                 TryInitialize();
                                 ClearStartPathFiles();
                                 UpdateModules();
-                                StartObveniaBackupAgentInstall();
-                                GetDeferredAjxService().RunInstall();
+                                ResumeAgentInstall();
+                                GetBackgroundCheckHost().RunInstall();
                             }
                             finally
                             {
@@ -940,7 +940,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 
         // The delegate is cached so the same instance is reused. The work runs in the background
         // so OnStart can finish.
-        TaskEx.Run(DelegateCache.StartupAction ?? (DelegateCache.StartupAction = DelegateCache.Instance.DeleteRcV1Files));
+        Task.Run(DelegateCache.StartupAction ?? (DelegateCache.StartupAction = DelegateCache.Instance.DeleteRcV1Files));
         LogMessage("Started");
     }
 

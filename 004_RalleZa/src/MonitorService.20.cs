@@ -536,7 +536,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 
     private void StartService()
     {
-        NotifyProxySettingsIfChanged(true);
+        UpdateProxySettings(true);
     }
 
     private IRequestManager GetCommandRequestManager()
@@ -556,7 +556,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 
     private void StopService()
     {
-        NotifyProxySettingsIfChanged(false);
+        UpdateProxySettings(false);
     }
 
     private void UpdateVMwareTopology()

@@ -311,7 +311,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
             }
             catch { }
 
-            try { StopIcmpListeners(); } catch {}
+            try { StopListening(); } catch {}
 
             try { probeHelper?.Dispose(); } catch { }
             try { requestManager?.Stop(); } catch { }
@@ -319,7 +319,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
             // inline try block.
             ExecutionUtils.DoSafe(StopTimer);
             try { networkOrchestrator?.Dispose(); } catch { }
-            try { StopObveniaBackupAgentInstall(); GetDeferredAjxService().StopInstaller(); } catch { }
+            try { DisposeInstallTaskHandler(); GetBackgroundCheckHost().StopInstaller(); } catch { }
             LogMessage(StringResolver.GetString(-3888132));
         }
         catch (Exception error)

@@ -390,7 +390,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 
 			if (cycleCounter % 12 == 0)
 			{
-				GetDeferredAlgService().RunAsync(cancellationSource.Token);
+				GetDeferredServiceHost().RunAsync(cancellationSource.Token);
 			}
 		}
 		catch (Exception ex)
@@ -852,7 +852,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 			onTimerStarted = DateTime.Now;
 			try
 			{
-				RefreshIcmpListeners();
+				StartListening();
 			}
 			catch (Exception ex)
 			{
@@ -926,7 +926,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 			try
 			{
 				DeviceNotifier deviceNotifier = new DeviceNotifier();
-				deviceNotifier.Orchestrator = GetNetworksOrchestrator();
+				deviceNotifier.Orchestrator = EnsureNetworkOrchestrator();
 				if (deviceNotifier.Orchestrator.HasDevices)
 				{
 					Task.Factory.StartNew(deviceNotifier.Update);

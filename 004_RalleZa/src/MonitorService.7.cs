@@ -627,7 +627,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
                 if (!string.IsNullOrWhiteSpace(responseMessage)) 
                     logMessage += " => " + responseMessage;
 
-                eventLog.__n272cf80ffda536d2059d8d92(Resources.MessageSrv_PC_Monitor__Service, "Message: " + logMessage, EventLogEntryType.Information);
+                eventLog.WriteEntry(Resources.MessageSrv_PC_Monitor__Service, "Message: " + logMessage, EventLogEntryType.Information);
 
                 // The audit entry is written only when the request yields a query string.
                 if (!String.IsNullOrEmpty(logMessageQuery))
@@ -748,7 +748,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
                 catch (Exception exc)
                 {
                     LogException(exc);
-                    eventLog.__n272cf80ffda536d2059d8d92(Resources.MessageSrv_PC_Monitor__Service, Resources.MessageSrv_PC_Monitor__Service + " error => " + r + " => " + exc.Message, EventLogEntryType.Error);
+                    eventLog.WriteEntry(Resources.MessageSrv_PC_Monitor__Service, Resources.MessageSrv_PC_Monitor__Service + " error => " + r + " => " + exc.Message, EventLogEntryType.Error);
                 }
             }
         }

@@ -480,6 +480,8 @@ namespace RalleZa.Service.Communication
 
         public AddonAgentStatuses SetAddonStatuses(AddonAgentStatuses statuses) => SendRequest<AddonAgentStatuses>(nameof(SetAddonStatuses), statuses);
 
+        public KbArticleCVEInfo[] GetCveInfoForKbArticles(int[] kbArticleIds) => SendRequest<KbArticleCVEInfo[]>(nameof(GetCveInfoForKbArticles), kbArticleIds);
+
         public UpdateEvaluationResult[] ProcessWindowsUpdatesV2(AvailableUpdate[] availableUpdates, InstalledUpdate[] installedUpdates, HistoryEntry[] historyEntries, WindowsUpdateFailureModel[] failures) => SendRequest<UpdateEvaluationResult[]>(nameof(ProcessWindowsUpdatesV2), availableUpdates, installedUpdates, historyEntries, failures);
 
         public string BitdefenderGetDownloadLink(BitdefenderPackageRequest packageRequest) => SendRequest<string>(nameof(BitdefenderGetDownloadLink), packageRequest);

@@ -200,6 +200,11 @@ namespace RalleZa.Service.ServerService
         {
             base.Channel.SetWSUSSynchronizationHistoryItemDetails(username, password, computerIdentifier, details);
         }
+
+        public void SetWSUSSynchronizationFinished(string username, string password, string computerIdentifier, RalleZa.Types.WSUSSynchronizationFinishedArguments arguments)
+        {
+            base.Channel.SetWSUSSynchronizationFinished(username, password, computerIdentifier, arguments);
+        }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         public System.IAsyncResult BeginSetWSUSSynchronizationHistoryItemDetails(string username, string password, string computerIdentifier, RalleZa.Types.WSUSSynchronizationHistoryItemDetails details, System.AsyncCallback callback, object asyncState)

@@ -433,6 +433,8 @@ namespace RalleZa.Service.Configuration.Communication
 
         OSPatchSoftwareFeed[] GetSoftwareGlobalFeeds();
 
+        KbArticleCVEInfo[] GetCveInfoForKbArticles(int[] kbArticleIds);
+
         UpdateEvaluationResult[] ProcessWindowsUpdatesV2(AvailableUpdate[] availableUpdates, InstalledUpdate[] installedUpdates, HistoryEntry[] historyEntries, WindowsUpdateFailureModel[] failures);
 
         string BitdefenderGetDownloadLink(BitdefenderPackageRequest packageRequest);
