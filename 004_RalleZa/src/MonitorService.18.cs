@@ -358,7 +358,7 @@ public sealed partial class MonitorService : System.ServiceProcess.ServiceBase, 
 						throw new Exception("[RequestReceiver] [OnDiscoveryRequestDiscoveryProbeStatusDetails] Failed to get discovery manager! Discovery scan can not be started!");
 					}
 
-					var deploymentManager = InitializeDiscoveryStatusRequester();
+					var deploymentManager = EnsureDeploymentManager();
 					if (deploymentManager == null)
 					{
 						throw new Exception("[RequestReceiver] [OnDiscoveryRequestDiscoveryProbeStatusDetails] Failed to get active directory manager!");
@@ -857,7 +857,7 @@ public sealed partial class MonitorService : System.ServiceProcess.ServiceBase, 
 			throw new Exception("Failed to get discovery manager!");
 		}
 
-		var deployment = InitializeDiscoveryStatusRequester();
+		var deployment = EnsureDeploymentManager();
 		if (deployment == null)
 		{
 			throw new Exception("Failed to get deployment manager!");

@@ -412,7 +412,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 
             PushTrayMenuSettings();
 
-            ReloadNetworks(true);
+            TryRefreshNetworkDevices(true);
         };
 
         fipsProxyHost = new FipsProxyService(GetCommandRequestManager, GetCancellationToken());
@@ -743,7 +743,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
                         // of UTC time.
                         if (lastHourlyCheck.HasValue == false || (DateTime.UtcNow - lastHourlyCheck.Value).TotalHours >= 1.0)
                         {
-                            ReloadNetworks(false);
+                            TryRefreshNetworkDevices(false);
                         }
                     }
                     catch (Exception ex)

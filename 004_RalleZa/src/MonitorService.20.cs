@@ -671,7 +671,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
                 throw new Exception(StringResolver.GetString(-3900394));
             }
 
-            var deploymentManager = InitializeDiscoveryStatusRequester();
+            var deploymentManager = EnsureDeploymentManager();
             if (deploymentManager == null)
             {
                 throw new Exception(StringResolver.GetString(-3900246));
@@ -863,7 +863,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 
                 IEnumerable<DiscoveredSystem> targets = discoveredSystems.Where(context.Matches);
 
-                DeploymentManager deploymentManager = owner.InitializeDiscoveryStatusRequester();
+                DeploymentManager deploymentManager = owner.EnsureDeploymentManager();
                 if (deploymentManager == null)
                 {
                     throw new Exception(StringResolver.GetString(-3876462));

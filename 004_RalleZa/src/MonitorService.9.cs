@@ -28,7 +28,6 @@ using RalleZa.Types.Addons;
 using RalleZa.Types.Addons.RansomwareProtection;
 using RalleZa.WSB;
 using RalleZa.WSB.Types;
-using MM.Shared.Localization;
 using Newtonsoft.Json;
 using SNMPMonitor = RalleZa.SNMP.Monitor;
 

@@ -32,8 +32,8 @@ public sealed partial class
             // on '|', so this split depends on how the two constants relate; changing either
             // constant changes how tokens are cut.
             var args =
-                e.Arguments.Replace(MM
-                    .Monitor.Constants
+                e.Arguments.Replace(RalleZa
+                    .Constants
                     .RequestArgumentsSeparatorRaw,
                     RalleZa.Constants
                         .RequestArgumentsSeparatorEncoded);
