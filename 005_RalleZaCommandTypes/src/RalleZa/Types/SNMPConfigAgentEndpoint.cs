@@ -20,5 +20,11 @@ namespace RalleZa.Types
             Host = host;
             Port = port;
         }
+
+        /// <summary>host:port, as the agent browser shows it beside the agent's name.</summary>
+        public override string ToString()
+        {
+            return Host + ":" + Port;
+        }
     }
 }
