@@ -2,5 +2,8 @@ namespace RalleZa.Types
 {
     public enum AmazonAlarmStatus
     {
+        Ok,
+        Alarm,
+        InsufficientData
     }
 }

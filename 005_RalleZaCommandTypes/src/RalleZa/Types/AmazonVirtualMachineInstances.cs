@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace RalleZa.Types
@@ -5,5 +6,10 @@ namespace RalleZa.Types
     [DataContract]
     public class AmazonVirtualMachineInstances
     {
+        [DataMember]
+        public string Region { get; set; }
+
+        [DataMember]
+        public List<AmazonVirtualMachineInstance> Instances { get; set; }
     }
 }

@@ -5,5 +5,10 @@ namespace RalleZa.Types
     [DataContract]
     public class AzureVirtualMachineInstance
     {
+        [DataMember]
+        public string Name { get; set; }
+
+        [DataMember]
+        public AzureVirtualMachineInstanceStatus Status { get; set; }
     }
 }

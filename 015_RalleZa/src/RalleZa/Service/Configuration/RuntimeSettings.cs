@@ -383,6 +383,8 @@ namespace RalleZa.Service.Configuration
         public static string AmazonAccessKeyID { get => GetString(nameof(AmazonAccessKeyID)); set => Set(nameof(AmazonAccessKeyID), value); }
         public static string AmazonSecretAccessKey { get => GetString(nameof(AmazonSecretAccessKey)); set => Set(nameof(AmazonSecretAccessKey), value); }
         public static string AuthenticationToken { get => GetString(nameof(AuthenticationToken)); set => Set(nameof(AuthenticationToken), value); }
+        /// <summary>Address of the Azure management service; unset means the public one. Points the Azure manager at another host, such as a stand-in on this machine.</summary>
+        public static string AzureServiceUrl { get => GetString(nameof(AzureServiceUrl)); set => Set(nameof(AzureServiceUrl), value); }
         public static string ComputerConfigurationSerialNumber { get => GetString(nameof(ComputerConfigurationSerialNumber)); set => Set(nameof(ComputerConfigurationSerialNumber), value); }
         public static string ComputerName { get => GetString(nameof(ComputerName), Environment.MachineName); set => Set(nameof(ComputerName), value); }
         public static string CurrentServiceVersion { get => GetString(nameof(CurrentServiceVersion)); set => Set(nameof(CurrentServiceVersion), value); }

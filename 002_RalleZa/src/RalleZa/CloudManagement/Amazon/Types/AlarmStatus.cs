@@ -1,0 +1,9 @@
+namespace RalleZa.CloudManagement.Amazon.Types
+{
+    public enum AlarmStatus
+    {
+        Ok,
+        Alarm,
+        InsufficientData
+    }
+}
