@@ -5,5 +5,13 @@ namespace RalleZa.Types
     [DataContract]
     public class DbTableColumn
     {
+        [DataMember]
+        public string Name { get; set; }
+
+        [DataMember]
+        public string DataType { get; set; }
+
+        [DataMember]
+        public bool Nullable { get; set; }
     }
 }

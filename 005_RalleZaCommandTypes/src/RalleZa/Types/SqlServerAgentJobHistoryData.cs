@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.Serialization;
 
 namespace RalleZa.Types
@@ -5,5 +6,22 @@ namespace RalleZa.Types
     [DataContract]
     public class SqlServerAgentJobHistoryData
     {
+        [DataMember]
+        public DateTime RunDate { get; set; }
+
+        [DataMember]
+        public int StepId { get; set; }
+
+        [DataMember]
+        public string StepName { get; set; }
+
+        [DataMember]
+        public SqlServerAgentJob.SQLJobRunStatus Status { get; set; }
+
+        [DataMember]
+        public TimeSpan Duration { get; set; }
+
+        [DataMember]
+        public string Message { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.Serialization;
 
 namespace RalleZa.Types
@@ -5,5 +6,13 @@ namespace RalleZa.Types
     [DataContract]
     public class SqlServerLog
     {
+        [DataMember]
+        public int Id { get; set; }
+
+        [DataMember]
+        public DateTime Date { get; set; }
+
+        [DataMember]
+        public long Size { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.Serialization;
 
 namespace RalleZa.Types
@@ -5,5 +6,13 @@ namespace RalleZa.Types
     [DataContract]
     public class SqlServerLogData
     {
+        [DataMember]
+        public DateTime Date { get; set; }
+
+        [DataMember]
+        public string Source { get; set; }
+
+        [DataMember]
+        public string Text { get; set; }
     }
 }

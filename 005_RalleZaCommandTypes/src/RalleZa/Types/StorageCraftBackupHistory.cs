@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace RalleZa.Types
@@ -5,5 +6,10 @@ namespace RalleZa.Types
     [DataContract]
     public class StorageCraftBackupHistory
     {
+        [DataMember]
+        public string JobId { get; set; }
+
+        [DataMember]
+        public List<StorageCraftBackupHistoryItem> Items { get; set; }
     }
 }

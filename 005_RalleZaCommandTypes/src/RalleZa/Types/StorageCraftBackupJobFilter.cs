@@ -1,7 +1,13 @@
 namespace RalleZa.Types
 {
+    /// <summary>
+    /// Which backup jobs a list holds; Undefined (0) is every job.
+    /// </summary>
     public enum StorageCraftBackupJobFilter
     {
-        Undefined
+        Undefined,
+        Running,
+        Failed,
+        Succeeded
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.Serialization;
 
 namespace RalleZa.Types
@@ -5,5 +6,19 @@ namespace RalleZa.Types
     [DataContract]
     public class StorageCraftOverview
     {
+        [DataMember]
+        public string Version { get; set; }
+
+        [DataMember]
+        public int JobCount { get; set; }
+
+        [DataMember]
+        public int RunningJobCount { get; set; }
+
+        [DataMember]
+        public int FailedJobCount { get; set; }
+
+        [DataMember]
+        public DateTime? LastBackupTime { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace RalleZa.Types
@@ -5,5 +6,10 @@ namespace RalleZa.Types
     [DataContract]
     public class WSUSComputers
     {
+        [DataMember]
+        public int TotalCount { get; set; }
+
+        [DataMember]
+        public List<WSUSComputer> Computers { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace RalleZa.Types
@@ -5,5 +6,10 @@ namespace RalleZa.Types
     [DataContract]
     public class WSUSSearchComputersResult
     {
+        [DataMember]
+        public string Text { get; set; }
+
+        [DataMember]
+        public List<WSUSComputer> Computers { get; set; }
     }
 }

@@ -7,6 +7,12 @@ namespace RalleZa.Types
     public class WSUSSearchUpdatesParameters
     {
         /// <summary>
+        /// Found in the title, the description or the KB article number.
+        /// </summary>
+        [DataMember]
+        public string Text { get; set; }
+
+        /// <summary>
         /// The options the server sends as the request's arguments (JSON); blank arguments give
         /// null.
         /// </summary>

@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.Serialization;
 
 namespace RalleZa.Types
@@ -5,5 +6,16 @@ namespace RalleZa.Types
     [DataContract]
     public class WSUSSynchronizationHistoryItem
     {
+        [DataMember]
+        public string Id { get; set; }
+
+        [DataMember]
+        public DateTime StartTime { get; set; }
+
+        [DataMember]
+        public DateTime? EndTime { get; set; }
+
+        [DataMember]
+        public WSUSSynchronizationResult Result { get; set; }
     }
 }

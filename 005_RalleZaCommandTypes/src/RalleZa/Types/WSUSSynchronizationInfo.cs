@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.Serialization;
 
 namespace RalleZa.Types
@@ -5,5 +6,16 @@ namespace RalleZa.Types
     [DataContract]
     public class WSUSSynchronizationInfo
     {
+        [DataMember]
+        public WSUSSynchronizationStatus Status { get; set; }
+
+        [DataMember]
+        public bool SynchronizeAutomatically { get; set; }
+
+        [DataMember]
+        public DateTime? LastSynchronizationTime { get; set; }
+
+        [DataMember]
+        public WSUSSynchronizationResult LastSynchronizationResult { get; set; }
     }
 }

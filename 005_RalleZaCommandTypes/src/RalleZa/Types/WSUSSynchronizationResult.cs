@@ -2,6 +2,9 @@ namespace RalleZa.Types
 {
     public enum WSUSSynchronizationResult
     {
-        Failed
+        Unknown,
+        Succeeded,
+        Failed,
+        Canceled
     }
 }

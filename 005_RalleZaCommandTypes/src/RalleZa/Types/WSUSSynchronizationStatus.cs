@@ -2,5 +2,7 @@ namespace RalleZa.Types
 {
     public enum WSUSSynchronizationStatus
     {
+        NotProcessing,
+        Running
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.Serialization;
 
 namespace RalleZa.Types
@@ -5,5 +6,31 @@ namespace RalleZa.Types
     [DataContract]
     public class WSUSUpdate
     {
+        [DataMember]
+        public string Id { get; set; }
+
+        [DataMember]
+        public string Title { get; set; }
+
+        [DataMember]
+        public string KBArticle { get; set; }
+
+        [DataMember]
+        public string Classification { get; set; }
+
+        [DataMember]
+        public DateTime ReleaseDate { get; set; }
+
+        [DataMember]
+        public WSUSUpdateApprovalState ApprovalState { get; set; }
+
+        [DataMember]
+        public int NeededCount { get; set; }
+
+        [DataMember]
+        public int FailedCount { get; set; }
+
+        [DataMember]
+        public WSUSUpdateStatus Status { get; set; }
     }
 }

@@ -6,6 +6,15 @@ namespace RalleZa.Types
     [DataContract]
     public class WSUSUpdateApprovalParameters
     {
+        [DataMember]
+        public string UpdateId { get; set; }
+
+        [DataMember]
+        public string GroupId { get; set; }
+
+        [DataMember]
+        public WSUSUpdateApprovalAction Action { get; set; }
+
         /// <summary>
         /// The options the server sends as the request's arguments (JSON); blank arguments give
         /// null.

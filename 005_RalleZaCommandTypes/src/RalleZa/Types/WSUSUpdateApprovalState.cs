@@ -2,5 +2,8 @@ namespace RalleZa.Types
 {
     public enum WSUSUpdateApprovalState
     {
+        NotApproved,
+        Approved,
+        Declined
     }
 }

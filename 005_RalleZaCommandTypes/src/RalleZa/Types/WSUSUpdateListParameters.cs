@@ -6,6 +6,18 @@ namespace RalleZa.Types
     [DataContract]
     public class WSUSUpdateListParameters
     {
+        [DataMember]
+        public WSUSUpdatePreset Preset { get; set; }
+
+        /// <summary>
+        /// Only the updates in this approval state; null for all.
+        /// </summary>
+        [DataMember]
+        public WSUSUpdateApprovalState? ApprovalState { get; set; }
+
+        [DataMember]
+        public WSUSUpdateStatusFilter Status { get; set; }
+
         /// <summary>
         /// The list options the server sends as the request's arguments (JSON); blank arguments give
         /// null.

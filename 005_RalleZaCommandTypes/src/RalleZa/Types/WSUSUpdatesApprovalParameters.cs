@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Runtime.Serialization;
 using Newtonsoft.Json;
 
@@ -6,6 +7,15 @@ namespace RalleZa.Types
     [DataContract]
     public class WSUSUpdatesApprovalParameters
     {
+        [DataMember]
+        public List<string> UpdateIds { get; set; }
+
+        [DataMember]
+        public string GroupId { get; set; }
+
+        [DataMember]
+        public WSUSUpdateApprovalAction Action { get; set; }
+
         /// <summary>
         /// The options the server sends as the request's arguments (JSON); blank arguments give
         /// null.
