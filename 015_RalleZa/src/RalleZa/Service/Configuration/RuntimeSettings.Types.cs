@@ -144,12 +144,12 @@ namespace RalleZa.Service.Configuration
         public static List<Counter> GetMonitoredPerformanceCounters() => PerformanceCounters;
 
         /// <summary>
-        /// The event log filters the manager set, each as the settings of this computer's own
-        /// configuration (profile 0).
+        /// The event log filters of every profile: the manager's as this computer's own (profile
+        /// 0), then those of each assigned monitoring profile.
         /// </summary>
         public static ProfileSettingsWithMetadata<EventLogFilter>[] GetEventLogFilters()
         {
-            return EventLogFilters.Select(f => new ProfileSettingsWithMetadata<EventLogFilter> { Settings = f }).ToArray();
+            return GetProfileSources(true).SelectMany(source => source.GetList<EventLogFilter>(nameof(EventLogFilters)).Select(f => WithMetadata(source, f))).ToArray();
         }
 
         /// <summary>The systems discovery found, kept by the discovery before version 3.</summary>

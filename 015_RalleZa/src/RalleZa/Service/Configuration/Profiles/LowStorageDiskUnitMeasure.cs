@@ -1,0 +1,8 @@
+namespace RalleZa.Service.Configuration.Profiles
+{
+    public enum LowStorageDiskUnitMeasure
+    {
+        Percentage,
+        Megabytes
+    }
+}
