@@ -86,7 +86,7 @@ internal sealed class LowCpuUsageCheck : IFailureInfo
         return 2;
     }
 
-    public ErrorContext GetContext()
+    public ErrorContext GetErrorContext()
     {
         return ErrorContext.Cpu;
     }

@@ -54,7 +54,7 @@ internal sealed class MonitorScheduler : IFailureCollector
             catch (Exception e) {
                 LogExceptionToTrace ( e );
 
-                MonitorService.GetInstance ().HandleErrorCodeWithMessage ( succeededAgentLoader.ErrorReportAgentType (), e, null );
+                MonitorService.GetInstance ().HandleErrorCodeWithMessage ( succeededAgentLoader.GetErrorCode (), e, null );
                 }
             }
         }
@@ -91,9 +91,11 @@ internal sealed class MonitorScheduler : IFailureCollector
         }
 
     internal void ScheduleNetworkJobs ( ProfileSettingsWithMetadata<NetworkSettings>[] networkSettings) {
-        // Blank or whitespace ping servers are skipped.
+        // Blank or whitespace ping servers are skipped. Each server gets one monitor, whichever
+        // profiles name it, and its echo requests carry Ping's default 32-byte buffer.
         PingMonitor2[] pingMonitors = networkSettings.Where ( by => by.Settings.MonitorPing == true && !String.IsNullOrWhiteSpace ( by.Settings.PingServer ) ).
-            Select ( by => new PingMonitor2 ( by.Settings.PingServer, by.ProfileId ) ).
+            Select ( by => by.Settings.PingServer ).Distinct ( StringComparer.OrdinalIgnoreCase ).
+            Select ( server => new PingMonitor2 ( server, 32 ) ).
             ToArray ();
 
         UpdateAgentListeners<PingMonitor2> ( ErrorContext.PingMonitor, pingMonitors );

@@ -34,7 +34,7 @@ public sealed class NotificationManager : RalleZa.Service.Configuration.Communic
     /// <summary>
     /// Defines the Consumers.
     /// </summary>
-    private readonly ICollection<INotificationHandler> Consumers;
+    private readonly ICollection<INotificationChannel> Consumers;
 
     /// <summary>
     /// Defines the ConsumerWhoRepeatsNotifications.
@@ -97,7 +97,7 @@ public sealed class NotificationManager : RalleZa.Service.Configuration.Communic
     /// <param name="LogErrorAction">The action which logs exceptions messages. <example>(Function, Message) => { ... }</example></param>
     /// <param name="Consumers">All consumers.</param>
     /// <param name="StartCleanupTimer">set to true to enable timer that clears notifcations.</param>
-    public NotificationManager(Func<bool> NotificationsAreSupressedDelegate, IEventLogWriter ElogManager, Action<string, string> LogDebugAction, Func<ErrorCode, Exception, bool> LogErrorAction, ICollection<INotificationHandler> Consumers, bool StartCleanupTimer = true)
+    public NotificationManager(Func<bool> NotificationsAreSupressedDelegate, IEventLogWriter ElogManager, Action<string, string> LogDebugAction, Func<ErrorCode, Exception, bool> LogErrorAction, ICollection<INotificationChannel> Consumers, bool StartCleanupTimer = true)
     {
         if (NotificationsAreSupressedDelegate == null)
         {
@@ -276,14 +276,14 @@ public sealed class NotificationManager : RalleZa.Service.Configuration.Communic
             }
 
             // Every consumer runs even after another one fails or throws. Only consumers whose
-            // ContinueExecOnFail returns true can turn Result false. A throwing consumer is logged
+            // IsAvailable returns true can turn Result false. A throwing consumer is logged
             // and leaves Result unchanged.
-            foreach (INotificationHandler Consumer in this.Consumers)
+            foreach (INotificationChannel Consumer in this.Consumers)
             {
                 try
                 {
-                    bool Current = Consumer.ProcessNotification(Notification);
-                    if (Consumer.ContinueExecOnFail())
+                    bool Current = Consumer.Send(Notification);
+                    if (Consumer.IsAvailable())
                     {
                         Result &= Current;
                     }
@@ -757,7 +757,7 @@ public sealed class NotificationManager : RalleZa.Service.Configuration.Communic
                 return;
             }
 
-            this.EventLog.WriteEventLogEntry(Resources.NTFC_MVS, Message, Type);
+            this.EventLog.WriteEntry(Resources.NTFC_MVS, Message, Type);
         }
         catch (Exception Exception)
         {
@@ -850,7 +850,7 @@ public sealed class NotificationManager : RalleZa.Service.Configuration.Communic
     /// Keeps exactly the provided identifiers blocked from repeating.
     /// </summary>
     /// <param name="Identifiers">The identifiers to keep blocked.</param>
-    internal void SyncRepeatBlocks(List<string> Identifiers)
+    internal void SetNonRepeatingBlocks(List<string> Identifiers)
     {
         // A null list leaves the blocks unchanged, while an empty list removes them all.
         if (Identifiers == null)

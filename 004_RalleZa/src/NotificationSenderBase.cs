@@ -11,12 +11,11 @@ public abstract class NotificationSenderBase : INotificationChannel, IDisposable
 	public virtual void Dispose() {
 	}
 
-	[System.Runtime.CompilerServices.SpecialName]
-	public bool __n947565caefa0888da2135534() {
+	public bool IsAvailable() {
 		return false;
 	}
 
-	public virtual bool __n8429fba390629d3acafe1caa(Notification notification) {
+	public virtual bool Send(Notification notification) {
 		// Title and message are always rendered in en-US, whatever the machine's culture is.
 		var defaultLanguage = new System.Globalization.CultureInfo("en-US");
 		var title = RalleZa.Localization.Notification.NotificationService.GetNotificationTitle(notification, defaultLanguage, false);

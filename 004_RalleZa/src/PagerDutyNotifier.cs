@@ -8,6 +8,8 @@ using RalleZa.Types;
 /// </summary>
 public sealed class PagerDutyNotifier : NotificationSenderBase, INotificationChannel, IDisposable
 {
+	private const string SenderName = "Pagerduty";
+
 	private readonly Func<PagerdutyConfiguration> instanceObtainer;
 
 	private readonly Action<string, string> logger;

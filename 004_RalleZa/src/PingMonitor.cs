@@ -58,6 +58,14 @@ sealed partial class PingMonitor : IPingHistoryProvider
 		return Tuple.Create((string)null, 0L);
 	}
 
+	/// <summary>
+	/// The ping monitors the collector holds for the profiles' ping servers.
+	/// </summary>
+	private PingMonitor2[] GetPingMonitors()
+	{
+		return _failureCollector.CollectFailures<PingMonitor2>(ErrorContext.PingMonitor);
+	}
+
 	public List<PingLastRoundTripTimeResult> GetRoundTripResults()
 	{
 		return GetPingMonitors()

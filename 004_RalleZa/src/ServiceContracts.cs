@@ -64,18 +64,6 @@ internal interface IStatusMapper
 	ObveniaInstallInfo MapStatus(TextValueHolder value);
 }
 
-public interface IRestartable
-{
-	void Restart();
-}
-
-public interface IValueHolder2<T> : IDisposable
-{
-	void SetValue(T value);
-
-	T GetValue();
-}
-
 public interface IHandleResolver
 {
 	IRegistryKey ResolveHandle(IntPtr handle);
@@ -218,21 +206,6 @@ internal interface IEventLogWriter2
 	void WriteEntry(Request request, DataPacketDto packet, EventLogEntryType entryType);
 }
 
-internal interface IFailureInfo
-{
-	void Reset();
-
-	string GetMessage();
-
-	ErrorCode GetErrorCode();
-
-	ErrorContext GetContext();
-
-	string GetSource();
-
-	int GetRetryCount();
-}
-
 internal interface IAsyncDeviceUpdater
 {
 	Task UpdateDeviceAsync(long deviceId, string data, CancellationToken cancellationToken);
@@ -253,13 +226,6 @@ public interface IPatchRuleEvaluator
 internal interface IVmwareConnectionTester
 {
 	Task<TestConnectionResult> TestVmwareConnectionAsync(RalleZa.Types.Integrations.Virtualization.VMware.ConnectionSettings settings, CancellationToken cancellationToken);
-}
-
-public interface INotificationChannel : IDisposable
-{
-	bool IsAvailable();
-
-	bool Send(Notification notification);
 }
 
 public interface IRemoteControlQueue
@@ -367,16 +333,6 @@ internal enum ExpirationMode
 public interface IMessageRouter
 {
 	void RouteMessage(ReportSettings settings, IDeviceHandle device);
-}
-
-internal interface IFailureCollector
-{
-	/// <summary>
-	/// The constraint limits results to reference types that implement IFailureInfo.
-	/// </summary>
-	T[] CollectFailures<T>(ErrorContext context) where T : class, IFailureInfo;
-
-	void ResetCollector();
 }
 
 internal interface IShutdownHandler

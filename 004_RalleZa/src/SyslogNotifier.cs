@@ -52,13 +52,13 @@ public sealed class SyslogNotifier : NotificationSenderBase, INotificationChanne
     {
         try
         {
-            // The envelope is read by property name through reflection; renaming Message, Priority
-            // or SyslogConfig in it breaks this at runtime.
+            // The envelope is read by property name through reflection; renaming its message,
+            // priority or configuration breaks this at runtime.
             Type taskType = taskObj.GetType();
-            string message = (string)taskType.GetProperty("Message").GetValue(taskObj, null);
-            NotificationPriority priority = (NotificationPriority)taskType.GetProperty("Priority").GetValue(taskObj, null);
+            string message = (string)taskType.GetProperty("message").GetValue(taskObj, null);
+            NotificationPriority priority = (NotificationPriority)taskType.GetProperty("priority").GetValue(taskObj, null);
             // The nullable settings are unboxed here; a null value would throw and only be logged.
-            SyslogSettings config = (SyslogSettings)taskType.GetProperty("SyslogConfig").GetValue(taskObj, null);
+            SyslogSettings config = (SyslogSettings)taskType.GetProperty("configuration").GetValue(taskObj, null);
             var client = new SyslogClient(config.host, config.port);
             client.SendMessage(config.facility, config.applicationName, message, priority);
         }

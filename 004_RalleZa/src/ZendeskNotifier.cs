@@ -1,3 +1,4 @@
+using System;
 using Localization;
 using RalleZa;
 using RalleZa.Service;

@@ -220,6 +220,9 @@ namespace RalleZa.Service.Configuration
             UseDefaultProxySettings = UseDefaultSystemProxySettings, ProxySettings = ProxySettings
         };
 
+        /// <summary>Where incident events go: the incident service's events API, unless set elsewhere.</summary>
+        public static string PagerDutyEventsAddress { get => GetString(nameof(PagerDutyEventsAddress), "https://events.pagerduty.com/generic/2010-04-15/create_event.json"); set => Set(nameof(PagerDutyEventsAddress), value); }
+
         public static MaintenanceScheduleSettings GetMaintenanceScheduleSettings() => new MaintenanceScheduleSettings { MaintenanceMode = MaintenanceMode };
 
         private static ProfileSettingsWithMetadata<T> WithMetadata<T>(ProfileSource source, T settings)

@@ -1,0 +1,4 @@
+public interface IRestartable
+{
+	void Restart();
+}
