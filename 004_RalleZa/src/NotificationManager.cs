@@ -17,6 +17,11 @@ using RalleZa.Types;
 public sealed class NotificationManager : RalleZa.Service.Configuration.Communication.INotificationManager, IDisposable
 {
     /// <summary>
+    /// The identifier of a port alert: its type, the port's key and the priority.
+    /// </summary>
+    internal const string PortNotAccessibleAlertDescription = "{0}|{1}|{2}";
+
+    /// <summary>
     /// Defines the NotifyConsumersAction.
     /// </summary>
     private readonly Func<bool> NotifyConsumersAction;

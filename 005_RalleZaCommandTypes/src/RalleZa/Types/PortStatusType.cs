@@ -2,6 +2,7 @@ namespace RalleZa.Types
 {
     public enum PortStatusType
     {
-        Accessible
+        Accessible,
+        NotAccessible
     }
 }
