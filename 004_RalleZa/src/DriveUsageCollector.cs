@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Linq;
 using System.Management;
 using RalleZa.Types.Reporting;
 using RalleZa.Types.Reporting.Data;
