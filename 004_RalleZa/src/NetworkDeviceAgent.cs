@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Threading;
 using RalleZa.Common.Logging;
 using RalleZa.Service.Configuration.Networking;
-using RalleZa.Service.Configuration.Networking.Metrics;
 using RalleZa.Types;
 using RalleZa.Types.NetworkMonitoring;
 

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 
@@ -14,5 +15,9 @@ namespace RalleZa.Types.Discovery
 
         [DataMember]
         public List<DiscoveryMethod> DiscoveryMethods { get; set; }
+
+        /// <summary>When a scan last found the system (UTC); cleared once its departure was reported.</summary>
+        [DataMember]
+        public DateTime? LastSeen { get; set; }
     }
 }

@@ -7,5 +7,12 @@ namespace RalleZa.Types.NetworkMonitoring
     {
         [DataMember]
         public string Identifier { get; set; }
+
+        [DataMember]
+        public string IPAddress { get; set; }
+
+        /// <summary>The device's MAC address; the probe follows the device to a new address by it.</summary>
+        [DataMember]
+        public string MACAddress { get; set; }
     }
 }

@@ -155,6 +155,9 @@ namespace RalleZa.Service.Configuration
         /// <summary>The systems discovery found, kept by the discovery before version 3.</summary>
         public static List<PersistedDiscoveredSystem> PersistedDiscoveredSystems { get => GetList<PersistedDiscoveredSystem>(nameof(PersistedDiscoveredSystems)); set => SetObject(nameof(PersistedDiscoveredSystems), value); }
 
+        /// <summary>The systems the deployment manager installs or installed the agent on, with their progress.</summary>
+        public static List<DiscoveredSystem> PersistedDeployedSystems { get => GetList<DiscoveredSystem>(nameof(PersistedDeployedSystems)); set => SetObject(nameof(PersistedDeployedSystems), value); }
+
         public static IEnumerable<PersistedDiscoveredSystem> PersistedNetworkMonitoringDiscoveredSystems
         {
             get => GetList<PersistedDiscoveredSystem>(nameof(PersistedNetworkMonitoringDiscoveredSystems));

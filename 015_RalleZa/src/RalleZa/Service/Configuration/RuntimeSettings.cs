@@ -477,7 +477,7 @@ namespace RalleZa.Service.Configuration
         public static int XenServerPort { get => GetInt(nameof(XenServerPort)); set => Set(nameof(XenServerPort), value); }
 
         public static DateTime ComputerConfigurationNextScheduledUpdate { get => GetDateTime(nameof(ComputerConfigurationNextScheduledUpdate)); set => Set(nameof(ComputerConfigurationNextScheduledUpdate), value); }
-        public static DateTime LastNetworkDiscoveryScan { get => GetDateTime(nameof(LastNetworkDiscoveryScan)); set => Set(nameof(LastNetworkDiscoveryScan), value); }
+        public static DateTime? LastNetworkDiscoveryScan { get => GetNullableDateTime(nameof(LastNetworkDiscoveryScan)); set => Set(nameof(LastNetworkDiscoveryScan), value); }
         public static DateTime ObveniaEndpointBackupAgentInstallationStartDate { get => GetDateTime(nameof(ObveniaEndpointBackupAgentInstallationStartDate)); set => Set(nameof(ObveniaEndpointBackupAgentInstallationStartDate), value); }
 
         public static DateTime? DebugLogExpiryTime { get => GetNullableDateTime(nameof(DebugLogExpiryTime)); set => Set(nameof(DebugLogExpiryTime), value); }

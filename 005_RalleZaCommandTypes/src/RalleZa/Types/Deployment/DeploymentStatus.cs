@@ -1,0 +1,11 @@
+namespace RalleZa.Types.Deployment
+{
+    public enum DeploymentStatus
+    {
+        Pending,
+        InProgress,
+        Succeeded,
+        Failed,
+        Cancelled,
+    }
+}
