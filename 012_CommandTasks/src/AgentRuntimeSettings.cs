@@ -1,11 +1,8 @@
-using RalleZa.Utils;
 using RalleZa.Common.Types;
 using RalleZa.CommandHandlers;
 using RalleZa.CommandHandlers.Communication;
-using RalleZa.PlatformDependent;
 using RalleZa.Types;
 using RalleZa.CommandHandlers.Common;
-using RalleZa.CommandHandlers.PowerShellEngine;
 using ELLEDEX.Framework.Utils.Net;
 using RalleZa;
 

@@ -308,6 +308,19 @@ public sealed class AppSettings
         SetRegistryValue(@"SupportRequest Details115", JsonHelper.SerializeToJson(details));
     }
 
+    /// <summary>
+    /// The last request that SetSupportRequest saved, or null when none was saved.
+    /// </summary>
+    public static SupportRequestNotification GetSupportRequest()
+    {
+        Object details = GetMMRegistryValue(@"SupportRequest Details115");
+        if (details == null || details.ToString().Length == 0)
+        {
+            return null;
+        }
+        return JsonHelper.DeserializeFromJson<SupportRequestNotification>(details.ToString());
+    }
+
     public static int GetLogLevel()
     {
         Object timeout = GetMMRegistryValue(@"RemoteUpdateMaxHours");

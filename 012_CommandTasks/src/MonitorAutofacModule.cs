@@ -18,6 +18,19 @@ public sealed class MonitorAutofacModule : Module
         builder.RegisterType<SessionAgent>()
             .As<ILocalServerCallback>()
             .As<IDesktopAgentCallback>()
+            .OnActivated(e => SubscribeCallbackEvents(e.Instance))
             .SingleInstance();
+    }
+
+    /// <summary>
+    /// The forms raise what the user asks for through CallbackEvents; the session agent carries it
+    /// to the agent's server from the moment it is first resolved, in tray and in support mode.
+    /// </summary>
+    private static void SubscribeCallbackEvents(SessionAgent agent)
+    {
+        CallbackEvents.AddSupportRequestHandler(agent.RequestSupport);
+        CallbackEvents.AddStateHandler(agent.ChangeRemoteControlAccess);
+        CallbackEvents.AddRebootPromptHandler(agent.RebootPromptActionSelected);
+        CallbackEvents.AddTextHandler(agent.SendChatMessage);
     }
 }

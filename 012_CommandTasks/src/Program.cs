@@ -77,8 +77,9 @@ internal sealed class Program
         InitializeTraceLog();
         Log(StringTable.GetString2(972454469) + GlobalBrandConfig.Instance.ProductName + StringTable.GetString2(972454453));
         // A non-interactive session has no desktop to show a tray icon or form in, so the process
-        // logs and quits.
-        if (!Environment.UserInteractive)
+        // logs and quits. Mono reports every process as non-interactive, so there the check is not
+        // made.
+        if (!Environment.UserInteractive && !LocalChannel.IsMono)
         {
             Log(StringTable.GetString2(972454432) + Environment.UserName + StringTable.GetString2(972454624));
             return;
@@ -107,7 +108,7 @@ internal sealed class Program
                 Log(StringTable.GetString2(972454529));
                 agentCallback = callback;
                 // Only tray mode keeps the callback and subscribes to events. Support mode
-                // resolves the callback but never uses it.
+                // resolves the callback only so that its support request reaches the agent.
                 agentCallback.NotifyStateRefresh();
                 Log(StringTable.GetString2(972449129));
                 Log(StringTable.GetString2(972449076));
@@ -517,6 +518,8 @@ internal sealed class Program
         try
         {
             trayForm = new TrayIconForm();
+            // The user's chat answers go to the agent.
+            trayForm.AddActionListener(text => CallbackEvents.RaiseTextRequest(text));
             // Show then Hide gives the form a window handle while keeping it invisible. Only the
             // tray icon is meant to be seen.
             trayForm.Show();

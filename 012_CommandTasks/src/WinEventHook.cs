@@ -56,7 +56,9 @@ public static class WinEventHook
     {
         lock (_lock)
         {
-            if (_hookHandle == null)
+            // Desktop switches are Windows' own: elsewhere user32 has no SetWinEventHook, and no
+            // hook is set.
+            if (_hookHandle == null && Environment.OSVersion.Platform == PlatformID.Win32NT)
             {
                 // Out-of-context events are delivered on the thread that set the hook, and that
                 // thread needs a message loop.

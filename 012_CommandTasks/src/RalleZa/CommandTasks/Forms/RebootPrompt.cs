@@ -122,7 +122,7 @@ public partial class RebootPrompt : Form
             var promptMessage = _resourceManager.GetString("COMMAND_REBOOT_PROMPT_MSG");
             var formattedPromptMessage = string.Format(
                 promptMessage!,
-                TextWrapper.WrapWithQuotes(ActualRebootTime.ToString("ELLEDEX.dd.yyyy", CultureInfo.CurrentUICulture)),
+                TextWrapper.WrapWithQuotes(ActualRebootTime.ToString("MM.dd.yyyy", CultureInfo.CurrentUICulture)),
                 TextWrapper.WrapWithQuotes(ActualRebootTime.ToString("hh:mm:ss tt", CultureInfo.CurrentUICulture)));
 
             richTextBox_description.Rtf = TextWrapper.WrapWithBrackets(formattedPromptMessage);
@@ -189,9 +189,12 @@ public partial class RebootPrompt : Form
         var computedProcessDisplayInterval = _actualRebootTime.Value - (_userPromptDisplayedUtc ?? DateTime.UtcNow);
 
         // In seconds. Example: shown at 10:00 for a 10:30 reboot gives Maximum 1800, and at 10:10
-        // Value is 1200. The designer's Step of -1 then drains one unit per one-second tick.
-        progressBar_rebootIndication.Maximum = Convert.ToInt32(computedProcessDisplayInterval.TotalSeconds);
-        progressBar_rebootIndication.Value = Convert.ToInt32(remainingTimeToReboot.TotalSeconds);
+        // Value is 1200. The designer's Step of -1 then drains one unit per one-second tick. The
+        // bar spans at least the time left, which a past reboot time (15 minutes left, a span
+        // that is short or below zero) or rounding would otherwise exceed.
+        int remainingSeconds = Convert.ToInt32(remainingTimeToReboot.TotalSeconds);
+        progressBar_rebootIndication.Maximum = Math.Max(Convert.ToInt32(computedProcessDisplayInterval.TotalSeconds), remainingSeconds);
+        progressBar_rebootIndication.Value = remainingSeconds;
 
         // The bar is shown only during the last 30 minutes.
         if (remainingTimeToReboot > TimeSpan.FromMinutes(30))

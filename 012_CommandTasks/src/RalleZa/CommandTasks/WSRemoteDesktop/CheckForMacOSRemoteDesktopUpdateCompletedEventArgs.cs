@@ -1,6 +1,7 @@
 using System;
 using System.CodeDom.Compiler;
 using System.Diagnostics;
+using RalleZa.Types;
 using System.ComponentModel;
 
 namespace RalleZa.CommandTasks.WSRemoteDesktop;

@@ -31,6 +31,7 @@ namespace RalleZa.CommandHandlers.Communication
         private readonly UserAgent userAgent;
         private DuplexChannelFactory<ILocalServer> factory;
         private ILocalServer channel;
+        private bool registered;
 
         [ThreadStatic]
         private static bool relaying;
@@ -140,6 +141,41 @@ namespace RalleZa.CommandHandlers.Communication
             {
                 relaying = false;
             }
+        }
+
+        /// <summary>
+        /// Sends the user's support request to the agent's server: as this agent once registered,
+        /// else (a support form that runs on its own) as "support-" and the user's name. False when
+        /// the server refused it or could not be reached.
+        /// </summary>
+        public bool RequestSupport(SupportRequestNotification request)
+        {
+            return Call(server => server.RequestSupport(registered ? userAgent.Identifier : "support-" + userAgent.Name, request), false);
+        }
+
+        /// <summary>The user allows (false) or refuses (true) remote control of this session.</summary>
+        public void ChangeRemoteControlAccess(bool disabled)
+        {
+            Call(server =>
+            {
+                server.ChangeRemoteControlAccess(disabled);
+                return true;
+            }, false);
+        }
+
+        public void RebootPromptActionSelected(RebootPromptSelectedAction selectedAction)
+        {
+            Call(server =>
+            {
+                server.RebootPromptActionSelected(userAgent.Identifier, selectedAction);
+                return true;
+            }, false);
+        }
+
+        /// <summary>The user's answer in the chat; false when it did not reach the server.</summary>
+        public bool SendChatMessage(string message)
+        {
+            return Call(server => server.SendChatMessageFromUserAgent(userAgent.Identifier, message), false);
         }
 
         public byte[] GetScreenshot()
@@ -320,6 +356,19 @@ namespace RalleZa.CommandHandlers.Communication
 
         private void Register()
         {
+            registered = Call(server =>
+            {
+                server.RegisterUserAgent(userAgent);
+                return true;
+            }, false);
+        }
+
+        /// <summary>
+        /// Makes the call over the connection to the agent's server, connecting first when there
+        /// is none; a failed call closes the connection and gives the failed value.
+        /// </summary>
+        private T Call<T>(Func<ILocalServer, T> call, T failed)
+        {
             lock (channelLock)
             {
                 try
@@ -331,12 +380,13 @@ namespace RalleZa.CommandHandlers.Communication
                             new EndpointAddress(LocalChannel.ServerAddress));
                         channel = factory.CreateChannel();
                     }
-                    channel.RegisterUserAgent(userAgent);
+                    return call(channel);
                 }
                 catch (Exception ex)
                 {
-                    TraceLog.Trace(Source, "Register failed: " + ex.Message, false);
+                    TraceLog.Trace(Source, "Call to the local server failed: " + ex.Message, false);
                     CloseChannel();
+                    return failed;
                 }
             }
         }
@@ -345,6 +395,7 @@ namespace RalleZa.CommandHandlers.Communication
         {
             ICommunicationObject current = (ICommunicationObject)channel;
             channel = null;
+            registered = false;
             if (current != null)
             {
                 try
