@@ -229,9 +229,9 @@ public sealed class FileTransferClient : IDisposable
                             Task<int> readTask = responseStream.ReadAsync(responseStreamBuffer, 0, responseStreamBuffer.Length, cancellationToken);
 
                             /// This delay task is required to check periodically if the stream has been stuck and no exception had been thrown.
-                            Task delayTask = TaskEx.Delay(DelayPollingLongPolling, cancellationToken);
+                            Task delayTask = Task.Delay(DelayPollingLongPolling, cancellationToken);
 
-                            Task completedTask = await TaskEx.WhenAny(readTask, delayTask);
+                            Task completedTask = await Task.WhenAny(readTask, delayTask);
 
                             if (ReferenceEquals(completedTask, delayTask))
                             {

@@ -6,14 +6,14 @@ using RalleZa.Types.FileTransfer;
 public sealed class FileTransferEventReporter
 {
     /// <summary>
-    /// Reports a Succeeded event with the operation size, even though the method name says started.
+    /// Reports the start of a transfer with the operation size.
     /// </summary>
     public void ReportTransferStarted(FileTransferRequest request, int operationSize)
     {
         FileTransferEvent fileTransferEvent;
         fileTransferEvent = new FileTransferEvent
         {
-            EventType = FileTransferEventType.Succeeded,
+            EventType = FileTransferEventType.TransferStart,
             OperationType = request.OperationType.ReverseIfDownloadOrUpload(),
             ClientAccountId = request.ClientAccountId,
             ClientIpAddress = request.ClientIpAddress,

@@ -35,7 +35,7 @@ public sealed class FileTransferManager : IDisposable
     {
         // Fire-and-forget: the caller returns at once, and every failure is handled inside this
         // task, never surfaced to the caller.
-        TaskEx.Run(async () =>
+        Task.Run(async () =>
         {
             FileTransferRequest fileTransfer = null;
             // Gives each attempt its own id so that begin, end and failure trace lines can be
@@ -133,7 +133,7 @@ public sealed class FileTransferManager : IDisposable
                 var targetPath = FileUtilities.GetUniqueFilePath(fileTransfer.Paths.First());
                 // Data lands under a temporary name first, so a partial download never takes the
                 // final unique name.
-                var tempPath = targetPath + FileTransferHelper.FileTransferZipExtension;
+                var tempPath = targetPath + Constants.PartialFileExtension;
 
                 await this.transferClient.DownloadFileAsync(fileTransfer.RelayAddress, fileTransfer.AgentParameter, tempPath, reportSize);
 

@@ -65,7 +65,7 @@ public sealed class RegistryImporter : IDisposable
     /// <returns>Void, as this method is run as a task that is not being awaited on.</returns>
     public void BeginImport(string encodedAgentParameter)
     {
-        TaskEx.Run(async () =>
+        System.Threading.Tasks.Task.Run(async () =>
         {
             var (importResult, fileName) = await ProcessRegistryImport(encodedAgentParameter);
             if (fileName != null)
@@ -96,7 +96,7 @@ public sealed class RegistryImporter : IDisposable
         try
         {
             // Unwrap encoded parameter to the request JSON and the file name.
-            string requestJson = _registryUtilities.ogv(encodedAgentParameter, out fileName);
+            string requestJson = _registryUtilities.DecodeRegistryCreateKeyRequest(encodedAgentParameter, out fileName);
 
             // Initialize operation head import result object to return from request JSON contents.
             importResult.RequestJson = requestJson;

@@ -25,6 +25,13 @@ public static class RegistryKeyInspector
         {
             throw new ArgumentNullException(nameof(key));
         }
+        // Mono's file-backed registry keys have no Win32 handle (Handle throws
+        // NotImplementedException); there the managed subkey count answers the same question.
+        if (Type.GetType("Mono.Runtime") != null)
+        {
+            error = RegistryError.None;
+            return key.SubKeyCount != 0;
+        }
         uint subKeyCount, maxSubKeyLength, maxClassLength, valueCount, maxValueNameLength, maxValueLength, securityDescriptorLength;
         long lastWriteTime;
         int result = RegQueryInfoKey(key.Handle.DangerousGetHandle(), null, ref s_classLength, IntPtr.Zero, out subKeyCount, out maxSubKeyLength, out maxClassLength, out valueCount, out maxValueNameLength, out maxValueLength, out securityDescriptorLength, out lastWriteTime);

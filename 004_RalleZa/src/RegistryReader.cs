@@ -34,7 +34,7 @@ public sealed class RegistryReader
   {
     // Runs on a pool thread so the caller returns at once; a null result is still handed to the
     // result handler.
-    TaskEx.Run(()=>
+    System.Threading.Tasks.Task.Run(()=>
     {
       var data = GetRegistry(operationId, out var responseId);
       // A null response id means the operation lookup failed before an id was assigned, so there
@@ -59,13 +59,13 @@ public sealed class RegistryReader
     {
       // The response id is assigned before this call can throw, so a failed lookup may still leave
       // one set and the error result is then delivered.
-      readRequest = _systemRegistryInterop.GetRegistryReadOperation(operationId, out responseId);
+      readRequest = _systemRegistryInterop.DecodeRegistryReadRequest(operationId, out responseId);
     }
     catch (Exception e)
     {
-      var message = string.Format(CommandHandlers.Common.Constants.InvalidOperationIdMessage, operationId, e);
+      var message = string.Format(RalleZa.CommandHandlers.Common.Constants.InvalidOperationIdMessage, operationId, e);
       TraceLog.Trace(RegistryService, message, false);
-      response.Key = _systemRegistryInterop.GetErrorResult(RegistryError.UnknownError, message);
+      response.Key = _systemRegistryInterop.CreateSystemRegistryKey(RegistryError.UnknownError, message);
       return response;
     }
 
@@ -73,7 +73,7 @@ public sealed class RegistryReader
     // any other path is reported as not found without touching the registry.
     if (string.IsNullOrWhiteSpace(readRequest.KeyPath) || !readRequest.KeyPath.StartsWith(SystemRegistry.Constants.RootKeyPath, StringComparison.OrdinalIgnoreCase) || readRequest.KeyPath.EndsWith(SystemRegistry.Constants.PathDelimeter, StringComparison.OrdinalIgnoreCase))
     {
-      response.Key = _systemRegistryInterop.GetErrorResult(RegistryError.KeyNotFound, null);
+      response.Key = _systemRegistryInterop.CreateSystemRegistryKey(RegistryError.KeyNotFound, null);
       return response;
     }
 
@@ -82,7 +82,7 @@ public sealed class RegistryReader
     // after it was taken.
     if (!_readLock.TryEnterRead(RegistryService))
     {
-      response.Key = _systemRegistryInterop.GetErrorResult(RegistryError.SyncInProgress, null);
+      response.Key = _systemRegistryInterop.CreateSystemRegistryKey(RegistryError.SyncInProgress, null);
       TraceLog.Trace(RegistryService, $@"Skipping registry service on operation {responseId} - sync's bandwidth already in use.", false);
       return response;
     }
@@ -124,7 +124,7 @@ public sealed class RegistryReader
       {
         var message = $@"Error occurred processing registry read operation {responseId} on key path {readRequest.KeyPath}: {exc}.";
         TraceLog.Trace(RegistryService, message, false);
-        response.SuperKeys = _systemRegistryInterop.GetErrorResult(RegistryError.UnknownError, message);
+        response.SuperKeys = _systemRegistryInterop.CreateSystemRegistryKey(RegistryError.UnknownError, message);
       }
 
       return response;
@@ -152,7 +152,7 @@ public sealed class RegistryReader
 
     var root = new SystemRegistryKey {KeyPath = keyPath};
     //nyitás
-    var sourceKey = RegistryUtilities.GetRegistryKey(keyPath, out var subPath);
+    var sourceKey = RegistryUtilities.FindRootKey(keyPath, out var subPath);
 
     // An unrecognised hive yields an error key rather than an exception.
     if (sourceKey == null)
@@ -165,7 +165,7 @@ public sealed class RegistryReader
     string sarm = null;
     var k = subPath == null
       ? sourceKey
-      : _systemRegistryInterop.GetRegistrySubKey(sourceKey, subPath, out sarc, out sarm);
+      : _systemRegistryInterop.OpenKeyForParsing(sourceKey, subPath, out sarc, out sarm);
 
     //hiba
     if (sarc > 0)
@@ -326,7 +326,7 @@ public sealed class RegistryReader
       var sortedSubkeyNames = key.GetSubKeyNames().OrderBy(o => o, StringComparer.OrdinalIgnoreCase);
       var subKeys = new List<SystemRegistryKey>();
       foreach (var subkeyName in sortedSubkeyNames)
-        using (var k = _systemRegistryInterop.GetRegistrySubKey(key, subkeyName, out var arc, out var rm))
+        using (var k = _systemRegistryInterop.OpenKeyForParsing(key, subkeyName, out var arc, out var rm))
         {
           // A subkey that cannot be opened is still listed, with its error and no children.
           subKeys.Add(new SystemRegistryKey {KeyPath = $@"{keyPath}{SystemRegistry.Constants.PathDelimeter}{subkeyName}", HasSubkeys = k != null && RegistryKeyInspector.TryQueryKeyInfo(k, out var ssarc), ErrorCode = arc, ErrorMessage = rm});
@@ -368,7 +368,7 @@ public sealed class RegistryReader
 
       // Names not in the default encoding keep registry order; only default-encoded names are
       // sorted.
-      var sorted = !_systemRegistryInterop.IsDefaultEncoding(valueNames)
+      var sorted = !_systemRegistryInterop.IsWindowsEdition(valueNames)
         ? valueNames.AsEnumerable()
         : valueNames.OrderBy(o => o, StringComparer.OrdinalIgnoreCase);
 
@@ -381,7 +381,7 @@ public sealed class RegistryReader
           //Type
           sysRegVal.Type = key.GetValueKind(valueName);
           //Value
-          sysRegVal.Data = RegistryUtilities.NormalizeValue(key.GetValue(valueName, null, RegistryValueOptions.DoNotExpandEnvironmentNames), sysRegVal.Type);
+          sysRegVal.Data = RegistryUtilities.GetValueDisplay(key.GetValue(valueName, null, RegistryValueOptions.DoNotExpandEnvironmentNames), sysRegVal.Type);
         }
         catch (Exception exc)
         {

@@ -298,19 +298,6 @@ internal interface IDeviceStateSetter
 	Task SetDeviceEnabledAsync(long deviceId, bool enabled, CancellationToken cancellationToken);
 }
 
-public interface IRegistryResultHandler
-{
-	void OnReadResult(string requestId, RegistryReadResult result);
-
-	void OnActionResult(string requestId, RegistryActionResult result);
-
-	void OnSearchResult(string requestId, RegistrySearchResult result);
-
-	void OnImportResult(string requestId, RegistryImportResult result);
-
-	void OnExportResult(string requestId, RegistryExportResult result);
-}
-
 internal interface IConnectionFactory
 {
 	NamedOperationBase CreateConnection(bool secure);

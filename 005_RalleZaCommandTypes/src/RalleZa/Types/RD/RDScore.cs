@@ -14,7 +14,7 @@ namespace RalleZa.Types.RD
         public string Uri { get; set; }
 
         [DataMember]
-        public int Score { get; set; }
+        public long Score { get; set; }
 
         [DataMember]
         public int ActiveSessionCount { get; set; }
