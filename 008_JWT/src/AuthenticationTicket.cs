@@ -70,7 +70,7 @@ public sealed class AuthenticationTicket
             [T] = MfaProviderGoogle
         };
 
-        m_ticket = Encode( tokenIdentifier, totpCode );
+        m_ticket = ToSerialized( tokenIdentifier, totpCode );
     }
 
 
@@ -79,7 +79,7 @@ public sealed class AuthenticationTicket
     {
         // A missing claim key makes the indexer throw KeyNotFoundException; a claim of the wrong
         // type becomes null, and for times zero.
-        var mfaTokenIdentifier = Decode( tokenIdentifier, tokenSecret ) ?? throw new Exception( @"Invalid token: Unable to decode '" + tokenIdentifier + @"'." );
+        var mfaTokenIdentifier = FromSerialized( tokenIdentifier, tokenSecret ) ?? throw new Exception( @"Invalid token: Unable to decode '" + tokenIdentifier + @"'." );
 
         m_issuer = mfaTokenIdentifier[I] as string;
         m_audience = mfaTokenIdentifier[R] as string;
@@ -87,11 +87,11 @@ public sealed class AuthenticationTicket
         // under A.
         m_recipient = mfaTokenIdentifier[A] as string;
 
-        m_issuedAt = ToDateTime( ( mfaTokenIdentifier[F] as long? ).GetValueOrDefault() );
+        m_issuedAt = FromUnixTime( ( mfaTokenIdentifier[F] as long? ).GetValueOrDefault() );
         // U and M are read as not-before and expiry respectively, the reverse of how the writing
         // constructor stores them.
-        m_notBefore = ToDateTime( ( mfaTokenIdentifier[U] as long? ).GetValueOrDefault() );
-        m_expiresAt = ToDateTime( ( mfaTokenIdentifier[M] as long? ).GetValueOrDefault() );
+        m_notBefore = FromUnixTime( ( mfaTokenIdentifier[U] as long? ).GetValueOrDefault() );
+        m_expiresAt = FromUnixTime( ( mfaTokenIdentifier[M] as long? ).GetValueOrDefault() );
 
         m_tokenType = mfaTokenIdentifier[T] as string;
     }

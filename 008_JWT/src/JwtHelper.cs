@@ -44,7 +44,7 @@ internal static partial class JwtHelper
     {
         // A new builder is made per call, with the algorithm created from the enum value. The
         // shared encoder and serializer are reused.
-        return new TokenBuilder(algorithmFactory.CreateAlgorithm(algorithm), DefaultTimeProvider, urlEncoder).BuildToken(extraHeaders, payload, key);
+        return new TokenBuilder(algorithmFactory.CreateAlgorithm(algorithm), DefaultTimeProvider, urlEncoder).Sign(extraHeaders, payload, key);
     }
 
     public static string DecodeString(string token, string key, bool verify)
@@ -62,6 +62,11 @@ internal static partial class JwtHelper
     {
         // Forwards to the byte-key overload after UTF-8 encoding.
         return DecodeToObject(token, Encoding.UTF8.GetBytes(key), verify);
+    }
+
+    public static object DecodeToObject(string token, byte[] key, bool verify)
+    {
+        return new JwtDecoder(DefaultTimeProvider, validator, urlEncoder).Decode<Dictionary<string, object>>(token, key, verify);
     }
 
     public static void ValidateSignature(string payloadJson, string decodedCrypto, string decodedSignature)

@@ -48,12 +48,12 @@ public sealed class ScheduleCalculator
         {
             // Moves to the first ticked weekday on or after the start. Reaching Monday ends a
             // week, so weeks that are not due are skipped.
-            while (!IsDayOfWeekScheduled(relativeDate.IsoDayOfWeek, schedule.Errors))
+            while (!IsDayOfWeekScheduled(relativeDate.DayOfWeek, schedule.Errors))
             {
                 relativeDate = relativeDate.PlusDays(1);
                 // With Errors 0 (NOT_SET) every day counts as scheduled, so this loop exits at
                 // once.
-                if (relativeDate.IsoDayOfWeek == IsoDayOfWeek.Monday && schedule.Hits > 1)
+                if (relativeDate.DayOfWeek == IsoDayOfWeek.Monday && schedule.Hits > 1)
                 {
                     relativeDate = relativeDate.PlusWeeks(schedule.Hits - 1);
                 }
@@ -69,10 +69,10 @@ public sealed class ScheduleCalculator
 
             // Steps day by day until a ticked weekday falls strictly after now, keeping the same
             // Monday skip as above.
-            while (!IsDayOfWeekScheduled(relativeDate.IsoDayOfWeek, schedule.Errors) || relativeDate <= currentDate)
+            while (!IsDayOfWeekScheduled(relativeDate.DayOfWeek, schedule.Errors) || relativeDate <= currentDate)
             {
                 relativeDate = relativeDate.PlusDays(1);
-                if (relativeDate.IsoDayOfWeek == IsoDayOfWeek.Monday && schedule.Hits > 1)
+                if (relativeDate.DayOfWeek == IsoDayOfWeek.Monday && schedule.Hits > 1)
                 {
                     relativeDate = relativeDate.PlusWeeks(schedule.Hits - 1);
                 }
@@ -162,7 +162,7 @@ public sealed class ScheduleCalculator
                 while (true)
                 {
                     temp = relativeDate;
-                    while (temp.IsoDayOfWeek != scheduleStartDate.IsoDayOfWeek)
+                    while (temp.DayOfWeek != scheduleStartDate.DayOfWeek)
                     {
                         temp = temp.PlusDays(1);
                     }
@@ -319,7 +319,7 @@ public sealed class ScheduleCalculator
                 }
                 else
                 {
-                    sb.Append($" {nextOccuenceInTimeZone.IsoDayOfWeek}");
+                    sb.Append($" {nextOccuenceInTimeZone.DayOfWeek}");
                 }
             }
 

@@ -11,10 +11,10 @@ public abstract class TokenBase
     }
 
     /// <summary>
-    /// Despite the name, this builds and signs a token from the claims with HMAC SHA-256 and
-    /// URL-safe base64. A null dictionary or a blank key throws ArgumentNullException.
+    /// Builds and signs a token from the claims with HMAC SHA-256 and URL-safe base64. A null
+    /// dictionary or a blank key throws ArgumentNullException.
     /// </summary>
-    protected string Decode(IDictionary<string, object> json, string key)
+    protected string ToSerialized(IDictionary<string, object> json, string key)
     {
         if (null == json)
         {
@@ -68,7 +68,7 @@ public abstract class TokenBase
     /// <summary>
     /// A blank token throws. A blank key decodes without asking for verification.
     /// </summary>
-    protected IDictionary<string, object> DecodeToPayload(string token, string key)
+    protected IDictionary<string, object> FromSerialized(string token, string key)
     {
         if (string.IsNullOrWhiteSpace(token))
         {
@@ -97,7 +97,7 @@ public abstract class TokenBase
             // Library failures become UnauthorizedException: expiry maps to TokenExpired,
             // AgentException to SignatureVerification, and anything else to IncorrectJwt. The
             // general catch must stay last.
-            dicToken = decoder.DecodeToObject(token, decodeKey, hasKey);
+            dicToken = decoder.Decode<IDictionary<string, object>>(token, decodeKey, hasKey);
         }
         catch (ExpiredException texception)
         {

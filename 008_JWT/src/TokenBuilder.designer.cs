@@ -16,35 +16,35 @@ public sealed class TokenBuilder : IRequestHandler
 		this.encoder = encoder;
 	}
 
-	public string BuildToken(object payload, string appToken)
+	public string Sign(object payload, string appToken)
 	{
-		return this.BuildToken(null, payload, Encoding.UTF8.GetBytes(appToken));
+		return this.Sign(null, payload, Encoding.UTF8.GetBytes(appToken));
 	}
 
-	public string BuildToken(object payload, byte[] appToken)
+	public string Sign(object payload, byte[] appToken)
 	{
-		return this.BuildToken(null, payload, appToken);
+		return this.Sign(null, payload, appToken);
 	}
 
-	public string BuildToken(IDictionary<string, object> header, object payload, string appToken)
+	public string Sign(IDictionary<string, object> header, object payload, string appToken)
 	{
-		return this.BuildToken(header, payload, Encoding.UTF8.GetBytes(appToken));
+		return this.Sign(header, payload, Encoding.UTF8.GetBytes(appToken));
 	}
 
-	public string BuildToken(IDictionary<string, object> header, object payload, byte[] appToken)
+	public string Sign(IDictionary<string, object> header, object payload, byte[] appToken)
 	{
 		List<string> list = new List<string>(3);
 		Dictionary<string, object> obj = ((header != null) ? new Dictionary<string, object>(header) : new Dictionary<string, object>());
 		obj.Add(StringLookup.Get(-1110265964), StringLookup.Get(-1110265954));
-		obj.Add(StringLookup.Get(-1110265982), this.algorithm.GetLocalConfig());
-		byte[] bytes = Encoding.UTF8.GetBytes(this.serializer.SerializeToString(obj));
-		byte[] bytes2 = Encoding.UTF8.GetBytes(this.serializer.SerializeToString(payload));
-		list.Add(this.encoder.Base64UrlEncode(bytes));
-		list.Add(this.encoder.Base64UrlEncode(bytes2));
+		obj.Add(StringLookup.Get(-1110265982), this.algorithm.GetAlgorithmName());
+		byte[] bytes = Encoding.UTF8.GetBytes(this.serializer.Serialize(obj));
+		byte[] bytes2 = Encoding.UTF8.GetBytes(this.serializer.Serialize(payload));
+		list.Add(this.encoder.Encode(bytes));
+		list.Add(this.encoder.Encode(bytes2));
 		string s = string.Join(StringLookup.Get(-1110265926), list.ToArray());
 		byte[] bytes3 = Encoding.UTF8.GetBytes(s);
-		byte[] value = this.algorithm.SignToken(appToken, bytes3);
-		list.Add(this.encoder.Base64UrlEncode(value));
+		byte[] value = this.algorithm.ComputeHash(appToken, bytes3);
+		list.Add(this.encoder.Encode(value));
 		return string.Join(StringLookup.Get(-1110265926), list.ToArray());
 	}
 }

@@ -71,9 +71,9 @@ public abstract partial class TokenRecord : TokenBase {
       {  StringLookup.Get(-1110268313), GetScope() },
       {  StringLookup.Get(-1110268311), GetNonce() },
       {  StringLookup.Get(-1110267858), GetTokenType() },
-      {  StringLookup.Get(-1110265864), TokenBase.ToFileTime(expiresAtUtc) },
-      {  StringLookup.Get(-1110268301), TokenBase.ToFileTime(GetLastUsedAt()) },
-      {  StringLookup.Get(-1110266367), TokenBase.ToFileTime(GetIssuedAt()) },
+      {  StringLookup.Get(-1110265864), TokenBase.ToUnixTime(expiresAtUtc) },
+      {  StringLookup.Get(-1110268301), TokenBase.ToUnixTime(GetLastUsedAt()) },
+      {  StringLookup.Get(-1110266367), TokenBase.ToUnixTime(GetIssuedAt()) },
       {  StringLookup.Get(-1110268347), FormatClaims(GetClaims()) }
     };
 
@@ -122,15 +122,15 @@ public abstract partial class TokenRecord : TokenBase {
     if (!temp.TryGetValue(StringLookup.Get(-1110265864), out temp1) || temp1 == null || !Int64.TryParse(temp1.ToString(), out temp2))
       throw new Exception(GetKindName() + StringLookup.Get(-1110268232) + serialized + StringLookup.Get(-1110268664));
 
-    m_expiresAtUtc = TokenBase.FromFileTime(temp2);
+    m_expiresAtUtc = TokenBase.FromUnixTime(temp2);
 
     if (!temp.TryGetValue(StringLookup.Get(-1110266367), out temp1) || temp1 == null || !Int64.TryParse(temp1.ToString(), out temp2))
       throw new Exception(GetKindName() + StringLookup.Get(-1110268232) + serialized + StringLookup.Get(-1110268566));
 
-    m_issuedAtUtc = TokenBase.FromFileTime(temp2);
+    m_issuedAtUtc = TokenBase.FromUnixTime(temp2);
 
     // Last-used is optional; a missing or bad value becomes DateTime.MinValue.
-    SetLastUsedAt(temp.TryGetValue(StringLookup.Get(-1110268301), out temp1) && temp1 != null && Int64.TryParse(temp1.ToString(), out temp2) ? TokenBase.FromFileTime(temp2) : DateTime.MinValue);
+    SetLastUsedAt(temp.TryGetValue(StringLookup.Get(-1110268301), out temp1) && temp1 != null && Int64.TryParse(temp1.ToString(), out temp2) ? TokenBase.FromUnixTime(temp2) : DateTime.MinValue);
 
     if (temp.TryGetValue(StringLookup.Get(-1110268347), out temp1) && temp1 != null) {
       m_claims = ParseClaims(temp1.ToString());
