@@ -304,7 +304,7 @@ public sealed partial class MonitorSettingsForm : Form
 
     /// <summary>
     /// Works out which features this machine can support from the current form state, then greys
-    /// the unsupported ones in ListView_Features and sets their status text. It only changes colour
+    /// the unsupported ones in age and sets their status text. It only changes colour
     /// and text. The checked state that SaveFeatureDisplaySettings stores is left alone.
     /// </summary>
     private void UpdateFeatureListDisplay()
@@ -317,7 +317,7 @@ public sealed partial class MonitorSettingsForm : Form
         supportedFeatures.ExternalIP = true;
         supportedFeatures.LocalIPAddresses = true;
 
-        supportedFeatures.Ping = CheckBox_Ping.Checked;
+        supportedFeatures.Ping = checkBoxMonitorPing.Checked;
 
         supportedFeatures.Assets = true;
         supportedFeatures.Notes = true;
@@ -329,7 +329,7 @@ public sealed partial class MonitorSettingsForm : Form
         supportedFeatures.Ports = listViewCertificates.Items.Count > 0;
         // Ping panels need both the checkbox and at least one entry in listViewPorts. Example:
         // checkbox on with zero entries gives disabled.
-        supportedFeatures.PingResponse = CheckBox_PingResonse.Checked && listViewPorts.Items.Count > 0;
+        supportedFeatures.PingResponse = checkBoxSendNotificationOnDevicesPingResponses.Checked && listViewPorts.Items.Count > 0;
 
         // Hard disks
         supportedFeatures.HardDisks = true;
@@ -353,7 +353,7 @@ public sealed partial class MonitorSettingsForm : Form
         supportedFeatures.ScheduledTasks = listViewUsers.CheckedItems.Count > 0;
 
         // Performance counters
-        supportedFeatures.PerformanceCounters = Tree_PerformanceCounters.Nodes.Count > 0;
+        supportedFeatures.PerformanceCounters = treeViewCounters.Nodes.Count > 0;
 
         // Users
         supportedFeatures.Users = true;
@@ -373,20 +373,20 @@ public sealed partial class MonitorSettingsForm : Form
         // Remote control
         supportedFeatures.RemoteDesktop = CreateModuleDownloader().IsModuleInstalled(ServerModuleType.RemoteControlAgent, true, false);
 
-        supportedFeatures.ActiveDirectory = CheckBox_ActiveDirectory.Checked;
-        supportedFeatures.Exchange = CheckBox_Exchange.Checked;
-        supportedFeatures.HyperV = CheckBox_HyperV.Checked;
+        supportedFeatures.ActiveDirectory = _enableMonitorAD.Checked;
+        supportedFeatures.Exchange = chkbxExchangeMonitor.Checked;
+        supportedFeatures.HyperV = _monitorHyperVCheckbox.Checked;
         supportedFeatures.IIS = checkBoxMonitorIis.Checked;
-        supportedFeatures.SCOM = CheckBox_SCOM.Checked;
+        supportedFeatures.SCOM = _monitorSCOMCheckBox.Checked;
         supportedFeatures.SQLServer = monitorSqlServer.Checked;
         // Server backup follows the operating system type, not a checkbox, so it is always shown
         // as unavailable on client editions.
         supportedFeatures.WindowsServerBackup = DataFactory.IsServerOperatingSystem();
         supportedFeatures.VMware = monitorVMware.Checked;
-        supportedFeatures.XenServer = CheckBox_XenServer.Checked;
-        supportedFeatures.AmazonCloud = CheckBox_AmazonCloud.Checked;
-        supportedFeatures.AzureCloud = CheckBox_AzureCloud.Checked;
-        supportedFeatures.SNMP = CheckBox_Snmp.Checked;
+        supportedFeatures.XenServer = checkBoxXenServer.Checked;
+        supportedFeatures.AmazonCloud = checkBoxAmazon.Checked;
+        supportedFeatures.AzureCloud = checkBoxAzure.Checked;
+        supportedFeatures.SNMP = _monitorSNMPCheckBox.Checked;
         supportedFeatures.ERA = eraMonitorCheckBox.Checked;
         supportedFeatures.StorageCraft = storageCraftMonitorCheckBox.Checked;
         supportedFeatures.WSUS = wsusMonitorCheckBox.Checked;
@@ -396,20 +396,20 @@ public sealed partial class MonitorSettingsForm : Form
         supportedFeatures.PCMonitorVersion = true;
 
         supportedFeatures.Security = true;
-        supportedFeatures.Login = CheckBox_Login.Checked;
-        supportedFeatures.Lock = CheckBox_Lock.Checked;
-        supportedFeatures.Logoff = CheckBox_Logoff.Checked;
-        supportedFeatures.Restart = CheckBox_Restart.Checked;
-        supportedFeatures.ShutDown = CheckBox_Shutdown.Checked;
-        supportedFeatures.PowerOff = CheckBox_PowerOff.Checked;
-        supportedFeatures.Suspend = CheckBox_Suspend.Checked;
-        supportedFeatures.Hibernate = CheckBox_Hibernate.Checked;
+        supportedFeatures.Login = checkBoxEnableLogin.Checked;
+        supportedFeatures.Lock = checkBoxEnableLock.Checked;
+        supportedFeatures.Logoff = checkBoxEnableLogoff.Checked;
+        supportedFeatures.Restart = checkBoxEnableRestart.Checked;
+        supportedFeatures.ShutDown = checkBoxEnableShutDown.Checked;
+        supportedFeatures.PowerOff = checkBoxEnablePowerOff.Checked;
+        supportedFeatures.Suspend = checkBoxEnableSuspend.Checked;
+        supportedFeatures.Hibernate = checkBoxEnableHibernate.Checked;
         supportedFeatures.WakeUp = true;
 
-        supportedFeatures.LiveScreen = CheckBox_LiveView.Checked;
-        supportedFeatures.WebCam = CheckBox_WebCam.Checked;
+        supportedFeatures.LiveScreen = checkBoxEnableLiveScreen.Checked;
+        supportedFeatures.WebCam = chbEnableWebCam.Checked;
 
-        supportedFeatures.UserChat = CheckBox_UserChat.Checked;
+        supportedFeatures.UserChat = checkBoxEnableUserChat.Checked;
 
         // This flag applies only to the RemoteControl row below, where it narrows what the
         // installed agent check allows.
@@ -418,7 +418,7 @@ public sealed partial class MonitorSettingsForm : Form
         Color featureEnabled = Color.FromKnownColor(KnownColor.WindowText);
         Color featureDisabled = Color.FromKnownColor(KnownColor.GrayText);
 
-        foreach (ListViewItem item in ListView_Features.Items)
+        foreach (ListViewItem item in age.Items)
         {
             // The cast throws if any row's Tag is not a ComputerFeature. Rows with no matching
             // case keep their colour and text from earlier calls.
@@ -647,7 +647,7 @@ public sealed partial class MonitorSettingsForm : Form
     /// </summary>
     private void SaveFeatureDisplaySettings()
     {
-        foreach (ListViewItem item in ListView_Features.Items)
+        foreach (ListViewItem item in age.Items)
         {
             // Uses the same Tag cast as UpdateFeatureListDisplay, so a row without a
             // ComputerFeature tag throws here too.

@@ -19,7 +19,7 @@ public sealed partial class MonitorSettingsForm : Form
     {
         // save the configuration
 
-        RuntimeSettings.ComputerName = tbComputerName.Text;
+        RuntimeSettings.ComputerName = textBoxComputerName.Text;
         // The group name is taken from the form only while no authentication token is stored. Once
         // a token exists, whatever is in the group box is not written.
         if (string.IsNullOrWhiteSpace(RuntimeSettings.AuthenticationToken))
@@ -27,115 +27,115 @@ public sealed partial class MonitorSettingsForm : Form
             RuntimeSettings.GroupName = groupNameTextBox.Text;
         }
 
-        RuntimeSettings.EnableLogin = rdbLoginEnabled.Checked;
-        RuntimeSettings.EnableLock = rdbLock.Checked;
-        RuntimeSettings.EnableLogoff = rdbLogoff.Checked;
-        RuntimeSettings.EnableRestart = rdbRestart.Checked;
-        RuntimeSettings.EnableShutDown = rdbShutDown.Checked;
-        RuntimeSettings.EnablePowerOff = rdbPowerOff.Checked;
-        RuntimeSettings.EnableSuspend = rdbSuspend.Checked;
-        RuntimeSettings.EnableHibernate = rdbHibernate.Checked;
+        RuntimeSettings.EnableLogin = checkBoxEnableLogin.Checked;
+        RuntimeSettings.EnableLock = checkBoxEnableLock.Checked;
+        RuntimeSettings.EnableLogoff = checkBoxEnableLogoff.Checked;
+        RuntimeSettings.EnableRestart = checkBoxEnableRestart.Checked;
+        RuntimeSettings.EnableShutDown = checkBoxEnableShutDown.Checked;
+        RuntimeSettings.EnablePowerOff = checkBoxEnablePowerOff.Checked;
+        RuntimeSettings.EnableSuspend = checkBoxEnableSuspend.Checked;
+        RuntimeSettings.EnableHibernate = checkBoxEnableHibernate.Checked;
 
-        RuntimeSettings.ForceLogoff = chbForceLogoff.Checked;
-        RuntimeSettings.ForceRestart = chbForceRestart.Checked;
-        RuntimeSettings.ForceShutDown = chbForceShutdown.Checked;
-        RuntimeSettings.ForcePowerOff = chbForcePowerOff.Checked;
-        RuntimeSettings.ForceSuspend = chbForceSuspend.Checked;
-        RuntimeSettings.ForceHibernate = chbForceHibernate.Checked;
+        RuntimeSettings.ForceLogoff = checkBoxForceLogoff.Checked;
+        RuntimeSettings.ForceRestart = checkBoxForceRestart.Checked;
+        RuntimeSettings.ForceShutDown = checkBoxForceShutDown.Checked;
+        RuntimeSettings.ForcePowerOff = checkBoxForcePowerOff.Checked;
+        RuntimeSettings.ForceSuspend = checkBoxForceSuspend.Checked;
+        RuntimeSettings.ForceHibernate = checkBoxForceHibernate.Checked;
         RuntimeSettings.ExcludeKnownSystemProcesses = checkBoxGeneralOptions.Checked;
 
         // NumericUpDown values are decimals, and the int cast drops any fraction, so 12.7 is
         // stored as 12.
-        RuntimeSettings.EventsPerPage = (int)nudListDisplayMaxCount.Value;
+        RuntimeSettings.EventsPerPage = (int)numericUpDownEventsPerPage.Value;
         // Only the Fahrenheit button selects Fahrenheit. Any other state, including neither button
         // checked, stores Celsius.
-        RuntimeSettings.UnitOfMeasure = rdbUnitFahrenheit.Checked ? UnitOfMeasure.Fahrenheit : UnitOfMeasure.Celsius;
+        RuntimeSettings.UnitOfMeasure = radioButtonImperial.Checked ? UnitOfMeasure.Fahrenheit : UnitOfMeasure.Celsius;
 
-        RuntimeSettings.SendNotificationWhenOffline = chbSendNotificationWhenOffline.Checked;
-        RuntimeSettings.SendNotificationWhenIPChanged = chbSendNotificationWhenIPChanged.Checked;
-        RuntimeSettings.SendNotificationOnStartUp = chbSendNotificationOnStartUpFailure.Checked;
-        RuntimeSettings.SendNotificationOnShutDown = chbSendNotificationOnShutDownSuccess.Checked;
-        RuntimeSettings.SendNotificationOnSuspend = chbSendNotificationOnSuspendFailure.Checked;
-        RuntimeSettings.SendNotificationOnWakeUp = chbSendNotificationOnWakeUpSuccess.Checked;
-        RuntimeSettings.SendNotificationOnLowBattery = chbSendNotificationOnLowBattery.Checked;
-        RuntimeSettings.SendNotificationOnServiceStop = chbSendNotificationOnServiceStop.Checked;
-        RuntimeSettings.NotificationOnServiceStopMinutes = (int)nudNotificationOnServiceStopMinutes.Value;
+        RuntimeSettings.SendNotificationWhenOffline = checkBoxSendNotificationWhenOffline.Checked;
+        RuntimeSettings.SendNotificationWhenIPChanged = checkBoxSendNotificationWhenIPChanged.Checked;
+        RuntimeSettings.SendNotificationOnStartUp = checkBoxSendNotificationOnStartUp.Checked;
+        RuntimeSettings.SendNotificationOnShutDown = checkBoxSendNotificationOnShutDown.Checked;
+        RuntimeSettings.SendNotificationOnSuspend = checkBoxSendNotificationOnSuspend.Checked;
+        RuntimeSettings.SendNotificationOnWakeUp = checkBoxSendNotificationOnWakeUp.Checked;
+        RuntimeSettings.SendNotificationOnLowBattery = checkBoxSendNotificationOnLowBattery.Checked;
+        RuntimeSettings.SendNotificationOnServiceStop = _notifyWhenServicesChangeCheckBox.Checked;
+        RuntimeSettings.NotificationOnServiceStopMinutes = (int)numericUpDownNotificationOnServiceStopMinutes.Value;
 
-        RuntimeSettings.SendNotificationOnLowMemory = chbSendNotificationOnLowMemory.Checked;
-        RuntimeSettings.LowMemoryPercentage = (int)nudNotificationOnLowMemoryPercentage.Value;
-        RuntimeSettings.LowMemoryTimeInterval = (int)nudNotificationOnLowMemoryInterval.Value;
+        RuntimeSettings.SendNotificationOnLowMemory = checkBoxSendNotificationOnLowMemory.Checked;
+        RuntimeSettings.LowMemoryPercentage = (int)numericUpDownLowMemoryPercentage.Value;
+        RuntimeSettings.LowMemoryTimeInterval = (int)numericUpDownLowMemoryTimeInterval.Value;
 
-        RuntimeSettings.SendNotificationOnCPUUsage = chbSendNotificationOnCPUUsage.Checked;
-        RuntimeSettings.CPUUsagePercentage = (int)nudNotificationOnCPUUsagePercentage.Value;
-        RuntimeSettings.CPUUsageTimeInterval = (int)nudNotificationOnCPUUsageInterval.Value;
+        RuntimeSettings.SendNotificationOnCPUUsage = checkBoxSendNotificationOnCPUUsage.Checked;
+        RuntimeSettings.CPUUsagePercentage = (int)numericUpDownCPUUsagePercentage.Value;
+        RuntimeSettings.CPUUsageTimeInterval = (int)numericUpDownCPUUsageTimeInterval.Value;
 
-        RuntimeSettings.SendNotificationOnBelowCPUUsage = chbSendNotificationOnBelowCPUUsage.Checked;
-        RuntimeSettings.BelowCPUUsagePercentage = (int)nudNotificationOnBelowCPUUsagePercentage.Value;
-        RuntimeSettings.BelowCPUUsageTimeInterval = (int)nudNotificationOnBelowCPUUsageInterval.Value;
+        RuntimeSettings.SendNotificationOnBelowCPUUsage = checkBoxSendNotificationOnBelowCPUUsage.Checked;
+        RuntimeSettings.BelowCPUUsagePercentage = (int)numericUpDownBelowCPUUsagePercentage.Value;
+        RuntimeSettings.BelowCPUUsageTimeInterval = (int)numericUpDownBelowCPUUsageTimeInterval.Value;
 
-        RuntimeSettings.SendNotificationOnLowHDDSpace = chbSendNotificationOnHardDiskLowSpace.Checked;
+        RuntimeSettings.SendNotificationOnLowHDDSpace = checkBoxSendNotificationOnLowHDDSpace.Checked;
 
-        RuntimeSettings.SendNotificationOnUserLogin = chbSendNotificationOnUserLogin.Checked;
-        RuntimeSettings.SendNotificationOnUserLogout = chbSendNotificationOnUserLogout.Checked;
+        RuntimeSettings.SendNotificationOnUserLogin = checkBoxSendNotificationOnUserLogin.Checked;
+        RuntimeSettings.SendNotificationOnUserLogout = checkBoxSendNotificationOnUserLogout.Checked;
 
-        RuntimeSettings.MonitorPing = chbMonitorPing.Checked;
-        RuntimeSettings.PingServer = tbMonitorPingServer.Text;
+        RuntimeSettings.MonitorPing = checkBoxMonitorPing.Checked;
+        RuntimeSettings.PingServer = textBoxPingServer.Text;
 
-        RuntimeSettings.SendNotificationOnSSLCertificateExpiration = chbSendNotificationOnSSLCertificateExpiration.Checked;
-        RuntimeSettings.NotificationOnSSLCertificateExpirationDays = (int)nudNotificationOnExpirationDays.Value;
+        RuntimeSettings.SendNotificationOnSSLCertificateExpiration = checkBoxSendNotificationOnSSLCertificateExpiration.Checked;
+        RuntimeSettings.NotificationOnSSLCertificateExpirationDays = (int)numericUpDownNotificationOnSSLCertificateExpirationDays.Value;
 
-        RuntimeSettings.SendNotificationOnWebSiteNotAvailable = chbSendNotificationOnNotAvailable.Checked;
-        RuntimeSettings.NotificationOnWebSiteNotAvailableMinutes = (int)nudNotificationOnNotAvailableMinutes.Value;
+        RuntimeSettings.SendNotificationOnWebSiteNotAvailable = checkBoxSendNotificationOnWebSiteNotAvailable.Checked;
+        RuntimeSettings.NotificationOnWebSiteNotAvailableMinutes = (int)numericUpDownNotificationOnWebSiteNotAvailableMinutes.Value;
 
-        RuntimeSettings.SendNotificationOnPortNotAccessible = chbSendNotificationOnPortNotAccessible.Checked;
-        RuntimeSettings.PortInterval = (int)nudPortNotificationInterval.Value;
+        RuntimeSettings.SendNotificationOnPortNotAccessible = checkBoxSendNotificationOnPortNotAccessible.Checked;
+        RuntimeSettings.PortInterval = (int)numericUpDownPortInterval.Value;
 
         // misc settings
 
-        RuntimeSettings.AutoUpdate = chbAutoUpdate.Checked;
+        RuntimeSettings.AutoUpdate = checkBoxAutoUpdate.Checked;
         RuntimeSettings.IncreaseProcessPriority = notifyOnMatch.Checked;
         RuntimeSettings.UseHighPriority = notifyOnRecovery.Checked;
-        RuntimeSettings.ErrorReporting = chbErrorReporting.Checked;
-        RuntimeSettings.PluginDebugLog = chbPluginDebugLog.Checked;
+        RuntimeSettings.ErrorReporting = radioButtonErrorReportingEnabled.Checked;
+        RuntimeSettings.PluginDebugLog = checkBoxPluginDebugLog.Checked;
 
-        RuntimeSettings.KeepHardwareHistory = chbKeepHardwareHistory.Checked;
-        RuntimeSettings.SendNotificationOnHardware = chbSendNotificationOnHardware.Checked;
-        RuntimeSettings.DisableHardDiskMonitoring = chbDisableHardDiskMonitoring.Checked;
+        RuntimeSettings.KeepHardwareHistory = checkBoxHardwareHistory.Checked;
+        RuntimeSettings.SendNotificationOnHardware = checkBoxSendNotificationOnUnauthorizedHardware.Checked;
+        RuntimeSettings.DisableHardDiskMonitoring = checkBoxDisableHardDiskMonitoring.Checked;
 
         // The hardware parameter list is written here, ahead of the other lists, from whatever is
         // currently in its list view.
         SaveHardwareParameters();
-        RuntimeSettings.SendNotificationOnEventLogFilters = chbSendNotificationOnEventLogFilters.Checked;
+        RuntimeSettings.SendNotificationOnEventLogFilters = checkBoxSendNotificationOnEventLogFilters.Checked;
 
-        RuntimeSettings.SendNotificationOnDevicesPingResponses = chbSendNotificationOnDevicesPingResponses.Checked;
+        RuntimeSettings.SendNotificationOnDevicesPingResponses = checkBoxSendNotificationOnDevicesPingResponses.Checked;
 
-        RuntimeSettings.SendNotificationOnWindowsUpdates = chbSendNotificationOnWindowsUpdates.Checked;
+        RuntimeSettings.SendNotificationOnWindowsUpdates = checkBoxSendNotificationOnWindowsUpdates.Checked;
         // Only the first entry of the update type combo turns on ignoring important updates. Every
         // other selection, including none (-1), stores false.
-        RuntimeSettings.SendNotificationOnWindowsUpdatesIgnoreImportant = cbSendNotificationOnWindowsUpdatesType.SelectedIndex == 0;
+        RuntimeSettings.SendNotificationOnWindowsUpdatesIgnoreImportant = comboBoxWindowsUpdates.SelectedIndex == 0;
 
-        RuntimeSettings.SendNotificationOnApplicationInstall = chbSendNotificationOnApplicationInstall.Checked;
-        RuntimeSettings.SendNotificationOnApplicationUninstall = chbSendNotificationOnApplicationUninstall.Checked;
+        RuntimeSettings.SendNotificationOnApplicationInstall = checkBoxSendNotificationOnApplicationInstall.Checked;
+        RuntimeSettings.SendNotificationOnApplicationUninstall = checkBoxSendNotificationOnApplicationUninstall.Checked;
 
-        RuntimeSettings.SendNotificationOnUSBDeviceInsert = chbSendNotificationOnUSBStorage.Checked;
-        RuntimeSettings.SendNotificationOnUSBDeviceRemove = chbSendNotificationUSBStorageRemove.Checked;
+        RuntimeSettings.SendNotificationOnUSBDeviceInsert = checkBoxSendNotificationOnUSBDeviceInsert.Checked;
+        RuntimeSettings.SendNotificationOnUSBDeviceRemove = checkBoxSendNotificationOnUSBDeviceRemove.Checked;
 
-        RuntimeSettings.SendNotificationOnSMARTWarning = chbSendNotificationOnSMARTWarning.Checked;
+        RuntimeSettings.SendNotificationOnSMARTWarning = checkBoxSendNotificationOnSMARTWarning.Checked;
 
-        RuntimeSettings.SendNotificationOnAntivirusDisabled = chbSendNotificationOnAntivirusDisabled.Checked;
-        RuntimeSettings.SendNotificationOnAntivirusOutOfDate = chbSendNotificationOnAntivirusOutOfDate.Checked;
+        RuntimeSettings.SendNotificationOnAntivirusDisabled = checkBoxSendNotificationOnAntivirusDisabled.Checked;
+        RuntimeSettings.SendNotificationOnAntivirusOutOfDate = checkBoxSendNotificationOnAntivirusOutOfDate.Checked;
 
-        RuntimeSettings.SendNotificationOnFirewallDisabled = chbSendNotificationOnFirewallDisabled.Checked;
+        RuntimeSettings.SendNotificationOnFirewallDisabled = checkBoxSendNotificationOnFirewallDisabled.Checked;
 
-        RuntimeSettings.SendNotificationOnRebootRequired = chbSendNotificationOnRebootRequired.Checked;
+        RuntimeSettings.SendNotificationOnRebootRequired = checkBoxSendNotificationOnRebootRequired.Checked;
 
-        RuntimeSettings.OptimizeMemory = chbOptimizeMemory.Checked;
+        RuntimeSettings.OptimizeMemory = radioButtonOptimizeMemory.Checked;
 
-        RuntimeSettings.WakeOnWANOverInternet = chbWakeOnWANOverInternet.Checked;
-        RuntimeSettings.WakeOnWANOverInternetPort = (int)nudChbWakeOnWANOverInternetPort.Value;
+        RuntimeSettings.WakeOnWANOverInternet = checkBoxWakeOnWANOverInternet.Checked;
+        RuntimeSettings.WakeOnWANOverInternetPort = (int)numericUpDownWakeOnWANOverInternetPort.Value;
 
         // The schedule control supplies the stored maintenance value as a whole.
-        RuntimeSettings.MaintenanceSchedule = wmsMaintenanceSchedule.GetValue();
+        RuntimeSettings.MaintenanceSchedule = dateTimePickerMaintenanceSchedule.GetValue();
 
         SaveHddLimits();
         SaveServiceSelections();
@@ -169,22 +169,22 @@ public sealed partial class MonitorSettingsForm : Form
 
         RuntimeSettings.Rules = rulesControl.GetRules();
 
-        RuntimeSettings.FileBrowsingEnabled = chbFileBrowserEnabled.Checked;
-        RuntimeSettings.FileBrowsingIncludeHiddenFolders = chbFileBrowserIncludeHiddenFolders.Checked;
-        RuntimeSettings.FileBrowsingIncludeHiddenFiles = chbFileBrowserIncludeHiddenFiles.Checked;
-        RuntimeSettings.FilePreviewEnabled = rdbFilePreviewEnabled.Checked;
-        RuntimeSettings.EmailFilesEnabled = rdbEmailFileEnabled.Checked;
-        RuntimeSettings.ZipEmailedFile = chbEmailFileZip.Checked;
-        RuntimeSettings.FileDeleteEnabled = rdbFileDeleteEnabled.Checked;
+        RuntimeSettings.FileBrowsingEnabled = checkBoxFileBrowsingEnabled.Checked;
+        RuntimeSettings.FileBrowsingIncludeHiddenFolders = checkBoxFileBrowsingIncludeHiddenFolders.Checked;
+        RuntimeSettings.FileBrowsingIncludeHiddenFiles = checkBoxFileBrowsingIncludeHiddenFiles.Checked;
+        RuntimeSettings.FilePreviewEnabled = checkBoxFilePreviewEnabled.Checked;
+        RuntimeSettings.EmailFilesEnabled = checkBoxEmailFilesEnabled.Checked;
+        RuntimeSettings.ZipEmailedFile = checkBoxZipEmailedFile.Checked;
+        RuntimeSettings.FileDeleteEnabled = checkBoxFileDeleteEnabled.Checked;
 
-        RuntimeSettings.EmailServerAddress = tbEmailServerFile.Text;
-        RuntimeSettings.EmailServerPort = (int)nudEmailServerFilePort.Value;
-        RuntimeSettings.EmailUseSSL = chbEmailServerFileUseSSL.Checked;
-        RuntimeSettings.EmailAccountUsername = tbEmailUsername.Text;
+        RuntimeSettings.EmailServerAddress = textBoxEmailServerAddress.Text;
+        RuntimeSettings.EmailServerPort = (int)numericUpDownEmailServerPort.Value;
+        RuntimeSettings.EmailUseSSL = checkBoxEmailUseSSL.Checked;
+        RuntimeSettings.EmailAccountUsername = textBoxEmailUsername.Text;
         // Passwords are read from the secure text boxes through GetSecureText rather than the Text
         // property.
-        RuntimeSettings.EmailAccountPassword = SecureTextBox.GetSecureText(tbEmailPassword.SecureText);
-        RuntimeSettings.EmailFromEmailAddress = tbEmailFromEmailAddress.Text;
+        RuntimeSettings.EmailAccountPassword = SecureTextBox.GetSecureText(secureTextBoxEmailPassword.SecureText);
+        RuntimeSettings.EmailFromEmailAddress = textBoxEmailFrom.Text;
         RuntimeSettings.EmailFromName = textBoxDescription.Text;
 
         RuntimeSettings.EnableRemoteDesktop = checkBoxHideWindow.Checked;
@@ -192,19 +192,19 @@ public sealed partial class MonitorSettingsForm : Form
         RuntimeSettings.RemoteDesktopAskUserPermission = remoteControlOptionCheckBox.Checked;
         RuntimeSettings.RemoteDesktopUserPermissionDefaultAllow = remoteControlOptionOneRadio.Checked;
 
-        RuntimeSettings.EnableLiveScreen = chbEnableLiveScreen.Checked;
+        RuntimeSettings.EnableLiveScreen = checkBoxEnableLiveScreen.Checked;
         RuntimeSettings.EnableWebCam = chbEnableWebCam.Checked;
-        RuntimeSettings.EnableUserChat = chbEnableUserChat.Checked;
-        RuntimeSettings.EnableUserSupportRequest = chbEnableUserSupportRequest.Checked;
+        RuntimeSettings.EnableUserChat = checkBoxEnableUserChat.Checked;
+        RuntimeSettings.EnableUserSupportRequest = checkBoxEnableSupportRequest.Checked;
 
-        RuntimeSettings.RemoteControlAllowDisable = chbRemoteControlAllowDisable.Checked;
-        RuntimeSettings.EnableSystemTrayIcon = chbEnableSystemTrayIcon.Checked;
+        RuntimeSettings.RemoteControlAllowDisable = checkBoxRemoteControlAllowDisable.Checked;
+        RuntimeSettings.EnableSystemTrayIcon = checkBoxEnableSystemTrayIcon.Checked;
         RuntimeSettings.DisableUserSessionTask = remoteControlResetCheckBox.Checked;
 
-        RuntimeSettings.PowerShellUserImpersonation = chbPowerShellUserImpersonation.Checked;
-        RuntimeSettings.PowerShellUserImpersonationUsername = tbPowerShellUserImpersonationUsername.Text;
-        RuntimeSettings.PowerShellUserImpersonationPassword = SecureTextBox.GetSecureText(tbPowerShellUserImpersonationPassword.SecureText);
-        RuntimeSettings.PowerShellUserImpersonationDomain = tbPowerShellUserImpersonationDomain.Text;
+        RuntimeSettings.PowerShellUserImpersonation = checkBoxPowerShellUserImpersonation.Checked;
+        RuntimeSettings.PowerShellUserImpersonationUsername = textBoxPowerShellUserImpersonationUsername.Text;
+        RuntimeSettings.PowerShellUserImpersonationPassword = SecureTextBox.GetSecureText(secureTextBoxPowerShellUserImpersonationPassword.SecureText);
+        RuntimeSettings.PowerShellUserImpersonationDomain = textBoxPowerShellUserImpersonationDomain.Text;
         SaveFeatureDisplaySettings();
 
         // Ticking this box removes the agent task for every user each time settings are saved, not
@@ -217,43 +217,43 @@ public sealed partial class MonitorSettingsForm : Form
 
         SavePluginList();
 
-        RuntimeSettings.EnableSyslog = chbEnableSyslog.Checked;
-        RuntimeSettings.SyslogServer = tbSyslogServer.Text;
-        RuntimeSettings.SyslogPort = (int)nudSyslogPort.Value;
+        RuntimeSettings.EnableSyslog = checkBoxEnableSyslog.Checked;
+        RuntimeSettings.SyslogServer = textBoxSyslogServer.Text;
+        RuntimeSettings.SyslogPort = (int)numericUpDownSyslogPort.Value;
 
-        RuntimeSettings.EnableSyslogReport = chbEnableSyslogReport.Checked;
-        RuntimeSettings.SyslogReportIntervalMinutes = (int)nudSyslogReportInterval.Value;
+        RuntimeSettings.EnableSyslogReport = checkBoxEnableSyslogReport.Checked;
+        RuntimeSettings.SyslogReportIntervalMinutes = (int)numericUpDownSyslogReportIntervalMinutes.Value;
 
-        RuntimeSettings.EnableSyslogProcessorReport = chbEnableSyslogProcessorReport.Checked;
-        RuntimeSettings.EnableSyslogMemoryReport = chbEnableSyslogMemoryReport.Checked;
-        RuntimeSettings.EnableSyslogDiskReport = chbEnableSyslogDiskReport.Checked;
-        RuntimeSettings.EnableSyslogUsersReport = chbEnableSyslogUsersReport.Checked;
-        RuntimeSettings.EnableSyslogNetworkReport = chbEnableSyslogNetworkReport.Checked;
-        RuntimeSettings.EnableSyslogPingReport = chbEnableSyslogPingReport.Checked;
-        RuntimeSettings.EnableSyslogPingResponseReport = chbEnableSyslogPingResponseReport.Checked;
+        RuntimeSettings.EnableSyslogProcessorReport = checkBoxEnableSyslogProcessorReport.Checked;
+        RuntimeSettings.EnableSyslogMemoryReport = checkBoxEnableSyslogMemoryReport.Checked;
+        RuntimeSettings.EnableSyslogDiskReport = checkBoxEnableSyslogDiskReport.Checked;
+        RuntimeSettings.EnableSyslogUsersReport = checkBoxEnableSyslogUsersReport.Checked;
+        RuntimeSettings.EnableSyslogNetworkReport = checkBoxEnableSyslogNetworkReport.Checked;
+        RuntimeSettings.EnableSyslogPingReport = checkBoxEnableSyslogPingReport.Checked;
+        RuntimeSettings.EnableSyslogPingResponseReport = checkBoxEnableSyslogPingResponseReport.Checked;
 
-        RuntimeSettings.SyslogReportUseCustomServer = chbSyslogReportUseCustomServer.Checked;
-        RuntimeSettings.SyslogReportCustomServer = tbSyslogReportCustomServer.Text;
-        RuntimeSettings.SyslogReportCustomServerPort = (int)nudSyslogReportCustomServerPort.Value;
+        RuntimeSettings.SyslogReportUseCustomServer = checkBoxSyslogReportUseCustomServer.Checked;
+        RuntimeSettings.SyslogReportCustomServer = textBoxSyslogReportCustomServer.Text;
+        RuntimeSettings.SyslogReportCustomServerPort = (int)numericUpDownSyslogReportCustomServerPort.Value;
 
-        RuntimeSettings.EnablePagerDuty = chbEnablePagerDuty.Checked;
-        RuntimeSettings.PagerDutyServiceKey = tbPagerDutyServiceKey.Text;
-        RuntimeSettings.PagerDutyCriticalNotifications = chbPagerDutyCriticalNotifications.Checked;
-        RuntimeSettings.PagerDutyElevatedNotifications = chbPagerDutyElevatedNotifications.Checked;
-        RuntimeSettings.PagerDutyNormalNotifications = chbPagerDutyNormalNotifications.Checked;
-        RuntimeSettings.PagerDutyLowNotifications = chbPagerDutyLowNotifications.Checked;
+        RuntimeSettings.EnablePagerDuty = checkBoxEnablePagerDuty.Checked;
+        RuntimeSettings.PagerDutyServiceKey = textBoxPagerDutyIncidentKey.Text;
+        RuntimeSettings.PagerDutyCriticalNotifications = checkBoxPagerDutyCriticalNotifications.Checked;
+        RuntimeSettings.PagerDutyElevatedNotifications = checkBoxPagerDutyElevatedNotifications.Checked;
+        RuntimeSettings.PagerDutyNormalNotifications = checkBoxPagerDutyNormalNotifications.Checked;
+        RuntimeSettings.PagerDutyLowNotifications = checkBoxPagerDutyLowNotifications.Checked;
 
-        RuntimeSettings.EnableZendesk = chbEnableZendesk.Checked;
-        RuntimeSettings.ZendeskSubdomain = tbZendeskSubdomain.Text;
-        RuntimeSettings.ZendeskUsername = tbZendeskUsername.Text;
-        RuntimeSettings.ZendeskUsePassword = chbZendeskUsePassword.Checked;
-        RuntimeSettings.ZendeskPasswordOrAPIToken = SecureTextBox.GetSecureText(tbZendeskPasswordOrAPIToken.SecureText);
-        RuntimeSettings.ZendeskName = tbZendeskName.Text;
-        RuntimeSettings.ZendeskEmail = tbZendeskEmail.Text;
-        RuntimeSettings.ZendeskCreateCriticalTickets = chbZendeskCreateCriticalTickets.Checked;
-        RuntimeSettings.ZendeskCreateElevatedTickets = chbZendeskCreateElevatedTickets.Checked;
-        RuntimeSettings.ZendeskCreateNormalTickets = chbZendeskCreateNormalTickets.Checked;
-        RuntimeSettings.ZendeskCreateLowTickets = chbZendeskCreateLowTickets.Checked;
+        RuntimeSettings.EnableZendesk = checkBoxEnableZendesk.Checked;
+        RuntimeSettings.ZendeskSubdomain = textBoxZendeskSubdomain.Text;
+        RuntimeSettings.ZendeskUsername = textBoxZendeskUsername.Text;
+        RuntimeSettings.ZendeskUsePassword = radioButtonZendeskUsePassword.Checked;
+        RuntimeSettings.ZendeskPasswordOrAPIToken = SecureTextBox.GetSecureText(secureTextBoxZendeskPassword.SecureText);
+        RuntimeSettings.ZendeskName = textBoxZendeskName.Text;
+        RuntimeSettings.ZendeskEmail = textBoxZendeskEmail.Text;
+        RuntimeSettings.ZendeskCreateCriticalTickets = checkBoxZendeskCreateCriticalTickets.Checked;
+        RuntimeSettings.ZendeskCreateElevatedTickets = checkBoxZendeskCreateElevatedTickets.Checked;
+        RuntimeSettings.ZendeskCreateNormalTickets = checkBoxZendeskCreateNormalTickets.Checked;
+        RuntimeSettings.ZendeskCreateLowTickets = checkBoxZendeskCreateLowTickets.Checked;
 
         SavePriorities();
 
@@ -269,13 +269,13 @@ public sealed partial class MonitorSettingsForm : Form
 
     private void SavePriorities()
     {
-        RuntimeSettings.PrioritySendNotificationOnStartUp = comboPrioritySendNotificationOnStartUp.GetPriority();
-        RuntimeSettings.PrioritySendNotificationOnShutDown = comboPrioritySendNotificationOnShutdown.GetPriority();
-        RuntimeSettings.PrioritySendNotificationOnSuspend = comboPrioritySendNotificationOnSuspend.GetPriority();
-        RuntimeSettings.PrioritySendNotificationOnWakeUp = comboPrioritySendNotificationOnWakeup.GetPriority();
-        RuntimeSettings.PrioritySendNotificationOnLowBattery = comboPrioritySendNotificationOnLowBattery.GetPriority();
-        RuntimeSettings.PrioritySendNotificationOnUserLogin = comboPrioritySendNotificationOnUserLogin.GetPriority();
-        RuntimeSettings.PrioritySendNotificationOnUserLogout = comboPrioritySendNotificationOnUserLogout.GetPriority();
+        RuntimeSettings.PrioritySendNotificationOnStartUp = priorityControlNotificationOnStartUp.GetPriority();
+        RuntimeSettings.PrioritySendNotificationOnShutDown = priorityControlNotificationOnShutDown.GetPriority();
+        RuntimeSettings.PrioritySendNotificationOnSuspend = priorityControlNotificationOnSuspend.GetPriority();
+        RuntimeSettings.PrioritySendNotificationOnWakeUp = priorityControlNotificationOnWakeUp.GetPriority();
+        RuntimeSettings.PrioritySendNotificationOnLowBattery = priorityControlNotificationOnLowBattery.GetPriority();
+        RuntimeSettings.PrioritySendNotificationOnUserLogin = priorityControlNotificationOnUserLogin.GetPriority();
+        RuntimeSettings.PrioritySendNotificationOnUserLogout = priorityControlNotificationOnUserLogout.GetPriority();
 
         int index = cbPrioritySendNotificationOnWindowsUpdates.SelectedIndex;
         if (index == 0)
@@ -303,39 +303,39 @@ public sealed partial class MonitorSettingsForm : Form
         }
         RuntimeSettings.PrioritySendNotificationOnWindowsUpdates = index;
 
-        RuntimeSettings.PrioritySendNotificationOnApplicationInstall = comboPrioritySendNotificationOnApplicationInstall.GetPriority();
-        RuntimeSettings.PrioritySendNotificationOnApplicationUninstall = comboPrioritySendNotificationOnApplicationUninstall.GetPriority();
+        RuntimeSettings.PrioritySendNotificationOnApplicationInstall = priorityControlNotificationOnApplicationInstall.GetPriority();
+        RuntimeSettings.PrioritySendNotificationOnApplicationUninstall = priorityControlNotificationOnApplicationUninstall.GetPriority();
 
-        RuntimeSettings.PrioritySendNotificationOnUSBDeviceInsert = comboPrioritySendNotificationOnUSBStorageInsert.GetPriority();
-        RuntimeSettings.PrioritySendNotificationOnUSBDeviceRemove = comboPrioritySendNotificationOnUSBStorageRemove.GetPriority();
+        RuntimeSettings.PrioritySendNotificationOnUSBDeviceInsert = priorityControlNotificationOnUSBDeviceInsert.GetPriority();
+        RuntimeSettings.PrioritySendNotificationOnUSBDeviceRemove = priorityControlNotificationOnUSBDeviceRemove.GetPriority();
 
-        RuntimeSettings.PrioritySendNotificationOnSMARTWarning = comboPrioritySendNotificationOnSMARTWarning.GetPriority();
+        RuntimeSettings.PrioritySendNotificationOnSMARTWarning = priorityControlNotificationOnSMARTWarning.GetPriority();
 
-        RuntimeSettings.PrioritySendNotificationOnFirewallDisabled = comboSendNotificationOnFirewallDisabled.GetPriority();
+        RuntimeSettings.PrioritySendNotificationOnFirewallDisabled = priorityControlNotificationOnFirewallDisabled.GetPriority();
 
-        RuntimeSettings.PrioritySendNotificationOnAntivirusDisabled = comboPrioritySendNotificationOnAntivirusDisabled.GetPriority();
-        RuntimeSettings.PrioritySendNotificationOnAntivirusOutOfDate = comboPrioritySendNotificationOnAntivirusOutOfDate.GetPriority();
+        RuntimeSettings.PrioritySendNotificationOnAntivirusDisabled = priorityControlNotificationOnAntivirusDisabled.GetPriority();
+        RuntimeSettings.PrioritySendNotificationOnAntivirusOutOfDate = priorityControlNotificationOnAntivirusOutOfDate.GetPriority();
 
-        RuntimeSettings.PrioritySendNotificationOnLowMemory = comboSendNotificationOnLowMemory.GetPriority();
+        RuntimeSettings.PrioritySendNotificationOnLowMemory = priorityControlNotificationOnLowMemory.GetPriority();
 
-        RuntimeSettings.PrioritySendNotificationOnCPUUsage = comboSendNotificationOnCPUUsage.GetPriority();
-        RuntimeSettings.PrioritySendNotificationOnBelowCPUUsage = comboSendNotificationOnBelowCPUUsage.GetPriority();
+        RuntimeSettings.PrioritySendNotificationOnCPUUsage = priorityControlNotificationOnCPUUsage.GetPriority();
+        RuntimeSettings.PrioritySendNotificationOnBelowCPUUsage = priorityControlNotificationOnBelowCPUUsage.GetPriority();
 
-        RuntimeSettings.PrioritySendNotificationOnPortNotAccessible = comboSendNotificationOnPortNotAccessible.GetPriority();
+        RuntimeSettings.PrioritySendNotificationOnPortNotAccessible = priorityControlNotificationOnPortNotAccessible.GetPriority();
 
-        RuntimeSettings.PrioritySendNotificationOnServiceStop = comboSendNotificationOnServiceStop.GetPriority();
+        RuntimeSettings.PrioritySendNotificationOnServiceStop = priorityControlNotificationOnServiceStop.GetPriority();
 
-        RuntimeSettings.PrioritySendNotificationOnSSLCertificateExpiration = comboSendNotificationOnSSLCertificateExpiration.GetPriority();
-        RuntimeSettings.PrioritySendNotificationOnWebSiteNotAvailable = comboSendNotificationOnWebSiteNotAvailable.GetPriority();
+        RuntimeSettings.PrioritySendNotificationOnSSLCertificateExpiration = priorityControlNotificationOnSSLCertificateExpiration.GetPriority();
+        RuntimeSettings.PrioritySendNotificationOnWebSiteNotAvailable = priorityControlNotificationOnWebSiteNotAvailable.GetPriority();
 
-        RuntimeSettings.PrioritySendNotificationOnADUserLocked = comboPrioritySendNotificationOnADUserLocked.GetPriority();
-        RuntimeSettings.PrioritySendNotificationOnExchangeDatabaseMounted = comboPrioritySendNotificationOnExchangeDatabaseMounted.GetPriority();
-        RuntimeSettings.PrioritySendNotificationOnExchangeDatabaseDismounted = comboPrioritySendNotificationOnExchangeDatabaseDismounted.GetPriority();
-        RuntimeSettings.PrioritySendNotificationOnExchangeHighQueueSize = comboPrioritySendNotificationOnExchangeHighQueueSize.GetPriority();
-        RuntimeSettings.PrioritySendNotificationOnHyperVReplicationCritical = comboPrioritySendNotificationOnHyperVReplicationCritical.GetPriority();
-        RuntimeSettings.PrioritySendNotificationOnHyperVReplicationWarning = comboPrioritySendNotificationOnHyperVReplicationWarning.GetPriority();
-        RuntimeSettings.PrioritySendNotificationOnIISWebSiteStop = comboPrioritySendNotificationOnIISWebSiteStop.GetPriority();
-        RuntimeSettings.PrioritySendNotificationOnIISAppPoolStop = comboPrioritySendNotificationOnIISAppPoolStop.GetPriority();
+        RuntimeSettings.PrioritySendNotificationOnADUserLocked = priorityControlNotificationOnADUserLocked.GetPriority();
+        RuntimeSettings.PrioritySendNotificationOnExchangeDatabaseMounted = priorityControlNotificationOnExchangeDatabaseMounted.GetPriority();
+        RuntimeSettings.PrioritySendNotificationOnExchangeDatabaseDismounted = priorityControlNotificationOnExchangeDatabaseDismounted.GetPriority();
+        RuntimeSettings.PrioritySendNotificationOnExchangeHighQueueSize = priorityControlNotificationOnExchangeHighQueueSize.GetPriority();
+        RuntimeSettings.PrioritySendNotificationOnHyperVReplicationCritical = priorityControlNotificationOnHyperVReplicationCritical.GetPriority();
+        RuntimeSettings.PrioritySendNotificationOnHyperVReplicationWarning = priorityControlNotificationOnHyperVReplicationWarning.GetPriority();
+        RuntimeSettings.PrioritySendNotificationOnIISWebSiteStop = priorityControlNotificationOnIISWebSiteStop.GetPriority();
+        RuntimeSettings.PrioritySendNotificationOnIISAppPoolStop = priorityControlNotificationOnIISAppPoolStop.GetPriority();
         RuntimeSettings.PrioritySendNotificationOnSCOMAlerts = eraFailedPriority.GetPriority();
         RuntimeSettings.PrioritySendNotificationOnSCOMWarnings = eraSuccessPriority.GetPriority();
         RuntimeSettings.PrioritySendNotificationOnBackupSuccess = loginProviderSuccessPriority.GetPriority();
@@ -347,7 +347,7 @@ public sealed partial class MonitorSettingsForm : Form
         RuntimeSettings.PrioritySendNotificationOnSqlServerLongQueryExecutionTime = longQueryTimePriority.GetPriority();
         RuntimeSettings.PrioritySendNotificationOnSqlServerHighDatabaseSize = highDatabaseSizePriority.GetPriority();
 
-        RuntimeSettings.PrioritySendNotificationOnRebootRequired = comboPrioritySendNotificationOnRebootRequired.GetPriority();
+        RuntimeSettings.PrioritySendNotificationOnRebootRequired = priorityControlNotificationOnRebootRequired.GetPriority();
     }
 
     private void UpdateWebCamAvailability()
@@ -376,7 +376,7 @@ public sealed partial class MonitorSettingsForm : Form
         {
             if (WindowsVersion.IsPreVista() == false)
             {
-                rdbLock.Checked = true;
+                checkBoxEnableLock.Checked = true;
                 RuntimeSettings.EnableLock = true;
             }
         }

@@ -149,7 +149,7 @@ public sealed partial class MonitorSettingsForm : Form
         // Both radio handlers fire on a switch, one for the button being unchecked and one for the
         // one being checked; converting only on the checked side keeps each change to one
         // conversion.
-        if (_choiceTemperatureCelsius.Checked)
+        if (radioButtonMetric.Checked)
         {
             ConvertHardwareParameterUnits();
         }
@@ -390,8 +390,8 @@ public sealed partial class MonitorSettingsForm : Form
 
     private void UpdateFieldEnabledState()
     {
-        _tbPingServer.Enabled = _checkPingCheck.Checked;
-        _tbPingServer.ReadOnly = !_checkPingCheck.Checked;
+        textBoxPingServer.Enabled = checkBoxMonitorPing.Checked;
+        textBoxPingServer.ReadOnly = !checkBoxMonitorPing.Checked;
     }
 
     private void OnFieldToggleClicked(object sender, EventArgs e)
@@ -852,7 +852,7 @@ public sealed partial class MonitorSettingsForm : Form
     private UnitOfMeasure GetSelectedUnit()
     {
         // Get temperature value unit of measure:
-        return _choiceTemperatureCelsius.Checked ? UnitOfMeasure.Celsius : UnitOfMeasure.Fahrenheit;
+        return radioButtonMetric.Checked ? UnitOfMeasure.Celsius : UnitOfMeasure.Fahrenheit;
     }
 
     private string GetHardwareValueUnit(HardwareParameter Parameter)
@@ -1050,7 +1050,7 @@ public sealed partial class MonitorSettingsForm : Form
         UpdateSetupPanel();
         // Converts only when this button became checked, so the unchecked event of the paired
         // button does not also convert.
-        if (_choiceTemperatureFahrenheit.Checked)
+        if (radioButtonImperial.Checked)
         {
             ConvertHardwareParameterUnits();
         }

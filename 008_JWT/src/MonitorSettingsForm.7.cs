@@ -40,7 +40,7 @@ public sealed partial class MonitorSettingsForm : Form
         }
 
         //Do Not Allow Empty Access Key
-        if (string.IsNullOrWhiteSpace(_accessIDTextBox.Text))
+        if (string.IsNullOrWhiteSpace(textBoxAmazonAccessKeyID.Text))
         {
             // Both keys are checked locally before any wait dialog or network call, so an empty
             // field never reaches the connection.
@@ -49,7 +49,7 @@ public sealed partial class MonitorSettingsForm : Form
         }
 
         //Do Not Allow Empty Secret Key
-        if (string.IsNullOrWhiteSpace(RalleZa.Configuration.SecureTextBox.GetSecureText(_secretKeySecureTextBox.SecureText)))
+        if (string.IsNullOrWhiteSpace(RalleZa.Configuration.SecureTextBox.GetSecureText(textBoxAmazonSecretAccessKey.SecureText)))
         {
             MessageBox.Show(StringLookup.Get(-1110256454), StringLookup.Get(-1110248204), MessageBoxButtons.OK, MessageBoxIcon.Error);
             return;
@@ -63,7 +63,7 @@ public sealed partial class MonitorSettingsForm : Form
 
             // The secret is read from the secure text box at the moment of the test, so unsaved
             // edits are what get tested.
-            AmazonConnection connection = new AmazonConnection(_accessIDTextBox.Text, RalleZa.Configuration.SecureTextBox.GetSecureText(_secretKeySecureTextBox.SecureText));
+            AmazonConnection connection = new AmazonConnection(textBoxAmazonAccessKeyID.Text, RalleZa.Configuration.SecureTextBox.GetSecureText(textBoxAmazonSecretAccessKey.SecureText));
 
             Regions regions = connection.ListRegions();
 
@@ -888,7 +888,7 @@ public sealed partial class MonitorSettingsForm : Form
 
             // The credentials come from the impersonation text boxes, not from RuntimeSettings, so
             // unsaved values are what get checked.
-            RequirementChecks.ExecuteChecks(_impersonationDomainTextBox.Text, _impersonationUsernameTextBox.Text, RalleZa.Configuration.SecureTextBox.GetSecureText(_impersonationPasswordTextBox.SecureText));
+            RequirementChecks.ExecuteChecks(textBoxPowerShellUserImpersonationDomain.Text, textBoxPowerShellUserImpersonationUsername.Text, RalleZa.Configuration.SecureTextBox.GetSecureText(secureTextBoxPowerShellUserImpersonationPassword.SecureText));
 
             // The form is enabled again before the message box so the dialog has a usable owner
             // afterwards.
@@ -1125,31 +1125,31 @@ public sealed partial class MonitorSettingsForm : Form
             // the success and the failure path.
             _sendTestDataButton.Enabled = false;
             // Authentication
-            if (string.IsNullOrWhiteSpace(_zendeskUrlTextBox.Text))
+            if (string.IsNullOrWhiteSpace(textBoxZendeskSubdomain.Text))
             {
                 // Every missing field is reported through an exception so all validation messages
                 // share the catch block.
                 throw new Exception(StringLookup.Get(-1110256683));
             }
 
-            if (string.IsNullOrWhiteSpace(_toAddressTextBox.Text))
+            if (string.IsNullOrWhiteSpace(textBoxZendeskEmail.Text))
             {
                 throw new Exception(StringLookup.Get(-1110257092));
             }
-            if (string.IsNullOrWhiteSpace(RalleZa.Configuration.SecureTextBox.GetSecureText(_apiKeySecureTextBox.SecureText)))
+            if (string.IsNullOrWhiteSpace(RalleZa.Configuration.SecureTextBox.GetSecureText(secureTextBoxZendeskPassword.SecureText)))
             {
                 // The message names the missing credential as a token or a password, following the
                 // token radio button.
-                throw new Exception(string.Format(StringLookup.Get(-1110257050), _tokenAuthenticationRadioButton.Checked ? StringLookup.Get(-1110257072) : StringLookup.Get(-1110257085)));
+                throw new Exception(string.Format(StringLookup.Get(-1110257050), radioButtonZendeskUseAPIToken.Checked ? StringLookup.Get(-1110257072) : StringLookup.Get(-1110257085)));
             }
 
             // Ticket
-            if (string.IsNullOrWhiteSpace(_subjectTextBox.Text))
+            if (string.IsNullOrWhiteSpace(textBoxZendeskName.Text))
             {
                 throw new Exception(StringLookup.Get(-1110256992));
             }
 
-            if (string.IsNullOrWhiteSpace(_usernameTextBox.Text))
+            if (string.IsNullOrWhiteSpace(textBoxZendeskUsername.Text))
             {
                 throw new Exception(StringLookup.Get(-1110257007));
             }
@@ -1157,10 +1157,10 @@ public sealed partial class MonitorSettingsForm : Form
             // The same username and secret feed either token or basic authentication, chosen by
             // the token radio button; the proxy settings come from the form.
             var zendeskConnection = new ZenDeskConnection
-                (_zendeskUrlTextBox.Text,
-                _tokenAuthenticationRadioButton.Checked
-                ? ZenDeskAuthentication.GetNewTokenAuthentication(_usernameTextBox.Text, RalleZa.Configuration.SecureTextBox.GetSecureText(_apiKeySecureTextBox.SecureText))
-                : ZenDeskAuthentication.GetNewBasicAuthentication(_usernameTextBox.Text, RalleZa.Configuration.SecureTextBox.GetSecureText(_apiKeySecureTextBox.SecureText)),
+                (textBoxZendeskSubdomain.Text,
+                radioButtonZendeskUseAPIToken.Checked
+                ? ZenDeskAuthentication.GetNewTokenAuthentication(textBoxZendeskUsername.Text, RalleZa.Configuration.SecureTextBox.GetSecureText(secureTextBoxZendeskPassword.SecureText))
+                : ZenDeskAuthentication.GetNewBasicAuthentication(textBoxZendeskUsername.Text, RalleZa.Configuration.SecureTextBox.GetSecureText(secureTextBoxZendeskPassword.SecureText)),
                 useDefaultProxyRadio.Checked,
                 BuildProxySettings()
                 );
@@ -1168,8 +1168,8 @@ public sealed partial class MonitorSettingsForm : Form
             // A real ticket is created with the entered subject and address, so a successful test
             // leaves a ticket on the service.
             zendeskConnection.CreateTicketSync
-                (_subjectTextBox.Text,
-                _toAddressTextBox.Text,
+                (textBoxZendeskName.Text,
+                textBoxZendeskEmail.Text,
                 StringLookup.Get(-1110256900),
                 StringLookup.Get(-1110256946),
                 NotificationPriority.Normal,

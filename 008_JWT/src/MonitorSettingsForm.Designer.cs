@@ -42,8 +42,8 @@ public sealed partial class MonitorSettingsForm : System.Windows.Forms.Form {
         checkBoxSendNotificationWhenIPChanged.Checked = RalleZa.Service.Configuration.RuntimeSettings.SendNotificationWhenIPChanged;
         checkBoxSendNotificationOnUserLogin.Checked = RalleZa.Service.Configuration.RuntimeSettings.SendNotificationOnUserLogin;
         checkBoxSendNotificationOnUserLogout.Checked = RalleZa.Service.Configuration.RuntimeSettings.SendNotificationOnUserLogout;
-        radioButtonMetric.Checked = RalleZa.Service.Configuration.RuntimeSettings.UnitOfMeasure == RalleZa.Types.UnitOfMeasure.Metric;
-        radioButtonImperial.Checked = RalleZa.Service.Configuration.RuntimeSettings.UnitOfMeasure == RalleZa.Types.UnitOfMeasure.Imperial;
+        radioButtonMetric.Checked = RalleZa.Service.Configuration.RuntimeSettings.UnitOfMeasure == RalleZa.Types.UnitOfMeasure.Celsius;
+        radioButtonImperial.Checked = RalleZa.Service.Configuration.RuntimeSettings.UnitOfMeasure == RalleZa.Types.UnitOfMeasure.Fahrenheit;
         checkBoxMonitorPing.Checked = RalleZa.Service.Configuration.RuntimeSettings.MonitorPing;
         textBoxPingServer.Text = RalleZa.Service.Configuration.RuntimeSettings.PingServer;
         checkBoxSendNotificationOnPortNotAccessible.Checked = RalleZa.Service.Configuration.RuntimeSettings.SendNotificationOnPortNotAccessible;

@@ -386,20 +386,20 @@ public sealed partial class MonitorSettingsForm : Form
   {
     // All device controls depend on the ping checkbox. Edit needs exactly one selected row, and
     // delete needs at least one.
-    this.listViewPorts.Enabled = this.groupBoxPingDevicesOptions.Enabled = this.checkPingDevices.Checked;
+    this.listViewPorts.Enabled = this.groupBoxPingDevicesOptions.Enabled = this.checkBoxSendNotificationOnDevicesPingResponses.Checked;
 
-    this.btnPingDevicesEdit.Enabled = this.checkPingDevices.Checked && this.listViewPorts.SelectedItems.Count == 1;
-    this.btnPingDevicesDelete.Enabled = this.checkPingDevices.Checked && this.listViewPorts.SelectedItems.Count >= 1;
+    this.btnPingDevicesEdit.Enabled = this.checkBoxSendNotificationOnDevicesPingResponses.Checked && this.listViewPorts.SelectedItems.Count == 1;
+    this.btnPingDevicesDelete.Enabled = this.checkBoxSendNotificationOnDevicesPingResponses.Checked && this.listViewPorts.SelectedItems.Count >= 1;
 
     // Move up is off for the first row and move down for the last. This matches the bounds checks
     // in MovePingResponse.
-    this.btnPingDevicesMoveUp.Enabled = this.checkPingDevices.Checked && this.listViewPorts.SelectedItems.Count == 1 &&
+    this.btnPingDevicesMoveUp.Enabled = this.checkBoxSendNotificationOnDevicesPingResponses.Checked && this.listViewPorts.SelectedItems.Count == 1 &&
       this.listViewPorts.SelectedItems[0].Index > 0;
-    this.btnPingDevicesMoveDown.Enabled = this.checkPingDevices.Checked && this.listViewPorts.SelectedItems.Count == 1 &&
+    this.btnPingDevicesMoveDown.Enabled = this.checkBoxSendNotificationOnDevicesPingResponses.Checked && this.listViewPorts.SelectedItems.Count == 1 &&
       this.listViewPorts.SelectedItems[0].Index < this.listViewPorts.Items.Count - 1;
 
-    this.btnPingDevicesExport.Enabled = this.checkPingDevices.Checked;
-    this.btnPingDevicesImport.Enabled = this.checkPingDevices.Checked && this.listViewPorts.Items.Count >= 1;
+    this.btnPingDevicesExport.Enabled = this.checkBoxSendNotificationOnDevicesPingResponses.Checked;
+    this.btnPingDevicesImport.Enabled = this.checkBoxSendNotificationOnDevicesPingResponses.Checked && this.listViewPorts.Items.Count >= 1;
   }
 
   private void OnPingSelectionChanged(object sender, EventArgs e)

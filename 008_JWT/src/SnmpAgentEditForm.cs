@@ -1,5 +1,4 @@
 using ELLEDEX.Framework.Utils.UI;
-using RalleZa.Configuration;
 using RalleZa.Types;
 using System;
 using System.Collections.Generic;
