@@ -353,7 +353,7 @@ public sealed partial class MonitorSettingsForm : Form
         supportedFeatures.ScheduledTasks = listViewUsers.CheckedItems.Count > 0;
 
         // Performance counters
-        supportedFeatures.PerformanceCounters = treeViewCounters.Nodes.Count > 0;
+        supportedFeatures.PerformanceCounters = tvwWebManual_Counters.Nodes.Count > 0;
 
         // Users
         supportedFeatures.Users = true;

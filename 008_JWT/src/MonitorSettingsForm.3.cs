@@ -159,10 +159,10 @@ public sealed partial class MonitorSettingsForm : Form
         SaveProcessSettings();
         SaveSqlServerSettings();
         SaveFileWatches();
-        SaveHyperVSettings();
-        SaveScomSettings();
-        SaveWindowsBackupSettings();
-        SaveBackupExecSettings();
+        UpdateHyperVConfig();
+        UpdateSCOMConfig();
+        UpdateWindowsServerBackupMonitorConfig();
+        UpdateSNMPConfig();
         SaveEraSettings();
         SaveStorageCraftSettings();
         SaveWsusSettings();
@@ -421,10 +421,10 @@ public sealed partial class MonitorSettingsForm : Form
                 continue;
             }
 
-            this.AddFileWatchItem(item);
+            this.AddMonitoringConfigurationItem(item);
         }
 
-        UpdateRemoveFileWatchButtonState();
+        UpdateButtons();
     }
 
     private void LoadPortList()
@@ -742,7 +742,7 @@ public sealed partial class MonitorSettingsForm : Form
     private void LoadPerformanceCounters()
     {
         // The tree is cleared before counters are added, so reloading does not duplicate nodes.
-        treeViewCounters.Nodes.Clear();
+        tvwWebManual_Counters.Nodes.Clear();
         AddPerformanceCounters(RuntimeSettings.PerformanceCounters);
         chbKeepPerformanceCountersHistory.Checked = RuntimeSettings.KeepPerformanceCountersHistory;
     }

@@ -467,7 +467,7 @@ public sealed partial class MonitorSettingsForm : Form
                 return;
             }
             // Passing the current mailbox opens the picker in edit mode for that entry.
-            MailboxPickerDialog editExchangeMonitoringMailbox = new MailboxPickerDialog(this.GetCachedMailboxes(false), this.GetMonitoredMailboxes(), new Func<List<ExchangeMonitoredMailbox>>(this.ListAllExchangeMailboxes), exchangeMonitoredMailbox);
+            MailboxPickerDialog editExchangeMonitoringMailbox = new MailboxPickerDialog(this.GetCachedMailboxes(false), this.GetMonitoredMailboxes(), new Func<List<ExchangeMonitoredMailbox>>(this.ListExchangeMailboxes), exchangeMonitoredMailbox);
             if (editExchangeMonitoringMailbox.ShowDialog() == DialogResult.OK)
             {
                 // The Tag is replaced with the mailbox the dialog returns, and the row text is

@@ -508,6 +508,7 @@ public sealed partial class MonitorSettingsForm : System.Windows.Forms.Form
         /// </summary>
         private void OnApplyClick(object sender, EventArgs e)
         {
+                SaveSettings();
                 UpdateSetupPanel();
                 UpdateControlStates();
         }
@@ -1156,7 +1157,7 @@ public sealed partial class MonitorSettingsForm : System.Windows.Forms.Form
                         QueryFilterDialog form = new QueryFilterDialog(GetSqlQueryFilters(), delegate(String connectionString, String queryString)
                         {
                                 return connection.TestConnectionString(queryString);
-                        }, ApplyPathFilter, HideWaitDialog, null);
+                        }, ShowWaitDialog, HideWaitDialog, null);
                         // The commit buttons are only enabled when the dialog returned OK and the
                         // filter's name was not already taken.
                         if (form.ShowDialog() == DialogResult.OK && AddQueryFilterItem(form.EditedFilter))

@@ -76,7 +76,7 @@ public sealed partial class MonitorSettingsForm : Form
 
             // The cleanup runs on both the success and the failure path, before the message box,
             // so the wait state never stays behind a modal dialog.
-            CleanupConnectionTestState();
+            HideWaitDialog();
 
             MessageBox.Show(StringLookup.Get(-1110254035), StringLookup.Get(-1110256448), MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
@@ -84,7 +84,7 @@ public sealed partial class MonitorSettingsForm : Form
         {
             // The cleanup is repeated here because the try block may throw before it reaches the
             // success-path cleanup.
-            CleanupConnectionTestState();
+            HideWaitDialog();
 
             MessageBox.Show(ex.Message, StringLookup.Get(-1110248204), MessageBoxButtons.OK, MessageBoxIcon.Error);
         }

@@ -195,17 +195,17 @@ public sealed partial class MonitorSettingsForm : Form
       }
       // The loading dialog is closed before every message box on each path, so it does not sit
       // over the result.
-      this.CloseLoadingMessage();
+      this.HideWaitDialog();
       MessageBox.Show(Resources.Language.form_modules_era_test_success, StringLookup.GetString(-1110298998), MessageBoxButtons.OK, MessageBoxIcon.Information);
     }
     catch(ERAMissingAPIException)
     {
-      this.CloseLoadingMessage();
+      this.HideWaitDialog();
       MessageBox.Show(Resources.Language.form_modules_era_test_fail_missing_api_message, Resources.Language.ercm_error_header_title, MessageBoxButtons.OK, MessageBoxIcon.Stop);
     }
     catch(Exception ex)
     {
-      this.CloseLoadingMessage();
+      this.HideWaitDialog();
       MessageBox.Show(ex.Message, StringLookup.GetString(-1110298998), MessageBoxButtons.OK, MessageBoxIcon.Stop);
     }
   }
@@ -258,13 +258,13 @@ public sealed partial class MonitorSettingsForm : Form
       }
       finally
       {
-        this.CloseLoadingMessage();
+        this.HideWaitDialog();
       }
     }
     else
     {
       this.UpdateSetupPanel();
-      this.CloseLoadingMessage();
+      this.HideWaitDialog();
     }
     // Reached only when no early return happened, so the group box follows the final checked
     // state.
@@ -386,7 +386,7 @@ public sealed partial class MonitorSettingsForm : Form
     }
     finally
     {
-      this.CloseLoadingMessage();
+      this.HideWaitDialog();
     }
   }
   #endregion
@@ -560,7 +560,7 @@ public sealed partial class MonitorSettingsForm : Form
   {
     this.ShowWaitDialog(StringLookup.GetString(-1110260891));
     this.TestConnection2(true);
-    this.CloseLoadingMessage();
+    this.HideWaitDialog();
   }
   void OnConnectClicked(object sender, EventArgs e)
   {
@@ -694,7 +694,7 @@ public sealed partial class MonitorSettingsForm : Form
     }
     catch(Exception ex)
     {
-      this.CloseLoadingMessage();
+      this.HideWaitDialog();
       MessageBox.Show(this, StringLookup.GetString(-1110299735) + Environment.NewLine + Environment.NewLine + ex.Message, StringLookup.GetString(-1110263238), MessageBoxButtons.OK, MessageBoxIcon.Stop);
       return;
     }

@@ -103,6 +103,11 @@ public sealed partial class MonitorSettingsForm : System.Windows.Forms.Form {
         LoadSqlServerSettings();
         loadingForm.ApplyLocalization(StringLookup.GetString(-1110259462));
         LoadFileWatches();
+        LoadMonitoringConfigForWindowsServerBackup();
+        LoadMonitoringConfigForWindowsServices(true);
+        UpdateSNMPConfigForm();
+        LoadMonitoringConfigForSCOM();
+        LoadMonitoringConfigForHyperV();
         loadingForm.ApplyLocalization(StringLookup.GetString(-1110259931));
         SetPriorityNotificationOnHyperVReplicationCritical();
         loadingForm.ApplyLocalization(StringLookup.GetString(-1110259906));

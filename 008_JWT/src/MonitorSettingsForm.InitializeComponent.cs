@@ -409,7 +409,9 @@ public sealed partial class MonitorSettingsForm
     private System.Windows.Forms.Label labelRetry;
     private System.Windows.Forms.Label labelServerText;
     private System.Windows.Forms.Label labelServerTitle;
+    private System.Windows.Forms.Label labelServiceCount;
     private System.Windows.Forms.Label labelStatusText;
+    private System.Windows.Forms.Label labelTaskCount;
     private System.Windows.Forms.Label labelTimeout;
     private System.Windows.Forms.Label labelTokenHint;
     private System.Windows.Forms.Label labelUsernameHint;
@@ -485,6 +487,7 @@ public sealed partial class MonitorSettingsForm
     private System.Windows.Forms.NumericUpDown numericUpDownNotificationOnServiceStopMinutes;
     private System.Windows.Forms.NumericUpDown numericUpDownNotificationOnWebSiteNotAvailableMinutes;
     private System.Windows.Forms.NumericUpDown numericUpDownPortInterval;
+    private System.Windows.Forms.NumericUpDown numericUpDownProxyPort;
     private System.Windows.Forms.NumericUpDown numericUpDownSyslogPort;
     private System.Windows.Forms.NumericUpDown numericUpDownSyslogReportCustomServerPort;
     private System.Windows.Forms.NumericUpDown numericUpDownSyslogReportIntervalMinutes;
@@ -532,10 +535,12 @@ public sealed partial class MonitorSettingsForm
     private PriorityComboBox priorityControlNotificationOnWakeUp;
     private PriorityComboBox priorityControlNotificationOnWebSiteNotAvailable;
     private System.Windows.Forms.ListView queryFilterList;
+    private System.Windows.Forms.RadioButton radioButtonCustomProxy;
     private System.Windows.Forms.RadioButton radioButtonErrorReportingDisabled;
     private System.Windows.Forms.RadioButton radioButtonErrorReportingEnabled;
     private System.Windows.Forms.RadioButton radioButtonImperial;
     private System.Windows.Forms.RadioButton radioButtonMetric;
+    private System.Windows.Forms.RadioButton radioButtonNoProxy;
     private System.Windows.Forms.RadioButton radioButtonOptimizeCPU;
     private System.Windows.Forms.RadioButton radioButtonOptimizeMemory;
     private System.Windows.Forms.RadioButton radioButtonZendeskUseAPIToken;
@@ -559,6 +564,7 @@ public sealed partial class MonitorSettingsForm
     private RulesControl rulesControl;
     private RalleZa.Configuration.SecureTextBox secureTextBoxEmailPassword;
     private RalleZa.Configuration.SecureTextBox secureTextBoxPowerShellUserImpersonationPassword;
+    private RalleZa.Configuration.SecureTextBox secureTextBoxProxyPassword;
     private RalleZa.Configuration.SecureTextBox secureTextBoxZendeskPassword;
     private System.Windows.Forms.CheckBox sendProcessNotifications;
     private System.Windows.Forms.ComboBox serviceLimitSelector;
@@ -606,6 +612,8 @@ public sealed partial class MonitorSettingsForm
     private System.Windows.Forms.TextBox textBoxPingServer;
     private System.Windows.Forms.TextBox textBoxPowerShellUserImpersonationDomain;
     private System.Windows.Forms.TextBox textBoxPowerShellUserImpersonationUsername;
+    private System.Windows.Forms.TextBox textBoxProxyServer;
+    private System.Windows.Forms.TextBox textBoxProxyUsername;
     private System.Windows.Forms.TextBox textBoxServices;
     private System.Windows.Forms.TextBox textBoxSyslogReportCustomServer;
     private System.Windows.Forms.TextBox textBoxSyslogServer;
@@ -617,7 +625,6 @@ public sealed partial class MonitorSettingsForm
     private System.Windows.Forms.TextBox textBoxZendeskSubdomain;
     private System.Windows.Forms.TextBox textBoxZendeskUsername;
     private System.Windows.Forms.TreeView treeViewComponents;
-    private System.Windows.Forms.TreeView treeViewCounters;
     private System.Windows.Forms.TreeView tvwWebManual_Counters;
     private RalleZa.Configuration.SecureTextBox txtExchange_AdminPassword;
     private System.Windows.Forms.TextBox txtExchange_AdminUsername;
@@ -1051,7 +1058,9 @@ public sealed partial class MonitorSettingsForm
         this.labelRetry = new System.Windows.Forms.Label();
         this.labelServerText = new System.Windows.Forms.Label();
         this.labelServerTitle = new System.Windows.Forms.Label();
+        this.labelServiceCount = new System.Windows.Forms.Label();
         this.labelStatusText = new System.Windows.Forms.Label();
+        this.labelTaskCount = new System.Windows.Forms.Label();
         this.labelTimeout = new System.Windows.Forms.Label();
         this.labelTokenHint = new System.Windows.Forms.Label();
         this.labelUsernameHint = new System.Windows.Forms.Label();
@@ -1127,6 +1136,7 @@ public sealed partial class MonitorSettingsForm
         this.numericUpDownNotificationOnServiceStopMinutes = new System.Windows.Forms.NumericUpDown();
         this.numericUpDownNotificationOnWebSiteNotAvailableMinutes = new System.Windows.Forms.NumericUpDown();
         this.numericUpDownPortInterval = new System.Windows.Forms.NumericUpDown();
+        this.numericUpDownProxyPort = new System.Windows.Forms.NumericUpDown();
         this.numericUpDownSyslogPort = new System.Windows.Forms.NumericUpDown();
         this.numericUpDownSyslogReportCustomServerPort = new System.Windows.Forms.NumericUpDown();
         this.numericUpDownSyslogReportIntervalMinutes = new System.Windows.Forms.NumericUpDown();
@@ -1174,10 +1184,12 @@ public sealed partial class MonitorSettingsForm
         this.priorityControlNotificationOnWakeUp = new PriorityComboBox();
         this.priorityControlNotificationOnWebSiteNotAvailable = new PriorityComboBox();
         this.queryFilterList = new System.Windows.Forms.ListView();
+        this.radioButtonCustomProxy = new System.Windows.Forms.RadioButton();
         this.radioButtonErrorReportingDisabled = new System.Windows.Forms.RadioButton();
         this.radioButtonErrorReportingEnabled = new System.Windows.Forms.RadioButton();
         this.radioButtonImperial = new System.Windows.Forms.RadioButton();
         this.radioButtonMetric = new System.Windows.Forms.RadioButton();
+        this.radioButtonNoProxy = new System.Windows.Forms.RadioButton();
         this.radioButtonOptimizeCPU = new System.Windows.Forms.RadioButton();
         this.radioButtonOptimizeMemory = new System.Windows.Forms.RadioButton();
         this.radioButtonZendeskUseAPIToken = new System.Windows.Forms.RadioButton();
@@ -1201,6 +1213,7 @@ public sealed partial class MonitorSettingsForm
         this.rulesControl = new RulesControl();
         this.secureTextBoxEmailPassword = new RalleZa.Configuration.SecureTextBox();
         this.secureTextBoxPowerShellUserImpersonationPassword = new RalleZa.Configuration.SecureTextBox();
+        this.secureTextBoxProxyPassword = new RalleZa.Configuration.SecureTextBox();
         this.secureTextBoxZendeskPassword = new RalleZa.Configuration.SecureTextBox();
         this.sendProcessNotifications = new System.Windows.Forms.CheckBox();
         this.serviceLimitSelector = new System.Windows.Forms.ComboBox();
@@ -1248,6 +1261,8 @@ public sealed partial class MonitorSettingsForm
         this.textBoxPingServer = new System.Windows.Forms.TextBox();
         this.textBoxPowerShellUserImpersonationDomain = new System.Windows.Forms.TextBox();
         this.textBoxPowerShellUserImpersonationUsername = new System.Windows.Forms.TextBox();
+        this.textBoxProxyServer = new System.Windows.Forms.TextBox();
+        this.textBoxProxyUsername = new System.Windows.Forms.TextBox();
         this.textBoxServices = new System.Windows.Forms.TextBox();
         this.textBoxSyslogReportCustomServer = new System.Windows.Forms.TextBox();
         this.textBoxSyslogServer = new System.Windows.Forms.TextBox();
@@ -1259,7 +1274,6 @@ public sealed partial class MonitorSettingsForm
         this.textBoxZendeskSubdomain = new System.Windows.Forms.TextBox();
         this.textBoxZendeskUsername = new System.Windows.Forms.TextBox();
         this.treeViewComponents = new System.Windows.Forms.TreeView();
-        this.treeViewCounters = new System.Windows.Forms.TreeView();
         this.tvwWebManual_Counters = new System.Windows.Forms.TreeView();
         this.txtExchange_AdminPassword = new RalleZa.Configuration.SecureTextBox();
         this.txtExchange_AdminUsername = new System.Windows.Forms.TextBox();
@@ -2231,9 +2245,15 @@ public sealed partial class MonitorSettingsForm
         this.labelServerTitle.Name = "labelServerTitle";
         this.labelServerTitle.AutoSize = true;
         this.labelServerTitle.Text = "Server Title";
+        this.labelServiceCount.Name = "labelServiceCount";
+        this.labelServiceCount.AutoSize = true;
+        this.labelServiceCount.Text = "Service Count";
         this.labelStatusText.Name = "labelStatusText";
         this.labelStatusText.AutoSize = true;
         this.labelStatusText.Text = "Status Text";
+        this.labelTaskCount.Name = "labelTaskCount";
+        this.labelTaskCount.AutoSize = true;
+        this.labelTaskCount.Text = "Task Count";
         this.labelTimeout.Name = "labelTimeout";
         this.labelTimeout.AutoSize = true;
         this.labelTimeout.Text = "Timeout";
@@ -2340,6 +2360,7 @@ public sealed partial class MonitorSettingsForm
         this.listViewMain.Size = new System.Drawing.Size(720, 170);
         this.listViewMain.Columns.Add("Name", 360);
         this.listViewMain.Columns.Add("", 340);
+        this.listViewMain.OwnerDraw = true;
         this.listViewMain.CheckBoxes = true;
         this.listViewNetwork.Name = "listViewNetwork";
         this.listViewNetwork.View = System.Windows.Forms.View.Details;
@@ -2533,6 +2554,9 @@ public sealed partial class MonitorSettingsForm
         this.numericUpDownPortInterval.Name = "numericUpDownPortInterval";
         this.numericUpDownPortInterval.Maximum = new decimal(new int[] { 1000000, 0, 0, 0 });
         this.numericUpDownPortInterval.Width = 120;
+        this.numericUpDownProxyPort.Name = "numericUpDownProxyPort";
+        this.numericUpDownProxyPort.Maximum = new decimal(new int[] { 1000000, 0, 0, 0 });
+        this.numericUpDownProxyPort.Width = 120;
         this.numericUpDownSyslogPort.Name = "numericUpDownSyslogPort";
         this.numericUpDownSyslogPort.Maximum = new decimal(new int[] { 1000000, 0, 0, 0 });
         this.numericUpDownSyslogPort.Width = 120;
@@ -2641,6 +2665,9 @@ public sealed partial class MonitorSettingsForm
         this.queryFilterList.Size = new System.Drawing.Size(720, 170);
         this.queryFilterList.Columns.Add("Name", 360);
         this.queryFilterList.Columns.Add("", 340);
+        this.radioButtonCustomProxy.Name = "radioButtonCustomProxy";
+        this.radioButtonCustomProxy.AutoSize = true;
+        this.radioButtonCustomProxy.Text = "Custom Proxy";
         this.radioButtonErrorReportingDisabled.Name = "radioButtonErrorReportingDisabled";
         this.radioButtonErrorReportingDisabled.AutoSize = true;
         this.radioButtonErrorReportingDisabled.Text = "Error Reporting Disabled";
@@ -2653,6 +2680,9 @@ public sealed partial class MonitorSettingsForm
         this.radioButtonMetric.Name = "radioButtonMetric";
         this.radioButtonMetric.AutoSize = true;
         this.radioButtonMetric.Text = "Metric";
+        this.radioButtonNoProxy.Name = "radioButtonNoProxy";
+        this.radioButtonNoProxy.AutoSize = true;
+        this.radioButtonNoProxy.Text = "No Proxy";
         this.radioButtonOptimizeCPU.Name = "radioButtonOptimizeCPU";
         this.radioButtonOptimizeCPU.AutoSize = true;
         this.radioButtonOptimizeCPU.Text = "Optimize CPU";
@@ -2719,6 +2749,8 @@ public sealed partial class MonitorSettingsForm
         this.secureTextBoxEmailPassword.Width = 320;
         this.secureTextBoxPowerShellUserImpersonationPassword.Name = "secureTextBoxPowerShellUserImpersonationPassword";
         this.secureTextBoxPowerShellUserImpersonationPassword.Width = 320;
+        this.secureTextBoxProxyPassword.Name = "secureTextBoxProxyPassword";
+        this.secureTextBoxProxyPassword.Width = 320;
         this.secureTextBoxZendeskPassword.Name = "secureTextBoxZendeskPassword";
         this.secureTextBoxZendeskPassword.Width = 320;
         this.sendProcessNotifications.Name = "sendProcessNotifications";
@@ -2828,6 +2860,10 @@ public sealed partial class MonitorSettingsForm
         this.textBoxPowerShellUserImpersonationDomain.Width = 320;
         this.textBoxPowerShellUserImpersonationUsername.Name = "textBoxPowerShellUserImpersonationUsername";
         this.textBoxPowerShellUserImpersonationUsername.Width = 320;
+        this.textBoxProxyServer.Name = "textBoxProxyServer";
+        this.textBoxProxyServer.Width = 320;
+        this.textBoxProxyUsername.Name = "textBoxProxyUsername";
+        this.textBoxProxyUsername.Width = 320;
         this.textBoxServices.Name = "textBoxServices";
         this.textBoxServices.Width = 320;
         this.textBoxSyslogReportCustomServer.Name = "textBoxSyslogReportCustomServer";
@@ -2851,8 +2887,6 @@ public sealed partial class MonitorSettingsForm
         this.treeViewComponents.Name = "treeViewComponents";
         this.treeViewComponents.Size = new System.Drawing.Size(720, 200);
         this.treeViewComponents.CheckBoxes = true;
-        this.treeViewCounters.Name = "treeViewCounters";
-        this.treeViewCounters.Size = new System.Drawing.Size(720, 200);
         this.tvwWebManual_Counters.Name = "tvwWebManual_Counters";
         this.tvwWebManual_Counters.Size = new System.Drawing.Size(720, 200);
         this.txtExchange_AdminPassword.Name = "txtExchange_AdminPassword";
@@ -2894,6 +2928,14 @@ public sealed partial class MonitorSettingsForm
         this.groupNameTextBox.Location = new System.Drawing.Point(10, 50);
         this.GroupBox_AdvancedAccountSettings.Controls.Add(this.RadioButton_UseCustomServerForMonitorInstall);
         this.GroupBox_AdvancedAccountSettings.Controls.Add(this.groupNameTextBox);
+        this._siteStopPanel.AutoSize = true;
+        this._siteStopPanel.Controls.Add(this.priorityControlNotificationOnIISWebSiteStop);
+        this._poolStopPanel.AutoSize = true;
+        this._poolStopPanel.Controls.Add(this.priorityControlNotificationOnIISAppPoolStop);
+        this._hyperVCriticalReplicationStateAlertPanel.AutoSize = true;
+        this._hyperVCriticalReplicationStateAlertPanel.Controls.Add(this.priorityControlNotificationOnHyperVReplicationCritical);
+        this._hyperVWarnReplicationStateAlertPanel.AutoSize = true;
+        this._hyperVWarnReplicationStateAlertPanel.Controls.Add(this.priorityControlNotificationOnHyperVReplicationWarning);
         this.tabControlMain.Dock = System.Windows.Forms.DockStyle.Fill;
         this.tabControlMain.Name = "tabControlMain";
         this.mainTabControl.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -3331,10 +3373,12 @@ public sealed partial class MonitorSettingsForm
             this.priorityControlNotificationOnServiceStop,
             NewCaption("Accounts"),
             this.listViewAccounts,
+            this.labelServiceCount,
         }));
         this.tabPage54.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
             NewCaption("Users"),
             this.listViewUsers,
+            this.labelTaskCount,
         }));
         this.tabPage12.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
             this.checkBoxSendNotificationOnPortNotAccessible,
@@ -3345,6 +3389,8 @@ public sealed partial class MonitorSettingsForm
             this._buttonRemovePort,
             this._buttonPortMoveUp,
             this._buttonPortMoveDown,
+            NewCaption("Proxy Port"),
+            this.numericUpDownProxyPort,
         }));
         this.tabPage02.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
             this.checkBoxMonitorPing,
@@ -3422,8 +3468,6 @@ public sealed partial class MonitorSettingsForm
             this.priorityControlNotificationOnWebSiteNotAvailable,
             NewCaption("Notification On Web Site Not Available Minutes"),
             this.numericUpDownNotificationOnWebSiteNotAvailableMinutes,
-            this.priorityControlNotificationOnIISWebSiteStop,
-            this.priorityControlNotificationOnIISAppPoolStop,
             NewCaption("App Pools"),
             this.listViewAppPools,
             NewCaption("Web Sites"),
@@ -3455,6 +3499,8 @@ public sealed partial class MonitorSettingsForm
             this.priorityControlNotificationOnExchangeDatabaseMounted,
             this.priorityControlNotificationOnExchangeDatabaseDismounted,
             this.priorityControlNotificationOnExchangeHighQueueSize,
+            NewCaption("Tvw Web Manual Counters"),
+            this.tvwWebManual_Counters,
             this.chkbxExchangeMonitor,
             NewCaption("Email Alert SMTP Port"),
             this.tboxEmailAlert_SMTPPort,
@@ -3509,8 +3555,6 @@ public sealed partial class MonitorSettingsForm
             NewCaption("Alerts Web Page Not Authenticated Username"),
             this.tboxAlertsWebPageNotAuthenticated_Username,
             this.rbtnManualSourceWebBrowser,
-            NewCaption("Tvw Web Manual Counters"),
-            this.tvwWebManual_Counters,
             this.lblWebManual_PerfConditions,
             this.lblWebManual_PerfCounters,
             this.btnWebManual_RemoveCounterCond,
@@ -3524,8 +3568,6 @@ public sealed partial class MonitorSettingsForm
         }));
         this.tabPage34.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
             this.chbKeepPerformanceCountersHistory,
-            NewCaption("Counters"),
-            this.treeViewCounters,
             NewCaption("Counter Condition List"),
             this.counterConditionList,
             NewCaption("Performance"),
@@ -3692,8 +3734,6 @@ public sealed partial class MonitorSettingsForm
             this.loginProviderMonitorCheckBox,
         }));
         this.tabPage24.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
-            this.priorityControlNotificationOnHyperVReplicationCritical,
-            this.priorityControlNotificationOnHyperVReplicationWarning,
             this._monitorHyperVCheckbox,
             this._criticalOnReplicationCheckBox,
             this._warningOnReplicationCheckBox,
@@ -3915,6 +3955,14 @@ public sealed partial class MonitorSettingsForm
         this.tabPage74.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
             this.useDefaultProxyRadio,
             this.buttonTestSqlConnection,
+            this.radioButtonCustomProxy,
+            this.radioButtonNoProxy,
+            NewCaption("Proxy Password"),
+            this.secureTextBoxProxyPassword,
+            NewCaption("Proxy Server"),
+            this.textBoxProxyServer,
+            NewCaption("Proxy Username"),
+            this.textBoxProxyUsername,
         }));
         this.tabPage65.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
             this.checkBoxPluginDebugLog,
@@ -4021,7 +4069,7 @@ public sealed partial class MonitorSettingsForm
         this.lvMailboxes.DoubleClick += new System.EventHandler(this.OnMailboxItemDoubleClick);
         this.rbWebPageManual.CheckedChanged += new System.EventHandler(this.OnCountersEnabledChanged);
         this.buttonAddPerformanceCounter.Click += new System.EventHandler(this.AddPerformanceCounter);
-        this.treeViewCounters.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.OnCounterTreeAfterSelect);
+        this.tvwWebManual_Counters.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.OnCounterTreeAfterSelect);
         this.buttonRemoveCounterNode.Click += new System.EventHandler(this.RemoveCounterNode);
         this.buttonAddCounterCondition.Click += new System.EventHandler(this.AddCounterCondition);
         this.counterConditionList.SelectedIndexChanged += new System.EventHandler(this.OnConditionSelectionChanged);

@@ -47,8 +47,8 @@ public sealed partial class MonitorSettingsForm : Form
       // The dialog gets delegates rather than the connection, so it can run queries and show or
       // close the wait dialog without knowing this form.
       Func<string, string, DataTable> getSQLDataTable = (serverName, query) => { return connection.GetQueryDataTable(serverName, query); };
-      Action<string> activateConnection = (query) => { this.ApplyPathFilterAlt(query); };
-      Action deactivateConnection = () => { this.CloseWaitDialog(); };
+      Action<string> activateConnection = (query) => { this.ShowWaitDialog(query); };
+      Action deactivateConnection = () => { this.HideWaitDialog(); };
 
       QueryFilterDialog form = new QueryFilterDialog(GetSqlQueryFilters(), getSQLDataTable, activateConnection, deactivateConnection, filter);
       if (form.ShowDialog() == DialogResult.OK)
@@ -264,12 +264,12 @@ public sealed partial class MonitorSettingsForm : Form
       // The password is taken from the secure text box only at the moment of the test.
       new RalleZa.Service.Configuration.Management.VMware.Connection(this.textBoxHostName.Text, this.textBoxVMwareUsername.Text, SecureTextBox.GetSecureText(this.textBoxVMwarePassword.SecureText)).TestConnection();
 
-      CloseWaitDialog();
+      HideWaitDialog();
       MessageBox.Show(RalleZa.Resources.ConnectionTestSuccessfullMessage, RalleZa.Resources.FormCaptionVmwareTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
     catch (Exception ex)
     {
-      CloseWaitDialog();
+      HideWaitDialog();
       MessageBox.Show(ex.Message, RalleZa.Resources.FormCaptionVmwareTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
     }
   }
