@@ -77,6 +77,11 @@ public sealed partial class CommunicationRequestManager : IDisposable
             client => client.GetServerModuleInfo(moduleId), null, null);
     }
 
+    public AgentCommunicationData GetAgentCommunicationData()
+    {
+        return SetupActionRequestResult(GetAgentCommunicationDataViaWebSocket, client => client.GetAgentCommunicationData(_localSettings.ComputerIdentifier), null, null);
+    }
+
     public ServerModulesInfo GetServerModulesInfo()
     {
         return SetupActionRequestResult(GetServerModulesInfoViaWebSocket, client => client.GetServerModulesInfo(), null, null);

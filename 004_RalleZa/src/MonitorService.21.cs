@@ -317,7 +317,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
     private sealed class DelegateCache
     {
         public static Func<FileActionHandler> SettingsProvider;
-        public static Action<string> LogMessage;
+        public static Action<string> ForwardLogAction;
         public static Action StartupAction;
         public static Func<RemoteDeviceBase, NetworkDeviceInformation> DeviceInfoSelector;
         public static Func<NetworkDeviceInformation, string> DeviceIdentifierSelector;
@@ -366,7 +366,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
         {
             // Stores the log delegate in the static field on first use. Later calls pass the same
             // instance.
-            new RcFileHelper(RuntimeSettings.StartPath, LogMessage ?? (LogMessage = new Action<string>(Instance.ForwardLog))).DeleteRcV1AgentFiles();
+            new RcFileHelper(RuntimeSettings.StartPath, ForwardLogAction ?? (ForwardLogAction = new Action<string>(Instance.ForwardLog))).DeleteRcV1AgentFiles();
         }
 
         internal void ForwardLog(string message)

@@ -2115,7 +2115,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
          else if (request.Command == Command.RefreshAgentAddress)
          {
             LogRequestDetails(request, null);
-            agentAddressConfig.Refresh(true);
+            agentAddressConfig.Refresh();
          }
          else if (request.Command == Command.InstallObveniaBackupAgent)
          {

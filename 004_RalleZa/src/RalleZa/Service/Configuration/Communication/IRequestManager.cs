@@ -421,6 +421,8 @@ namespace RalleZa.Service.Configuration.Communication
 
         ServerModuleInfo GetServerModuleInfo(int moduleId);
 
+        AgentCommunicationData GetAgentCommunicationData();
+
         ServerModulesInfo GetServerModulesInfo();
 
         AgentAddons GetAgentAddons();
