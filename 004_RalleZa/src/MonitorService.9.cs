@@ -17,10 +17,7 @@ using RalleZa.Service.Configuration.Management.MicrosoftSQL;
 using RalleZa.Service.Configuration.Management.SecurityCenter;
 using RalleZa.Service.Configuration.Networking;
 using RalleZa.Service.Configuration.Profiles;
-using RalleZa.Service.Configuration.Profiles.Operations;
 
-using RalleZa.Service.Configuration.Profiles.Operations.Performance;
-using RalleZa.Service.Configuration.Profiles.Operations.Security;
 using RalleZa.Service.Configuration.Security;
 using RalleZa.SNMP;
 using RalleZa.Types;
