@@ -56,18 +56,18 @@ public sealed partial class CommunicationRequestManager : IDisposable
         return SetupActionRequestResult(GetCurrentNotificationsViaWebSocket, GetCurrentNotificationsViaServer, null, null);
     }
 
-    public GroupPolicyProfilesValue GetGroupPolicyProfilesForComputer(string serialNumber)
+    public GroupPolicyProfilesValue GetGroupPolicyProfilesForComputer(int serialNumber)
     {
         return SetupActionRequestResult(
             () => _webSocketRequestManager.GetGroupPolicyProfilesForComputer(serialNumber),
-            client => client.GetGroupPolicyProfilesForComputer(_localSettings.ComputerIdentifier, serialNumber), null, null);
+            client => client.GetGroupPolicyProfilesForComputer(_localSettings.ComputerIdentifier, serialNumber.ToString()), null, null);
     }
 
-    public GroupPolicyAgentResponse GetGroupPolicyBytesForComputer(string serialNumber)
+    public GroupPolicyAgentResponse GetGroupPolicyBytesForComputer(int serialNumber)
     {
         return SetupActionRequestResult(
             () => _webSocketRequestManager.GetGroupPolicyBytesForComputer(serialNumber),
-            client => client.GetGroupPolicyBytesForComputer(_localSettings.ComputerIdentifier, serialNumber), null, null);
+            client => client.GetGroupPolicyBytesForComputer(_localSettings.ComputerIdentifier, serialNumber.ToString()), null, null);
     }
 
     public ServerModuleInfo GetServerModuleInfo(int moduleId)

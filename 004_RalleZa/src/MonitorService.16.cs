@@ -7,6 +7,7 @@ using RalleZa.Service.Configuration.Management;
 using RalleZa.Service.Configuration.Management.SCOM;
 using RalleZa.Service.Configuration.Profiles;
 using RalleZa.Types;
+using Task = System.Threading.Tasks.Task;
 using Notification = RalleZa.Types.Notification;
 using NotificationPriority = RalleZa.Types.NotificationPriority;
 using RalleZa.Types.Profiles;

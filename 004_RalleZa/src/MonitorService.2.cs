@@ -17,6 +17,7 @@ using RalleZa.Common;
 using RalleZa.Service.Configuration;
 using RalleZa.Service.Configuration.Interfaces;
 using RalleZa.Types;
+using Task = System.Threading.Tasks.Task;
 using RalleZa.Types.Unexpected.Collect;
 
 #endregion

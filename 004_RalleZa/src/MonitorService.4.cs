@@ -40,7 +40,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
             plugin.OnCanSendNotification -= CanSendNotification;
             plugin.OnComputerInfo -= GetComputerInfo;
 
-            RalleZa.Client.Version version = null;
+            System.Version version = null;
             // A failure while reading the version must not stop the unload. Both a failure and a
             // null result fall back to version 1.0, which is used only in the log line.
             try
@@ -52,7 +52,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
             }
             if (version == null)
             {
-                version = new RalleZa.Client.Version(1, 0);
+                version = new System.Version(1, 0);
             }
 
             // clientPlugins is shared, so removal happens under its lock. List.Remove returns

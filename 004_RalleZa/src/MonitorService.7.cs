@@ -13,7 +13,6 @@ using RalleZa.CommandHandlers;
 using RalleZa.CommandHandlers.Automation;
 using RalleZa.Common;
 using RalleZa.Common.Extensions;
-using RalleZa.Engine;
 using RalleZa.Service;
 using RalleZa.Service.Communication;
 using RalleZa.Service.Configuration;

@@ -9,7 +9,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using Task = System.Threading.Tasks.Task;
 using System.Timers;
-using RalleZa.Client.Requests;
 using RalleZa.CommandHandlers.Automation;
 using RalleZa.Service;
 using RalleZa.Service.Configuration;

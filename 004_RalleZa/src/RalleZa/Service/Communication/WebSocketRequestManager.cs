@@ -468,9 +468,9 @@ namespace RalleZa.Service.Communication
 
         public ServiceUpdateInfo CheckForUpdate(Version currentVersion) => SendRequest<ServiceUpdateInfo>(nameof(CheckForUpdate), currentVersion.ToString());
 
-        public GroupPolicyProfilesValue GetGroupPolicyProfilesForComputer(string serialNumber) => SendRequest<GroupPolicyProfilesValue>(nameof(GetGroupPolicyProfilesForComputer), serialNumber);
+        public GroupPolicyProfilesValue GetGroupPolicyProfilesForComputer(int serialNumber) => SendRequest<GroupPolicyProfilesValue>(nameof(GetGroupPolicyProfilesForComputer), serialNumber);
 
-        public GroupPolicyAgentResponse GetGroupPolicyBytesForComputer(string serialNumber) => SendRequest<GroupPolicyAgentResponse>(nameof(GetGroupPolicyBytesForComputer), serialNumber);
+        public GroupPolicyAgentResponse GetGroupPolicyBytesForComputer(int serialNumber) => SendRequest<GroupPolicyAgentResponse>(nameof(GetGroupPolicyBytesForComputer), serialNumber);
 
         public ServerModuleInfo GetServerModuleInfo(int moduleId) => SendRequest<ServerModuleInfo>(nameof(GetServerModuleInfo), moduleId);
 

@@ -415,9 +415,9 @@ namespace RalleZa.Service.Configuration.Communication
 
         Notification[] GetCurrentNotificationsForComputer();
 
-        GroupPolicyProfilesValue GetGroupPolicyProfilesForComputer(string serialNumber);
+        GroupPolicyProfilesValue GetGroupPolicyProfilesForComputer(int serialNumber);
 
-        GroupPolicyAgentResponse GetGroupPolicyBytesForComputer(string serialNumber);
+        GroupPolicyAgentResponse GetGroupPolicyBytesForComputer(int serialNumber);
 
         ServerModuleInfo GetServerModuleInfo(int moduleId);
 
