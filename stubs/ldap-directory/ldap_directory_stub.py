@@ -1,22 +1,23 @@
 #!/usr/bin/env python3
 """Stand-in for an Active Directory domain controller: the LDAP v3 service that 015_RalleZa's
-Management.ADSI.ActiveDirectoryManager reaches through System.DirectoryServices (ADSI on Windows,
-Mono's own LDAP client here).
+Management.ADSI.ActiveDirectoryManager and Management.ADSI.GPO.GPOManager reach through
+System.DirectoryServices (ADSI on Windows, Mono's own LDAP client here).
 
 It serves plain LDAP on 127.0.0.1 only (BER written here, standard library only) and answers, from
 the directory in the JSON file given with --data (see data.json beside this file: the forest root
 domain, its configuration partition with the Partitions container and crossRef objects, users and
-groups), what the manager sends: simple bind (anonymous, or a user's DN, user@domain or
-DOMAIN\\user with its password), search with base, one-level and subtree scope and the filters
-and, or, not, equality, substrings, >=, <= and present, modify with add, delete and replace, and
-unbind. The RootDSE is made from the directory (base "" or, as Mono's client sends for the path
-LDAP://server/RootDSE, "RootDSE"). As a domain controller does, it keeps a search in the naming
-context of its base (a child domain is not searched from its parent), keeps memberOf from
-the groups' member values, returns primaryGroupToken only when asked for, never returns unicodePwd,
-takes a password reset only as the quoted UTF-16LE unicodePwd, takes only 0 (or -1 for pwdLastSet)
-for lockoutTime and pwdLastSet, moves the membership when primaryGroupID changes, and locks a user
-(lockoutTime) after the domain's lockoutThreshold of failed binds. Changes stay in memory; nothing
-is written back to the file.
+groups, organizational units, the domains' group policy containers), what the managers send:
+simple bind (anonymous, or a user's DN, user@domain or DOMAIN\\user with its password), search
+with base, one-level and subtree scope and the filters and, or, not, equality, substrings, >=, <=
+and present, modify with add, delete and replace, add of an entry under an existing one, delete
+of an entry without children, and unbind. The RootDSE is made from the directory (base "" or, as
+Mono's client sends for the path LDAP://server/RootDSE, "RootDSE"). As a domain controller does,
+it keeps a search in the naming context of its base (a child domain is not searched from its
+parent), keeps memberOf from the groups' member values, returns primaryGroupToken only when asked
+for, never returns unicodePwd, takes a password reset only as the quoted UTF-16LE unicodePwd,
+takes only 0 (or -1 for pwdLastSet) for lockoutTime and pwdLastSet, moves the membership when
+primaryGroupID changes, and locks a user (lockoutTime) after the domain's lockoutThreshold of
+failed binds. Changes stay in memory; nothing is written back to the file.
 
 usage: ldap_directory_stub.py --data data.json [--port 0]
 Prints "listening on PORT" once it accepts connections.
@@ -31,6 +32,7 @@ import time
 SUCCESS, PROTOCOL_ERROR = 0, 2
 NO_SUCH_ATTRIBUTE, ATTRIBUTE_OR_VALUE_EXISTS, NO_SUCH_OBJECT = 16, 20, 32
 INVALID_CREDENTIALS, UNWILLING_TO_PERFORM = 49, 53
+OBJECT_CLASS_VIOLATION, NOT_ALLOWED_ON_NON_LEAF, ENTRY_ALREADY_EXISTS = 65, 66, 68
 CONSTRUCTED = {"primarygrouptoken"}
 HIDDEN = {"unicodepwd"}
 
@@ -353,6 +355,28 @@ class Directory:
                 self.move_primary_group(user, old[0] if old else None, new)
             self.entries[key] = entry
 
+    def add(self, dn, attributes):
+        with self.lock:
+            key = norm(dn)
+            if key in self.entries:
+                raise LdapError(ENTRY_ALREADY_EXISTS, "already exists: " + dn)
+            if norm(parent(dn)) not in self.entries:
+                raise LdapError(NO_SUCH_OBJECT, "no such parent: " + parent(dn))
+            entry = {name.lower(): [name, [v.decode("utf-8") for v in values]] for name, values in attributes if values}
+            if "objectclass" not in entry:
+                raise LdapError(OBJECT_CLASS_VIOLATION, "an entry needs an objectClass")
+            entry["distinguishedname"] = ["distinguishedName", [dn]]
+            self.entries[key] = entry
+
+    def delete(self, dn):
+        with self.lock:
+            key = norm(dn)
+            if key not in self.entries:
+                raise LdapError(NO_SUCH_OBJECT, "no such object: " + dn)
+            if any(norm(parent(other)) == key for other in self.entries):
+                raise LdapError(NOT_ALLOWED_ON_NON_LEAF, "has children: " + dn)
+            del self.entries[key]
+
     def new_password(self, operation, values):
         if operation != 2 or len(values) != 1:
             raise LdapError(UNWILLING_TO_PERFORM, "unicodePwd is reset by replacing it")
@@ -415,12 +439,23 @@ class Handler(socketserver.BaseRequestHandler):
                         parsed.append((to_int(operation), name.decode("utf-8"), [v for _, v in children(values)]))
                     directory.modify(dn.decode("utf-8"), parsed)
                     reply.append(result(0x67, SUCCESS))
+                elif op == 0x68:
+                    (_, dn), (_, attributes) = children(body)
+                    parsed = []
+                    for _, attribute in children(attributes):
+                        (_, name), (_, values) = children(attribute)
+                        parsed.append((name.decode("utf-8"), [v for _, v in children(values)]))
+                    directory.add(dn.decode("utf-8"), parsed)
+                    reply.append(result(0x69, SUCCESS))
+                elif op == 0x4A:
+                    directory.delete(body.decode("utf-8"))
+                    reply.append(result(0x6B, SUCCESS))
                 elif op == 0x50:
                     continue
                 else:
                     reply.append(result(op + 1 if op != 0x77 else 0x78, PROTOCOL_ERROR, "operation not served"))
             except LdapError as error:
-                code = {0x60: 0x61, 0x63: 0x65, 0x66: 0x67}.get(op, 0x78)
+                code = {0x60: 0x61, 0x63: 0x65, 0x66: 0x67, 0x68: 0x69, 0x4A: 0x6B}.get(op, 0x78)
                 reply.append(result(code, error.code, str(error)))
             sys.stderr.write("op 0x%02x -> %d message(s)\n" % (op, len(reply)))
             for item in reply:

@@ -75,6 +75,8 @@ namespace RalleZa.Service.Configuration.Management.ADSI
 
         public event Action<string, string[]> OnUsersLocked;
 
+        public string Server => server;
+
         public string ForestName { get; private set; }
 
         public string ForestMode { get; private set; }

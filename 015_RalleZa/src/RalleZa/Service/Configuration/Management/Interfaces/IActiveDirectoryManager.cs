@@ -13,6 +13,9 @@ namespace RalleZa.Service.Configuration.Management.Interfaces
         /// <summary>Raised with a domain and the users found locked in it, while UserLockNotifications is on.</summary>
         event Action<string, string[]> OnUsersLocked;
 
+        /// <summary>What the manager binds to: the domain's name, or a directory server's host[:port].</summary>
+        string Server { get; }
+
         string ForestName { get; }
 
         string ForestMode { get; }
