@@ -78,8 +78,11 @@ namespace RalleZa.Service.Configuration.Tests
         public void RefusedLoginsAndMissingUnitsChangeNothing()
         {
             Assert.ThrowsAny<Exception>(() => gpo.RefreshAutoDeploymentConfiguration(@"CORP\alice", "wrong", "corp.example.test", "corp.example.test", "Workstations", "Workstations", "token-1"));
-            Assert.Throws<ArgumentException>(() => gpo.RefreshAutoDeploymentConfiguration(@"CORP\alice", "Alice-secret1", "corp.example.test", "corp.example.test", "Servers", "Workstations", "token-1"));
             Assert.Empty(Policies(Corp));
+            gpo.RefreshAutoDeploymentConfiguration(@"CORP\alice", "Alice-secret1", "corp.example.test", "corp.example.test", "Workstations", "Workstations", "token-1");
+            string policy = Policies(Corp).Single();
+            Assert.Throws<ArgumentException>(() => gpo.RefreshAutoDeploymentConfiguration(@"CORP\alice", "Alice-secret1", "corp.example.test", "corp.example.test", "Servers", "Workstations", "token-2"));
+            Assert.Equal("[LDAP://" + policy + ";0]", Read("OU=Workstations," + Corp, "gPLink"));
         }
 
         private string[] Policies(string domain)

@@ -92,19 +92,24 @@ namespace RalleZa.Service.Configuration.Management.ADSI.GPO
         /// <summary>
         /// Moves the deployment from the old domains and unit to the new ones, and has the policy run
         /// the installers with the deployment token (given anew each time, so computers apply it again).
+        /// A new unit filter that names no unit of a domain throws before anything is changed.
         /// </summary>
         public void RefreshAutoDeploymentConfiguration(string login, string password, string newDomainNameFilter, string oldDomainNameFilter, string newOuFilter, string oldOuFilter, string deploymentToken)
         {
-            DisableAutoDeployment(login, password, oldDomainNameFilter, oldOuFilter);
             string server = activeDirectoryManager().Server;
+            var targets = new Dictionary<string, List<string>>();
             foreach (string domain in Domains(newDomainNameFilter))
             {
-                string context = Context(domain);
-                List<string> targets = Targets(server, login, password, context, newOuFilter);
-                if (targets.Count == 0)
+                targets[domain] = Targets(server, login, password, Context(domain), newOuFilter);
+                if (targets[domain].Count == 0)
                 {
                     throw new ArgumentException("The domain " + domain + " has no organizational unit " + newOuFilter + ".");
                 }
+            }
+            DisableAutoDeployment(login, password, oldDomainNameFilter, oldOuFilter);
+            foreach (string domain in targets.Keys)
+            {
+                string context = Context(domain);
                 string policy = FindPolicy(server, login, password, context) ?? CreatePolicy(server, login, password, domain, context);
                 int version = 0;
                 Modify(server, login, password, policy, entry =>
@@ -115,7 +120,7 @@ namespace RalleZa.Service.Configuration.Management.ADSI.GPO
                 });
                 WriteFiles(login, password, domain, Guid(policy), version, deploymentToken);
                 string link = Link(policy);
-                foreach (string target in targets)
+                foreach (string target in targets[domain])
                 {
                     Modify(server, login, password, target, entry =>
                     {
