@@ -957,7 +957,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
             this.deploymentManager = this.EnsureDeploymentManager();
             this.impersonationManager = this.EnsureImpersonationManager();
 
-            var installerPaths = this.deploymentManager.GetInstallerPaths();
+            var installerPaths = this.deploymentManager.GetInstallerPaths().Values;
 
             this.gpoManager = new GPOManager(adFunc, this.impersonationManager, installerPaths);
         }

@@ -506,7 +506,7 @@ public sealed partial class MonitorService : ServiceBase, RalleZa.Types.IRuleChe
         {
             //Check if the service can connect to the cloud-service
             LogMessage(StringResolver.GetString(-3886879));
-            ServerInfo info = connection.ezh();
+            ServerInfo info = connection.GetServerInfo();
             if (info != null)
             {
                 ApplyServerInfo(info);

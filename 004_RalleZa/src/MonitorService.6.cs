@@ -42,7 +42,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 			request.C = Encryption.HashStringSHA1(request.K, StringResolver.GetString(-3883224));
 			request.V = 2;
 			RuntimeSettings.SyncFailed = false;
-			SyncResponse response = connection.SyncAsync(request);
+			SyncResponse response = connection.Synchronize(request);
 			if (response != null)
 			{
 				isSynchronized = true;
@@ -135,8 +135,8 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 			AuthenticateRequest request = new AuthenticateRequest();
 			request.CT = RuntimeSettings.AgentToken;
 			request.Username = RuntimeSettings.AccountUsername;
-			request.Password = connection.ReadClientPassword();
-			AuthenticateResponse response = connection.AuthenticateAsync(request);
+			request.Password = connection.GetAccountPassword();
+			AuthenticateResponse response = connection.Authenticate(request);
 			if (response != null)
 			{
 				if (response.IsError)

@@ -401,7 +401,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 
     public ServerConnection CreateConnection(bool enableSmartDo, ConnectionRequestor? connectionRequestor)
     {
-        return ServerConnection.etq(enableSmartDo, connectionRequestor, lifetimeScope.Resolve<IRuntimeSettings>());
+        return ServerConnection.GetInstance(enableSmartDo, connectionRequestor, lifetimeScope.Resolve<IRuntimeSettings>());
     }
 
     public void ReleaseConnection(ServerConnection connection)

@@ -14,6 +14,14 @@ using Event = RalleZa.Types.Unexpected.Event;
 /// </summary>
 public sealed partial class ServerConnection
 {
+    /// <summary>
+    /// Authentication is an operation of the secure server only.
+    /// </summary>
+    internal AuthenticateResponse Authenticate(AuthenticateRequest request)
+    {
+        return ProcessMessageSecurityFailure(s => s.Authenticate(request));
+    }
+
     internal Requests RegisterSystem(SystemRegistration registration)
     {
         if (_useSecureServer)

@@ -41,6 +41,28 @@ namespace RalleZa.Common.Extensions
         }
 
         /// <summary>
+        /// The items in arrays of at most size items, in order; the last may be shorter.
+        /// </summary>
+        public static IEnumerable<T[]> Chunk<T>(this IEnumerable<T> source, int size)
+        {
+            var chunk = new List<T>(size);
+            foreach (T item in source)
+            {
+                chunk.Add(item);
+                if (chunk.Count == size)
+                {
+                    yield return chunk.ToArray();
+                    chunk.Clear();
+                }
+            }
+
+            if (chunk.Count > 0)
+            {
+                yield return chunk.ToArray();
+            }
+        }
+
+        /// <summary>
         /// Ordinal comparison in which null equals only null.
         /// </summary>
         public static bool SafeEquals(this string value, string other)
