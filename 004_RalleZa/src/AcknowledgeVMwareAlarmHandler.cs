@@ -34,7 +34,7 @@ internal sealed class AcknowledgeVMwareAlarmHandler : ActionDispatchHandler<Ackn
             // The client is looked up per connector for each request and is not held by the
             // handler.
             var vmApi = await _connectorApis.FetchAsync(data.ConnectorId, cancellationToken);
-            var isAcknowledgeSuccess = await vmApi.DisconnectAsync(data.AlarmIdentifier, cancellationToken);
+            var isAcknowledgeSuccess = await vmApi.AcknowledgeAlarmAsync(data.AlarmIdentifier, cancellationToken);
 
             // A false return from the client becomes GenericError. A true return leaves Error
             // null.

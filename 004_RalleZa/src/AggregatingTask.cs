@@ -6,6 +6,22 @@ using System.Threading.Tasks;
 /// <summary>A task that gathers the faults and cancellations of a set of previous tasks.</summary>
 internal sealed class AggregatingTask : Task
 {
+    /// <summary>
+    /// Completes when every one of the tasks has; faults with their faults and cancellations.
+    /// With no tasks it completes at once.
+    /// </summary>
+    public AggregatingTask(IEnumerable<Task> tasks)
+        : base(ProcessPreviousTasks, new AggregateState())
+    {
+        Task[] taskArray = tasks.ToArray();
+        if (CollectionChecks.ArrayHasItems(taskArray))
+        {
+            Task.Factory.ContinueWhenAll(taskArray, ProcessTasks);
+            return;
+        }
+        ProcessTasks(taskArray);
+    }
+
     /// <summary>Processes the state collected from the previous tasks.</summary>
     private static void ProcessPreviousTasks(object completed)
     {

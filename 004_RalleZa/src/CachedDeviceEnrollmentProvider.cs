@@ -21,6 +21,6 @@ internal sealed class CachedDeviceEnrollmentProvider : IDeviceEnrollmentClient {
 
     public async Task<DeviceEnrollmentData> GetEnrollmentDataAsync(string identifier, CancellationToken token) {
         return (DeviceEnrollmentData)
-            await this.cachedClient.CachedValue(StringResolver.GetString(-3863780) + identifier, CacheValidity, async () => await this.client.GetEnrollmentDataAsync(identifier, token));
+            await this.cachedClient.GetOrCreateAsync(StringResolver.GetString(-3863780) + identifier, CacheValidity, async () => await this.client.GetEnrollmentDataAsync(identifier, token));
     }
 }

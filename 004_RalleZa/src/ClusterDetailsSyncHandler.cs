@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 using Task = System.Threading.Tasks.Task;
 using System.Threading;
 
-[ActionHandlerRegistration("SYNC_VMWARE_CLUSTER_DETAILS", default(ActionHandlerRegistrationAttribute.RegistrationScope))]
+[ActionHandlerRegistration("SYNC_VMWARE_CLUSTER_DETAILS", default(ActionHandlerRegistrationAttribute.RegistrationScopes))]
 internal sealed class ClusterDetailsSyncHandler : PacketHandlerBase<ItemBasedData>
 {
   private readonly IAsyncResultSource<IVMwareClient> clients;

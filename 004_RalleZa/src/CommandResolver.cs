@@ -103,5 +103,16 @@ internal sealed class CommandResolver : IArcProvider
         internal void SetFormatter ( Func<T, string> formatter ) {
             myFormatter = formatter;
             }
+
+        /// <summary>
+        /// The packet's payload read as T and rendered by the formatter; null without a formatter.
+        /// </summary>
+        public override string Process ( DataPacketDto packet ) {
+            if (!HasFormatter ())
+                {
+                return null;
+                }
+            return GetFormatter () ( myOwner.myBeyService.Deserialize<T> ( packet.Payload ) );
+            }
         }
     }

@@ -27,7 +27,7 @@ internal sealed class ConnectorDetailsCache : IConnectorRepository
     return (ConnectorDetails) this.cache.Get(ConnectorDetailsCache.BuildCacheKey(connectorId));
   }
 
-  public void __nbad13b70341e463e9c542d32(long connectorId)
+  public void DeleteConnector(long connectorId)
   {
     this.cache.Remove2(ConnectorDetailsCache.BuildCacheKey(connectorId));
   }

@@ -38,7 +38,7 @@ internal sealed class ConnectorDetailsProvider : IConnectorDetailsSource, IConne
         var hyperv = await _hyperv.GetConnectorAsync(connectorId, token);
         if (hyperv == null)
         {
-            _connect.RemoveConnector(connectorId);
+            _connect.DeleteConnector(connectorId);
         }
         else
         {

@@ -1,7 +1,6 @@
 using RalleZa.Common.Logging;
 using RalleZa.Types;
 using RalleZa.Types.Integrations.Virtualization;
-using Microsoft.Threading.Tasks;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -50,7 +49,7 @@ internal sealed class ConnectorSyncService : IConnectorOperations
         }
     }
 
-    public async Task HandleConnectorsAsync(CancellationToken cancellationToken)
+    public async Task RefreshAllAsync(CancellationToken cancellationToken)
     {
         try
         {
@@ -87,7 +86,7 @@ internal sealed class ConnectorSyncService : IConnectorOperations
 
             Task task = this.apiClientsProvider
                 .GetConnectorSettings(connector.ConnectorType)
-                .GetOrCreateApiClientAsync(connector.ConnectorId, connector.Settings, cancellationToken)
+                .UpdateDeviceAsync(connector.ConnectorId, connector.Settings, cancellationToken)
                 .ContinueWith(async completedTask =>
                 {
                     try

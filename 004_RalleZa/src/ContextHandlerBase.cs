@@ -1,5 +1,6 @@
 using RalleZa.Common;
 using RalleZa.Common.AgentEngine.Dispatcher.Handlers;
+using RalleZa.Types;
 
 /// <summary>
 /// Holds the context passed at construction; GetHandlerContext returns that same instance.
@@ -16,5 +17,13 @@ internal abstract class ContextHandlerBase<T> : DataPacketHandlerBase
   protected HandlerContext GetHandlerContext()
   {
     return this._context;
+  }
+
+  /// <summary>
+  /// The request is the packet's payload, read by the context's serializer.
+  /// </summary>
+  protected T ReadRequest(DataPacketDto packet)
+  {
+    return ((ISerializer)this._context).Deserialize<T>(packet.Payload);
   }
 }

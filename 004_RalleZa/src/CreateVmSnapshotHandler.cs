@@ -38,7 +38,7 @@ internal sealed class CreateVmSnapshotHandler : ActionDispatchHandler<CreateSnap
 
             // A false return is reported as UnknownReason. An exception is reported as
             // ExceptionReason with its message.
-            bool jobResult = await connector.ConnectAsync(requestData.Identifier, requestData.Name, requestData.Description, cancellationToken);
+            bool jobResult = await connector.CreateVirtualMachineSnapshotAsync(requestData.Identifier, requestData.Name, requestData.Description, cancellationToken);
 
             return new CommandExecutionResult
             {

@@ -50,6 +50,44 @@ internal sealed partial class DataPacketDispatcher : IMessageTransport, IServerM
             cancellationToken);
     }
 
+    /// <summary>
+    /// Asks the server: the request goes as a packet like those of SendAsync2, and the payload of
+    /// the server's reply is read as <typeparamref name="T"/> (the default when the reply has
+    /// none).
+    /// </summary>
+    public async Task<T> ReceiveAsync<T>(string actionKey, object request, CancellationToken cancellationToken)
+    {
+        string systemIdentifier = store.GetServerName();
+        string correlationId = CreateCorrelationId();
+        IVMwareDataSink dataSink = policyProvider.GetPolicy();
+
+        DataPacketDto reply = await Task.Factory.StartNew(
+            () => dataSink.TransformDataPacket(
+                new DataPacketDto
+                {
+                    ActionKey = actionKey,
+                    CorrelationId = BuildCorrelationId(correlationId),
+                    SystemIdentifier = systemIdentifier,
+                    Payload = ((ISerializer)context).Serialize(request)
+                },
+                correlationId),
+            cancellationToken);
+        if (reply == null || string.IsNullOrEmpty(reply.Payload))
+        {
+            return default(T);
+        }
+
+        return ((ISerializer)context).Deserialize<T>(reply.Payload);
+    }
+
+    /// <summary>
+    /// What the server knows of a monitored virtualization item: its connector and item type.
+    /// </summary>
+    public Task<DeviceEnrollmentData> GetEnrollmentDataAsync(string deviceId, CancellationToken cancellationToken)
+    {
+        return ReceiveAsync<DeviceEnrollmentData>("GET_DEVICE_ENROLLMENT_DATA", deviceId, cancellationToken);
+    }
+
     public ServerModuleInfo GetModuleInfo(int moduleId)
     {
         IVMwareDataSink dataSink = policyProvider.GetPolicy();

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Threading;
 using System.Threading.Tasks;
 using Task = System.Threading.Tasks.Task;
@@ -35,18 +36,20 @@ internal sealed class DataPacketRequestHandler : IRequestProcessor
   }
 
   /// <summary>
-  /// Looks up the handler keyed by the request name and awaits it inside a log scope that tags
-  /// entries with the request name.
+  /// The request's arguments are the data packet. The handler keyed by the packet's action key
+  /// runs in a work area named by the packet's correlation id, with this logger bound to the
+  /// flow; the packet is written to the event log first.
   /// </summary>
   public async Task ProcessRequestAsync(Request request, CancellationToken ct)
   {
-    // When the lazily resolved logger is not an IContextLogger, the using statement receives null
-    // and no scope is opened; the handler still runs.
-    using ((this._loggerLazyService.Value as IContextLogger)?.Context.BeginMembers(("MonitorApiService.Post", this._logger), ("RequestName", request.Name)))
+    DataPacketDto packet = ((ISerializer)this._handlerContext).Deserialize<DataPacketDto>(request.Arguments);
+    using (this._logScopeProvider.BeginScope(packet.CorrelationId))
+    using (this._loggerLazyService.UseContext(this._logger))
     {
-      // IIndex lookup throws when no handler is registered under request.Name, so unknown names
-      // fail the request.
-      await this._dataPacketHandlers[request.Name].Handle(new DataPackage(request.Name, ct));
+      this._eventLogWriter.WriteEntry(request, packet, EventLogEntryType.Information);
+      // IIndex lookup throws when no handler is registered under the action key, so unknown
+      // actions fail the request.
+      await this._dataPacketHandlers[packet.ActionKey].HandleAsync(packet, ct);
     }
   }
 }

@@ -4,7 +4,6 @@ using RalleZa.Types.Integrations.Virtualization;
 using RalleZa.Types;
 using RalleZa.Types.Integrations.Virtualization.Errors;
 using System.Threading.Tasks;
-using Microsoft.Threading.Tasks;
 using System.Threading;
 using RalleZa.Common.Logging;
 
@@ -33,7 +32,7 @@ internal sealed class ExecuteVMwareHostCommandHandler : ActionDispatchHandler<Un
 
             // A false return is a reported failure, not an exception, and becomes a
             // CommandExecutionFailed error rather than the UnexpectedError below.
-            bool operationStatus = await apiClient.ExecuteHostCommandAsync(request.Data.Identifier, request.Data.Data, cancellationToken);
+            bool operationStatus = await apiClient.ExecuteHostCommand(request.Data.Identifier, request.Data.Data, cancellationToken);
 
             return new UniqueData<CommandExecutionResult>()
             {

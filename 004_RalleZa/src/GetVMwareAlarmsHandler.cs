@@ -6,7 +6,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Task = System.Threading.Tasks.Task;
 
-[ActionHandlerRegistration("SYNC_VMWARE_CLUSTER_ALARMS", ActionHandlerRegistrationAttribute.HandlerMode.Default)]
+[ActionHandlerRegistration("SYNC_VMWARE_CLUSTER_ALARMS", ActionHandlerRegistrationAttribute.RegistrationScopes.Default)]
 internal sealed class GetVMwareAlarmsHandler : PacketHandlerBase<GetAlarmsRequestData>
 {
     private readonly IAsyncResultSource<IVMwareClient> _clientSource;

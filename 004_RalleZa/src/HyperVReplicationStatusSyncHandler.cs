@@ -9,7 +9,7 @@ using RalleZa.Types.Integrations.Virtualization;
 /// Registered to run a single attempt per action.
 /// </summary>
 [ActionHandlerRegistration("SYNC_HYPERV_VM_REPLICATION_STATUSES",
-    ActionHandlerRegistrationAttribute.ActionPriority.EXECUTE_SINGLE_ATTEMPT)]
+    ActionHandlerRegistrationAttribute.RegistrationScopes.Default)]
 internal sealed class HyperVReplicationStatusSyncHandler : PacketHandlerBase<ItemBasedData>
 {
     private readonly IAsyncResultSource<IVirtualMachineService> virtualMachineServiceSource;

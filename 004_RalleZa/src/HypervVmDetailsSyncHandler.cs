@@ -1,30 +1,15 @@
 using System;
-using MMUtilsFw.ExtensionMethods;
-using RalleZa.Utils.RMM.SystemCenterConfigurationManager;
-using RalleZa.Common.Virtualization;
-using RalleZa.Common.Virtualization.Hypervisors;
 using RalleZa.Types;
-using RalleZa.Common.IO;
 using System.Windows.Forms;
 using System.Threading;
-using MM.TaskSvc.Types;
-using MMCommonFw.Caching;
 using RalleZa.Common;
 using RalleZa.Common.Integrations.Virtualization.Handlers;
-using RalleZa.Common.Security;
-using MMCommonFw.Collections;
 using System.CodeDom;
-using RalleZa.Common.OperationResults;
-using MMCommonFw.Tasks.Extensions;
-using RalleZa.Common.FileSystem;
 using Newtonsoft.Json;
-using RalleZa.Utils.RMM.FirewallRules;
 using System.Threading.Tasks;
 using Task = System.Threading.Tasks.Task;
-using RalleZa.Utils.RMM.BuiltinServices;
 using RalleZa.Types.Integrations.Virtualization;
 using RalleZa.Common.Integrations.Virtualization;
-using RalleZa.Types.Common.Interfaces;
 
 /// <summary>
 /// Registered for the named action. The handler fetches one Hyper-V machine's details and pushes

@@ -44,7 +44,7 @@ internal interface IVMwareClient
 
     Task<VMwareEvents> GetHostEventsAsync(VMwareHost host, DateTime since, CancellationToken cancellationToken);
 
-    Task<VMwareAlarms> GetAlarmsAsync(VMwareAlarmFilterHolder filter, CancellationToken cancellationToken);
+    Task<VMwareAlarms> GetSelectedTopologyAlarmsAsync(VMwareAlarmFilterHolder filter, CancellationToken cancellationToken);
 
     Task<VMwareAlarms> GetDatacenterAlarmsAsync(VMwareDatacenter datacenter, VMwareAlarmFilterHolder filter, CancellationToken cancellationToken);
 
@@ -55,26 +55,23 @@ internal interface IVMwareClient
     /// <summary>
     /// Fetches the current state of a snapshot that is already known.
     /// </summary>
-    Task<VMwareVirtualMachineSnapshot> GetSnapshotAsync(VMwareVirtualMachineSnapshot snapshot, CancellationToken cancellationToken);
+    Task<VMwareVirtualMachineSnapshot> GetVirtualMachineSnapshotDetailsAsync(VMwareVirtualMachineSnapshot snapshot, CancellationToken cancellationToken);
 
     /// <summary>
     /// Commands report success as a bool instead of throwing.
     /// </summary>
-    Task<bool> ExecuteVirtualMachineCommandAsync(string virtualMachineId, VMwareVirtualMachineCommand command, CancellationToken cancellationToken);
+    Task<bool> ExecuteVirtualMachineCommand(string virtualMachineId, VMwareVirtualMachineCommand command, CancellationToken cancellationToken);
 
-    Task<bool> ExecuteHostCommandAsync(string hostId, VMwareHostCommand command, CancellationToken cancellationToken);
-
-    /// <summary>
-    /// Connect takes an address and credentials; Login takes credentials alone.
-    /// </summary>
-    Task<bool> ConnectAsync(string address, string userName, string password, CancellationToken cancellationToken);
-
-    Task<bool> LoginAsync(string userName, string password, CancellationToken cancellationToken);
+    Task<bool> ExecuteHostCommand(string hostId, VMwareHostCommand command, CancellationToken cancellationToken);
 
     /// <summary>
-    /// Logout and disconnect are given the session id.
+    /// The snapshot commands name the virtual machine and the snapshot by their identifiers.
     /// </summary>
-    Task<bool> LogoutAsync(string sessionId, CancellationToken cancellationToken);
+    Task<bool> CreateVirtualMachineSnapshotAsync(string virtualMachineId, string snapshotName, string description, CancellationToken cancellationToken);
 
-    Task<bool> DisconnectAsync(string sessionId, CancellationToken cancellationToken);
+    Task<bool> DeleteVirtualMachineSnapshotAsync(string virtualMachineId, string snapshotId, CancellationToken cancellationToken);
+
+    Task<bool> RevertToVirtualMachineSnapshotAsync(string snapshotId, CancellationToken cancellationToken);
+
+    Task<bool> AcknowledgeAlarmAsync(string alarmId, CancellationToken cancellationToken);
 }

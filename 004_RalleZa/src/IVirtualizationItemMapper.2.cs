@@ -5,5 +5,5 @@ using RalleZa.Types;
 /// </summary>
 internal interface IVirtualizationItemMapper
 {
-    IDeviceOperationRunner GetOperationRunner(VirtualizationItemType itemType);
+    IDeviceOperationRunner ResolveManager(VirtualizationItemType itemType);
 }

@@ -23,5 +23,5 @@ internal interface IVirtualizationSyncClient
     /// </summary>
     Task SyncTopology(long connectorId, HyperVTopology topology, CancellationToken cancellationToken);
 
-    Task SyncHosts(long connectorId, HyperVHosts hosts, CancellationToken cancellationToken);
+    Task SyncHyperVHosts(long connectorId, HyperVHosts hosts, CancellationToken cancellationToken);
 }

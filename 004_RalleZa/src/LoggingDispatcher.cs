@@ -216,14 +216,14 @@ internal sealed class LoggingDispatcher : IVMwareDataSink
     /// <summary>This submitServerDetails</summary>
     /// <param name="server">This server</param>
     /// <param name="agentKey">This agentKey</param>
-    public void SubmitServerDetails(VirtualServer server, string agentKey)
+    public void SubmitVirtualServer(VirtualServer server, string agentKey)
     {
         // No identifier is logged for the server, only the key.
         this.logger.LogInfo($"Sent server details to Server with key: {agentKey}.");
 
         try
         {
-            this.dataCompleteProcessor.SubmitServerDetails(server, agentKey);
+            this.dataCompleteProcessor.SubmitVirtualServer(server, agentKey);
         }
         catch (Exception e)
         {

@@ -137,48 +137,6 @@ public abstract class RegistryPolicyApplier : IMessageRouter
 	}
 }
 
-internal sealed class FormatterProxy : HandlerContext, ISerializer
-{
-	private ISerializer serializer;
-
-	public FormatterProxy(ISerializer serializer)
-	{
-		this.serializer = serializer;
-	}
-
-	public string Serialize<T>(T value)
-	{
-		return serializer.Serialize(value);
-	}
-}
-
-internal sealed class VirtualMachineHolder
-{
-	private RalleZa.Types.VirtualMachine virtualMachine;
-
-	private Task<List<RalleZa.Types.VirtualMachine>> vmListTask;
-
-	public RalleZa.Types.VirtualMachine GetVirtualMachine()
-	{
-		return virtualMachine;
-	}
-
-	public void SetVirtualMachine(RalleZa.Types.VirtualMachine e)
-	{
-		virtualMachine = e;
-	}
-
-	public Task<List<RalleZa.Types.VirtualMachine>> GetVmListTask()
-	{
-		return vmListTask;
-	}
-
-	public void SetVmListTask(Task<List<RalleZa.Types.VirtualMachine>> e)
-	{
-		vmListTask = e;
-	}
-}
-
 public static class RegistryFileImporter
 {
 	public static void ImportRegistry(string filePath, RegistryFileType fileType, string domain)
@@ -304,81 +262,6 @@ internal sealed class BcdrDeviceReporter : IDiscoveredBcdrDeviceManager
 	public void ReportStatusToServer(IEnumerable<DiscoveredBcdrDeviceInfo> e)
 	{
 		requestManagerProvider().ReportDiscoveredBcdrDevices(e.ToArray());
-	}
-}
-
-[ActionHandlerRegistration("EXECUTE_HYPERV_MACHINE_COMMAND", ActionHandlerRegistrationAttribute.RegistrationType.Default)]
-internal sealed class ExecuteHypervCommandHandler : ActionDispatchHandler<UniqueData<ItemBasedData<VirtualMachineCommand>>, UniqueData<CommandExecutionResult>>
-{
-	private readonly IAsyncResultSource<IVirtualMachineService> serviceSource;
-
-	private readonly ILogger logger;
-
-	public ExecuteHypervCommandHandler(ILogger logger, IAsyncResultSource<IVirtualMachineService> serviceSource, IMessageTransport transport, HandlerContext context) : base(transport, context)
-	{
-		this.logger = logger;
-		this.serviceSource = serviceSource;
-	}
-
-	protected sealed override async Task<UniqueData<CommandExecutionResult>> LoadResultAsync(UniqueData<ItemBasedData<VirtualMachineCommand>> request, CancellationToken cancellationToken)
-	{
-		try
-		{
-			IVirtualMachineService service = await serviceSource.FetchAsync(((ConnectorBasedData)request.Data).ConnectorId, cancellationToken);
-			bool executionResult = await service.ExecuteVirtualMachineCommandAsync(((ItemBasedData)request.Data).Identifier, request.Data.Data, cancellationToken);
-			return new UniqueData<CommandExecutionResult>
-			{
-				UniqueId = request.UniqueId,
-				Data = new CommandExecutionResult
-				{
-					Error = (executionResult ? null : new ErrorDetails(ErrorReasons.VsphereActionDidntSucceed, null))
-				}
-			};
-		}
-		catch (Exception ex)
-		{
-			logger.LogError(StringResolver.GetString(-3864229), ex);
-			return new UniqueData<CommandExecutionResult>
-			{
-				UniqueId = request.UniqueId,
-				Data = new CommandExecutionResult
-				{
-					Error = new ErrorDetails(ErrorReasons.UnexpectedError, ex.Message)
-				}
-			};
-		}
-	}
-}
-
-internal sealed class VmwarePowerStateChecker : IDeviceOperationRunner
-{
-	private readonly IAsyncResultSource<IVMwareClient> clientSource;
-
-	private readonly ILogger logger;
-
-	public VmwarePowerStateChecker(IAsyncResultSource<IVMwareClient> clientSource, ILogger logger)
-	{
-		this.clientSource = clientSource;
-		this.logger = logger;
-	}
-
-	public async Task<bool> RunDeviceOperationAsync(long connectorId, string vmId, CancellationToken cancellationToken)
-	{
-		VMwareVirtualMachine vm = new VMwareVirtualMachine
-		{
-			Identifier = vmId
-		};
-		IVMwareClient client = await clientSource.FetchAsync(connectorId, cancellationToken);
-		try
-		{
-			VMwareVirtualMachineState state = (await client.GetVirtualMachineDetailsAsync(vm, cancellationToken)).State;
-			return state == VMwareVirtualMachineState.PoweredOn;
-		}
-		catch (Exception ex)
-		{
-			logger.LogError("Failed to get virtual machine state for \"" + vmId + "\".", ex);
-			return false;
-		}
 	}
 }
 

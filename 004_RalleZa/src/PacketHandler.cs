@@ -21,7 +21,7 @@ internal abstract class PacketHandler<T0, T1> : ContextHandlerBase<T0>
         // Runs before deserialization so a disallowed action is rejected before its payload is
         // parsed.
         EnsureActionAllowed(packet);
-        var parameters = DeserializeParameters(packet);
+        var parameters = ReadRequest(packet);
         var result = await ProcessAsync(parameters, cancellationToken);
         return new DataPacketDto
         {

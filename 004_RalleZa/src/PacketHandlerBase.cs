@@ -14,7 +14,7 @@ internal abstract class PacketHandlerBase<T> : ContextHandlerBase<T>
     public sealed override async Task<DataPacketDto> HandleAsync(DataPacketDto packet, CancellationToken cancellationToken)
     {
         EnsureActionAllowed(packet);
-        T request = ReadRequestData(packet);
+        T request = ReadRequest(packet);
         await ProcessRequestAsync(request, cancellationToken);
         return null;
     }

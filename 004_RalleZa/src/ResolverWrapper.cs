@@ -1,5 +1,5 @@
 /// <summary>
-/// Passes Serialize straight to the wrapped serializer, exposing it through the IBeyService
+/// Passes Serialize and Deserialize straight to the wrapped serializer, exposing it through the IBeyService
 /// interface as well.
 /// </summary>
 internal sealed class ResolverWrapper : IBeyService, ISerializer
@@ -14,5 +14,10 @@ internal sealed class ResolverWrapper : IBeyService, ISerializer
     public string Serialize<T>(T value)
     {
         return this.serializer.Serialize<T>(value);
+    }
+
+    public T Deserialize<T>(string value)
+    {
+        return this.serializer.Deserialize<T>(value);
     }
 }

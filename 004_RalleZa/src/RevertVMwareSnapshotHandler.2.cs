@@ -8,7 +8,7 @@ using RalleZa.Types.Integrations.Virtualization;
 using RalleZa.Types.Integrations.Virtualization.Errors;
 using RalleZa.Types.Integrations.Virtualization.VMware;
 
-[ActionHandlerRegistration("REVERT_VMWARE_MACHINE_SNAPSHOT", ActionHandlerRegistrationAttribute.ExecutionMode.Sync)]
+[ActionHandlerRegistration("REVERT_VMWARE_MACHINE_SNAPSHOT", ActionHandlerRegistrationAttribute.RegistrationScopes.Default)]
 sealed class RevertVMwareSnapshotHandler : ActionDispatchHandler<UniqueData<SnapshotData>, UniqueData<CommandExecutionResult>>
 {
 	readonly IAsyncResultSource<IVMwareClient> _clientSource;
@@ -32,7 +32,7 @@ sealed class RevertVMwareSnapshotHandler : ActionDispatchHandler<UniqueData<Snap
 			// Looks up the client for the connector named in the request, then reverts the
 			// requested snapshot.
 			var connectorConnection = await _clientSource.FetchAsync(data.Data.ConnectorId, cancellationToken);
-			var success = await connectorConnection.RevertSnapshotAsync(data.Data.SnapshotId, cancellationToken);
+			var success = await connectorConnection.RevertToVirtualMachineSnapshotAsync(data.Data.SnapshotId, cancellationToken);
 
 			// A false result is reported as a command error; the UniqueId is echoed so the reply
 			// matches the request.

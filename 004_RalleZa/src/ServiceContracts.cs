@@ -32,33 +32,6 @@ public interface IRemoteCommandSink
 	void BindServer(RalleZa.CommandHandlers.Communication.IServer server, int sessionId);
 }
 
-internal interface IVirtualizationStore
-{
-	string GetServerName();
-
-	string GetStoragePath();
-
-	/// <summary>
-	/// Devices are kept per connector, so the id and the connector type together form the key.
-	/// </summary>
-	PersistedDevice[] LoadDevices(long connectorId, ConnectorType connectorType);
-
-	void SaveDevices(long connectorId, ConnectorType connectorType, PersistedDevice[] devices);
-
-	DateTime? GetLastSyncTime(long connectorId, ConnectorType connectorType);
-
-	/// <summary>
-	/// The time is nullable, so null can be stored to clear the recorded sync.
-	/// </summary>
-	void SetLastSyncTime(long connectorId, ConnectorType connectorType, DateTime? syncTime);
-
-	bool HasDevices();
-
-	bool IsConfigured();
-
-	int GetDeviceCount();
-}
-
 internal interface IStatusMapper
 {
 	ObveniaInstallInfo MapStatus(TextValueHolder value);
@@ -81,21 +54,6 @@ public interface IHandleResolver
 	IRegistryKey ResolveHandle(IntPtr handle);
 }
 
-internal interface ITestXenConnection
-{
-	Task<TestConnectionResult> TestXenConnectionAsync(RalleZa.Types.Integrations.Virtualization.Xen.ConnectionSettings settings, CancellationToken cancellationToken);
-}
-
-internal interface IDeviceOperationRunner
-{
-	Task<bool> RunDeviceOperationAsync(long deviceId, string operation, CancellationToken cancellationToken);
-}
-
-internal interface IRequestProcessor
-{
-	Task ProcessRequestAsync(Request request, CancellationToken cancellationToken);
-}
-
 internal interface IFileInspector
 {
 	bool IsExcluded(FileSystemInfo entry);
@@ -110,16 +68,6 @@ internal interface IDiscoveredDevices
 	IEnumerable<StringValueHolder> ListDiscoveredDevices();
 }
 
-internal interface IMobileDeviceLookup
-{
-	MobileDevice FindMobileDevice(string identifier);
-}
-
-internal interface IServerModuleLocator
-{
-	ServerModuleInfo GetModuleInfo(int moduleId);
-}
-
 public interface IBinaryFileStore
 {
 	bool FileExists(string path);
@@ -129,23 +77,6 @@ public interface IBinaryFileStore
 	void WriteAllBytes(string path, byte[] data);
 
 	void DeleteFile(string path);
-}
-
-internal interface IVirtualMachineService
-{
-	Task<List<VirtualMachine>> ListAllVirtualMachinesAsync(CancellationToken cancellationToken);
-
-	Task<List<VirtualMachine>> ListChildVirtualMachinesAsync(VirtualMachine parent, CancellationToken cancellationToken);
-
-	Task<VirtualMachineDetails> GetVirtualMachineDetailsAsync(VirtualMachine virtualMachine, CancellationToken cancellationToken);
-
-	Task<VirtualServer> GetVirtualServerAsync(string serverId, CancellationToken cancellationToken);
-
-	Task<VirtualMachineReplicationStatuses> GetReplicationStatusAsync(VirtualMachine virtualMachine, CancellationToken cancellationToken);
-
-	Task<bool> ExecuteVirtualMachineCommandAsync(string virtualMachineId, VirtualMachineCommand command, CancellationToken cancellationToken);
-
-	Task<bool> ExecuteReplicationCommandAsync(string virtualMachineId, VirtualMachineReplicationCommand command, CancellationToken cancellationToken);
 }
 
 internal interface IManagedService : ICommunicationHost
@@ -158,11 +89,6 @@ internal interface IRestartRequirement
 	bool IsRestartRequired();
 }
 
-internal interface IPolicyProvider2
-{
-	IVMwareDataSink GetPolicy();
-}
-
 public interface IEventReporter
 {
 	void EnqueueEvent(ReportEventRequest request);
@@ -170,15 +96,6 @@ public interface IEventReporter
 	IEnumerable<ReportEventRequest> GetPendingEvents();
 
 	void ClearEvents();
-}
-
-internal interface IOptionalFlagChecker
-{
-	/// <summary>
-	/// The nullable result allows a third answer besides true and false, for when the flag's value
-	/// cannot be determined.
-	/// </summary>
-	Task<bool?> CheckFlagAsync(string name, CancellationToken cancellationToken);
 }
 
 internal interface IAddon
@@ -213,11 +130,6 @@ internal interface IAddon
 	PersistedAddonSettings LoadSettings();
 }
 
-internal interface IEventLogWriter2
-{
-	void WriteEntry(Request request, DataPacketDto packet, EventLogEntryType entryType);
-}
-
 internal interface IFailureInfo
 {
 	void Reset();
@@ -233,11 +145,6 @@ internal interface IFailureInfo
 	int GetRetryCount();
 }
 
-internal interface IAsyncDeviceUpdater
-{
-	Task UpdateDeviceAsync(long deviceId, string data, CancellationToken cancellationToken);
-}
-
 public interface IAsyncEventReporter
 {
 	Task ReportEventAsync(ReportEventRequest request);
@@ -248,11 +155,6 @@ public interface IAsyncEventReporter
 public interface IPatchRuleEvaluator
 {
 	bool IsRuleMatch(RalleZa.Types.Addons.OSPatch.Rule rule, WindowsUpdateFilter filter);
-}
-
-internal interface IVmwareConnectionTester
-{
-	Task<TestConnectionResult> TestVmwareConnectionAsync(RalleZa.Types.Integrations.Virtualization.VMware.ConnectionSettings settings, CancellationToken cancellationToken);
 }
 
 public interface INotificationChannel : IDisposable
@@ -293,11 +195,6 @@ internal interface IIntervalProvider
 	TimeSpan GetInterval();
 }
 
-internal interface IDeviceStateSetter
-{
-	Task SetDeviceEnabledAsync(long deviceId, bool enabled, CancellationToken cancellationToken);
-}
-
 public interface IRegistryResultHandler
 {
 	void OnReadResult(string requestId, RegistryReadResult result);
@@ -325,11 +222,6 @@ public interface ICommunicationHost
 	void Stop();
 }
 
-internal interface IVmwareClientFactory
-{
-	IVMwareClient CreateVmwareClient(RalleZa.Types.Integrations.Virtualization.VMware.ConnectionSettings settings);
-}
-
 internal interface IVmListProvider
 {
 	List<IProcessor> GetVirtualMachines(ActivationStatusProvider provider);
@@ -340,13 +232,6 @@ internal interface IVmListProvider
 public interface ILogWriter
 {
 	void WriteMessage(string message);
-}
-
-internal interface IMessageTransport
-{
-	Task SendAsync2<T>(string address, T message, CancellationToken cancellationToken);
-
-	Task<T> ReceiveAsync<T>(string address, object request, CancellationToken cancellationToken);
 }
 
 internal interface IAcknowledgementSink

@@ -5,7 +5,7 @@ using RalleZa.Common.Integrations.Virtualization.Handlers;
 using RalleZa.Types;
 using RalleZa.Types.Integrations.Virtualization;
 
-[ActionHandlerRegistration("SYNC_VMWARE_VM_SNAPSHOTS", ActionHandlerRegistrationAttribute.HandlerKind.Default)]
+[ActionHandlerRegistration("SYNC_VMWARE_VM_SNAPSHOTS", ActionHandlerRegistrationAttribute.RegistrationScopes.Default)]
 internal sealed class SnapshotCreateHandler : PacketHandlerBase<ItemBasedData>
 {
 	private readonly IAsyncResultSource<IVMwareClient> clientSource;

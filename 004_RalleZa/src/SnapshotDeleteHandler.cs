@@ -7,7 +7,7 @@ using RalleZa.Types.Integrations.Virtualization;
 using RalleZa.Types.Integrations.Virtualization.Errors;
 using RalleZa.Types.Integrations.Virtualization.VMware;
 
-[ActionHandlerRegistration("DELETE_VMWARE_MACHINE_SNAPSHOT", ActionHandlerRegistrationAttribute.HandlerKind.Default)]
+[ActionHandlerRegistration("DELETE_VMWARE_MACHINE_SNAPSHOT", ActionHandlerRegistrationAttribute.RegistrationScopes.Default)]
 internal sealed class SnapshotDeleteHandler : ActionDispatchHandler<UniqueData<SnapshotData>, UniqueData<CommandExecutionResult>>
 {
 	private readonly IAsyncResultSource<IVMwareClient> clientSource;
@@ -27,7 +27,7 @@ internal sealed class SnapshotDeleteHandler : ActionDispatchHandler<UniqueData<S
 			IVMwareClient client = await clientSource.FetchAsync(request.Data.ConnectorId, cancellationToken);
 			// Whatever this call returns is taken as success; false maps to OperationFailed with
 			// no message.
-			bool succeeded = await client.LoginAsync(request.Data.Identifier, request.Data.SnapshotId, cancellationToken);
+			bool succeeded = await client.DeleteVirtualMachineSnapshotAsync(request.Data.Identifier, request.Data.SnapshotId, cancellationToken);
 			return new UniqueData<CommandExecutionResult>
 			{
 				UniqueId = request.UniqueId,

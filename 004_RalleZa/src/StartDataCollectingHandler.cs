@@ -8,7 +8,7 @@ using RalleZa.Types.Integrations.Virtualization;
 /// <summary>
 /// Registered as the default handler for the REQUEST_DATA_COLLECTING action.
 /// </summary>
-[ActionHandlerRegistration("REQUEST_DATA_COLLECTING", ActionHandlerRegistrationAttribute.HandlerType.Default)]
+[ActionHandlerRegistration("REQUEST_DATA_COLLECTING", ActionHandlerRegistrationAttribute.RegistrationScopes.Default)]
 internal sealed class StartDataCollectingHandler : PacketHandlerBase<StartDataCollectingRequestData>
 {
     private readonly IConnectorOperations _virtualizationProcessHandler;
@@ -29,6 +29,6 @@ internal sealed class StartDataCollectingHandler : PacketHandlerBase<StartDataCo
             return _virtualizationProcessHandler.GetConnectorAsync(requestData.ConnectionId.Value,
                 token);
         }
-        return _virtualizationProcessHandler.RecoverKeepAliveDataCollectorAsync(token);
+        return _virtualizationProcessHandler.RefreshAllAsync(token);
     }
 }

@@ -12,7 +12,7 @@ using RalleZa.Common.Integrations.Virtualization;
 /// Registered for the SYNC_HYPERV_HOSTS action; each request names the connector whose virtual
 /// machines are sent to the server.
 /// </summary>
-[ActionHandlerRegistration("SYNC_HYPERV_HOSTS", ActionHandlerRegistrationAttribute.RegistrationKind.Default)]
+[ActionHandlerRegistration("SYNC_HYPERV_HOSTS", ActionHandlerRegistrationAttribute.RegistrationScopes.Default)]
 internal sealed class SyncHypervHostsHandler : PacketHandlerBase<ConnectorBasedData>
 {
 	private readonly IAsyncResultSource<IVirtualMachineService> _virtualMachineServiceSource;

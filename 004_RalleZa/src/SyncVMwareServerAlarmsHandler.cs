@@ -30,7 +30,7 @@ internal sealed class SyncVMwareServerAlarmsHandler : PacketHandlerBase<GetAlarm
         // which alarms come back.
         alarmFilter.SetAlarmFilter(actionParams.FilterType);
         alarmFilter.SetFilterName(actionParams.LastIdentifier);
-        VMwareAlarms alarms = await connector.GetAlarmsAsync(alarmFilter, cancellationToken);
+        VMwareAlarms alarms = await connector.GetSelectedTopologyAlarmsAsync(alarmFilter, cancellationToken);
         UniqueData<VMwareAlarms> uniqueDataVMWareAlarm = new UniqueData<VMwareAlarms>();
         uniqueDataVMWareAlarm.Data = alarms;
         // The unique id travels with the alarms so the receiver can match this result to its

@@ -9,7 +9,7 @@ using RalleZa.Types.Integrations.Virtualization.VMware;
 /// <summary>
 /// Synchronizes the alarms of a VMware host.
 /// </summary>
-[ActionHandlerRegistration("SYNC_VMWARE_HOST_ALARMS", ActionHandlerRegistrationAttribute.bnh.Default)]
+[ActionHandlerRegistration("SYNC_VMWARE_HOST_ALARMS", ActionHandlerRegistrationAttribute.RegistrationScopes.Default)]
 internal sealed class VMwareAlarmSyncHandler : PacketHandlerBase<GetAlarmsRequestData>
 {
     // The source of the VMware clients.

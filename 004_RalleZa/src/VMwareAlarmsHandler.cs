@@ -10,7 +10,7 @@ using RalleZa.Types.Integrations.Virtualization.VMware;
 /// Registered for the SYNC_VMWARE_DATACENTER_ALARMS action; each request fetches alarms for one
 /// datacenter and publishes them.
 /// </summary>
-[ActionHandlerRegistration("SYNC_VMWARE_DATACENTER_ALARMS", ActionHandlerRegistrationAttribute.HandlerKind.Default)]
+[ActionHandlerRegistration("SYNC_VMWARE_DATACENTER_ALARMS", ActionHandlerRegistrationAttribute.RegistrationScopes.Default)]
 internal sealed class VMwareAlarmsHandler(
     IVMwareDataPublisher dataPublisher,
     IAsyncResultSource<IVMwareClient> clientSource,
@@ -44,7 +44,7 @@ internal sealed class VMwareAlarmsHandler(
 
         // UniqueId from the request is echoed back with the data so the result can be matched to
         // its request.
-        await dataPublisher.UpdateEntityAsync(
+        await dataPublisher.PublishDatacenterAlarms(
                 requestData.ConnectorId,
                 datacenter,
                 new UniqueData<VMwareAlarms>

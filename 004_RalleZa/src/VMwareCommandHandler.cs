@@ -11,7 +11,7 @@ using System.Threading.Tasks;
 /// Handles the registered action by running a command on the VMware virtual machine named in the
 /// request. The handler always returns a result and never throws.
 /// </summary>
-[ActionHandlerRegistration("EXECUTE_VMWARE_MACHINE_COMMAND", ActionHandlerRegistrationAttribute.HandlerKind.Default)]
+[ActionHandlerRegistration("EXECUTE_VMWARE_MACHINE_COMMAND", ActionHandlerRegistrationAttribute.RegistrationScopes.Default)]
 internal sealed class VMwareCommandHandler : ActionDispatchHandler<UniqueData<ItemBasedData<VMwareVirtualMachineCommand>>, UniqueData<CommandExecutionResult>>
 {
     private readonly IAsyncResultSource<IVMwareClient> clientSource;
@@ -33,7 +33,7 @@ internal sealed class VMwareCommandHandler : ActionDispatchHandler<UniqueData<It
             IVMwareClient client = await this.clientSource.FetchAsync(request.Data.ConnectorId, cancellationToken);
             // A false return from the client is reported as MACHINE_NOT_FOUND, not as a general
             // failure.
-            if (!await client.ExecuteVirtualMachineCommandAsync(request.Data.Identifier, request.Data.Data, cancellationToken))
+            if (!await client.ExecuteVirtualMachineCommand(request.Data.Identifier, request.Data.Data, cancellationToken))
                 result = new UniqueData<CommandExecutionResult>
                 {
                     UniqueId = request.UniqueId,

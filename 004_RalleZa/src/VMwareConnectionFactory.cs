@@ -1,6 +1,6 @@
 using global::System;
 
-internal sealed class VMwareConnectionFactory : global::IVmwareClientFactory
+internal sealed class VMwareConnectionFactory : global::IVMwareConnectionFactory
 {
     public VMwareConnectionFactory()
     { 

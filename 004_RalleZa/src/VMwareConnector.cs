@@ -1,16 +1,17 @@
 using RalleZa.Types.Integrations.Virtualization;
+using RalleZa.Types.Integrations.Virtualization.VMware;
 
 /// <summary>
-/// Connector data provider for VMware clients. The lookup goes to the base class, and the client
-/// factory and beyService are kept for use when the connector runs.
+/// Connector data provider for VMware clients. The lookup goes to the base class; the client
+/// factory and beyService build the client from the connector's settings.
 /// </summary>
 internal sealed class VMwareConnector : ConnectorDataProvider<IVMwareClient>
 {
 	private readonly IBeyService beyService;
 
-	private readonly IVmwareClientFactory clientFactory;
+	private readonly IVMwareConnectionFactory clientFactory;
 
-	public VMwareConnector(IConnectorLookup connectorLookup, IVmwareClientFactory clientFactory, IBeyService beyService)
+	public VMwareConnector(IConnectorLookup connectorLookup, IVMwareConnectionFactory clientFactory, IBeyService beyService)
 		: base(connectorLookup)
 	{
 		this.clientFactory = clientFactory;
@@ -20,5 +21,10 @@ internal sealed class VMwareConnector : ConnectorDataProvider<IVMwareClient>
 	/// <summary>
 	/// Marks this provider as the VMware connector type.
 	/// </summary>
-	public sealed override ConnectorType __n3405e652e71e08adeb12ac3d() => ConnectorType.VMware;
+	public sealed override ConnectorType ConnectorType => ConnectorType.VMware;
+
+	protected override IVMwareClient CreateClient(string settings)
+	{
+		return this.clientFactory.CreateVmwareClient(this.beyService.Deserialize<ConnectionSettings>(settings));
+	}
 }

@@ -7,15 +7,15 @@ using RalleZa.Types.Integrations.Virtualization.VMware;
 /// <summary>
 /// Registered for the VMware connector type, so it handles only VMware connection settings.
 /// </summary>
-[ConnectorTypeAttribute(ConnectorType.VMWare)]
+[ConnectorTypeAttribute(ConnectorType.VMware)]
 internal sealed class VMwareDeviceSync : AbstractRequestHandler<ConnectionSettings>
 {
-    private readonly IVmwareClientFactory _clientFactory;
+    private readonly IVMwareConnectionFactory _clientFactory;
     private readonly IVMwareDataPublisher _dataPublisher;
     private readonly IConnectorDeviceReceiver _deviceReceiver;
     private readonly IDeviceStateSetter _deviceStateSetter;
 
-    public VMwareDeviceSync(IVmwareClientFactory clientFactory, IVMwareDataPublisher dataPublisher, IDeviceStateSetter deviceStateSetter, HandlerContext context, IConnectorDeviceReceiver deviceReceiver) : base(context)
+    public VMwareDeviceSync(IVMwareConnectionFactory clientFactory, IVMwareDataPublisher dataPublisher, IDeviceStateSetter deviceStateSetter, HandlerContext context, IConnectorDeviceReceiver deviceReceiver) : base(context)
     {
         _clientFactory = clientFactory;
         _dataPublisher = dataPublisher;
@@ -40,6 +40,6 @@ internal sealed class VMwareDeviceSync : AbstractRequestHandler<ConnectionSettin
         var devices = await connector.GetDevicesAsync(cancellationToken);
 
         // Submitted under this operation id, tying the devices to the run that produced them.
-        _deviceReceiver.SubmitDevices(operationId, ConnectorType.VMWare, devices);
+        _deviceReceiver.SubmitDevices(operationId, ConnectorType.VMware, devices);
     }
 }

@@ -36,6 +36,6 @@ internal sealed class VMwareEventsHandler2 : PacketHandlerBase<GetEventsRequestD
 
         // Publishing is keyed by the same ConnectorId that picked the client.
         await this.vMwareEventService
-            .PublishEventsAsync(data.ConnectorId, datacenter, results, cancellationToken);
+            .PublishDatacenterEvents(data.ConnectorId, datacenter, results, cancellationToken);
     }
 }

@@ -10,7 +10,7 @@ using RalleZa.Types.Integrations.Virtualization.Errors;
 /// <summary>
 /// Runs a replication command on one virtual machine through the connector named in the request.
 /// </summary>
-[ActionHandlerRegistration("EXECUTE_HYPERV_VM_REPLICATION_COMMAND", ActionHandlerRegistrationAttribute.RegistrationMode.Default)]
+[ActionHandlerRegistration("EXECUTE_HYPERV_VM_REPLICATION_COMMAND", ActionHandlerRegistrationAttribute.RegistrationScopes.Default)]
 internal sealed class VirtualMachineReplicationCommandHandler : ActionHandlerBase2<UniqueData<ItemBasedData<VirtualMachineReplicationCommand>>, UniqueData<CommandExecutionResult>>
 {
   private readonly ConnectorLookup<ConnectorInfo> connectorLookup;

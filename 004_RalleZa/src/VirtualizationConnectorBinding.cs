@@ -1,4 +1,5 @@
 using RalleZa.Types.Integrations.Virtualization;
+using RalleZa.Types.Integrations.Virtualization.HyperV;
 
 internal sealed class VirtualizationConnectorBinding : ConnectorDataProvider<IVirtualMachineService>
 {
@@ -14,5 +15,10 @@ internal sealed class VirtualizationConnectorBinding : ConnectorDataProvider<IVi
     public sealed override ConnectorType ConnectorType
     {
         get { return ConnectorType.HyperV; }
+    }
+
+    protected override IVirtualMachineService CreateClient(string settings)
+    {
+        return _hyperVClientFactory.CreateClient(_beyService.Deserialize<ConnectionSettings>(settings));
     }
 }

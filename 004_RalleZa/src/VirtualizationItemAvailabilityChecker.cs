@@ -17,7 +17,7 @@ internal sealed class VirtualizationItemAvailabilityChecker : IOptionalFlagCheck
     /// <summary>
     /// Returns null when no enrollment data exists, meaning "unknown" rather than false.
     /// </summary>
-    public async Task<bool?> IsDeviceEnrolled(string identifier, CancellationToken token) {
+    public async Task<bool?> GetIsOnline(string identifier, CancellationToken token) {
         var deviceData = await provider.GetEnrollmentDataAsync(identifier, token);
         if (deviceData == null) {
             this.logger.LogWarning(StringResolver.GetString(-3864322) + identifier + StringResolver.GetString(-3864337));
@@ -31,7 +31,7 @@ internal sealed class VirtualizationItemAvailabilityChecker : IOptionalFlagCheck
 
     /// <summary>
     /// The mapper throws NotSupportedException for unmapped item types, which propagates out of
-    /// IsDeviceEnrolled.
+    /// GetIsOnline.
     /// </summary>
     private Task<bool> RunItemOperation(long connectorId, string identifier, VirtualizationItemType itemType, CancellationToken token) {
         var runner = mapper.ResolveManager(itemType);

@@ -37,7 +37,7 @@ internal sealed class VmwareSnapshotDetailsHandler : PacketHandlerBase<ItemBased
         // A client is resolved per connector on every request, so one handler instance can serve
         // several connectors.
         var vmwareClient = await _vmwareClientSource.FetchAsync(data.ConnectorId, cancellationToken);
-        var updatedSnapshot = await vmwareClient.GetSnapshotAsync(vmSnapshot, cancellationToken);
+        var updatedSnapshot = await vmwareClient.GetVirtualMachineSnapshotDetailsAsync(vmSnapshot, cancellationToken);
         // Publishing runs only after the fetch completes; an exception from either call propagates
         // to the base handler and nothing is published.
         await _vmwareDataPublisher.PublishSnapshotChange(data.ConnectorId, vmSnapshot, updatedSnapshot, cancellationToken);

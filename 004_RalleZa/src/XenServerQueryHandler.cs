@@ -6,11 +6,11 @@ using RalleZa.Types.Integrations.Virtualization;
 /// <summary>
 /// Handles the XenServer query requests.
 /// </summary>
-[ActionHandlerRegistration("GET_XENSERVER_HOSTS", ActionHandlerRegistrationAttribute.bnh.Default)]
-[ActionHandlerRegistration("GET_XENSERVER_HOST_DETAILS", ActionHandlerRegistrationAttribute.bnh.Default)]
-[ActionHandlerRegistration("GET_XENSERVER_VMS", ActionHandlerRegistrationAttribute.bnh.Default)]
-[ActionHandlerRegistration("GET_XENSERVER_VM_DETAILS", ActionHandlerRegistrationAttribute.bnh.Default)]
-[ActionHandlerRegistration("GET_XENSERVER_VM_SNAPSHOTS", ActionHandlerRegistrationAttribute.bnh.Default)]
+[ActionHandlerRegistration("GET_XENSERVER_HOSTS", ActionHandlerRegistrationAttribute.RegistrationScopes.Default)]
+[ActionHandlerRegistration("GET_XENSERVER_HOST_DETAILS", ActionHandlerRegistrationAttribute.RegistrationScopes.Default)]
+[ActionHandlerRegistration("GET_XENSERVER_VMS", ActionHandlerRegistrationAttribute.RegistrationScopes.Default)]
+[ActionHandlerRegistration("GET_XENSERVER_VM_DETAILS", ActionHandlerRegistrationAttribute.RegistrationScopes.Default)]
+[ActionHandlerRegistration("GET_XENSERVER_VM_SNAPSHOTS", ActionHandlerRegistrationAttribute.RegistrationScopes.Default)]
 internal sealed class XenServerQueryHandler : PacketHandlerBase<ItemBasedData>
 {
     // The connector operations.

@@ -1,12 +1,4 @@
-using RalleZa.Common;
-using RalleZa.Common.OperationResults;
-using RalleZa.Common.Virtualization;
 using RalleZa.Types;
-using RalleZa.Types.Common.Interfaces;
-using MMCommonFw.ExtensionMethods;
-using MMUtilsFw.ExtensionMethods;
-using PCMonitorClient.ServiceReference2;
-using PCMonitorEng;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Xml.Serialization;

@@ -1,0 +1,6 @@
+using RalleZa.Types;
+
+internal interface IMobileDeviceLookup
+{
+    MobileDevice FindMobileDevice(string identifier);
+}

@@ -1,0 +1,4 @@
+internal interface IPolicyProvider2
+{
+    IVMwareDataSink GetPolicy();
+}

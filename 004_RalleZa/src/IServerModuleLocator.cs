@@ -1,0 +1,6 @@
+using RalleZa.Types;
+
+internal interface IServerModuleLocator
+{
+    ServerModuleInfo GetModuleInfo(int moduleId);
+}

@@ -1,0 +1,4 @@
+internal interface IVMwareConnectionFactory
+{
+    IVMwareClient CreateVmwareClient(RalleZa.Types.Integrations.Virtualization.VMware.ConnectionSettings settings);
+}
