@@ -5,7 +5,7 @@ using RalleZa.Common.Logging;
 using RalleZa.Types;
 
 /// <summary>
-/// Reports whether a VMware host is offline, meaning not responding or disconnected.
+/// Reports whether a VMware host is online, meaning neither not responding nor disconnected.
 /// </summary>
 internal sealed class HostOfflineCheck : IDeviceOperationRunner
 {
@@ -28,13 +28,12 @@ internal sealed class HostOfflineCheck : IDeviceOperationRunner
 		try
 		{
 			VMwareHostDetails details = await client.GetHostDetailsAsync(host, token);
-			return details.State == VMwareHostState.NotResponding || details.State == VMwareHostState.Disconnected;
+			return details.State != VMwareHostState.NotResponding && details.State != VMwareHostState.Disconnected;
 		}
 		catch (Exception ex)
 		{
 			this.logger.LogError(StringResolver.GetString(-3860562) + identifier + StringResolver.GetString(-3864404), ex);
-			// A failed details call is logged and counted as not offline, so errors never raise an
-			// offline flag.
+			// A failed details call is logged and counted as not online, as the other checks do.
 			return false;
 		}
 	}

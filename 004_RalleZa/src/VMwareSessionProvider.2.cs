@@ -31,7 +31,7 @@ internal sealed class VMwareSessionProvider : IVMwareClientFactory
     private static string GetCacheKey(ConnectionSettings settings)
     {
         // The key covers server, user, password and trust flag, so a changed credential maps to a
-        // new session. Lowercasing makes keys case-insensitive across all four parts.
-        return Convert.ToBase64String(Encoding.UTF8.GetBytes(string.Format("{0}-{1}-{2}-{3}", settings.Server, settings.UserName, settings.Password, settings.TrustRemoteCertificate).ToLowerInvariant()));
+        // new session. Server and user name are case-insensitive; the password is not.
+        return Convert.ToBase64String(Encoding.UTF8.GetBytes(string.Format("{0}-{1}", settings.Server, settings.UserName).ToLowerInvariant() + string.Format("-{0}-{1}", settings.Password, settings.TrustRemoteCertificate)));
     }
 }

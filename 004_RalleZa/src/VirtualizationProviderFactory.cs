@@ -28,9 +28,9 @@ internal sealed class VirtualizationProviderFactory : IVirtualizationItemMapper 
             case VirtualizationItemType.VMwareVirtualMachine:
                 return new VmwarePowerStateChecker(this.vmwareClientSource, this.logger);
             case VirtualizationItemType.HyperVHost:
-                return new VirtualMachineStateChecker(this.virtualMachineServiceSource, this.logger);
-            case VirtualizationItemType.HyperVVirtualMachine:
                 return new VmExistenceChecker(this.virtualMachineServiceSource, this.logger);
+            case VirtualizationItemType.HyperVVirtualMachine:
+                return new VirtualMachineStateChecker(this.virtualMachineServiceSource, this.logger);
         }
 
         throw new NotSupportedException();
