@@ -22,13 +22,13 @@ internal sealed class CommandResolver : IArcProvider
     public DataPacketHandlerBase2 GetArc ( string commandType ) {
         switch (commandType)
             {
-            case "VMware.HypervisorCommand":
+            case "EXECUTE_VMWARE_HOST_COMMAND":
                 {
                 var command = new FormattedCommand<UniqueData<ItemBasedData<VMwareHostCommand>>>( this );
                 command.SetFormatter ( data => data.Data.Data.GetEnumDescription () );
                 return command;
                 }
-            case "VMware.VMCommand":
+            case "EXECUTE_VMWARE_MACHINE_COMMAND":
                 {
                 var command = new FormattedCommand<UniqueData<ItemBasedData<VMwareVirtualMachineCommand>>>( this );
                 // The enum description serves as a format string, with the item identifier filling
@@ -36,13 +36,13 @@ internal sealed class CommandResolver : IArcProvider
                 command.SetFormatter ( data => string.Format ( data.Data.Data.GetEnumDescription (), ((ItemBasedData)data.Data).Identifier ) );
                 return command;
                 }
-            case "VMware.VMBaseCommand":
+            case "EXECUTE_HYPERV_MACHINE_COMMAND":
                 {
                 var command = new FormattedCommand<UniqueData<ItemBasedData<VirtualMachineCommand>>>( this );
                 command.SetFormatter ( data => string.Format ( data.Data.Data.GetEnumDescription (), ((ItemBasedData)data.Data).Identifier ) );
                 return command;
                 }
-            case "VMware.CreateSnapshot":
+            case "CREATE_VMWARE_MACHINE_SNAPSHOT":
                 {
                 var command = new FormattedCommand<CreateSnapshotRequestData>( this );
                 // The description is used as a prefix here, not a format string, and the text ends
@@ -50,26 +50,26 @@ internal sealed class CommandResolver : IArcProvider
                 command.SetFormatter ( data => VirtualMachineCommand.CreateSnapshot.GetEnumDescription () + ((ItemBasedData)data).Identifier + "/" + data.Name + "\"" );
                 return command;
                 }
-            case "VMware.RevertSnapshot":
+            case "REVERT_VMWARE_MACHINE_SNAPSHOT":
                 {
                 var command = new FormattedCommand<UniqueData<SnapshotData>>( this );
                 command.SetFormatter ( data => VirtualMachineCommand.RevertSnapshot.GetEnumDescription () + ((ItemBasedData)data.Data).Identifier + "/" + data.Data.SnapshotId + "\"" );
                 return command;
                 }
-            case "VMware.DeleteSnapshot":
+            case "DELETE_VMWARE_MACHINE_SNAPSHOT":
                 {
                 var command = new FormattedCommand<UniqueData<SnapshotData>>( this );
                 // Delete formats its text from the RevertSnapshot description.
                 command.SetFormatter ( data => VirtualMachineCommand.RevertSnapshot.GetEnumDescription () + ((ItemBasedData)data.Data).Identifier + "/" + data.Data.SnapshotId + "\"" );
                 return command;
                 }
-            case "VMware.Acknowledge":
+            case "ACKNOWLEDGE_VMWARE_ALARM":
                 {
                 var command = new FormattedCommand<AcknowledgeAlarmRequestData>( this );
                 command.SetFormatter ( data => VirtualMachineCommand.AcknowledgeAlarm.GetEnumDescription () + data.AlarmIdentifier + "\"" );
                 return command;
                 }
-            case "VMware.ReplicationCommand":
+            case "EXECUTE_HYPERV_VM_REPLICATION_COMMAND":
                 {
                 var command = new FormattedCommand<UniqueData<ItemBasedData<VirtualMachineReplicationCommand>>>( this );
                 command.SetFormatter ( data => string.Format ( data.Data.Data.GetEnumDescription (), ((ItemBasedData)data.Data).Identifier ) );
