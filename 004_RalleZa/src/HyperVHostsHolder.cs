@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.Threading.Tasks;
+
 /// <summary>
 /// Holds the latest hosts task; setting null clears it. Reads and writes are plain field access.
 /// </summary>
