@@ -37,18 +37,6 @@ internal interface IStatusMapper
 	ObveniaInstallInfo MapStatus(TextValueHolder value);
 }
 
-public interface IRestartable
-{
-	void Restart();
-}
-
-public interface IValueHolder2<T> : IDisposable
-{
-	void SetValue(T value);
-
-	T GetValue();
-}
-
 public interface IHandleResolver
 {
 	IRegistryKey ResolveHandle(IntPtr handle);
@@ -130,21 +118,6 @@ internal interface IAddon
 	PersistedAddonSettings LoadSettings();
 }
 
-internal interface IFailureInfo
-{
-	void Reset();
-
-	string GetMessage();
-
-	ErrorCode GetErrorCode();
-
-	ErrorContext GetContext();
-
-	string GetSource();
-
-	int GetRetryCount();
-}
-
 public interface IAsyncEventReporter
 {
 	Task ReportEventAsync(ReportEventRequest request);
@@ -155,13 +128,6 @@ public interface IAsyncEventReporter
 public interface IPatchRuleEvaluator
 {
 	bool IsRuleMatch(RalleZa.Types.Addons.OSPatch.Rule rule, WindowsUpdateFilter filter);
-}
-
-public interface INotificationChannel : IDisposable
-{
-	bool IsAvailable();
-
-	bool Send(Notification notification);
 }
 
 public interface IRemoteControlQueue
@@ -193,19 +159,6 @@ internal interface ISessionObserver
 internal interface IIntervalProvider
 {
 	TimeSpan GetInterval();
-}
-
-public interface IRegistryResultHandler
-{
-	void OnReadResult(string requestId, RegistryReadResult result);
-
-	void OnActionResult(string requestId, RegistryActionResult result);
-
-	void OnSearchResult(string requestId, RegistrySearchResult result);
-
-	void OnImportResult(string requestId, RegistryImportResult result);
-
-	void OnExportResult(string requestId, RegistryExportResult result);
 }
 
 internal interface IConnectionFactory
@@ -252,16 +205,6 @@ internal enum ExpirationMode
 public interface IMessageRouter
 {
 	void RouteMessage(ReportSettings settings, IDeviceHandle device);
-}
-
-internal interface IFailureCollector
-{
-	/// <summary>
-	/// The constraint limits results to reference types that implement IFailureInfo.
-	/// </summary>
-	T[] CollectFailures<T>(ErrorContext context) where T : class, IFailureInfo;
-
-	void ResetCollector();
 }
 
 internal interface IShutdownHandler
