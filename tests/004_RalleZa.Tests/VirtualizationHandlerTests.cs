@@ -16,11 +16,14 @@ using RalleZa.Common.Logging;
 using RalleZa.Service.Configuration;
 using RalleZa.Service.Configuration.Communication;
 using RalleZa.Service.Configuration.Management.VM;
+using RalleZa.Service.Configuration.Networking;
+using RalleZa.Service.Configuration.Networking.Virtualization;
 using RalleZa.Service.Configuration.Tests;
 using RalleZa.Types;
 using RalleZa.Types.Integrations.Virtualization;
 using RalleZa.Types.Integrations.Virtualization.Errors;
 using RalleZa.Types.Integrations.Virtualization.HyperV;
+using RalleZa.Types.NetworkMonitoring;
 using Xunit;
 using VMwareSettings = RalleZa.Types.Integrations.Virtualization.VMware.ConnectionSettings;
 using XenSettings = RalleZa.Types.Integrations.Virtualization.Xen.ConnectionSettings;
@@ -84,9 +87,8 @@ namespace PCMonitorSrv.Tests
                 // A monitored host is online unless it is not responding or disconnected.
                 server.Devices["host-10"] = new DeviceEnrollmentData { ConnectorId = 7, Identifier = "host-10", ItemType = VirtualizationItemType.VMwareHost };
                 server.Devices["host-11"] = new DeviceEnrollmentData { ConnectorId = 7, Identifier = "host-11", ItemType = VirtualizationItemType.VMwareHost };
-                var availability = container.Resolve<IOptionalFlagChecker>();
-                Assert.True(availability.GetIsOnline("host-10", CancellationToken.None).Result);
-                Assert.False(availability.GetIsOnline("host-11", CancellationToken.None).Result);
+                Assert.True(IsOnline(container, "host-10"));
+                Assert.False(IsOnline(container, "host-11"));
             }
         }
 
@@ -142,9 +144,8 @@ namespace PCMonitorSrv.Tests
                 // A host is online while Hyper-V lists it, a machine while it runs.
                 server.Devices["HV-HOST"] = new DeviceEnrollmentData { ConnectorId = 8, Identifier = "HV-HOST", ItemType = VirtualizationItemType.HyperVHost };
                 server.Devices["0002-db"] = new DeviceEnrollmentData { ConnectorId = 8, Identifier = "0002-db", ItemType = VirtualizationItemType.HyperVVirtualMachine };
-                var availability = container.Resolve<IOptionalFlagChecker>();
-                Assert.True(availability.GetIsOnline("HV-HOST", CancellationToken.None).Result);
-                Assert.True(availability.GetIsOnline("0002-db", CancellationToken.None).Result);
+                Assert.True(IsOnline(container, "HV-HOST"));
+                Assert.True(IsOnline(container, "0002-db"));
             }
         }
 
@@ -226,6 +227,7 @@ namespace PCMonitorSrv.Tests
             builder.Register(ctx => new VirtualizationItemAvailabilityChecker(new CachedDeviceEnrollmentProvider(ctx.Resolve<IDeviceEnrollmentClient>(), ctx.Resolve<ICacheStore>()), ctx.Resolve<IVirtualizationItemMapper>(), ctx.Resolve<ILogger>())).As<IOptionalFlagChecker>();
             builder.Register(ctx => new VirtualizationProviderFactory(ctx.Resolve<VMwareConnector>(), ctx.Resolve<VirtualizationConnectorBinding>(), ctx.Resolve<ILogger>())).As<IVirtualizationItemMapper>();
             builder.RegisterType<CommandResolver>().As<IArcProvider>();
+            builder.RegisterType<VirtualizationDeviceFactory>().As<IVirtualizationDeviceFactory>();
             more?.Invoke(builder);
             return builder.Build();
         }
@@ -234,6 +236,14 @@ namespace PCMonitorSrv.Tests
         {
             var packet = new DataPacketDto { ActionKey = actionKey, CorrelationId = "request-" + actionKey, SystemIdentifier = "server", Payload = JsonConvert.SerializeObject(data) };
             container.Resolve<IRequestProcessor>().ProcessRequestAsync(new Request("computer", "1", Command.ClientRequest, JsonConvert.SerializeObject(packet)), CancellationToken.None).Wait();
+        }
+
+        /// <summary>The state of a monitored virtual device as the network monitoring polls it.</summary>
+        private static bool? IsOnline(IContainer container, string identifier)
+        {
+            RemoteDeviceBase device = container.Resolve<IVirtualizationDeviceFactory>().Create(new NetworkDeviceConfigurationForAgent { Identifier = identifier });
+            device.UpdateState(CancellationToken.None);
+            return device.IsOnline;
         }
 
         private T Reply<T>(string actionKey)
