@@ -56,18 +56,18 @@ public sealed partial class CommunicationRequestManager : IDisposable
         return SetupActionRequestResult(GetCurrentNotificationsViaWebSocket, GetCurrentNotificationsViaServer, null, null);
     }
 
-    public GroupPolicyProfilesValue GetGroupPolicyProfilesForComputer(string serialNumber)
+    public GroupPolicyProfilesValue GetGroupPolicyProfilesForComputer(int serialNumber)
     {
         return SetupActionRequestResult(
             () => _webSocketRequestManager.GetGroupPolicyProfilesForComputer(serialNumber),
-            client => client.GetGroupPolicyProfilesForComputer(_localSettings.ComputerIdentifier, serialNumber), null, null);
+            client => client.GetGroupPolicyProfilesForComputer(_localSettings.ComputerIdentifier, serialNumber.ToString()), null, null);
     }
 
-    public GroupPolicyAgentResponse GetGroupPolicyBytesForComputer(string serialNumber)
+    public GroupPolicyAgentResponse GetGroupPolicyBytesForComputer(int serialNumber)
     {
         return SetupActionRequestResult(
             () => _webSocketRequestManager.GetGroupPolicyBytesForComputer(serialNumber),
-            client => client.GetGroupPolicyBytesForComputer(_localSettings.ComputerIdentifier, serialNumber), null, null);
+            client => client.GetGroupPolicyBytesForComputer(_localSettings.ComputerIdentifier, serialNumber.ToString()), null, null);
     }
 
     public ServerModuleInfo GetServerModuleInfo(int moduleId)
@@ -75,6 +75,11 @@ public sealed partial class CommunicationRequestManager : IDisposable
         return SetupActionRequestResult(
             () => _webSocketRequestManager.GetServerModuleInfo(moduleId),
             client => client.GetServerModuleInfo(moduleId), null, null);
+    }
+
+    public AgentCommunicationData GetAgentCommunicationData()
+    {
+        return SetupActionRequestResult(GetAgentCommunicationDataViaWebSocket, client => client.GetAgentCommunicationData(_localSettings.ComputerIdentifier), null, null);
     }
 
     public ServerModulesInfo GetServerModulesInfo()
@@ -111,6 +116,13 @@ public sealed partial class CommunicationRequestManager : IDisposable
     public OSPatchSoftwareFeed[] GetSoftwareGlobalFeeds()
     {
         return SetupActionRequestResult(GetSoftwareGlobalFeedsViaWebSocket, GetSoftwareGlobalFeedsViaServer, null, null);
+    }
+
+    public KbArticleCVEInfo[] GetCveInfoForKbArticles(int[] kbArticleIds)
+    {
+        return SetupActionRequestResult(
+            () => _webSocketRequestManager.GetCveInfoForKbArticles(kbArticleIds),
+            client => client.GetCveInfoForKbArticles(_localSettings.ComputerIdentifier, kbArticleIds), null, null);
     }
 
     public UpdateEvaluationResult[] ProcessWindowsUpdatesV2(AvailableUpdate[] availableUpdates, InstalledUpdate[] installedUpdates, HistoryEntry[] historyEntries, WindowsUpdateFailureModel[] failures)
@@ -181,6 +193,28 @@ public sealed partial class CommunicationRequestManager : IDisposable
         SetupAction(
             () => _webSocketRequestManager.SetWSUSSynchronizationFinished(arguments),
             client => client.SetWSUSSynchronizationFinished(_localSettings.ComputerIdentifier, arguments));
+    }
+
+    /// <summary>
+    /// The Delta websocket's path for realtime data (the backup fallback of RealtimeSetupAction):
+    /// true when the command went out, false when the websocket is off or the send failed, and the
+    /// caller then opens a direct connection.
+    /// </summary>
+    private bool Send(RalleZa.Types.WebSockets.Command command, object data, out object response)
+    {
+        response = null;
+        AgentWebSocketClient client = GetOrCreateAgentWebSocketClient();
+        if (client == null) return false;
+        try
+        {
+            response = client.SendCommand<object>(command, data);
+            return true;
+        }
+        catch (Exception ex)
+        {
+            Log("Delta websocket: " + command + " not sent", ex);
+            return false;
+        }
     }
 
     /// <summary>

@@ -242,7 +242,7 @@ public sealed partial class CommunicationRequestManager : IRequestManager, IComm
                     // can be reset.
                     RealtimeSetupAction(
                         () => _webSocketRequestManager.RegisterNetworkInterfacesV2( data ),
-                        wsClient => wsClient.RegisterNetworkInterfacesV2( _localSettings.ComputerIdentifier, data )
+                        wsClient => wsClient.RegisterNetworkInterfaces( _localSettings.ComputerIdentifier, data )
                     );
 
                     Log($"RegisterNetworkInterfaces - sent" );
@@ -326,7 +326,7 @@ public sealed partial class CommunicationRequestManager : IRequestManager, IComm
     {
         SetupAction(
             () => _webSocketRequestManager.SetHardwareHistory(data),
-            wsClient => wsClient.SetHardwareHistory(_localSettings.ComputerIdentifier, data)
+            wsClient => wsClient.SetHardwareHistories(_localSettings.ComputerIdentifier, data)
         );
     }
 
@@ -1205,7 +1205,7 @@ public sealed partial class CommunicationRequestManager : IRequestManager, IComm
     {
         SetupAction(
             () => _webSocketRequestManager.SetUserChat(data),
-            wsClient => wsClient.SetUserChat(_localSettings.ComputerIdentifier, data),
+            wsClient => wsClient.SetUserChatDetails(_localSettings.ComputerIdentifier, data),
             () => Send(Command.SetUserChat, new ComputerDataWrapper<RalleZa.Types.UserChatDetails>() { Identifier = _localSettings.ComputerIdentifier, Data = data }, out _)
         );
     }
@@ -1588,7 +1588,7 @@ public sealed partial class CommunicationRequestManager : IRequestManager, IComm
     {
         SetupAction(
             () => _webSocketRequestManager.SendDiscoveryProbeSettings( data ),
-            wsClient => wsClient.SendDiscoveryProbeSettings( _localSettings.ComputerIdentifier, data )
+            wsClient => wsClient.SetDiscoveryProbeSettings( _localSettings.ComputerIdentifier, data )
         );
     }
 

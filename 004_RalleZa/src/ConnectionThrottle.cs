@@ -39,8 +39,8 @@ internal sealed class ConnectionThrottle
         lock (m_sync)
         {
             // Checked in a loop because PulseAll wakes every waiter and another thread may take
-            // the freed slot first.
-            while (m_connectionCounts[requestor] >= ConnectionRequestorDefaults.RetryLimits[requestor] || m_connectionCounts.Sum(pair => pair.Value) >= 3000)
+            // the freed slot first. A requestor with no limit of its own is held only by the total.
+            while ((ConnectionRequestorDefaults.RetryLimits.TryGetValue(requestor, out int limit) && m_connectionCounts[requestor] >= limit) || m_connectionCounts.Sum(pair => pair.Value) >= 3000)
             {
                 System.Threading.Monitor.Wait(m_sync);
             }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using ELLEDEX.Framework.Utils;
+using RalleZa;
 using RalleZa.CommandHandlers.Automation;
 using RalleZa.Service.Configuration;
 using RalleZa.Service.Configuration.Profiles;

@@ -374,7 +374,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
         {
             pcConfiguration.AvailableServices = new List<PCConfigurationService>();
 
-            ServiceController[] services = GetCachedServiceControllers();
+            ServiceController[] services = GetServiceControllers();
             foreach (ServiceController serviceController in services)
             {
                 // A per-service try means one unreadable service is logged and skipped without

@@ -47,11 +47,11 @@ public sealed partial class MonitorService
 		{
 			SimpleItem simpleItem = (SimpleItem)item;
 			pluginItem = NewPluginItem(plugin, item, PluginItemType.Simple);
-			if (simpleItem.Style == SimpleItemStyle.Error)
+			if (simpleItem.Style == SimpleItemStyle.ERROR)
 				pluginItem.Style = PluginItemStyle.Error;
-			else if (simpleItem.Style == SimpleItemStyle.Warning)
+			else if (simpleItem.Style == SimpleItemStyle.WARNING)
 				pluginItem.Style = PluginItemStyle.Warning;
-			else if (simpleItem.Style == SimpleItemStyle.Ok)
+			else if (simpleItem.Style == SimpleItemStyle.INFORMATION)
 				pluginItem.Style = PluginItemStyle.Ok;
 		}
 		else if (item is CommandItem)
@@ -372,10 +372,10 @@ public sealed partial class MonitorService
 					plugin.TimeInputValueChanged(inputId, time);
 					break;
 				case PluginItemType.DateTimeInput:
-					RalleZa.Client.DateTime dateTime = null;
+					System.DateTime dateTime = default(System.DateTime);
 					try
 					{
-						dateTime = RalleZa.Client.DateTime.Parse(value);
+						dateTime = System.DateTime.Parse(value);
 					}
 					catch
 					{

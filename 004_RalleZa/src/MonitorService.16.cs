@@ -7,6 +7,7 @@ using RalleZa.Service.Configuration.Management;
 using RalleZa.Service.Configuration.Management.SCOM;
 using RalleZa.Service.Configuration.Profiles;
 using RalleZa.Types;
+using Task = System.Threading.Tasks.Task;
 using Notification = RalleZa.Types.Notification;
 using NotificationPriority = RalleZa.Types.NotificationPriority;
 using RalleZa.Types.Profiles;
@@ -391,9 +392,9 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
                 var n = notification;
                 // Each queued notification is applied on its own task, so one slow or failing item
                 // does not hold up the others.
-                TaskEx.Run(() =>
+                Task.Run(() =>
                 {
-                    TraceDebug(string.Format("Applying notification from queue ({0}:{1}:{2})", n.Id, n.Type.Description, n.Type.NativeValue));
+                    LogMessage(string.Format("Applying notification from queue ({0}:{1}:{2})", n.Id, n.Type.Description, n.Type.NativeValue));
                     ShouldNotify(n);
                 });
             }
@@ -430,7 +431,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 
         Func<PagerdutyConfiguration> getSettings = () => RuntimeSettings.GetPagerdutyConfiguration() ;
 
-        pagerDutyClient=new PagerDutyNotifier(getSettings, (m, s) => TraceDebug(m));
+        pagerDutyClient=new PagerDutyNotifier(getSettings, (m, s) => LogMessage(m));
 
         return pagerDutyClient;
     }
@@ -442,9 +443,9 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
             return alertRouter;
         }
 
-        Func<SyslogNotifier.SyslogSettings> getSettings = () => CreateSyslogSettings();
+        Func<SyslogNotifier.SyslogSettings> getSettings = () => DelegateCache.Instance.CreateSyslogSettings();
 
-        alertRouter = new SyslogNotifier(getSettings, (m, s) => TraceDebug(m));
+        alertRouter = new SyslogNotifier(getSettings, (m, s) => LogMessage(m));
         return alertRouter;
     }
 

@@ -358,7 +358,7 @@ public sealed partial class MonitorService : System.ServiceProcess.ServiceBase, 
 						throw new Exception("[RequestReceiver] [OnDiscoveryRequestDiscoveryProbeStatusDetails] Failed to get discovery manager! Discovery scan can not be started!");
 					}
 
-					var deploymentManager = InitializeDiscoveryStatusRequester();
+					var deploymentManager = EnsureDeploymentManager();
 					if (deploymentManager == null)
 					{
 						throw new Exception("[RequestReceiver] [OnDiscoveryRequestDiscoveryProbeStatusDetails] Failed to get active directory manager!");
@@ -420,7 +420,7 @@ public sealed partial class MonitorService : System.ServiceProcess.ServiceBase, 
 
 		// Network monitoring counts as supported only if the data factory allows it and at least
 		// one network is configured.
-		var networks = GetNetworksSettings2(false);
+		var networks = GetNetworksSettings(false);
 
 		return networks.Count > 0;
 	}
@@ -587,7 +587,7 @@ public sealed partial class MonitorService : System.ServiceProcess.ServiceBase, 
 
 					var status = discoveryManager.GetProbeStatus(false);
 					var discoveredSystems = discoveryManager.GetDiscoveredSystems(false) ?? new List<DiscoveredSystem>();
-					var settings = BuildDiscoveryProbeSettings(true);
+					var settings = GetDiscoveryProbeSettings(true);
 					// IsNetworkMonitoringSupported is checked again here, so the details report
 					// support as it stands at send time, not as it was when the request arrived.
 					var details = new NetworkMonitoringProbeStatusDetails(status, IsNetworkMonitoringSupported(),
@@ -630,9 +630,9 @@ public sealed partial class MonitorService : System.ServiceProcess.ServiceBase, 
 		{
 			SupportedFeatures = ServerSupportedFeatures.Parse(features);
 			RuntimeSettings.AgentLegacyMode = SupportedFeatures.IsAgentLegacyMode;
-			GetDeferredAlgService().ApplyFeatureFlag(SupportedFeatures.ObveniaEdrSupported);
-			GetDeferredAjxService().SetIntegrationStatus(SupportedFeatures.ObveniaEndpointBackupSupported);
-			GetDeferredAkkService().SetEnabled(SupportedFeatures.BitdefenderNewIntegrationSupported);
+			GetDeferredServiceHost().ApplyFeatureFlag(SupportedFeatures.ObveniaEdrSupported);
+			GetBackgroundCheckHost().SetIntegrationStatus(SupportedFeatures.ObveniaEndpointBackupSupported);
+			GetLifetimeScopeHolder().SetEnabled(SupportedFeatures.BitdefenderNewIntegrationSupported);
 		}
 		catch (Exception ex)
 		{
@@ -835,7 +835,7 @@ public sealed partial class MonitorService : System.ServiceProcess.ServiceBase, 
 			{
 				// The cleanup timer starts only when there are networks and the timer is not
 				// already running.
-				if ((GetNetworksOrchestrator()?.HasNetworks ?? false) && cleanupTimer != null && !cleanupTimer.Enabled)
+				if ((EnsureNetworkOrchestrator()?.HasNetworks ?? false) && cleanupTimer != null && !cleanupTimer.Enabled)
 				{
 					cleanupTimer.Start();
 				}
@@ -857,7 +857,7 @@ public sealed partial class MonitorService : System.ServiceProcess.ServiceBase, 
 			throw new Exception("Failed to get discovery manager!");
 		}
 
-		var deployment = InitializeDiscoveryStatusRequester();
+		var deployment = EnsureDeploymentManager();
 		if (deployment == null)
 		{
 			throw new Exception("Failed to get deployment manager!");
@@ -889,7 +889,7 @@ public sealed partial class MonitorService : System.ServiceProcess.ServiceBase, 
 		if (discoveryManager == null && RuntimeSettings.DiscoveryEnabled)
 		{
 			EnsureAdReady();
-			gpoManager = GetGpoManager();
+			gpoManager = EnsureGPOManager();
 			// The Active Directory manager is built through a factory each time the discovery
 			// manager asks for it.
 			Func<IActiveDirectoryManager> activeDirectoryManagerFactory = () =>
@@ -922,7 +922,7 @@ public sealed partial class MonitorService : System.ServiceProcess.ServiceBase, 
 			// the systems copied in.
 			MigrateDiscoveredSystems();
 			var bcdrDeviceReporter = new BcdrDeviceReporter(() => GetRequestManager2());
-			networkDiscoveryManager = new NetworkMonitoringDiscoveryManager(notificationFilter, GetModuleDownloader(), GetNetworksOrchestrator(), bcdrDeviceReporter);
+			networkDiscoveryManager = new NetworkMonitoringDiscoveryManager(notificationFilter, GetModuleDownloader(), EnsureNetworkOrchestrator(), bcdrDeviceReporter);
 			networkDiscoveryManager.StatusUpdateRequested += OnNetworkStatusUpdateRequested;
 			networkDiscoveryManager.DiscoveryScanEnded += OnNetworkDiscoveryScanEnded;
 			networkDiscoveryManager.DeviceIPAddressChanged += OnDeviceIPAddressChanged;
@@ -1058,7 +1058,7 @@ public sealed partial class MonitorService : System.ServiceProcess.ServiceBase, 
 	{
 		try
 		{
-			var discoveryProbeSettings = BuildDiscoveryProbeSettings(false);
+			var discoveryProbeSettings = GetDiscoveryProbeSettings(false);
 
 			requestManager.SendDiscoveryProbeSettings(discoveryProbeSettings);
 		}

@@ -93,7 +93,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
             }
             else
             {
-                this.LogMessage("ApplyDiscoverySettings: Named delivery on this machine");
+                LogMessage("ApplyDiscoverySettings: Named delivery on this machine");
             }
 
             RuntimeSettings.DisableICMPListeners = settings[1].Equals("1");
@@ -137,7 +137,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
         }
         catch (Exception ex)
         {
-            this.LogException(ex);
+            LogException(ex);
         }
     }
 
@@ -208,8 +208,8 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
         }
         catch (Exception ex)
         {
-            this.LogMessage("UpdateActiveDirectoryDeploymentSettings: failed to update deployment methods");
-            this.LogException(ex);
+            LogMessage("UpdateActiveDirectoryDeploymentSettings: failed to update deployment methods");
+            LogException(ex);
 
             if (newSettings != null)
             {
@@ -276,7 +276,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
     {
         if (string.IsNullOrEmpty(login) || string.IsNullOrEmpty(password))
         {
-            this.LogMessage("DisableGPOAutoDeployment: Admin account credentials not found - skipping");
+            LogMessage("DisableGPOAutoDeployment: Admin account credentials not found - skipping");
             return;
         }
 
@@ -289,13 +289,13 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
     {
         if (string.IsNullOrEmpty(login) || string.IsNullOrEmpty(password))
         {
-            this.LogMessage("RefreshGPO: Admin account credentials not found - skipping");
+            LogMessage("RefreshGPO: Admin account credentials not found - skipping");
             return;
         }
 
         if (string.IsNullOrEmpty(deploymentToken))
         {
-            this.LogMessage("RefreshGPO: No JWT token provided, using the DecodedToken as backup");
+            LogMessage("RefreshGPO: No JWT token provided, using the DecodedToken as backup");
             // An empty token falls back to the JWT from DecodedToken.
             deploymentToken = RuntimeSettings.DecodedToken.JWT;
         }
@@ -411,7 +411,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
                     }
 
                     var icmpListener = new ICMPListener(unicastAddress);
-                    this.LogMessage($"Starting ICMP listener on {unicastAddress}");
+                    LogMessage($"Starting ICMP listener on {unicastAddress}");
                     // The handler is attached and the listener registered before Start, so a
                     // message arriving right after start is handled.
                     icmpListener.OnMessageReceived += this.HandleICMPMessageReceivedEvent;
@@ -432,13 +432,13 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
                     {
                         try
                         {
-                            this.LogMessage($"Stopping ICMP listener on {addressToRemove}");
+                            LogMessage($"Stopping ICMP listener on {addressToRemove}");
                             listener.OnMessageReceived -= this.HandleICMPMessageReceivedEvent;
                             listener.Stop();
                         }
                         catch (Exception ex)
                         {
-                            this.LogException(ex);
+                            LogException(ex);
                         }
                     }
 
@@ -448,7 +448,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
         }
         catch (Exception ex)
         {
-            this.LogException(ex);
+            LogException(ex);
         }
     }
 
@@ -467,13 +467,13 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 
             try
             {
-                this.LogMessage($"Stopping ICMP listener on {listener.GetListenAddress()}");
+                LogMessage($"Stopping ICMP listener on {listener.GetListenAddress()}");
                 listener.OnMessageReceived -= this.HandleICMPMessageReceivedEvent;
                 listener.Stop();
             }
             catch (Exception ex)
             {
-                this.LogMessage(ex.ToString());
+                LogMessage(ex.ToString());
             }
         }
     }
@@ -525,7 +525,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
         }
         catch (Exception ex)
         {
-            this.LogException(ex);
+            LogException(ex);
         }
     }
 
@@ -594,7 +594,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
         }
         catch (Exception ex)
         {
-            this.LogException(ex);
+            LogException(ex);
         }
     }
 
@@ -651,7 +651,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
         }
         catch (Exception exception)
         {
-            this.LogException(exception);
+            LogException(exception);
         }
 
         return WindowsServiceState.UNKNOWN;
@@ -675,14 +675,14 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
                 priority = System.Diagnostics.ProcessPriorityClass.High;
             }
 
-            this.LogMessage("ConfigurePriority: " + priority.ToString());
+            LogMessage("ConfigurePriority: " + priority.ToString());
 
             var proc = System.Diagnostics.Process.GetCurrentProcess();
             proc.PriorityClass = priority;
         }
         catch (Exception ex)
         {
-            this.LogException(ex);
+            LogException(ex);
         }
     }
 
@@ -698,7 +698,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
         }
         catch (Exception ex)
         {
-            this.LogException(ex);
+            LogException(ex);
         }
 
         try
@@ -707,7 +707,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
         }
         catch (Exception ex)
         {
-            this.LogException(ex);
+            LogException(ex);
         }
 
         try
@@ -716,7 +716,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
         }
         catch (Exception ex)
         {
-            this.LogException(ex);
+            LogException(ex);
         }
 
         try
@@ -800,13 +800,13 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
                 }
                 catch (Exception ex)
                 {
-                    this.LogException(ex);
+                    LogException(ex);
                 }
             });
         }
         catch (Exception ex)
         {
-            this.LogException(ex);
+            LogException(ex);
         }
     }
 
@@ -840,7 +840,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
         }
         catch (Exception ex)
         {
-            this.LogException(ex);
+            LogException(ex);
         }
     }
 
@@ -957,7 +957,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
             this.deploymentManager = this.EnsureDeploymentManager();
             this.impersonationManager = this.EnsureImpersonationManager();
 
-            var installerPaths = this.deploymentManager.GetInstallerPaths();
+            var installerPaths = this.deploymentManager.GetInstallerPaths().Values;
 
             this.gpoManager = new GPOManager(adFunc, this.impersonationManager, installerPaths);
         }
@@ -1003,7 +1003,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
     /// <param name="eventMessage">Message to be logged.</param>
     public void WriteEvent(string eventMessage, string eventSource, EventLogEntryType eventType)
     {
-        this.eventLog.__n272cf80ffda536d2059d8d92(eventMessage, eventSource, eventType);
+        this.eventLog.WriteEntry(eventSource, eventMessage, eventType);
     }
 
     public IServerCommunicationService GetServerCommunicationService()
@@ -1074,7 +1074,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
             }
             catch (Exception exception)
             {
-                this.LogException(exception);
+                LogException(exception);
             }
         });
     }
@@ -1105,7 +1105,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
         }
         catch (Exception exception)
         {
-            this.LogMessage(exception.ToString());
+            LogMessage(exception.ToString());
         }
     }
 
@@ -1113,12 +1113,12 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
     {
         try
         {
-            this.LogMessage("Disposing install task handler");
+            LogMessage("Disposing install task handler");
             // GetInstallTaskHandler creates a handler if none exists yet. The task is cancelled
             // and awaited before disposal; any exception is ignored.
             this.GetInstallTaskHandler().CancelAndWait();
             this.GetInstallTaskHandler().Dispose();
-            this.LogMessage("Disposed install task handler");
+            LogMessage("Disposed install task handler");
         }
         catch
         {

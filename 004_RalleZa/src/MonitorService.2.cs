@@ -17,6 +17,7 @@ using RalleZa.Common;
 using RalleZa.Service.Configuration;
 using RalleZa.Service.Configuration.Interfaces;
 using RalleZa.Types;
+using Task = System.Threading.Tasks.Task;
 using RalleZa.Types.Unexpected.Collect;
 
 #endregion
@@ -412,7 +413,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 
             PushTrayMenuSettings();
 
-            ReloadNetworks(true);
+            TryRefreshNetworkDevices(true);
         };
 
         fipsProxyHost = new FipsProxyService(GetCommandRequestManager, GetCancellationToken());
@@ -439,7 +440,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
         try
         {
             lastCheckTime = DateTime.Now;
-            ApplyProcessPriority();
+            ConfigureProcessPriority();
             // A disabled service stops before any timer is created.
             if (RuntimeSettings.ServiceIsDisabled())
             {
@@ -462,7 +463,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 
             // The working directory is moved at most once. The flag is set only when the move
             // reports success, so a failed move is tried again on the next start.
-            RunStartupTasks();
+            PerformInitialization();
             if (RuntimeSettings.IsWorkingDirectoryMoved == false && RalleZa.CommandHandlers.Utils.WorkingDir.MoveWorkingDirectory())
             {
                 RuntimeSettings.IsWorkingDirectoryMoved = true;
@@ -743,7 +744,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
                         // of UTC time.
                         if (lastHourlyCheck.HasValue == false || (DateTime.UtcNow - lastHourlyCheck.Value).TotalHours >= 1.0)
                         {
-                            ReloadNetworks(false);
+                            TryRefreshNetworkDevices(false);
                         }
                     }
                     catch (Exception ex)
@@ -753,7 +754,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 
                     // This is started without awaiting, so the timer is re-armed without waiting
                     // for the backup to finish.
-                    GetDeferredAjxService().ProcessBackupAsync(GetCancellationToken());
+                    GetBackgroundCheckHost().ProcessBackupAsync(GetCancellationToken());
                 }
                 catch (Exception ex)
                 {
@@ -809,8 +810,8 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
                                 TryInitialize();
                                 ClearStartPathFiles();
                                 UpdateModules();
-                                StartObveniaBackupAgentInstall();
-                                GetDeferredAjxService().RunInstall();
+                                ResumeAgentInstall();
+                                GetBackgroundCheckHost().RunInstall();
                             }
                             finally
                             {
@@ -940,7 +941,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 
         // The delegate is cached so the same instance is reused. The work runs in the background
         // so OnStart can finish.
-        TaskEx.Run(DelegateCache.StartupAction ?? (DelegateCache.StartupAction = DelegateCache.Instance.DeleteRcV1Files));
+        Task.Run(DelegateCache.StartupAction ?? (DelegateCache.StartupAction = DelegateCache.Instance.DeleteRcV1Files));
         LogMessage("Started");
     }
 

@@ -536,7 +536,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 
     private void StartService()
     {
-        NotifyProxySettingsIfChanged(true);
+        UpdateProxySettings(true);
     }
 
     private IRequestManager GetCommandRequestManager()
@@ -556,7 +556,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 
     private void StopService()
     {
-        NotifyProxySettingsIfChanged(false);
+        UpdateProxySettings(false);
     }
 
     private void UpdateVMwareTopology()
@@ -671,7 +671,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
                 throw new Exception(StringResolver.GetString(-3900394));
             }
 
-            var deploymentManager = InitializeDiscoveryStatusRequester();
+            var deploymentManager = EnsureDeploymentManager();
             if (deploymentManager == null)
             {
                 throw new Exception(StringResolver.GetString(-3900246));
@@ -863,7 +863,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 
                 IEnumerable<DiscoveredSystem> targets = discoveredSystems.Where(context.Matches);
 
-                DeploymentManager deploymentManager = owner.InitializeDiscoveryStatusRequester();
+                DeploymentManager deploymentManager = owner.EnsureDeploymentManager();
                 if (deploymentManager == null)
                 {
                     throw new Exception(StringResolver.GetString(-3876462));

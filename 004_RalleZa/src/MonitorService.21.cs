@@ -31,7 +31,7 @@ using RalleZa.WSB;
 using RalleZa.WSB.Types;
 using RemoteControl.Common;
 using Alarm = RalleZa.Service.Configuration.Management.VMware.Types.Alarm;
-using TaskAwaiter = Microsoft.Runtime.CompilerServices.TaskAwaiter;
+using TaskAwaiter = System.Runtime.CompilerServices.TaskAwaiter;
 using VMwareConnection = RalleZa.Service.Configuration.Management.VMware.Connection;
 
 public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotificationFilter, IErrorReporter, ICommandService, IDisposable
@@ -75,7 +75,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
                         // The check runs on a thread-pool task with the host's token. If the token
                         // is already cancelled, the task is cancelled before it runs, and
                         // GetResult below rethrows that as an exception on the builder.
-                        taskAwaiter = AwaitExtensions.GetAwaiter(Task.Factory.StartNew(new Action(context.Run), context.cancellationToken));
+                        taskAwaiter = Task.Factory.StartNew(new Action(context.Run), context.cancellationToken).GetAwaiter();
                         // If the task has already finished, execution falls straight through to
                         // GetResult without suspending, so State stays at its entry value.
                         if (!taskAwaiter.IsCompleted)
@@ -136,7 +136,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 
             internal void RegisterServiceInstance(ContainerBuilder builder)
             {
-                RegistrationExtensions.RegisterInstance<MonitorService>(builder, this.Service);
+                Autofac.RegistrationExtensions.RegisterInstance<MonitorService>(builder, this.Service);
             }
         }
     }
@@ -271,7 +271,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 
             internal void RegisterService(ContainerBuilder builder)
             {
-                RegistrationExtensions.RegisterInstance<MonitorService>(builder, this.Service);
+                Autofac.RegistrationExtensions.RegisterInstance<MonitorService>(builder, this.Service);
             }
         }
     }
@@ -317,7 +317,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
     private sealed class DelegateCache
     {
         public static Func<FileActionHandler> SettingsProvider;
-        public static Action<string> LogMessage;
+        public static Action<string> ForwardLogAction;
         public static Action StartupAction;
         public static Func<RemoteDeviceBase, NetworkDeviceInformation> DeviceInfoSelector;
         public static Func<NetworkDeviceInformation, string> DeviceIdentifierSelector;
@@ -366,7 +366,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
         {
             // Stores the log delegate in the static field on first use. Later calls pass the same
             // instance.
-            new RcFileHelper(RuntimeSettings.StartPath, LogMessage ?? (LogMessage = new Action<string>(Instance.ForwardLog))).DeleteRcV1AgentFiles();
+            new RcFileHelper(RuntimeSettings.StartPath, ForwardLogAction ?? (ForwardLogAction = new Action<string>(Instance.ForwardLog))).DeleteRcV1AgentFiles();
         }
 
         internal void ForwardLog(string message)
@@ -434,7 +434,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
             return new SyslogNotifier.SyslogSettings(RuntimeSettings.GetEnableSyslog(), RuntimeSettings.GetSyslogServer(), RuntimeSettings.GetSyslogPort(), RuntimeSettings.ComputerName, RuntimeSettings.GroupName);
         }
 
-        internal void TraceDebug(string message, string source)
+        internal void LogMessage(string message, string source)
         {
             TraceLog.Trace(message, source, false);
         }
@@ -529,9 +529,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
                     // 150000 ms is logged as 00:02:30.
                     int num = new Random().Next(360000);
                     LogMessage(string.Format(StringResolver.GetString(-3876887), TimeSpan.FromMilliseconds((double)num)));
-                    // TaskEx.Delay comes from Microsoft.Bcl.Async, because Task.Delay is not
-                    // available on .NET Framework 4.0.
-                    taskAwaiter = AwaitExtensions.GetAwaiter(TaskEx.Delay(num));
+                    taskAwaiter = Task.Delay(num).GetAwaiter();
                     if (!taskAwaiter.IsCompleted)
                     {
                         this.State = 0;
@@ -658,72 +656,72 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
             ModuleRegistrationExtensions.RegisterModule<ComponentRegistrationModule>(builder);
             // A single cache instance is shared by the notifier and the enrollment provider, so
             // both see the same entries.
-            RegistrationExtensions.RegisterType<CacheStore>(builder).As<ICacheStore>().SingleInstance();
-            RegistrationExtensions.RegisterType<VMwareSessionProvider>(builder).As<IVMwareClientFactory>();
-            RegistrationExtensions.RegisterType<ConnectorDetailsCache>(builder).As<IConnectorRepository>();
-            RegistrationExtensions.RegisterType<DataPacketRequestHandler>(builder).As<IRequestProcessor>();
+            Autofac.RegistrationExtensions.RegisterType<CacheStore>(builder).As<ICacheStore>().SingleInstance();
+            Autofac.RegistrationExtensions.RegisterType<VMwareSessionProvider>(builder).As<IVMwareClientFactory>();
+            Autofac.RegistrationExtensions.RegisterType<ConnectorDetailsCache>(builder).As<IConnectorRepository>();
+            Autofac.RegistrationExtensions.RegisterType<DataPacketRequestHandler>(builder).As<IRequestProcessor>();
             ActionHandlerExtensions.RegisterDataPacketHandlers(builder, false);
             this.RegisterCoreServices(builder);
             this.RegisterPluginModules(builder);
-            RegistrationExtensions.RegisterType<CommandDispatcher>(builder);
-            RegistrationExtensions.RegisterType<CachedConnectorDetailsProvider>(builder).As<IConnectorLookup>();
-            RegistrationExtensions.Register<ConnectorDetailsProvider>(builder, (IComponentContext ctx) => new ConnectorDetailsProvider(ctx.Resolve<CommandDispatcher>(), ctx.Resolve<IConnectorRepository>())).As<IConnectorDetailsSource>();
-            RegistrationExtensions.Register<MobileDeviceResolver>(builder, new Func<IComponentContext, MobileDeviceResolver>(this.CreateMobileDevices)).As<IMobileDeviceLookup>();
+            Autofac.RegistrationExtensions.RegisterType<CommandDispatcher>(builder);
+            Autofac.RegistrationExtensions.RegisterType<CachedConnectorDetailsProvider>(builder).As<IConnectorLookup>();
+            Autofac.RegistrationExtensions.Register<ConnectorDetailsProvider>(builder, (IComponentContext ctx) => new ConnectorDetailsProvider(ctx.Resolve<CommandDispatcher>(), ctx.Resolve<IConnectorRepository>())).As<IConnectorDetailsSource>();
+            Autofac.RegistrationExtensions.Register<MobileDeviceResolver>(builder, new Func<IComponentContext, MobileDeviceResolver>(this.CreateMobileDevices)).As<IMobileDeviceLookup>();
             // One dispatcher per lifetime scope. The three forwarding registrations below resolve
             // that same instance, so all three interfaces share one object within a scope.
-            RegistrationExtensions.RegisterType<DataPacketDispatcher>(builder).InstancePerLifetimeScope();
-            RegistrationExtensions.Register<DataPacketDispatcher>(builder, (IComponentContext ctx) => ctx.Resolve<DataPacketDispatcher>()).As<IMessageTransport>();
-            RegistrationExtensions.Register<DataPacketDispatcher>(builder, (IComponentContext ctx) => ctx.Resolve<DataPacketDispatcher>()).As<IServerModuleLocator>();
-            RegistrationExtensions.Register<DataPacketDispatcher>(builder, (IComponentContext ctx) => ctx.Resolve<DataPacketDispatcher>()).As<IDeviceEnrollmentClient>();
-            RegistrationExtensions.Register<ThrottledNotifier>(builder, (IComponentContext ctx) => new ThrottledNotifier(ctx.Resolve<DataPacketDispatcher>(), ctx.Resolve<ICacheStore>(), ctx.Resolve<ILogger>())).As<IDeviceStateSetter>();
-            RegistrationExtensions.RegisterType<VMwareDataSender>(builder).As<IVMwareDataPublisher>();
-            RegistrationExtensions.RegisterType<VirtualizationDataSubmitter>(builder).As<IVirtualizationSyncClient>();
-            RegistrationExtensions.Register<RequestProcessorFactory>(builder, new Func<IComponentContext, RequestProcessorFactory>(this.CreateRequestHandler)).As<IPolicyProvider2>();
-            RegistrationExtensions.RegisterType<VMwareConnectionFactory>(builder);
-            RegistrationExtensions.Register<ConnectionRetryProxy>(builder, (IComponentContext ctx) => new ConnectionRetryProxy(ctx.Resolve<VMwareConnectionFactory>(), ctx.Resolve<IVMwareClientFactory>())).AsImplementedInterfaces();
-            RegistrationExtensions.RegisterType<ConfigReader>(builder).AsImplementedInterfaces();
-            RegistrationExtensions.RegisterType<VirtualizationConnectorBinding>(builder);
-            RegistrationExtensions.Register<DecoratedEntityProvider>(builder, (IComponentContext ctx) => new DecoratedEntityProvider(ctx.Resolve<VirtualizationConnectorBinding>(), ctx.Resolve<IDeviceStateSetter>())).AsImplementedInterfaces();
-            RegistrationExtensions.RegisterType<VMwareConnector>(builder);
-            RegistrationExtensions.Register<ConnectorDataProvider2>(builder, (IComponentContext ctx) => new ConnectorDataProvider2(ctx.Resolve<VMwareConnector>(), ctx.Resolve<IDeviceStateSetter>())).AsImplementedInterfaces();
-            RegistrationExtensions.RegisterType<RuntimeSettingsProvider>(builder).As<IVirtualizationStore>();
+            Autofac.RegistrationExtensions.RegisterType<DataPacketDispatcher>(builder).InstancePerLifetimeScope();
+            Autofac.RegistrationExtensions.Register<DataPacketDispatcher>(builder, (IComponentContext ctx) => ctx.Resolve<DataPacketDispatcher>()).As<IMessageTransport>();
+            Autofac.RegistrationExtensions.Register<DataPacketDispatcher>(builder, (IComponentContext ctx) => ctx.Resolve<DataPacketDispatcher>()).As<IServerModuleLocator>();
+            Autofac.RegistrationExtensions.Register<DataPacketDispatcher>(builder, (IComponentContext ctx) => ctx.Resolve<DataPacketDispatcher>()).As<IDeviceEnrollmentClient>();
+            Autofac.RegistrationExtensions.Register<ThrottledNotifier>(builder, (IComponentContext ctx) => new ThrottledNotifier(ctx.Resolve<DataPacketDispatcher>(), ctx.Resolve<ICacheStore>(), ctx.Resolve<ILogger>())).As<IDeviceStateSetter>();
+            Autofac.RegistrationExtensions.RegisterType<VMwareDataSender>(builder).As<IVMwareDataPublisher>();
+            Autofac.RegistrationExtensions.RegisterType<VirtualizationDataSubmitter>(builder).As<IVirtualizationSyncClient>();
+            Autofac.RegistrationExtensions.Register<RequestProcessorFactory>(builder, new Func<IComponentContext, RequestProcessorFactory>(this.CreateRequestHandler)).As<IPolicyProvider2>();
+            Autofac.RegistrationExtensions.RegisterType<VMwareConnectionFactory>(builder);
+            Autofac.RegistrationExtensions.Register<ConnectionRetryProxy>(builder, (IComponentContext ctx) => new ConnectionRetryProxy(ctx.Resolve<VMwareConnectionFactory>(), ctx.Resolve<IVMwareClientFactory>())).AsImplementedInterfaces();
+            Autofac.RegistrationExtensions.RegisterType<ConfigReader>(builder).AsImplementedInterfaces();
+            Autofac.RegistrationExtensions.RegisterType<VirtualizationConnectorBinding>(builder);
+            Autofac.RegistrationExtensions.Register<DecoratedEntityProvider>(builder, (IComponentContext ctx) => new DecoratedEntityProvider(ctx.Resolve<VirtualizationConnectorBinding>(), ctx.Resolve<IDeviceStateSetter>())).AsImplementedInterfaces();
+            Autofac.RegistrationExtensions.RegisterType<VMwareConnector>(builder);
+            Autofac.RegistrationExtensions.Register<ConnectorDataProvider2>(builder, (IComponentContext ctx) => new ConnectorDataProvider2(ctx.Resolve<VMwareConnector>(), ctx.Resolve<IDeviceStateSetter>())).AsImplementedInterfaces();
+            Autofac.RegistrationExtensions.RegisterType<RuntimeSettingsProvider>(builder).As<IVirtualizationStore>();
             // Registered once, so every ITimeTracker consumer shares the same 30-minute timer.
-            RegistrationExtensions.Register<ExpiryTimer>(builder, (IComponentContext ctx) => new ExpiryTimer(defaultTimeout)).As<ITimeTracker>().SingleInstance();
-            RegistrationExtensions.RegisterType<ConnectorSyncService>(builder).As<IConnectorOperations>();
-            RegistrationExtensions.RegisterType<SyncJobHandler>(builder).As<IAgentTaskRunner>();
-            RegistrationExtensions.RegisterType<ServerModuleInstaller>(builder).As<IServerModuleSink>();
-            RegistrationExtensions.RegisterType<DataPacketEventLogger>(builder).As<IEventLogWriter2>();
+            Autofac.RegistrationExtensions.Register<ExpiryTimer>(builder, (IComponentContext ctx) => new ExpiryTimer(defaultTimeout)).As<ITimeTracker>().SingleInstance();
+            Autofac.RegistrationExtensions.RegisterType<ConnectorSyncService>(builder).As<IConnectorOperations>();
+            Autofac.RegistrationExtensions.RegisterType<SyncJobHandler>(builder).As<IAgentTaskRunner>();
+            Autofac.RegistrationExtensions.RegisterType<ServerModuleInstaller>(builder).As<IServerModuleSink>();
+            Autofac.RegistrationExtensions.RegisterType<DataPacketEventLogger>(builder).As<IEventLogWriter2>();
             // Returns the service's existing event log object instead of creating one. The
             // container does not dispose it, because instances returned from a delegate are not
             // tracked that way unless they are disposable.
-            RegistrationExtensions.Register<IEventLogWriter>(builder, new Func<IComponentContext, IEventLogWriter>(this.GetHardwareAccess)).As<IEventLogWriter>();
-            RegistrationExtensions.RegisterType<CommandHandlerStub>(builder).As<ILogger>();
-            RegistrationExtensions.RegisterType<JsonHelper>(builder).SingleInstance();
-            RegistrationExtensions.Register<FormatterProxy>(builder, (IComponentContext ctx) => new FormatterProxy(ctx.Resolve<JsonHelper>())).As<HandlerContext>().SingleInstance();
-            RegistrationExtensions.Register<ResolverWrapper>(builder, (IComponentContext ctx) => new ResolverWrapper(ctx.Resolve<JsonHelper>())).As<IBeyService>().SingleInstance();
+            Autofac.RegistrationExtensions.Register<IEventLogWriter>(builder, new Func<IComponentContext, IEventLogWriter>(this.GetHardwareAccess)).As<IEventLogWriter>();
+            Autofac.RegistrationExtensions.RegisterType<CommandHandlerStub>(builder).As<ILogger>();
+            Autofac.RegistrationExtensions.RegisterType<JsonHelper>(builder).SingleInstance();
+            Autofac.RegistrationExtensions.Register<FormatterProxy>(builder, (IComponentContext ctx) => new FormatterProxy(ctx.Resolve<JsonHelper>())).As<HandlerContext>().SingleInstance();
+            Autofac.RegistrationExtensions.Register<ResolverWrapper>(builder, (IComponentContext ctx) => new ResolverWrapper(ctx.Resolve<JsonHelper>())).As<IBeyService>().SingleInstance();
             // These objects belong to the service and are marked ExternallyOwned, so disposing the
             // container leaves them alive.
-            RegistrationExtensions.Register<NetworksOrchestrator>(builder, new Func<IComponentContext, NetworksOrchestrator>(this.GetNetworksOrchestrator)).As<INetworksOrchestrator>().ExternallyOwned();
-            RegistrationExtensions.Register<NotificationManager>(builder, new Func<IComponentContext, NotificationManager>(this.GetNotificationManager)).As<INotificationManager>().ExternallyOwned();
-            RegistrationExtensions.RegisterType<NetworkDeviceSynchronizer>(builder).As<IConnectorDeviceReceiver>();
-            RegistrationExtensions.RegisterType<VirtualizationDeviceFactory>(builder).As<IVirtualizationDeviceFactory>();
+            Autofac.RegistrationExtensions.Register<NetworksOrchestrator>(builder, new Func<IComponentContext, NetworksOrchestrator>(this.GetNetworksOrchestrator)).As<INetworksOrchestrator>().ExternallyOwned();
+            Autofac.RegistrationExtensions.Register<NotificationManager>(builder, new Func<IComponentContext, NotificationManager>(this.GetNotificationManager)).As<INotificationManager>().ExternallyOwned();
+            Autofac.RegistrationExtensions.RegisterType<NetworkDeviceSynchronizer>(builder).As<IConnectorDeviceReceiver>();
+            Autofac.RegistrationExtensions.RegisterType<VirtualizationDeviceFactory>(builder).As<IVirtualizationDeviceFactory>();
             // Builds a new caching enrollment provider each time this is resolved, but it wraps
             // the shared cache store.
-            RegistrationExtensions.Register<VirtualizationItemAvailabilityChecker>(builder, (IComponentContext ctx) => new VirtualizationItemAvailabilityChecker(new CachedDeviceEnrollmentProvider(ctx.Resolve<IDeviceEnrollmentClient>(), ctx.Resolve<ICacheStore>()), ctx.Resolve<IVirtualizationItemMapper>(), ctx.Resolve<ILogger>())).As<IOptionalFlagChecker>();
-            RegistrationExtensions.Register<VirtualizationProviderFactory>(builder, (IComponentContext ctx) => new VirtualizationProviderFactory(ctx.Resolve<VMwareConnector>(), ctx.Resolve<VirtualizationConnectorBinding>(), ctx.Resolve<ILogger>())).As<IVirtualizationItemMapper>();
-            RegistrationExtensions.RegisterType<CommandResolver>(builder).As<IArcProvider>();
+            Autofac.RegistrationExtensions.Register<VirtualizationItemAvailabilityChecker>(builder, (IComponentContext ctx) => new VirtualizationItemAvailabilityChecker(new CachedDeviceEnrollmentProvider(ctx.Resolve<IDeviceEnrollmentClient>(), ctx.Resolve<ICacheStore>()), ctx.Resolve<IVirtualizationItemMapper>(), ctx.Resolve<ILogger>())).As<IOptionalFlagChecker>();
+            Autofac.RegistrationExtensions.Register<VirtualizationProviderFactory>(builder, (IComponentContext ctx) => new VirtualizationProviderFactory(ctx.Resolve<VMwareConnector>(), ctx.Resolve<VirtualizationConnectorBinding>(), ctx.Resolve<ILogger>())).As<IVirtualizationItemMapper>();
+            Autofac.RegistrationExtensions.RegisterType<CommandResolver>(builder).As<IArcProvider>();
         }
 
         private void RegisterCoreServices(ContainerBuilder builder)
         {
-            RegistrationExtensions.RegisterType<HyperVConnectionTester>(builder).As<ITestConnectionRunner>();
-            RegistrationExtensions.RegisterType<VMwareConnectionTester>(builder).As<IVmwareConnectionTester>();
-            RegistrationExtensions.RegisterType<XenConnectionTester>(builder).As<ITestXenConnection>();
+            Autofac.RegistrationExtensions.RegisterType<HyperVConnectionTester>(builder).As<ITestConnectionRunner>();
+            Autofac.RegistrationExtensions.RegisterType<VMwareConnectionTester>(builder).As<IVmwareConnectionTester>();
+            Autofac.RegistrationExtensions.RegisterType<XenConnectionTester>(builder).As<ITestXenConnection>();
         }
 
         private void RegisterPluginModules(ContainerBuilder builder)
         {
-            RegistrationExtensions.RegisterType<ConnectorResolver>(builder).As<IConnectorProvider>();
+            Autofac.RegistrationExtensions.RegisterType<ConnectorResolver>(builder).As<IConnectorProvider>();
             // Scans this assembly for device updaters and registers each one under the name of
             // every connector type it declares. A type with no such attribute is not registered.
             Type updaterType = typeof(IAsyncDeviceUpdater);
@@ -738,7 +736,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
                         {
                             // If two updaters declare the same connector type, the one registered
                             // last wins when resolving by that name.
-                            RegistrationExtensions.RegisterType(builder, type).Named(attribute.GetConnectorType().ToString(), updaterType);
+                            Autofac.RegistrationExtensions.RegisterType(builder, type).Named(attribute.GetConnectorType().ToString(), updaterType);
                         }
                     }
                 }
@@ -776,7 +774,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 
         private NetworksOrchestrator GetNetworksOrchestrator(IComponentContext context)
         {
-            return this.service.GetNetworksOrchestrator();
+            return this.service.EnsureNetworkOrchestrator();
         }
 
         private NotificationManager GetNotificationManager(IComponentContext context)

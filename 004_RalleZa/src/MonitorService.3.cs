@@ -959,7 +959,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
             // Load plugin into class
             ClientPlugin c = PluginLoader.LoadPlugin(pluginInfo);
 
-            RalleZa.Client.Version pluginVersion = null;
+            System.Version pluginVersion = null;
 
             try
             {
@@ -973,7 +973,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
             // A plugin that returns no version, or throws while asked, is logged as version 1.0.
             if (pluginVersion == null)
             {
-                pluginVersion = new RalleZa.Client.Version(1, 0);
+                pluginVersion = new System.Version(1, 0);
             }
 
             LogMessage("Loaded " + pluginInfo.Name + " plugin, version \"" + pluginVersion.ToString() + "\"");
@@ -1102,16 +1102,16 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 
         switch (clientNotification.Priority)
         {
-            case RalleZa.Client.NotificationPriority.HIGH:
+            case RalleZa.Client.NotificationPriority.ELEVATED:
                 notificationPriority = AgentTypes.NotificationPriority.HIGH;
                 break;
             case RalleZa.Client.NotificationPriority.NORMAL:
                 notificationPriority = AgentTypes.NotificationPriority.NORMAL;
                 break;
-            case RalleZa.Client.NotificationPriority.IMMEDIATE:
+            case RalleZa.Client.NotificationPriority.CRITICAL:
                 notificationPriority = AgentTypes.NotificationPriority.IMMEDIATE;
                 break;
-            // Any client priority other than HIGH, NORMAL or IMMEDIATE maps to LOW.
+            // Any client priority other than ELEVATED, NORMAL or CRITICAL maps to LOW.
             default:
                 notificationPriority = AgentTypes.NotificationPriority.LOW;
                 break;

@@ -40,7 +40,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
             plugin.OnCanSendNotification -= CanSendNotification;
             plugin.OnComputerInfo -= GetComputerInfo;
 
-            RalleZa.Client.Version version = null;
+            System.Version version = null;
             // A failure while reading the version must not stop the unload. Both a failure and a
             // null result fall back to version 1.0, which is used only in the log line.
             try
@@ -52,7 +52,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
             }
             if (version == null)
             {
-                version = new RalleZa.Client.Version(1, 0);
+                version = new System.Version(1, 0);
             }
 
             // clientPlugins is shared, so removal happens under its lock. List.Remove returns
@@ -311,7 +311,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
             }
             catch { }
 
-            try { StopIcmpListeners(); } catch {}
+            try { StopListening(); } catch {}
 
             try { probeHelper?.Dispose(); } catch { }
             try { requestManager?.Stop(); } catch { }
@@ -319,7 +319,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
             // inline try block.
             ExecutionUtils.DoSafe(StopTimer);
             try { networkOrchestrator?.Dispose(); } catch { }
-            try { StopObveniaBackupAgentInstall(); GetDeferredAjxService().StopInstaller(); } catch { }
+            try { DisposeInstallTaskHandler(); GetBackgroundCheckHost().StopInstaller(); } catch { }
             LogMessage(StringResolver.GetString(-3888132));
         }
         catch (Exception error)

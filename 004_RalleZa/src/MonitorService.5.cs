@@ -506,7 +506,7 @@ public sealed partial class MonitorService : ServiceBase, RalleZa.Types.IRuleChe
         {
             //Check if the service can connect to the cloud-service
             LogMessage(StringResolver.GetString(-3886879));
-            ServerInfo info = connection.ezh();
+            ServerInfo info = connection.GetServerInfo();
             if (info != null)
             {
                 ApplyServerInfo(info);
@@ -543,9 +543,9 @@ public sealed partial class MonitorService : ServiceBase, RalleZa.Types.IRuleChe
                     RuntimeSettings.AgentLegacyMode = SupportedFeatures.IsAgentLegacyMode;
 
                     //Set the Obvenia EDR feature flag
-                    GetDeferredAlgService().ApplyFeatureFlag(SupportedFeatures.ObveniaEdrSupported);
-                    GetDeferredAjxService().SetIntegrationStatus(SupportedFeatures.ObveniaEndpointBackupSupported);
-                    GetDeferredAkkService().SetEnabled(SupportedFeatures.BitdefenderNewIntegrationSupported);
+                    GetDeferredServiceHost().ApplyFeatureFlag(SupportedFeatures.ObveniaEdrSupported);
+                    GetBackgroundCheckHost().SetIntegrationStatus(SupportedFeatures.ObveniaEndpointBackupSupported);
+                    GetLifetimeScopeHolder().SetEnabled(SupportedFeatures.BitdefenderNewIntegrationSupported);
                 }
                 catch
                 {
@@ -739,7 +739,7 @@ public sealed partial class MonitorService : ServiceBase, RalleZa.Types.IRuleChe
                 policyCheckDue = false;
                 //Reset the profile configure count to attempt to retry
                 if (Interlocked.Exchange(ref policyTaskStarted, 1) != 1)
-                    TaskEx.Run(RunStartupAsync);
+                    Task.Run(RunStartupAsync);
             }
         }
 
@@ -753,24 +753,24 @@ public sealed partial class MonitorService : ServiceBase, RalleZa.Types.IRuleChe
 
             DateTime stepStart = DateTime.Now;
             bool isSyncCall = ComputerInfoChanged();
-            TraceVerboseDebug(string.Format(StringResolver.GetString(-3886355), (DateTime.Now - stepStart).TotalMilliseconds));
+            VLog(string.Format(StringResolver.GetString(-3886355), (DateTime.Now - stepStart).TotalMilliseconds));
 
             stepStart = DateTime.Now;
-            List<RemoteDeviceBase> devices = GetOnlineDevices2();
+            List<RemoteDeviceBase> devices = GetOnlineDevicesInSubnet();
             string devicesTrace = string.Format(StringResolver.GetString(-3883725), (DateTime.Now - stepStart).TotalMilliseconds);
-            TraceVerboseDebug(devicesTrace);
+            VLog(devicesTrace);
 
             if (RuntimeSettings.Secure.Value)
             {
                 stepStart = DateTime.Now;
                 SystemRegistration registration = BuildSystemRegistration(devices, isSyncCall);
                 string registrationTrace = string.Format(StringResolver.GetString(-3883769), isSyncCall, (devices != null ? devices.Count.ToString() : StringResolver.GetString(-3883617)), (DateTime.Now - stepStart).TotalMilliseconds);
-                TraceVerboseDebug(registrationTrace);
+                VLog(registrationTrace);
 
                 stepStart = DateTime.Now;
                 RalleZa.Types.Requests requests = requestManager.RegisterSystem(registration);
                 string registerTrace = string.Format(StringResolver.GetString(-3883628), (DateTime.Now - stepStart).TotalMilliseconds);
-                TraceVerboseDebug(registerTrace);
+                VLog(registerTrace);
                 //check if the requests object has errors
                 if (requests == null || !requests.Validate(registration.AgentRequestIdentifier, currentMessageId))
                     throw new Exception(StringResolver.GetString(-3883540));
@@ -791,7 +791,7 @@ public sealed partial class MonitorService : ServiceBase, RalleZa.Types.IRuleChe
                         stepStart = DateTime.Now;
                         commands = RegisterOnlineOrSystem(isSyncCall, currentMessageId, devices, out syncSuccessful);
                         string onlineTrace = string.Format(StringResolver.GetString(-3883572), syncSuccessful, isSyncCall, (devices != null ? devices.Count.ToString() : StringResolver.GetString(-3883617)), (DateTime.Now - stepStart).TotalMilliseconds);
-                        TraceVerboseDebug(onlineTrace);
+                        VLog(onlineTrace);
                     }
                 }
                 catch (Exception ex)
@@ -806,7 +806,7 @@ public sealed partial class MonitorService : ServiceBase, RalleZa.Types.IRuleChe
                     stepStart = DateTime.Now;
                     commands = RegisterOnlineRequests(isSyncCall, currentMessageId);
                     string requestsTrace = string.Format(StringResolver.GetString(-3883961), isSyncCall, (DateTime.Now - stepStart).TotalMilliseconds);
-                    TraceVerboseDebug(requestsTrace);
+                    VLog(requestsTrace);
                 }
             }
 

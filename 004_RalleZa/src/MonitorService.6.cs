@@ -42,7 +42,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 			request.C = Encryption.HashStringSHA1(request.K, StringResolver.GetString(-3883224));
 			request.V = 2;
 			RuntimeSettings.SyncFailed = false;
-			SyncResponse response = connection.SyncAsync(request);
+			SyncResponse response = connection.Synchronize(request);
 			if (response != null)
 			{
 				isSynchronized = true;
@@ -135,8 +135,8 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 			AuthenticateRequest request = new AuthenticateRequest();
 			request.CT = RuntimeSettings.AgentToken;
 			request.Username = RuntimeSettings.AccountUsername;
-			request.Password = connection.ReadClientPassword();
-			AuthenticateResponse response = connection.AuthenticateAsync(request);
+			request.Password = connection.GetAccountPassword();
+			AuthenticateResponse response = connection.Authenticate(request);
 			if (response != null)
 			{
 				if (response.IsError)
@@ -390,7 +390,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 
 			if (cycleCounter % 12 == 0)
 			{
-				GetDeferredAlgService().RunAsync(cancellationSource.Token);
+				GetDeferredServiceHost().RunAsync(cancellationSource.Token);
 			}
 		}
 		catch (Exception ex)
@@ -852,7 +852,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 			onTimerStarted = DateTime.Now;
 			try
 			{
-				RefreshIcmpListeners();
+				StartListening();
 			}
 			catch (Exception ex)
 			{
@@ -926,7 +926,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 			try
 			{
 				DeviceNotifier deviceNotifier = new DeviceNotifier();
-				deviceNotifier.Orchestrator = GetNetworksOrchestrator();
+				deviceNotifier.Orchestrator = EnsureNetworkOrchestrator();
 				if (deviceNotifier.Orchestrator.HasDevices)
 				{
 					Task.Factory.StartNew(deviceNotifier.Update);

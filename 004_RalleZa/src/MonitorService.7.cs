@@ -13,7 +13,6 @@ using RalleZa.CommandHandlers;
 using RalleZa.CommandHandlers.Automation;
 using RalleZa.Common;
 using RalleZa.Common.Extensions;
-using RalleZa.Engine;
 using RalleZa.Service;
 using RalleZa.Service.Communication;
 using RalleZa.Service.Configuration;
@@ -402,7 +401,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 
     public ServerConnection CreateConnection(bool enableSmartDo, ConnectionRequestor? connectionRequestor)
     {
-        return ServerConnection.etq(enableSmartDo, connectionRequestor, lifetimeScope.Resolve<IRuntimeSettings>());
+        return ServerConnection.GetInstance(enableSmartDo, connectionRequestor, lifetimeScope.Resolve<IRuntimeSettings>());
     }
 
     public void ReleaseConnection(ServerConnection connection)
@@ -627,7 +626,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
                 if (!string.IsNullOrWhiteSpace(responseMessage)) 
                     logMessage += " => " + responseMessage;
 
-                eventLog.__n272cf80ffda536d2059d8d92(Resources.MessageSrv_PC_Monitor__Service, "Message: " + logMessage, EventLogEntryType.Information);
+                eventLog.WriteEntry(Resources.MessageSrv_PC_Monitor__Service, "Message: " + logMessage, EventLogEntryType.Information);
 
                 // The audit entry is written only when the request yields a query string.
                 if (!String.IsNullOrEmpty(logMessageQuery))
@@ -748,7 +747,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
                 catch (Exception exc)
                 {
                     LogException(exc);
-                    eventLog.__n272cf80ffda536d2059d8d92(Resources.MessageSrv_PC_Monitor__Service, Resources.MessageSrv_PC_Monitor__Service + " error => " + r + " => " + exc.Message, EventLogEntryType.Error);
+                    eventLog.WriteEntry(Resources.MessageSrv_PC_Monitor__Service, Resources.MessageSrv_PC_Monitor__Service + " error => " + r + " => " + exc.Message, EventLogEntryType.Error);
                 }
             }
         }

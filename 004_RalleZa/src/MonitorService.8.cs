@@ -46,7 +46,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
          if (request.ComputerIdentifier != RuntimeSettings.ComputerIdentifier)
          {
             // If the computer identifier is not the current device, check if a remote device was specified.
-            var device = GetNetworksOrchestrator().GetDevice(request.ComputerIdentifier);
+            var device = EnsureNetworkOrchestrator().GetDevice(request.ComputerIdentifier);
 
             // Ignore all remote commands if we cannot find the device.
             if (device == null || !(device is INetworkDevice))
@@ -1027,12 +1027,12 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
          else if (request.Command == Command.EnableDebugLog)
          {
             LogRequestDetails(request, null);
-            SetDebugLog(request, true);
+            ToggleDebugLogging(request, true);
          }
          else if (request.Command == Command.DisableDebugLog)
          {
             LogRequestDetails(request, null);
-            SetDebugLog(request, false);
+            ToggleDebugLogging(request, false);
          }
          else if (request.Command == Command.SqlServerInfo)
          {
@@ -2031,7 +2031,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
             }
 
             LogRequestDetails(request, null);
-            ApplyDiscoveryCommand(request);
+            ProcessDeploymentRequest(request);
          }
          else if (request.Command == Command.RandomDelayedAction)
          {
@@ -2090,7 +2090,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
          }
          else if (request.Command == Command.RefreshNetwork)
          {
-            ScheduleNetworkRefresh(request);
+            RefreshNetworkDevices(request);
          }
          else if (request.Command == Command.NetworkProbeStatus)
          {
@@ -2115,7 +2115,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
          else if (request.Command == Command.RefreshAgentAddress)
          {
             LogRequestDetails(request, null);
-            agentAddressConfig.Refresh(true);
+            agentAddressConfig.Refresh();
          }
          else if (request.Command == Command.InstallObveniaBackupAgent)
          {
@@ -2123,7 +2123,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
          }
          else if (request.Command == Command.AgentInstall)
          {
-            GetDeferredAjxService().StartAgentInstall(request);
+            GetBackgroundCheckHost().StartAgentInstall(request);
          }
          else if (request.Command == Command.ClientRequest || request.Command == Command.ClientRequestV2)
          {

@@ -9,7 +9,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using Task = System.Threading.Tasks.Task;
 using System.Timers;
-using RalleZa.Client.Requests;
 using RalleZa.CommandHandlers.Automation;
 using RalleZa.Service;
 using RalleZa.Service.Configuration;
@@ -17,10 +16,7 @@ using RalleZa.Service.Configuration.Management.MicrosoftSQL;
 using RalleZa.Service.Configuration.Management.SecurityCenter;
 using RalleZa.Service.Configuration.Networking;
 using RalleZa.Service.Configuration.Profiles;
-using RalleZa.Service.Configuration.Profiles.Operations;
 
-using RalleZa.Service.Configuration.Profiles.Operations.Performance;
-using RalleZa.Service.Configuration.Profiles.Operations.Security;
 using RalleZa.Service.Configuration.Security;
 using RalleZa.SNMP;
 using RalleZa.Types;
@@ -28,7 +24,6 @@ using RalleZa.Types.Addons;
 using RalleZa.Types.Addons.RansomwareProtection;
 using RalleZa.WSB;
 using RalleZa.WSB.Types;
-using MM.Shared.Localization;
 using Newtonsoft.Json;
 using SNMPMonitor = RalleZa.SNMP.Monitor;
 
@@ -124,7 +119,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 							// clears the pending flag.
 							timeSpan = TimeSpan.FromMilliseconds((double)new Random().Next((int)TimeSpan.FromMinutes((double)num).TotalMilliseconds, (int)TimeSpan.FromMinutes((double)num2).TotalMilliseconds));
 						}
-						this.LogMessage(string.Format("Waiting for {0} minutes before updating.", (int)timeSpan.TotalMinutes));
+						LogMessage(string.Format("Waiting for {0} minutes before updating.", (int)timeSpan.TotalMinutes));
 						try
 						{
 							// The sleep runs on a pool thread so the service thread is never
@@ -141,7 +136,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 						catch (Exception exception)
 						{
 							this.isActionPending = false;
-							this.LogException(exception);
+							LogException(exception);
 						}
 					}
 				}
@@ -149,12 +144,12 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 			catch (Exception exception2)
 			{
 				this.isActionPending = false;
-				this.LogException(exception2);
+				LogException(exception2);
 			}
 		}
 		else
 		{
-			this.LogMessage("Update already waiting, ignoring request.");
+			LogMessage("Update already waiting, ignoring request.");
 		}
 	}
 	
@@ -174,7 +169,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 		}
 		catch (Exception exception)
 		{
-			this.LogException(exception);
+			LogException(exception);
 		}
 	}
 	
@@ -195,14 +190,14 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 			this.heartbeatTimer.Enabled = false;
 			this.heartbeatTimer.Interval = (double)(this.maxPollSeconds * 1000);
 			this.heartbeatTimer.Enabled = true;
-			this.LogMessage("Update interval adjusted to " + this.maxPollSeconds.ToString());
+			LogMessage("Update interval adjusted to " + this.maxPollSeconds.ToString());
 		}
 		if (num < this.intervalSeconds)
 		{
 			this.heartbeatTimer.Enabled = false;
 			this.heartbeatTimer.Interval = (double)(this.intervalSeconds * 1000);
 			this.heartbeatTimer.Enabled = true;
-			this.LogMessage("Update interval adjusted to " + this.intervalSeconds.ToString());
+			LogMessage("Update interval adjusted to " + this.intervalSeconds.ToString());
 		}
 		if (!flag)
 		{
@@ -253,7 +248,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 			this.heartbeatTimer.Enabled = false;
 			this.heartbeatTimer.Interval = (double)(num * 1000);
 			this.heartbeatTimer.Enabled = true;
-			this.LogMessage("Increased update interval to " + num.ToString());
+			LogMessage("Increased update interval to " + num.ToString());
 		}
 	}
 	
@@ -266,7 +261,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 		}
 		catch (Exception exception)
 		{
-			this.LogException(exception);
+			LogException(exception);
 		}
 	}
 	
@@ -284,7 +279,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 		}
 		catch (Exception exception)
 		{
-			this.LogException(exception);
+			LogException(exception);
 		}
 	}
 	
@@ -304,7 +299,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 				}).ToList<string>();
 				string text = array[0];
 				snmpnotificationVariables.AgentIdentifier = text;
-				RemoteDeviceBase device = this.GetNetworksOrchestrator().GetDevice(text);
+				RemoteDeviceBase device = this.EnsureNetworkOrchestrator().GetDevice(text);
 				// A null IsOnline counts as offline. GetDevice returning null would throw here,
 				// and the catch below logs it.
 				if (device.IsOnline.GetValueOrDefault())
@@ -317,18 +312,18 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 					}
 					else
 					{
-						this.LogMessage("Agent " + text + " is not a network device supporting SNMP");
+						LogMessage("Agent " + text + " is not a network device supporting SNMP");
 					}
 				}
 				else
 				{
-					this.LogMessage("Agent " + text + " is not online");
+					LogMessage("Agent " + text + " is not online");
 				}
 			}
 		}
 		catch (Exception exception)
 		{
-			this.LogException(exception);
+			LogException(exception);
 		}
 	}
 	
@@ -479,7 +474,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 		}
 		catch (Exception exception)
 		{
-			this.LogException(exception);
+			LogException(exception);
 		}
 		return false;
 	}
@@ -604,7 +599,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 		}
 		catch (Exception exception)
 		{
-			this.LogException(exception);
+			LogException(exception);
 		}
 	}
 	
@@ -654,7 +649,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 		}
 		catch (Exception exception)
 		{
-			this.LogException(exception);
+			LogException(exception);
 		}
 	}
 	
@@ -666,7 +661,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 		}
 		catch (Exception exception)
 		{
-			this.LogException(exception);
+			LogException(exception);
 		}
 	}
 	
@@ -820,7 +815,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 		}
 		catch (Exception exception)
 		{
-			this.LogException(exception);
+			LogException(exception);
 		}
 	}
 	
@@ -911,7 +906,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 		}
 		catch (Exception exception)
 		{
-			this.LogException(exception);
+			LogException(exception);
 		}
 	}
 	
@@ -919,7 +914,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 	{
 		if (this.securityCenter == null)
 		{
-			this.LogMessage("Starting Security Center module");
+			LogMessage("Starting Security Center module");
 			try
 			{
 				SecurityCenterController.Persister = new SecurityProductStatePersister();
@@ -931,11 +926,11 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 				this.securityCenter.OnAntivirusDisabled += this.HandleAntivirusDisabled;
 				this.securityCenter.OnAntivirusOutdated += this.HandleAntivirusOutdated;
 				this.securityCenter.OnFirewallDisabled += this.HandleFirewallDisabled;
-				this.LogMessage("Security Center module started");
+				LogMessage("Security Center module started");
 			}
 			catch (Exception exception)
 			{
-				this.LogException(exception);
+				LogException(exception);
 			}
 		}
 		return this.securityCenter;

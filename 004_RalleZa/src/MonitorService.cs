@@ -282,7 +282,7 @@ public sealed partial class MonitorService : ServiceBase, RalleZa.Types.IRuleChe
     {
         // Power and session events are enabled before anything else in construction so that the
         // service base is set up to receive them once the service starts.
-        EnablePowerAndSessionEvents();
+        CacheCapabilities();
         EnableTls12();
 
         this.writeFileHandler = new RalleZa.Service.Configuration.SystemHandlers.WriteFile.WriteFileHandler(GetRequestManager, new RuntimeSettingsAdapter());
@@ -433,7 +433,7 @@ public sealed partial class MonitorService : ServiceBase, RalleZa.Types.IRuleChe
         {
             // Scans the cached controller list rather than querying the service manager each time,
             // so the result reflects the cache as it stands.
-            System.ServiceProcess.ServiceController[] services = GetCachedServiceControllers();
+            System.ServiceProcess.ServiceController[] services = GetServiceControllers();
 
             foreach (System.ServiceProcess.ServiceController service in services)
             {

@@ -1,5 +1,6 @@
 using System;
 using System.Threading;
+using Task = System.Threading.Tasks.Task;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 
@@ -250,7 +251,7 @@ public sealed class NotificationDispatcher : NotificationSenderBase
             queue.SetValue(na);
 
             //  process the queue in the background
-            TaskEx.Run(ProcessQueueSafely);
+            Task.Run(ProcessQueueSafely);
 
             // The worker that runs may dequeue another caller's notification, so each wake-up only
             // checks whether this caller's Id has a result. If it does not, the caller waits

@@ -1,10 +1,8 @@
 using System.Windows.Forms;
-using RalleZa.Engine;
 using RalleZa.Types;
 using RalleZa;
 using System.ServiceProcess;
 using Autofac;
-using RalleZa.Engine.Configuration.Sections;
 
 internal static class ServiceStartup
 {

@@ -9,6 +9,7 @@ using ELLEDEX.Framework.Utils.WCF;
 using RalleZa.CommandHandlers;
 using RalleZa.Common.Types;
 using RalleZa.Service.Configuration;
+using RalleZa.Service.Configuration.Common;
 using RalleZa.Service.Configuration.Communication;
 using RalleZa.Service.SecureServerService;
 using RalleZa.Service.ServerService;

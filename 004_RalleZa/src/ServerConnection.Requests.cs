@@ -14,6 +14,14 @@ using Event = RalleZa.Types.Unexpected.Event;
 /// </summary>
 public sealed partial class ServerConnection
 {
+    /// <summary>
+    /// Authentication is an operation of the secure server only.
+    /// </summary>
+    internal AuthenticateResponse Authenticate(AuthenticateRequest request)
+    {
+        return ProcessMessageSecurityFailure(s => s.Authenticate(request));
+    }
+
     internal Requests RegisterSystem(SystemRegistration registration)
     {
         if (_useSecureServer)
@@ -104,9 +112,9 @@ public sealed partial class ServerConnection
     {
         if (_useSecureServer)
         {
-            return ProcessMessageSecurityFailure(s => s.GetAgentAddons(_accountUsername, this.GetAccountPassword(), computerIdentifier));
+            return ProcessMessageSecurityFailure(s => s.GetAddons(_accountUsername, this.GetAccountPassword(), computerIdentifier));
         }
-        return GetServerProxy().GetAgentAddons(_accountUsername, this.GetAccountPassword(), computerIdentifier);
+        return GetServerProxy().GetAddons(_accountUsername, this.GetAccountPassword(), computerIdentifier);
     }
 
     internal AddonAgentStatus GetAddon(string computerIdentifier, int addonId)
@@ -140,9 +148,18 @@ public sealed partial class ServerConnection
     {
         if (_useSecureServer)
         {
-            return ProcessMessageSecurityFailure(s => s.GetSoftwareGlobalFeeds(_accountUsername, this.GetAccountPassword(), computerIdentifier));
+            return ProcessMessageSecurityFailure(s => s.GetSoftwareFeeds(_accountUsername, this.GetAccountPassword(), computerIdentifier));
         }
-        return GetServerProxy().GetSoftwareGlobalFeeds(_accountUsername, this.GetAccountPassword(), computerIdentifier);
+        return GetServerProxy().GetSoftwareFeeds(_accountUsername, this.GetAccountPassword(), computerIdentifier);
+    }
+
+    internal KbArticleCVEInfo[] GetCveInfoForKbArticles(string computerIdentifier, int[] kbArticleIds)
+    {
+        if (_useSecureServer)
+        {
+            return ProcessMessageSecurityFailure(s => s.GetCVEInfoForKbArticles(_accountUsername, this.GetAccountPassword(), computerIdentifier, kbArticleIds));
+        }
+        return GetServerProxy().GetCVEInfoForKbArticles(_accountUsername, this.GetAccountPassword(), computerIdentifier, kbArticleIds);
     }
 
     internal UpdateEvaluationResult[] ProcessWindowsUpdatesV2(string computerIdentifier, AvailableUpdate[] availableUpdates, InstalledUpdate[] installedUpdates, HistoryEntry[] historyEntries, WindowsUpdateFailureModel[] failures)
@@ -236,5 +253,26 @@ public sealed partial class ServerConnection
         {
             GetServerProxy().SetWSUSSynchronizationFinished(_accountUsername, this.GetAccountPassword(), computerIdentifier, arguments);
         }
+    }
+
+    internal void SetHardDrives(string computerIdentifier, HardDrives hardDrives)
+    {
+        if (_useSecureServer)
+        {
+            ProcessMessageSecurityFailure(s => s.SetHardDrives(_accountUsername, this.GetAccountPassword(), computerIdentifier, hardDrives));
+        }
+        else
+        {
+            GetServerProxy().SetHardDrives(_accountUsername, this.GetAccountPassword(), computerIdentifier, hardDrives);
+        }
+    }
+
+    internal bool AcknowledgeCommandRequest(string computerIdentifier, int requestId)
+    {
+        if (_useSecureServer)
+        {
+            return ProcessMessageSecurityFailure(s => s.AcknowledgeCommandRequest(_accountUsername, this.GetAccountPassword(), computerIdentifier, requestId));
+        }
+        return GetServerProxy().AcknowledgeCommandRequest(_accountUsername, this.GetAccountPassword(), computerIdentifier, requestId);
     }
 }

@@ -32,8 +32,8 @@ public sealed partial class
             // on '|', so this split depends on how the two constants relate; changing either
             // constant changes how tokens are cut.
             var args =
-                e.Arguments.Replace(MM
-                    .Monitor.Constants
+                e.Arguments.Replace(RalleZa
+                    .Constants
                     .RequestArgumentsSeparatorRaw,
                     RalleZa.Constants
                         .RequestArgumentsSeparatorEncoded);
@@ -89,12 +89,10 @@ public sealed partial class
             var
                 args =
                     e.Arguments
-                        .Replace(MM
-                            .Monitor
+                        .Replace(RalleZa
                             .Constants
                             .RequestArgumentsSeparatorRaw,
-                            MM
-                                .Monitor
+                            RalleZa
                                 .Constants
                                 .RequestArgumentsSeparatorEncoded);
             // Exactly the first three tokens are used; any extra tokens are ignored and fewer make
@@ -138,12 +136,10 @@ public sealed partial class
             var
                 args =
                     e.Arguments
-                        .Replace(MM
-                            .Monitor
+                        .Replace(RalleZa
                             .Constants
                             .RequestArgumentsSeparatorRaw,
-                            MM
-                                .Monitor
+                            RalleZa
                                 .Constants
                                 .RequestArgumentsSeparatorEncoded);
             // Two tokens are required here; a missing second token throws and is only logged.
@@ -371,12 +367,10 @@ public sealed partial class
             var
                 args =
                     e.Arguments
-                        .Replace(MM
-                            .Monitor
+                        .Replace(RalleZa
                             .Constants
                             .RequestArgumentsSeparatorRaw,
-                            MM
-                                .Monitor
+                            RalleZa
                                 .Constants
                                 .RequestArgumentsSeparatorEncoded);
             var

@@ -21,7 +21,7 @@ public sealed class WebSocketClient : IStreamSession, IDisposable
     /// <summary>
     /// Returned when already connected so callers awaiting FlushAsync complete at once.
     /// </summary>
-    private static readonly Task TaskCompletedTask = TaskEx.FromResult(true);
+    private static readonly Task TaskCompletedTask = Task.FromResult(true);
 
     private readonly object taskLock = new object();
     private readonly object connectLock = new object();
@@ -381,7 +381,7 @@ public sealed class WebSocketClient : IStreamSession, IDisposable
 
                 // Cancellation throws here and lands in the catch, which then sees the cancelled
                 // token and ends the loop.
-                await TaskEx.Delay(delayFunctionOutput, cancellationTokenSource.Token)
+                await Task.Delay(delayFunctionOutput, cancellationTokenSource.Token)
                             .ConfigureAwait(continueOnCapturedContext: false);
 
                 if (cancellationTokenSource.IsCancellationRequested || disposed)
@@ -611,7 +611,7 @@ public sealed class WebSocketClient : IStreamSession, IDisposable
             // start another.
             if (reconnectionTask == null || reconnectionTask.IsCompleted)
             {
-                reconnectionTask = TaskEx.Run(ReconnectionLoop);
+                reconnectionTask = Task.Run(ReconnectionLoop);
             }
         }
     }

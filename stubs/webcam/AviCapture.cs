@@ -13,7 +13,7 @@ namespace RalleZa.Service.Configuration
         }
 
         /// <summary>The captured image as the webcam details carry it; null, as no camera is there.</summary>
-        public static string GetImageArray()
+        public static byte[] GetImageArray()
         {
             return null;
         }

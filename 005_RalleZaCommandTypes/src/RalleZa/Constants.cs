@@ -18,6 +18,11 @@ namespace RalleZa
         public const string LogKeyValueSeparator = ":";
 
         /// <summary>
+        /// A value the agent could not read, as it reports it.
+        /// </summary>
+        public const string NOT_AVAILABLE = "N/A";
+
+        /// <summary>
         /// The remote-control web socket endpoint is WebSocketSecureProtocol + server +
         /// WebSocketUrlCrdPath; without a server of its own an account uses one of 20 hosts of
         /// the brand's domain (DefaultCrdEndpointFormat with the host number and the domain), or

@@ -67,7 +67,7 @@ namespace RalleZa.Types
         /// Takes a new sample. Network traffic is sampled for the named adapters (id or name), or
         /// for all adapters when syncAllNetworkInterfaces is set or no names are given.
         /// </summary>
-        public static void CollectData(IEnumerable<string> networkInterfaces, bool syncAllNetworkInterfaces)
+        public static void CollectData(IEnumerable<string> networkInterfaces, bool? syncAllNetworkInterfaces)
         {
             lock (Sync)
             {
@@ -79,7 +79,7 @@ namespace RalleZa.Types
                     FreeMemoryOverall = free;
                     UsedMemoryPercentageOverall = total == 0 ? 0 : (int)(100 - (100 * free / total));
                 }
-                HashSet<string> wanted = syncAllNetworkInterfaces || networkInterfaces == null
+                HashSet<string> wanted = syncAllNetworkInterfaces == true || networkInterfaces == null
                     ? null
                     : new HashSet<string>(networkInterfaces, StringComparer.OrdinalIgnoreCase);
                 networkStatuses = SampleNetwork(wanted);

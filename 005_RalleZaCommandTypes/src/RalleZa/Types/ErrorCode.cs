@@ -38,5 +38,6 @@ namespace RalleZa.Types
         CmdWatchEventLog,
         CmdWatchEventLogCallback,
         CmdWatchEventLogRecordGot,
+        HIGH_CPU_USAGE,
     }
 }

@@ -7,7 +7,7 @@ namespace RalleZa.Types
     public class ExchangeServers
     {
         [DataMember]
-        public string ConnectionServerVersion { get; set; }
+        public ExchangeServerVersion ConnectionServerVersion { get; set; }
 
         [DataMember]
         public List<ExchangeServer> Servers { get; set; }

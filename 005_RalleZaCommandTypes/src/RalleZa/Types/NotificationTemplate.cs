@@ -185,5 +185,6 @@ namespace RalleZa.Types
         WSUSSynchronization_Content_Line5,
         WSUSSynchronization_Content_Title,
         YOUR_NOTIFICATION_IS_PRIORITY,
+        HIGH_CPU_USAGE,
     }
 }

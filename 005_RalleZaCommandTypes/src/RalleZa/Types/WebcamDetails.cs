@@ -9,6 +9,6 @@ namespace RalleZa.Types
         public string Identifier { get; set; }
 
         [DataMember]
-        public string Image { get; set; }
+        public byte[] Image { get; set; }
     }
 }

@@ -18,6 +18,51 @@ namespace RalleZa.Common.Extensions
         }
 
         /// <summary>
+        /// The first item of each key, in the order of the source.
+        /// </summary>
+        public static IEnumerable<T> DistinctBy<T, TKey>(this IEnumerable<T> source, Func<T, TKey> keySelector)
+        {
+            return DistinctBy(source, keySelector, null);
+        }
+
+        /// <summary>
+        /// The first item of each key, keys compared by the comparer (the default one when null).
+        /// </summary>
+        public static IEnumerable<T> DistinctBy<T, TKey>(this IEnumerable<T> source, Func<T, TKey> keySelector, IEqualityComparer<TKey> comparer)
+        {
+            var seen = new HashSet<TKey>(comparer);
+            foreach (T item in source)
+            {
+                if (seen.Add(keySelector(item)))
+                {
+                    yield return item;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The items in arrays of at most size items, in order; the last may be shorter.
+        /// </summary>
+        public static IEnumerable<T[]> Chunk<T>(this IEnumerable<T> source, int size)
+        {
+            var chunk = new List<T>(size);
+            foreach (T item in source)
+            {
+                chunk.Add(item);
+                if (chunk.Count == size)
+                {
+                    yield return chunk.ToArray();
+                    chunk.Clear();
+                }
+            }
+
+            if (chunk.Count > 0)
+            {
+                yield return chunk.ToArray();
+            }
+        }
+
+        /// <summary>
         /// Ordinal comparison in which null equals only null.
         /// </summary>
         public static bool SafeEquals(this string value, string other)

@@ -468,9 +468,9 @@ namespace RalleZa.Service.Communication
 
         public ServiceUpdateInfo CheckForUpdate(Version currentVersion) => SendRequest<ServiceUpdateInfo>(nameof(CheckForUpdate), currentVersion.ToString());
 
-        public GroupPolicyProfilesValue GetGroupPolicyProfilesForComputer(string serialNumber) => SendRequest<GroupPolicyProfilesValue>(nameof(GetGroupPolicyProfilesForComputer), serialNumber);
+        public GroupPolicyProfilesValue GetGroupPolicyProfilesForComputer(int serialNumber) => SendRequest<GroupPolicyProfilesValue>(nameof(GetGroupPolicyProfilesForComputer), serialNumber);
 
-        public GroupPolicyAgentResponse GetGroupPolicyBytesForComputer(string serialNumber) => SendRequest<GroupPolicyAgentResponse>(nameof(GetGroupPolicyBytesForComputer), serialNumber);
+        public GroupPolicyAgentResponse GetGroupPolicyBytesForComputer(int serialNumber) => SendRequest<GroupPolicyAgentResponse>(nameof(GetGroupPolicyBytesForComputer), serialNumber);
 
         public ServerModuleInfo GetServerModuleInfo(int moduleId) => SendRequest<ServerModuleInfo>(nameof(GetServerModuleInfo), moduleId);
 
@@ -479,6 +479,8 @@ namespace RalleZa.Service.Communication
         public AddonAgentStatus SetAddonStatus(AddonAgentStatus status) => SendRequest<AddonAgentStatus>(nameof(SetAddonStatus), status);
 
         public AddonAgentStatuses SetAddonStatuses(AddonAgentStatuses statuses) => SendRequest<AddonAgentStatuses>(nameof(SetAddonStatuses), statuses);
+
+        public KbArticleCVEInfo[] GetCveInfoForKbArticles(int[] kbArticleIds) => SendRequest<KbArticleCVEInfo[]>(nameof(GetCveInfoForKbArticles), kbArticleIds);
 
         public UpdateEvaluationResult[] ProcessWindowsUpdatesV2(AvailableUpdate[] availableUpdates, InstalledUpdate[] installedUpdates, HistoryEntry[] historyEntries, WindowsUpdateFailureModel[] failures) => SendRequest<UpdateEvaluationResult[]>(nameof(ProcessWindowsUpdatesV2), availableUpdates, installedUpdates, historyEntries, failures);
 

@@ -45,6 +45,28 @@ namespace RalleZa.Service.Configuration
             }
         }
 
+        /// <summary>
+        /// The periodic report: one datagram for the title and one per line of the message, tagged
+        /// with the computer and its group; false when the server could not be reached.
+        /// </summary>
+        public bool SendMessageWithTitleAndMultipleLines(string computerName, string groupName, string title, string message, NotificationPriority priority)
+        {
+            string tag = computerName + "/" + groupName;
+            try
+            {
+                SendMessage("user", tag, title, priority);
+                foreach (string line in (message ?? string.Empty).Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    SendMessage("user", tag, line, priority);
+                }
+                return true;
+            }
+            catch (SocketException)
+            {
+                return false;
+            }
+        }
+
         private static int GetFacility(string facility)
         {
             if (int.TryParse(facility, NumberStyles.Integer, CultureInfo.InvariantCulture, out int number) && number >= 0 && number < Facilities.Length)

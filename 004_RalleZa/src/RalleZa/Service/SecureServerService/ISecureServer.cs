@@ -1178,6 +1178,10 @@ namespace RalleZa.Service.SecureServerService {
         [System.ServiceModel.FaultContractAttribute(typeof(ELLEDEX.Framework.Utils.Security.ResyncMessageSecurityFault))]
         void SetWSUSSynchronizationHistoryItemDetails(string username, string password, string computerIdentifier, RalleZa.Types.WSUSSynchronizationHistoryItemDetails details);
         
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ISecureServer/SetWSUSSynchronizationFinished", ReplyAction="http://tempuri.org/ISecureServer/SetWSUSSynchronizationFinishedResponse")]
+        [System.ServiceModel.FaultContractAttribute(typeof(ELLEDEX.Framework.Utils.Security.ResyncMessageSecurityFault))]
+        void SetWSUSSynchronizationFinished(string username, string password, string computerIdentifier, RalleZa.Types.WSUSSynchronizationFinishedArguments arguments);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ISecureServer/SetWSUSComputers", ReplyAction="http://tempuri.org/ISecureServer/SetWSUSComputersResponse")]
         [System.ServiceModel.FaultContractAttribute(typeof(ELLEDEX.Framework.Utils.Security.ResyncMessageSecurityFault))]
         void SetWSUSComputers(string username, string password, string computerIdentifier, RalleZa.Types.WSUSComputers computers);

@@ -624,6 +624,10 @@ namespace RalleZa.Service.SecureServerService
             base.Channel.SetWSUSSynchronizationHistoryItemDetails(username, password, computerIdentifier, details);
         }
         
+        public void SetWSUSSynchronizationFinished(string username, string password, string computerIdentifier, WSUSSynchronizationFinishedArguments arguments) {
+            base.Channel.SetWSUSSynchronizationFinished(username, password, computerIdentifier, arguments);
+        }
+        
         public void SetWSUSComputers(string username, string password, string computerIdentifier, WSUSComputers computers) {
             base.Channel.SetWSUSComputers(username, password, computerIdentifier, computers);
         }

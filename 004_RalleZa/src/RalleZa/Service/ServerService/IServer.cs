@@ -2423,6 +2423,14 @@ namespace RalleZa.Service.ServerService {
         
         void EndSetWSUSSynchronizationHistoryItemDetails(System.IAsyncResult result);
         
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IServer/SetWSUSSynchronizationFinished", ReplyAction="http://tempuri.org/IServer/SetWSUSSynchronizationFinishedResponse")]
+        void SetWSUSSynchronizationFinished(string username, string password, string computerIdentifier, RalleZa.Types.WSUSSynchronizationFinishedArguments arguments);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IServer/SetWSUSSynchronizationFinished", ReplyAction="http://tempuri.org/IServer/SetWSUSSynchronizationFinishedResponse")]
+        System.IAsyncResult BeginSetWSUSSynchronizationFinished(string username, string password, string computerIdentifier, RalleZa.Types.WSUSSynchronizationFinishedArguments arguments, System.AsyncCallback callback, object asyncState);
+        
+        void EndSetWSUSSynchronizationFinished(System.IAsyncResult result);
+        
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IServer/SetWSUSComputers", ReplyAction="http://tempuri.org/IServer/SetWSUSComputersResponse")]
         void SetWSUSComputers(string username, string password, string computerIdentifier, RalleZa.Types.WSUSComputers computers);
         

@@ -200,6 +200,21 @@ namespace RalleZa.Service.ServerService
         {
             base.Channel.SetWSUSSynchronizationHistoryItemDetails(username, password, computerIdentifier, details);
         }
+
+        public void SetWSUSSynchronizationFinished(string username, string password, string computerIdentifier, RalleZa.Types.WSUSSynchronizationFinishedArguments arguments)
+        {
+            base.Channel.SetWSUSSynchronizationFinished(username, password, computerIdentifier, arguments);
+        }
+
+        public System.IAsyncResult BeginSetWSUSSynchronizationFinished(string username, string password, string computerIdentifier, RalleZa.Types.WSUSSynchronizationFinishedArguments arguments, System.AsyncCallback callback, object asyncState)
+        {
+            return base.Channel.BeginSetWSUSSynchronizationFinished(username, password, computerIdentifier, arguments, callback, asyncState);
+        }
+
+        public void EndSetWSUSSynchronizationFinished(System.IAsyncResult result)
+        {
+            base.Channel.EndSetWSUSSynchronizationFinished(result);
+        }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         public System.IAsyncResult BeginSetWSUSSynchronizationHistoryItemDetails(string username, string password, string computerIdentifier, RalleZa.Types.WSUSSynchronizationHistoryItemDetails details, System.AsyncCallback callback, object asyncState)

@@ -415,11 +415,13 @@ namespace RalleZa.Service.Configuration.Communication
 
         Notification[] GetCurrentNotificationsForComputer();
 
-        GroupPolicyProfilesValue GetGroupPolicyProfilesForComputer(string serialNumber);
+        GroupPolicyProfilesValue GetGroupPolicyProfilesForComputer(int serialNumber);
 
-        GroupPolicyAgentResponse GetGroupPolicyBytesForComputer(string serialNumber);
+        GroupPolicyAgentResponse GetGroupPolicyBytesForComputer(int serialNumber);
 
         ServerModuleInfo GetServerModuleInfo(int moduleId);
+
+        AgentCommunicationData GetAgentCommunicationData();
 
         ServerModulesInfo GetServerModulesInfo();
 
@@ -432,6 +434,8 @@ namespace RalleZa.Service.Configuration.Communication
         AddonAgentStatuses SetAddonStatuses(AddonAgentStatuses statuses);
 
         OSPatchSoftwareFeed[] GetSoftwareGlobalFeeds();
+
+        KbArticleCVEInfo[] GetCveInfoForKbArticles(int[] kbArticleIds);
 
         UpdateEvaluationResult[] ProcessWindowsUpdatesV2(AvailableUpdate[] availableUpdates, InstalledUpdate[] installedUpdates, HistoryEntry[] historyEntries, WindowsUpdateFailureModel[] failures);
 

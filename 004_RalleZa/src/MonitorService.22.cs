@@ -1,0 +1,141 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.ServiceProcess;
+using System.Threading;
+using System.Threading.Tasks;
+using RalleZa.CommandHandlers.Automation;
+using RalleZa.Service.Configuration.Management.SCOM;
+using RalleZa.Types;
+using RalleZa.Types.RD;
+using Task = System.Threading.Tasks.Task;
+
+/// <summary>
+/// Members the other pieces call and no piece held: the starts of the two hand-written async state
+/// machines (RandomDelayStateMachine, BackupStatusCheckStateMachine) and the state machine's fields.
+/// </summary>
+public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotificationFilter, IErrorReporter, ICommandService, IDisposable
+{
+    /// <summary>
+    /// Waits a random delay of up to 6 minutes, then syncs the notifications (RandomDelayStateMachine).
+    /// </summary>
+    private Task RunStartupAsync()
+    {
+        var stateMachine = new RandomDelayStateMachine { Service = this, Builder = AsyncTaskMethodBuilder.Create(), State = -1 };
+        stateMachine.Builder.Start(ref stateMachine);
+        return stateMachine.Builder.Task;
+    }
+
+    private sealed partial class BackgroundCheckHost
+    {
+        /// <summary>
+        /// Reports the backup agent's installation status when it is due (BackupStatusCheckStateMachine).
+        /// </summary>
+        internal Task ProcessBackupAsync(CancellationToken token)
+        {
+            var stateMachine = new BackupStatusCheckStateMachine { Owner = this, Token = token, Builder = AsyncTaskMethodBuilder.Create(), State = -1 };
+            stateMachine.Builder.Start(ref stateMachine);
+            return stateMachine.Builder.Task;
+        }
+
+        internal partial struct BackupStatusCheckStateMachine
+        {
+            public int State;
+            public AsyncTaskMethodBuilder Builder;
+            public BackgroundCheckHost Owner;
+            public CancellationToken Token;
+            private TaskAwaiter awaiter;
+        }
+    }
+
+    /// <summary>
+    /// Starts a task on a monitored object ("objectId|taskId") for a queued SCOM request.
+    /// </summary>
+    private sealed class ScomMonitoredObjectCommand
+    {
+        public Request Request;
+        public Manager Manager;
+
+        internal void Execute9()
+        {
+            try
+            {
+                string[] tokens = Request.Arguments.Replace(RalleZa.Constants.RequestArgumentsSeparatorRaw, RalleZa.Constants.RequestArgumentsSeparatorEncoded).Split('|');
+                Manager.StartMonitoredObjectTask(tokens[0], tokens[1]);
+            }
+            catch (Exception ex)
+            {
+                LogException(ex);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Runs a command on a task result ("resultId|command") for a queued SCOM operation.
+    /// </summary>
+    private sealed class EraQueuedRequestState
+    {
+        public Request Request;
+        public Manager Manager;
+
+        internal void Execute8()
+        {
+            try
+            {
+                string[] tokens = Request.Arguments.Replace(RalleZa.Constants.RequestArgumentsSeparatorRaw, RalleZa.Constants.RequestArgumentsSeparatorEncoded).Split('|');
+                Manager.ExecuteMonitoredObjectTaskResultCommand(tokens[0], (SCOMMonitoredObjectTaskResultCommand)int.Parse(tokens[1]));
+            }
+            catch (Exception ex)
+            {
+                LogException(ex);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Measures each relay the server names (the remote-control command): SampleCount queries each,
+    /// each given TimeoutSeconds; the fastest answer of every relay that answered is sent to the
+    /// server.
+    /// </summary>
+    private sealed class RdScoreReporter
+    {
+        public MonitorService owner;
+        public ushort TimeoutSeconds;
+        public byte SampleCount;
+        public string[] MeasureTargets;
+
+        internal void MeasureAndReport()
+        {
+            try
+            {
+                var client = new FileTransferClient(TimeSpan.FromSeconds(TimeoutSeconds));
+                var scores = new List<RDScore>();
+                foreach (string target in MeasureTargets.Where(t => !string.IsNullOrWhiteSpace(t)))
+                {
+                    RDScore best = null;
+                    for (int sample = 0; sample < SampleCount; sample++)
+                    {
+                        var query = client.QueryScoreAsync(target);
+                        RDScore score = query.Wait(TimeSpan.FromSeconds(TimeoutSeconds)) ? query.Result : null;
+                        if (score != null && (best == null || score.Score < best.Score))
+                        {
+                            best = score;
+                        }
+                    }
+
+                    if (best != null)
+                    {
+                        scores.Add(best);
+                    }
+                }
+
+                owner.requestManager.SetRDScores(scores.ToArray());
+            }
+            catch (Exception ex)
+            {
+                LogException(ex);
+            }
+        }
+    }
+}

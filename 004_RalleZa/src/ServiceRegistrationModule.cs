@@ -1,0 +1,35 @@
+using Autofac;
+using RalleZa.CommandHandlers;
+using RalleZa.Service.Configuration.Interfaces;
+using RalleZa.Service.Configuration.RemoteControl;
+
+/// <summary>
+/// Registers the service itself and the agent's own implementations of what MonitorService resolves
+/// when it starts (InitializeContainer); each is one instance for the life of the container.
+/// </summary>
+internal sealed class ServiceRegistrationModule : Module
+{
+    private readonly MonitorService monitorService;
+
+    public ServiceRegistrationModule(MonitorService monitorService)
+    {
+        this.monitorService = monitorService;
+    }
+
+    /// <inheritdoc />
+    protected override void Load(ContainerBuilder builder)
+    {
+        // The service owns its own lifetime; the container only hands it out.
+        builder.RegisterInstance(monitorService).ExternallyOwned();
+        builder.RegisterType<RuntimeSettingsAdapter>().As<IRuntimeSettings>().SingleInstance();
+        builder.RegisterType<RemoteControlSessionRegistry>().As<IRemoteControlSessionsService>().SingleInstance();
+        builder.RegisterType<ServerConfigurationResolver>().As<IServerConfigurationResolver>().SingleInstance();
+        builder.RegisterType<ProcessConditionMonitor2>().As<IRefreshable>().SingleInstance();
+        builder.RegisterType<MonitorScheduler>().As<IFailureCollector>().SingleInstance();
+        builder.RegisterType<PingMonitor>().As<IPingHistoryProvider>().SingleInstance();
+        builder.RegisterType<MissedServiceNotifier>().As<IRestartable>().SingleInstance();
+        builder.RegisterType<AlwaysEnabledCapabilities>().As<IStatusFlags>().SingleInstance();
+        builder.RegisterType<LowBatteryNotifier>().As<IInitializer>().SingleInstance();
+        builder.RegisterType<SupportBundleBuilder>().As<IPathBuilder>().SingleInstance();
+    }
+}
