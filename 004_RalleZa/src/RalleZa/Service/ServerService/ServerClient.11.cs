@@ -205,6 +205,19 @@ namespace RalleZa.Service.ServerService
         {
             base.Channel.SetWSUSSynchronizationFinished(username, password, computerIdentifier, arguments);
         }
+<<<<<<< HEAD
+=======
+
+        public System.IAsyncResult BeginSetWSUSSynchronizationFinished(string username, string password, string computerIdentifier, RalleZa.Types.WSUSSynchronizationFinishedArguments arguments, System.AsyncCallback callback, object asyncState)
+        {
+            return base.Channel.BeginSetWSUSSynchronizationFinished(username, password, computerIdentifier, arguments, callback, asyncState);
+        }
+
+        public void EndSetWSUSSynchronizationFinished(System.IAsyncResult result)
+        {
+            base.Channel.EndSetWSUSSynchronizationFinished(result);
+        }
+>>>>>>> main
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         public System.IAsyncResult BeginSetWSUSSynchronizationHistoryItemDetails(string username, string password, string computerIdentifier, RalleZa.Types.WSUSSynchronizationHistoryItemDetails details, System.AsyncCallback callback, object asyncState)
