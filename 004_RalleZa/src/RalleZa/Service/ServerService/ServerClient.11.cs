@@ -205,8 +205,6 @@ namespace RalleZa.Service.ServerService
         {
             base.Channel.SetWSUSSynchronizationFinished(username, password, computerIdentifier, arguments);
         }
-<<<<<<< HEAD
-=======
 
         public System.IAsyncResult BeginSetWSUSSynchronizationFinished(string username, string password, string computerIdentifier, RalleZa.Types.WSUSSynchronizationFinishedArguments arguments, System.AsyncCallback callback, object asyncState)
         {
@@ -217,7 +215,6 @@ namespace RalleZa.Service.ServerService
         {
             base.Channel.EndSetWSUSSynchronizationFinished(result);
         }
->>>>>>> main
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         public System.IAsyncResult BeginSetWSUSSynchronizationHistoryItemDetails(string username, string password, string computerIdentifier, RalleZa.Types.WSUSSynchronizationHistoryItemDetails details, System.AsyncCallback callback, object asyncState)
