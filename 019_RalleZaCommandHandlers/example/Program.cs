@@ -33,7 +33,7 @@ namespace RalleZa.CommandHandlers.Example
                 server.Start();
                 using (var agent = new SessionAgent())
                 {
-                    agent.NotifyStateRefresh();
+                    agent.NotifyShutdownRequested();
                     for (int i = 0; i < 100 && server.ClientsCount == 0; i++)
                     {
                         Thread.Sleep(100);

@@ -47,7 +47,7 @@ namespace RalleZa.CommandHandlers.Tests
             {
                 agent.AddFlagChangedHandler(visibility.Enqueue);
                 agent.AddSystemTrayMenuHandler(settings => menu = settings);
-                agent.NotifyStateRefresh();
+                agent.NotifyShutdownRequested();
 
                 Assert.True(WaitFor(() => registered != null && visibility.Contains(true)));
                 Assert.Equal(agent.Identifier, registered.Identifier);
@@ -73,7 +73,7 @@ namespace RalleZa.CommandHandlers.Tests
             using (var agent = new SessionAgent())
             {
                 agent.AddFlagChangedHandler(visibility.Enqueue);
-                agent.NotifyStateRefresh();
+                agent.NotifyShutdownRequested();
                 Assert.True(WaitFor(() => visibility.Count == 2));
                 Assert.False(visibility.Last());
                 agent.NotifySessionClosed();
@@ -89,7 +89,7 @@ namespace RalleZa.CommandHandlers.Tests
             using (var agent = new SessionAgent())
             {
                 agent.AddSignalHandler(() => Interlocked.Increment(ref stopped));
-                agent.NotifyStateRefresh();
+                agent.NotifyShutdownRequested();
                 Assert.True(WaitFor(() => server.ClientsCount == 1));
 
                 server.StopAllClients();
@@ -106,7 +106,7 @@ namespace RalleZa.CommandHandlers.Tests
             server.OnUserAgentRegistered += agent => Interlocked.Increment(ref registrations);
             using (var agent = new SessionAgent())
             {
-                agent.NotifyStateRefresh();
+                agent.NotifyShutdownRequested();
                 Assert.True(WaitFor(() => registrations == 1));
 
                 server.Stop();

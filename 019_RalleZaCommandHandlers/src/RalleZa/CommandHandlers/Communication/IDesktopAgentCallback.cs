@@ -49,11 +49,11 @@ namespace RalleZa.CommandHandlers.Communication
 
         void RemoveRebootPromptHandler(Action<RebootPromptSettings> handler);
 
-        /// <summary>Connects to the agent's server and registers this session's agent.</summary>
+        /// <summary>Connects to the agent's server; the agent registers with the first renewal.</summary>
         void NotifyStateRefresh();
 
-        /// <summary>Renews the registration (the server drops an agent silent for 15 seconds),
-        /// connecting again when the connection was lost.</summary>
+        /// <summary>Registers this session's agent, or renews its registration (the server drops an
+        /// agent silent for 15 seconds), connecting again when the connection was lost.</summary>
         void NotifyShutdownRequested();
 
         /// <summary>Unregisters the agent and closes the connection.</summary>

@@ -92,9 +92,17 @@ namespace RalleZa.CommandHandlers.Communication
 
         public void RemoveRebootPromptHandler(Action<RebootPromptSettings> handler) { RebootPrompt -= handler; }
 
+        /// <summary>
+        /// Opens the connection only: the server greets a new agent with the icon's state at once,
+        /// so the registration waits for the first renewal, when the helper listens.
+        /// </summary>
         public void NotifyStateRefresh()
         {
-            Register();
+            Call(server =>
+            {
+                ((ICommunicationObject)server).Open();
+                return true;
+            }, false);
         }
 
         public void NotifyShutdownRequested()
