@@ -1,4 +1,5 @@
 using System;
+using RalleZa;
 using RalleZa.CommandTypes.CLI;
 using RalleZa.CommandTypes.Operations;
 using RalleZa.Service.Configuration;
@@ -34,6 +35,9 @@ namespace RalleZa.Service.CLI
             {
                 Exit(ExitCodes.Error, "No arguments specified.");
             }
+
+            // The agent's brand names the settings the CLI host's port is read from.
+            GlobalBrandConfig.AddBrandConfig(ProductBrandConfig.GetInstance(), true);
 
             // Exceptions that escape the try below still end with an exit code and a printed
             // message.
