@@ -178,7 +178,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
                         RuntimeSettings.GroupName = value;
                     }
                 }
-                else if (argument.StartsWith("-server"))
+                else if (argument.StartsWith("-server") && !argument.StartsWith("-servertoken"))
                 {
                     // "-server" is 7 characters plus one separator. A blank value switches back to
                     // the default server rather than keeping an older custom address.
@@ -206,7 +206,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
                 }
                 else if (argument.StartsWith("-configfile"))
                 {
-                    int prefixLength = 8;
+                    int prefixLength = 12;
                     if (argument.Length < prefixLength)
                     {
                         LogMessage("- Missing Configuration File value");
@@ -222,7 +222,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
                 }
                 else if (argument.StartsWith("-servertoken"))
                 {
-                    int prefixLength = 7;
+                    int prefixLength = 13;
                     if (argument.Length < prefixLength)
                     {
                         LogMessage("- Missing Server Token value");
@@ -1082,13 +1082,12 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 
     private string GetAssemblyDirectory()
     {
-        // CodeBase is a URI, so the directory comes back as "file:\C:\..." and the first 6
-        // characters are removed to leave a local path.
-        string directory = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase).Substring(6);
-        // Callers append file names directly, so the result always ends with a backslash.
-        if (!directory.EndsWith("\\"))
+        // CodeBase is a URI; its local path gives the folder on every platform.
+        string directory = System.IO.Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
+        // Callers append file names directly, so the result always ends with a separator.
+        if (!directory.EndsWith(System.IO.Path.DirectorySeparatorChar.ToString()))
         {
-            directory += "\\";
+            directory += System.IO.Path.DirectorySeparatorChar;
         }
 
         return directory;
