@@ -1,0 +1,9 @@
+namespace RalleZa.WSB.Types
+{
+    public enum WSBOperationStatus
+    {
+        Unknown,
+        Idle,
+        InProgress,
+    }
+}
