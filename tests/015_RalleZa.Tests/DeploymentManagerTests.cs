@@ -70,7 +70,7 @@ namespace RalleZa.Service.Configuration.Tests
             Assert.Equal("Access is denied", refused.Message);
             Assert.Equal("127.0.0.1 18", File.ReadAllText(Path.Combine(module, "deployments.log")).Trim());
             Assert.Equal(DeploymentStatus.Failed, new DeploymentManager().GetDiscoveredSystems().Single(s => s.IPAddress == "127.0.0.2").DeploymentProgress.Status);
-            Assert.True(changes >= 5);
+            Assert.True(SpinWait.SpinUntil(() => changes == 5, 5000));
             Assert.NotNull(manager.GetLastUpdateTime());
 
             // A cancelled deployment leaves the waiting systems alone.
