@@ -47,8 +47,8 @@ public sealed partial class MonitorSettingsForm : Form
       // The dialog gets delegates rather than the connection, so it can run queries and show or
       // close the wait dialog without knowing this form.
       Func<string, string, DataTable> getSQLDataTable = (serverName, query) => { return connection.GetQueryDataTable(serverName, query); };
-      Action<string> activateConnection = (query) => { this.ApplyPathFilterAlt(query); };
-      Action deactivateConnection = () => { this.CloseWaitDialog(); };
+      Action<string> activateConnection = (query) => { this.ShowWaitDialog(query); };
+      Action deactivateConnection = () => { this.HideWaitDialog(); };
 
       QueryFilterDialog form = new QueryFilterDialog(GetSqlQueryFilters(), getSQLDataTable, activateConnection, deactivateConnection, filter);
       if (form.ShowDialog() == DialogResult.OK)
@@ -264,12 +264,12 @@ public sealed partial class MonitorSettingsForm : Form
       // The password is taken from the secure text box only at the moment of the test.
       new RalleZa.Service.Configuration.Management.VMware.Connection(this.textBoxHostName.Text, this.textBoxVMwareUsername.Text, SecureTextBox.GetSecureText(this.textBoxVMwarePassword.SecureText)).TestConnection();
 
-      CloseWaitDialog();
+      HideWaitDialog();
       MessageBox.Show(RalleZa.Resources.ConnectionTestSuccessfullMessage, RalleZa.Resources.FormCaptionVmwareTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
     catch (Exception ex)
     {
-      CloseWaitDialog();
+      HideWaitDialog();
       MessageBox.Show(ex.Message, RalleZa.Resources.FormCaptionVmwareTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
     }
   }
@@ -386,20 +386,20 @@ public sealed partial class MonitorSettingsForm : Form
   {
     // All device controls depend on the ping checkbox. Edit needs exactly one selected row, and
     // delete needs at least one.
-    this.listViewPorts.Enabled = this.groupBoxPingDevicesOptions.Enabled = this.checkPingDevices.Checked;
+    this.listViewPorts.Enabled = this.groupBoxPingDevicesOptions.Enabled = this.checkBoxSendNotificationOnDevicesPingResponses.Checked;
 
-    this.btnPingDevicesEdit.Enabled = this.checkPingDevices.Checked && this.listViewPorts.SelectedItems.Count == 1;
-    this.btnPingDevicesDelete.Enabled = this.checkPingDevices.Checked && this.listViewPorts.SelectedItems.Count >= 1;
+    this.btnPingDevicesEdit.Enabled = this.checkBoxSendNotificationOnDevicesPingResponses.Checked && this.listViewPorts.SelectedItems.Count == 1;
+    this.btnPingDevicesDelete.Enabled = this.checkBoxSendNotificationOnDevicesPingResponses.Checked && this.listViewPorts.SelectedItems.Count >= 1;
 
     // Move up is off for the first row and move down for the last. This matches the bounds checks
     // in MovePingResponse.
-    this.btnPingDevicesMoveUp.Enabled = this.checkPingDevices.Checked && this.listViewPorts.SelectedItems.Count == 1 &&
+    this.btnPingDevicesMoveUp.Enabled = this.checkBoxSendNotificationOnDevicesPingResponses.Checked && this.listViewPorts.SelectedItems.Count == 1 &&
       this.listViewPorts.SelectedItems[0].Index > 0;
-    this.btnPingDevicesMoveDown.Enabled = this.checkPingDevices.Checked && this.listViewPorts.SelectedItems.Count == 1 &&
+    this.btnPingDevicesMoveDown.Enabled = this.checkBoxSendNotificationOnDevicesPingResponses.Checked && this.listViewPorts.SelectedItems.Count == 1 &&
       this.listViewPorts.SelectedItems[0].Index < this.listViewPorts.Items.Count - 1;
 
-    this.btnPingDevicesExport.Enabled = this.checkPingDevices.Checked;
-    this.btnPingDevicesImport.Enabled = this.checkPingDevices.Checked && this.listViewPorts.Items.Count >= 1;
+    this.btnPingDevicesExport.Enabled = this.checkBoxSendNotificationOnDevicesPingResponses.Checked;
+    this.btnPingDevicesImport.Enabled = this.checkBoxSendNotificationOnDevicesPingResponses.Checked && this.listViewPorts.Items.Count >= 1;
   }
 
   private void OnPingSelectionChanged(object sender, EventArgs e)
