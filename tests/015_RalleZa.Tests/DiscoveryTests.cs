@@ -5,6 +5,7 @@ using System.Net;
 using System.Net.NetworkInformation;
 using System.Threading;
 using Microsoft.Win32;
+using RalleZa.Service.Configuration.Communication;
 using RalleZa.Service.Configuration.Discovery;
 using RalleZa.Service.Configuration.Discovery.Interfaces;
 using RalleZa.Service.Configuration.Networking;
@@ -131,8 +132,8 @@ namespace RalleZa.Service.Configuration.Tests
                 new PersistedDiscoveredSystem { IPAddress = "127.0.0.7", MACAddress = "00:11:22:33:44:55", LastSeen = DateTime.UtcNow.AddDays(-3) },
                 new PersistedDiscoveredSystem { IPAddress = "127.0.0.8", LastSeen = DateTime.UtcNow.AddDays(-1) }
             };
-            var notifications = new List<Notification>();
-            var manager = new NetworkMonitoringDiscoveryManager(notifications.Add, null, orchestrator, null);
+            var notifications = new Notifications();
+            var manager = new NetworkMonitoringDiscoveryManager(notifications, null, orchestrator, null);
             var ended = new AutoResetEvent(false);
             manager.DiscoveryScanEnded += () => ended.Set();
 
@@ -229,6 +230,15 @@ namespace RalleZa.Service.Configuration.Tests
             datagram[20] = 8;
             payload.CopyTo(datagram, 28);
             return ICMPPacket.Parse(datagram, datagram.Length);
+        }
+
+        private sealed class Notifications : List<Notification>, INotificationManager
+        {
+            public bool AddNotification(Notification notification, bool bypassCurrent = false)
+            {
+                Add(notification);
+                return true;
+            }
         }
 
         private sealed class Requester : IDiscoveryStatusRequester

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net;
 using System.Threading;
 using RalleZa.Discovery.Types;
+using RalleZa.Service.Configuration.Communication;
 using RalleZa.Service.Configuration.Discovery.Interfaces;
 using RalleZa.Service.Configuration.Networking;
 using RalleZa.Types;
@@ -21,21 +22,20 @@ namespace RalleZa.Service.Configuration.Discovery
     /// days are notified, as long as no more than 10 would be and the networks were scanned before.
     /// The probe comes from the deployment service module's folder when it holds one.
     /// </summary>
-    public sealed partial class NetworkMonitoringDiscoveryManager : DiscoveryManagerBase, INetworkMonitoringDiscoveryManager
+    public sealed class NetworkMonitoringDiscoveryManager : DiscoveryManagerBase, INetworkMonitoringDiscoveryManager
     {
         private const int MaximumNotifications = 10;
 
-        private readonly Action<Notification> notify;
+        private readonly INotificationManager notificationManager;
         private readonly ModuleDownloader moduleDownloader;
         private readonly NetworksOrchestrator networksOrchestrator;
         private List<Device> lastDevices = new List<Device>();
 
-        /// <param name="notify">Sends a notification.</param>
         /// <param name="bcdrDeviceManager">Takes the backup appliances found (the scans tell none apart).</param>
-        public NetworkMonitoringDiscoveryManager(Action<Notification> notify, ModuleDownloader moduleDownloader, NetworksOrchestrator networksOrchestrator, IDiscoveredBcdrDeviceManager bcdrDeviceManager)
+        public NetworkMonitoringDiscoveryManager(INotificationManager notificationManager, ModuleDownloader moduleDownloader, NetworksOrchestrator networksOrchestrator, IDiscoveredBcdrDeviceManager bcdrDeviceManager)
             : base("NetworkMonitoring")
         {
-            this.notify = notify;
+            this.notificationManager = notificationManager;
             this.moduleDownloader = moduleDownloader;
             this.networksOrchestrator = networksOrchestrator;
         }
@@ -157,7 +157,7 @@ namespace RalleZa.Service.Configuration.Discovery
                         var message = new NotificationMessage(NotificationTemplate.NETWORK_DEVICE_JOINED_NETWORK, device.IpAddress, RuntimeSettings.ComputerName);
                         notification.AddTitle(message);
                         notification.AddMessage(message);
-                        notify(notification);
+                        notificationManager.AddNotification(notification, false);
                     }
                 }
             }
@@ -182,7 +182,7 @@ namespace RalleZa.Service.Configuration.Discovery
                         notification.AddTitle(message);
                         notification.AddMessage(message);
                         notification.AddMessage(new NotificationMessage(NotificationTemplate.NETWORK_DEVICE_LEFT_NETWORK_MESSAGE, threshold.ToString()));
-                        notify(notification);
+                        notificationManager.AddNotification(notification, false);
                     }
                 }
 

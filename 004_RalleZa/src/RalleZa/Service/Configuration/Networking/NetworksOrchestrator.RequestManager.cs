@@ -1,11 +1,9 @@
-using System;
 using System.Collections.Generic;
-using RalleZa.Service.Configuration.Communication;
 using RalleZa.Types.NetworkMonitoring;
 
 namespace RalleZa.Service.Configuration.Networking
 {
-    /// <summary>The orchestrator's ties to the request manager and to the notification managers.</summary>
+    /// <summary>The orchestrator asking the server for its networks through the request manager.</summary>
     public sealed partial class NetworksOrchestrator
     {
         partial void LoadNetworksFromServer(ref ICollection<NetworkDetailsForAgent> loaded)
@@ -14,14 +12,6 @@ namespace RalleZa.Service.Configuration.Networking
             {
                 loaded = configuration.GetRequestManager().GetNetworksByProbe();
             }
-        }
-
-        public sealed partial class NetworkOrchestratorConfiguration
-        {
-            public Func<IRequestManager> GetRequestManager { get; set; }
-
-            /// <summary>Creates a notification manager that sends in the name of the device with this identifier.</summary>
-            public Func<string, INotificationManager> ConstructNotificationManagerForDeviceIdentifier { get; set; }
         }
     }
 }

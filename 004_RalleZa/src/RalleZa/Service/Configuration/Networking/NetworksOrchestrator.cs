@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Threading;
+using RalleZa.Service.Configuration.Communication;
 using RalleZa.Service.Configuration.Networking.Virtualization;
 using RalleZa.Types;
 using RalleZa.Types.NetworkMonitoring;
@@ -229,7 +230,7 @@ namespace RalleZa.Service.Configuration.Networking
         /// <summary>
         /// Asks the server through the request manager when GetNetworksByProbe gave nothing. It
         /// stands in NetworksOrchestrator.RequestManager.cs, which builds once the request manager
-        /// is in the build; until then this call does nothing.
+        /// has GetNetworksByProbe; until then this call does nothing.
         /// </summary>
         partial void LoadNetworksFromServer(ref ICollection<NetworkDetailsForAgent> loaded);
 
@@ -251,6 +252,11 @@ namespace RalleZa.Service.Configuration.Networking
 
             /// <summary>Gives the networks of this probe; when null or giving null, the request manager is asked.</summary>
             public Func<ICollection<NetworkDetailsForAgent>> GetNetworksByProbe { get; set; }
+
+            public Func<IRequestManager> GetRequestManager { get; set; }
+
+            /// <summary>Creates a notification manager that sends in the name of the device with this identifier.</summary>
+            public Func<string, INotificationManager> ConstructNotificationManagerForDeviceIdentifier { get; set; }
         }
     }
 }
