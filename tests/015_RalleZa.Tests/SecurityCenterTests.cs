@@ -67,7 +67,8 @@ namespace RalleZa.Service.Configuration.Tests
                 Assert.Equal(new[] { "firewall Other Firewall", "firewall Windows Firewall" }, raised.Skip(2).OrderBy(r => r));
             }
 
-            // Known bad states are not raised again by the next start.
+            // Known bad states are not raised again by the next start (once a check still running has saved them).
+            Thread.Sleep(300);
             using (var controller = new SecurityCenterController { StatusChangeCheckInterval = 100, NotificationDelayInSeconds = 0 })
             {
                 controller.OnAntivirusOutdated += p => { lock (raised) { raised.Add("outdated " + p.Name); } };

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using RalleZa.WSB;
+using RalleZa.Types;
 using RalleZa.WSB.Types;
 using Xunit;
 

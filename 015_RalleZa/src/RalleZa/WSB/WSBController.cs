@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using RalleZa.Types;
 using RalleZa.WSB.Types;
 
 namespace RalleZa.WSB
@@ -104,7 +105,7 @@ namespace RalleZa.WSB
         /// </summary>
         public List<WSBNotification> GetNotifications(DateTime since, bool includeFailures, bool includeSuccesses)
         {
-            var notifications = new List<WSBNotification>();
+            var notifications = new List<KeyValuePair<DateTime, WSBNotification>>();
             foreach (var job in WindowsServerBackup.GetJobs(domain, username, password).Where(j => j.JobType == "Backup"))
             {
                 if (job.JobState == "Running")
@@ -112,40 +113,37 @@ namespace RalleZa.WSB
                     if (includeSuccesses)
                     {
                         bool started = job.StartTime >= since;
-                        notifications.Add(new WSBNotification
-                        {
-                            NotificationType = started ? WSBNotificationType.BackupStarted : WSBNotificationType.BackupInProgress,
-                            Time = job.StartTime ?? since,
-                            Message = (started ? "Backup started at " : "Backup in progress since ") + job.StartTime
-                        });
+                        notifications.Add(Notification(job.StartTime ?? since, started ? WSBNotificationType.BackupStarted : WSBNotificationType.BackupInProgress,
+                            (started ? "Backup started at " : "Backup in progress since ") + job.StartTime));
                     }
                 }
                 else if (job.EndTime >= since)
                 {
                     if (job.HResult != 0 && includeFailures)
                     {
-                        notifications.Add(new WSBNotification { NotificationType = WSBNotificationType.Error, Time = job.EndTime.Value, Message = $"Backup failed at {job.EndTime}: {job.ErrorDescription}" });
+                        notifications.Add(Notification(job.EndTime.Value, WSBNotificationType.Error, $"Backup failed at {job.EndTime}: {job.ErrorDescription}"));
                     }
                     else if (job.HResult == 0 && includeSuccesses)
                     {
                         bool warned = !string.IsNullOrWhiteSpace(job.ErrorDescription);
-                        notifications.Add(new WSBNotification
-                        {
-                            NotificationType = warned ? WSBNotificationType.BackupFinalizedSuccessfullyWithWarnings : WSBNotificationType.BackupFinalizedSuccessfully,
-                            Time = job.EndTime.Value,
-                            Message = $"Backup completed at {job.EndTime}" + (warned ? ": " + job.ErrorDescription : string.Empty)
-                        });
+                        notifications.Add(Notification(job.EndTime.Value, warned ? WSBNotificationType.BackupFinalizedSuccessfullyWithWarnings : WSBNotificationType.BackupFinalizedSuccessfully,
+                            $"Backup completed at {job.EndTime}" + (warned ? ": " + job.ErrorDescription : string.Empty)));
                     }
                 }
             }
 
-            return notifications.OrderBy(n => n.Time).ToList();
+            return notifications.OrderBy(n => n.Key).Select(n => n.Value).ToList();
         }
 
         /// <summary>Forgets the impersonated user.</summary>
         public void ShutDown()
         {
             SetupImpersonation(null, null, null);
+        }
+
+        private static KeyValuePair<DateTime, WSBNotification> Notification(DateTime time, WSBNotificationType type, string message)
+        {
+            return new KeyValuePair<DateTime, WSBNotification>(time, new WSBNotification { NotificationType = type, Message = message });
         }
 
         private static DateTime NextTime(List<TimeSpan> schedule, DateTime now)
