@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using RalleZa.Service.Configuration.Communication;
 using RalleZa.Types;
 using RalleZa.Types.Addons;
@@ -7,6 +8,7 @@ using RalleZa.Types.Addons.OSPatch;
 using RalleZa.Types.Addons.OSPatch.WindowsUpdates;
 using RalleZa.Types.Automation.AgentActionStatus;
 using RalleZa.Types.GroupPolicies;
+using RalleZa.Types.NetworkMonitoring;
 using Event = RalleZa.Types.Unexpected.Event;
 
 /// <summary>
@@ -80,6 +82,11 @@ public sealed partial class CommunicationRequestManager : IDisposable
     public AgentCommunicationData GetAgentCommunicationData()
     {
         return SetupActionRequestResult(GetAgentCommunicationDataViaWebSocket, client => client.GetAgentCommunicationData(_localSettings.ComputerIdentifier), null, null);
+    }
+
+    public ICollection<NetworkDetailsForAgent> GetNetworksByProbe()
+    {
+        return SetupActionRequestResult(GetNetworksByProbeViaWebSocket, client => client.GetNetworksByProbe(_localSettings.ComputerIdentifier), null, null);
     }
 
     public ServerModulesInfo GetServerModulesInfo()

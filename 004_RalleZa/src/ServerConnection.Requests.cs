@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using RalleZa.Service.ServerService;
 using RalleZa.Types;
 using RalleZa.Types.Addons;
 using RalleZa.Types.Addons.Bitdefender;
@@ -6,6 +8,7 @@ using RalleZa.Types.Addons.OSPatch;
 using RalleZa.Types.Addons.OSPatch.WindowsUpdates;
 using RalleZa.Types.Automation.AgentActionStatus;
 using RalleZa.Types.GroupPolicies;
+using RalleZa.Types.NetworkMonitoring;
 using Event = RalleZa.Types.Unexpected.Event;
 
 /// <summary>
@@ -106,6 +109,17 @@ public sealed partial class ServerConnection
             return ProcessMessageSecurityFailure(s => s.GetAgentCommunicationData(_accountUsername, this.GetAccountPassword(), computerIdentifier));
         }
         return GetServerProxy().GetAgentCommunicationData(_accountUsername, this.GetAccountPassword(), computerIdentifier);
+    }
+
+    /// <summary>
+    /// The networks this agent monitors as a probe; none while the server has monitoring off.
+    /// </summary>
+    internal ICollection<NetworkDetailsForAgent> GetNetworksByProbe(string computerIdentifier)
+    {
+        GetNetworksByProbeVm networks = _useSecureServer
+            ? ProcessMessageSecurityFailure(s => s.GetNetworksByProbe(_accountUsername, this.GetAccountPassword(), computerIdentifier))
+            : GetServerProxy().GetNetworksByProbe(_accountUsername, this.GetAccountPassword(), computerIdentifier);
+        return networks?.Networks ?? new NetworkDetailsForAgent[0];
     }
 
     internal AgentAddons GetAgentAddons(string computerIdentifier)

@@ -423,6 +423,8 @@ namespace RalleZa.Service.Configuration.Communication
 
         AgentCommunicationData GetAgentCommunicationData();
 
+        ICollection<NetworkDetailsForAgent> GetNetworksByProbe();
+
         ServerModulesInfo GetServerModulesInfo();
 
         AgentAddons GetAgentAddons();
