@@ -245,7 +245,7 @@ public sealed class WebSocketClient : IStreamSession, IDisposable
     /// <summary>
     /// Close connection if open
     /// </summary>
-    public void Disconnect()
+    public void Close()
     {
         // reconnection task should stop
         connected = false;
@@ -335,7 +335,7 @@ public sealed class WebSocketClient : IStreamSession, IDisposable
 
         try
         {
-            Disconnect();
+            Close();
         }
         catch
         {

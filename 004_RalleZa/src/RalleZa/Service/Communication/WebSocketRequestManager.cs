@@ -74,7 +74,7 @@ namespace RalleZa.Service.Communication
 
         public void Stop()
         {
-            client.Disconnect();
+            client.Close();
         }
 
         public void Dispose()
@@ -456,7 +456,7 @@ namespace RalleZa.Service.Communication
 
         public AgentAddons GetAgentAddons() => SendRequest<AgentAddons>(nameof(GetAgentAddons));
 
-        public ICollection<NetworkDetailsForAgent> GetNetworksByProbe() => Request<ICollection<NetworkDetailsForAgent>>(nameof(GetNetworksByProbe));
+        public ICollection<NetworkDetailsForAgent> GetNetworksByProbe() => SendRequest<ICollection<NetworkDetailsForAgent>>(nameof(GetNetworksByProbe));
 
         public String GetRelayAddresses() => SendRequest<String>(nameof(GetRelayAddresses));
 
@@ -519,7 +519,7 @@ namespace RalleZa.Service.Communication
             try
             {
                 client.SendMessage(operationName, ToPayload(arguments), true, DateTime.UtcNow.Add(RequestTimeout), messageId);
-                if (!answer.Task.Wait(RequestTimeout, cancellation))
+                if (!answer.Task.Wait((int)RequestTimeout.TotalMilliseconds, cancellation))
                 {
                     throw new TimeoutException("The relay did not answer " + operationName + " in time.");
                 }
