@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace RalleZa.Types.SystemFields
@@ -5,5 +6,7 @@ namespace RalleZa.Types.SystemFields
     [DataContract]
     public class SystemFieldsResponse
     {
+        [DataMember]
+        public List<SystemField> Fields { get; set; }
     }
 }
