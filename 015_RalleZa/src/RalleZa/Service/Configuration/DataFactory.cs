@@ -99,12 +99,12 @@ namespace RalleZa.Service.Configuration
         }
 
         /// <summary>
-        /// The scheduled tasks of this computer. The Task Scheduler is not on this platform, so
-        /// none is found: the list is empty.
+        /// The scheduled tasks of this computer, from the Task Scheduler (a Windows service: elsewhere
+        /// this throws PlatformNotSupportedException).
         /// </summary>
         public static Tasks GetAllTasks()
         {
-            return new Tasks { ExistingTasks = new List<Task>() };
+            return new Tasks { ExistingTasks = new ScheduledTaskController().GetTasks() };
         }
 
         /// <summary>
