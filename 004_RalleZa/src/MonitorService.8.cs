@@ -2055,7 +2055,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
          }
          else if (request.Command == Command.TrackableCommand)
          {
-            QueueTrackableCommand(request);
+            CreateExclusion(request);
          }
          else if (request.Command == Command.TrackableCommandStatus)
          {

@@ -31,5 +31,10 @@ internal sealed class ServiceRegistrationModule : Module
         builder.RegisterType<AlwaysEnabledCapabilities>().As<IStatusFlags>().SingleInstance();
         builder.RegisterType<LowBatteryNotifier>().As<IInitializer>().SingleInstance();
         builder.RegisterType<SupportBundleBuilder>().As<IPathBuilder>().SingleInstance();
+        builder.RegisterType<ServiceConfigurationService>().As<IServiceConfigurationService>().SingleInstance();
+        builder.RegisterType<SystemInformationService>().As<ISystemInformationService>().SingleInstance();
+        builder.RegisterType<SystemProcessesService>().As<ISystemProcessesService>().SingleInstance();
+        builder.RegisterType<SystemServicesService>().As<ISystemServicesService>().SingleInstance();
+        builder.RegisterType<ComputerDetailsService>().As<IComputerDetailsService>().SingleInstance();
     }
 }

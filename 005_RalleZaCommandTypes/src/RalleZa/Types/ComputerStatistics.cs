@@ -2,7 +2,7 @@ using System.Runtime.Serialization;
 
 namespace RalleZa.Types
 {
-    /// <summary>The averages of the agent's statistics collection since it was started.</summary>
+    /// <summary>The load the agent's statistics collection measured last.</summary>
     [DataContract]
     public class ComputerStatistics
     {
@@ -11,8 +11,5 @@ namespace RalleZa.Types
 
         [DataMember]
         public int AverageFreeMemoryPercentage { get; set; }
-
-        [DataMember]
-        public int Samples { get; set; }
     }
 }

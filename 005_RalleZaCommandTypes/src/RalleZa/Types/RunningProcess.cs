@@ -24,7 +24,7 @@ namespace RalleZa.Types
         public string PrivateMemorySize { get; set; }
 
         [DataMember]
-        public string SessionId { get; set; }
+        public int SessionId { get; set; }
 
         [DataMember]
         public string Username { get; set; }

@@ -11,6 +11,7 @@ using RalleZa.Service.Configuration.Interfaces;
 using RalleZa.Service.Configuration.Profiles;
 using RalleZa.Types;
 using RalleZa.Types.GroupPolicies;
+using RalleZa.Types.SystemFields;
 
 namespace RalleZa.Service.Configuration
 {
@@ -390,8 +391,9 @@ namespace RalleZa.Service.Configuration
         #region Processes
 
         /// <summary>
-        /// The running processes with their memory; includeDetails adds the program's path, the
-        /// owner and the processor share since the last reading (or snapshot), and takes a new one.
+        /// The running processes with their private memory in KB; includeDetails adds the program's
+        /// path, the owner and the processor share since the last reading (or snapshot), and takes a
+        /// new one.
         /// </summary>
         public static RunningProcesses GetProcesses(bool includeDetails)
         {
@@ -461,7 +463,7 @@ namespace RalleZa.Service.Configuration
                 {
                     Id = process.Id.ToString(),
                     Name = process.ProcessName,
-                    PrivateMemorySize = FormatSize(process.PrivateMemorySize64)
+                    PrivateMemorySize = (process.PrivateMemorySize64 / 1024) + " KB"
                 };
             }
             catch (InvalidOperationException)
@@ -469,7 +471,7 @@ namespace RalleZa.Service.Configuration
                 return null;
             }
 
-            running.SessionId = TryRead(() => process.SessionId.ToString());
+            running.SessionId = TryRead(() => process.SessionId);
             if (includeDetails)
             {
                 running.FilePath = TryRead(() => process.MainModule.FileName);
@@ -479,7 +481,8 @@ namespace RalleZa.Service.Configuration
                 TimeSpan? now = TryRead<TimeSpan?>(() => process.TotalProcessorTime);
                 if (now.HasValue && processTimes.TryGetValue(process.Id, out before) && elapsedMilliseconds > 0)
                 {
-                    running.CPUPercentage = (int)Math.Round(Math.Min(100, 100 * (now.Value - before).TotalMilliseconds / elapsedMilliseconds));
+                    // In hundredths of a percent, as the process conditions read it.
+                    running.CPUPercentage = (int)Math.Round(Math.Min(10000, 10000 * (now.Value - before).TotalMilliseconds / elapsedMilliseconds));
                 }
             }
 
@@ -557,7 +560,7 @@ namespace RalleZa.Service.Configuration
         {
             using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"HARDWARE\DESCRIPTION\System\BIOS"))
             {
-                if (key?.GetValue(registryName) is string value)
+                if (registryName != null && key?.GetValue(registryName) is string value)
                 {
                     return value;
                 }
@@ -565,6 +568,46 @@ namespace RalleZa.Service.Configuration
 
             string path = Path.Combine("/sys/class/dmi/id", dmiName);
             return TryRead(() => File.Exists(path) ? File.ReadAllText(path) : null);
+        }
+
+        #endregion
+
+        #region System fields
+
+        /// <summary>The computer's system fields: maker, model, serial number, system, processor, memory, domain and agent version.</summary>
+        public static SystemFieldsResponse GetSystemFields()
+        {
+            List<SystemField> fields = new List<SystemField>();
+            void Add(SystemFieldType type, string value)
+            {
+                if (!string.IsNullOrWhiteSpace(value))
+                {
+                    fields.Add(new SystemField { Type = type, Value = value.Trim() });
+                }
+            }
+
+            Add(SystemFieldType.Manufacturer, ReadSystemValue("SystemManufacturer", "sys_vendor"));
+            Add(SystemFieldType.Model, ReadSystemValue("SystemProductName", "product_name"));
+            Add(SystemFieldType.SerialNumber, ReadSerialNumber());
+            Add(SystemFieldType.OperatingSystem, GetOSName());
+            Add(SystemFieldType.Processor, ReadProcessorName());
+            Add(SystemFieldType.TotalMemory, ComputerDetails.GetTotalMemory() is ulong memory ? FormatSize((long)memory) : null);
+            Add(SystemFieldType.Domain, TryRead(() => System.Net.NetworkInformation.IPGlobalProperties.GetIPGlobalProperties().DomainName));
+            Add(SystemFieldType.AgentVersion, ReleaseVersion.CurrentVersionText);
+            return new SystemFieldsResponse { Fields = fields };
+        }
+
+        /// <summary>The BIOS serial number: WMI's Win32_BIOS on Windows, the DMI table elsewhere (readable by root).</summary>
+        private static string ReadSerialNumber()
+        {
+            string serial = TryRead(() =>
+            {
+                using (var searcher = new System.Management.ManagementObjectSearcher("SELECT SerialNumber FROM Win32_BIOS"))
+                {
+                    return searcher.Get().Cast<System.Management.ManagementObject>().Select(o => o["SerialNumber"] as string).FirstOrDefault();
+                }
+            });
+            return serial ?? ReadSystemValue(null, "product_serial");
         }
 
         #endregion
