@@ -175,17 +175,18 @@ namespace RalleZa.Service.Configuration
         private static string GetDisplayedFeatures(bool hasPrinters)
         {
             List<string> features = new List<string>();
-            foreach (ComputerFeature feature in Enum.GetValues(typeof(ComputerFeature)))
+            // By name: the aliases share their feature's value, so a value's name may be an alias.
+            foreach (string feature in Enum.GetNames(typeof(ComputerFeature)))
             {
                 System.Reflection.PropertyInfo display = typeof(RuntimeSettings).GetProperty("Display" + feature);
                 if (display != null && display.PropertyType == typeof(bool) && (bool)display.GetValue(null)
-                    && (feature != ComputerFeature.Printers || hasPrinters))
+                    && (feature != nameof(ComputerFeature.Printers) || hasPrinters))
                 {
-                    features.Add(feature.ToString());
+                    features.Add(feature);
                 }
             }
 
-            return string.Join(",", features.Distinct());
+            return string.Join(",", features);
         }
 
         /// <summary>Windows' product name from the registry, else the distribution's name (os-release), else the runtime's description.</summary>
@@ -608,6 +609,66 @@ namespace RalleZa.Service.Configuration
                 }
             });
             return serial ?? ReadSystemValue(null, "product_serial");
+        }
+
+        #endregion
+
+        #region Performance counters
+
+        public static RalleZa.Types.PerformanceCounters.PerformanceCounterCategories GetPerformanceCounterCategories()
+        {
+            return new RalleZa.Types.PerformanceCounters.PerformanceCounterCategories
+            {
+                Categories = PerformanceCounterCategory.GetCategories().Select(c => c.CategoryName).OrderBy(name => name, StringComparer.OrdinalIgnoreCase).ToList()
+            };
+        }
+
+        public static RalleZa.Types.PerformanceCounters.PerformanceCounterInstances GetPerformanceCounterInstances(string category)
+        {
+            return new RalleZa.Types.PerformanceCounters.PerformanceCounterInstances
+            {
+                Instances = new PerformanceCounterCategory(category).GetInstanceNames().OrderBy(name => name, StringComparer.OrdinalIgnoreCase).ToList()
+            };
+        }
+
+        /// <summary>The counters of the category's instance; of the category itself when the instance is empty.</summary>
+        public static RalleZa.Types.PerformanceCounters.PerformanceCounters GetPerformanceCounters(string category, string instance)
+        {
+            PerformanceCounterCategory counterCategory = new PerformanceCounterCategory(category);
+            PerformanceCounter[] counters = string.IsNullOrEmpty(instance) ? counterCategory.GetCounters() : counterCategory.GetCounters(instance);
+            try
+            {
+                return new RalleZa.Types.PerformanceCounters.PerformanceCounters { Counters = counters.Select(c => c.CounterName).ToList() };
+            }
+            finally
+            {
+                foreach (PerformanceCounter counter in counters)
+                {
+                    counter.Dispose();
+                }
+            }
+        }
+
+        #endregion
+
+        #region Supported features
+
+        /// <summary>The network monitoring probe (ICMP listeners, device scans) runs on Windows 7 / Server 2008 R2 (NT 6.1) or later.</summary>
+        public static bool IsNetworkMonitoringProbeSupported()
+        {
+            return IsWindows61OrLater();
+        }
+
+        /// <summary>Third-party patching runs on Windows 7 / Server 2008 R2 (NT 6.1) or later.</summary>
+        public static bool IsThirdPartyPatchSupported()
+        {
+            return IsWindows61OrLater();
+        }
+
+        private static bool IsWindows61OrLater()
+        {
+            OperatingSystem os = Environment.OSVersion;
+            return os.Platform == PlatformID.Win32NT && os.Version >= new Version(6, 1);
         }
 
         #endregion
