@@ -543,7 +543,7 @@ namespace RalleZa.Service.Configuration
             Add("Processor", "Name", ReadProcessorName());
             Add("Processor", "Logical Processors", Environment.ProcessorCount.ToString());
             Add("Memory", "Total", ComputerDetails.GetTotalMemory() is ulong memory ? FormatSize((long)memory) : null);
-            foreach (HardDrive drive in GetHardDrives().Drives)
+            foreach (HardDrive drive in GetFixedDrives())
             {
                 Add("Hard Drive", drive.Name, drive.TotalSize);
             }
@@ -679,14 +679,20 @@ namespace RalleZa.Service.Configuration
         public static HardDrive GetSystemHardDrive()
         {
             string letter = GetSystemDriveLetter();
-            return GetHardDrives().Drives.FirstOrDefault(d => string.Equals(d.Id, letter, StringComparison.OrdinalIgnoreCase));
+            return GetFixedDrives().FirstOrDefault(d => string.Equals(d.Id, letter, StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>The fixed drives that are ready, as GetHardDrives lists them (without its settings).</summary>
+        private static IEnumerable<HardDrive> GetFixedDrives()
+        {
+            return DriveInfo.GetDrives().Where(d => d.DriveType == DriveType.Fixed && d.IsReady).Select(ToHardDrive).ToList();
         }
 
         public static string GetSystemDriveLetter()
         {
-            return Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)) is string root && root.Length > 0
-                ? root
-                : Path.GetPathRoot(Path.GetFullPath(Path.DirectorySeparatorChar.ToString()));
+            // Mono has no system folder: the root of the file system is the system's drive.
+            string systemFolder = Environment.GetFolderPath(Environment.SpecialFolder.System);
+            return Path.GetPathRoot(systemFolder.Length > 0 ? systemFolder : Path.DirectorySeparatorChar.ToString());
         }
 
         #endregion
