@@ -23,14 +23,14 @@ public sealed class FileActionHandler
     /// </summary>
     public void Enqueue(string requestPath)
     {
-        _ = TaskEx.Run(async () =>
+        _ = System.Threading.Tasks.Task.Run(async () =>
         {
             // Stays null if parsing fails; the early return keeps later steps from using it.
-            FileActionArguments fileActionArgs = null;
+            CommandArguments fileActionArgs = null;
 
             try
             {
-                fileActionArgs = new FileActionArguments(requestPath);
+                fileActionArgs = new CommandArguments(requestPath);
             }
             catch (Exception ex)
             {
@@ -43,24 +43,24 @@ public sealed class FileActionHandler
             try
             {
                 // all further logging can now be correlated to this operation Id
-                TraceLog.Trace(nameof(FileActionHandler), $"[{fileActionArgs.Operation}] Performing file action: {requestPath}", true);
+                TraceLog.Trace(nameof(FileActionHandler), $"[{fileActionArgs.serviceName}] Performing file action: {requestPath}", true);
 
                 // A null result means verification passed; a value carries the reason for
                 // rejection.
-                FileActionErrorType? verificationResult = this._resultProvider.GetErrorType(fileActionArgs.Request);
+                FileActionErrorType? verificationResult = this._resultProvider.GetErrorType(fileActionArgs.request);
 
                 if (verificationResult.HasValue)
                 {
                     TraceLog.Trace(
                         nameof(FileActionHandler),
-                        $"[{fileActionArgs.Operation}] " +
+                        $"[{fileActionArgs.serviceName}] " +
                         $"Cloud operation '{requestPath}' " +
-                        string.Format("verification failed. Reason: '{0}'. Code: {1}", verificationResult.Value.ToDescription(), (int)verificationResult.Value),
+                        string.Format("verification failed. Reason: '{0}'. Code: {1}", ELLEDEX.Framework.Common.EnumExtension.ToDescription(verificationResult.Value), (int)verificationResult.Value),
                         false);
                 }
 
                 // operation couldn't be verified - it shouldn't be executed
-                this._fileActionEvents.NotifyError(fileActionArgs.Operation, !verificationResult.HasValue, verificationResult);
+                this._fileActionEvents.NotifyError(fileActionArgs.serviceName, !verificationResult.HasValue, verificationResult);
 
                 // A rejected request stops here, after it has been reported.
                 if (verificationResult.HasValue)
@@ -70,21 +70,21 @@ public sealed class FileActionHandler
             }
             catch (Exception ex)
             {
-                TraceLog.Trace(nameof(FileActionHandler), $"[{fileActionArgs.Operation}] Failed to verify cloud operation '{requestPath}'. {ex}", false);
-                this._fileActionEvents.NotifyError(fileActionArgs.Operation, false, FileActionErrorType.InternalftpClientError);
+                TraceLog.Trace(nameof(FileActionHandler), $"[{fileActionArgs.serviceName}] Failed to verify cloud operation '{requestPath}'. {ex}", false);
+                this._fileActionEvents.NotifyError(fileActionArgs.serviceName, false, FileActionErrorType.InternalftpClientError);
 
                 return;
             }
 
             try
             {
-                TraceLog.Trace(nameof(FileActionHandler), $"[{fileActionArgs.Operation}] Executing file action: {requestPath}", false);
-                this.Execute(fileActionArgs.Request);
-                TraceLog.Trace(nameof(FileActionHandler), $"[{fileActionArgs.Operation}] End of file action", false);
+                TraceLog.Trace(nameof(FileActionHandler), $"[{fileActionArgs.serviceName}] Executing file action: {requestPath}", false);
+                this.Execute(fileActionArgs.request);
+                TraceLog.Trace(nameof(FileActionHandler), $"[{fileActionArgs.serviceName}] End of file action", false);
             }
             catch (Exception ex)
             {
-                TraceLog.Trace(nameof(FileActionHandler), $"[{fileActionArgs.Operation}] Failed file action. {ex}", false);
+                TraceLog.Trace(nameof(FileActionHandler), $"[{fileActionArgs.serviceName}] Failed file action. {ex}", false);
                 // Cancellation is reported as OperationCanceled; every other failure as
                 // InternalftpClientError.
                 FileActionErrorType errorType = ex is TaskCanceledException ?
@@ -95,17 +95,17 @@ public sealed class FileActionHandler
                 try
                 {
                     // Fields from the arguments are placed into event properties whose names
-                    // differ from them, such as SourcePath into ClientIpAddress.
+                    // differ from them, such as sourceKey into ClientIpAddress.
                     this._fileActionEvents.NotifyEvent(new FileActionEvent
                     {
                         EventType = FileActionEventType.Error,
-                        OperationId = fileActionArgs.Operation,
+                        OperationId = fileActionArgs.serviceName,
                         ErrorType = errorType,
                         ErrorMessage = ex.ToString(),
-                        RequestJson = fileActionArgs.RequestJson,
-                        ClientAccountId = fileActionArgs.Number,
-                        ClientIpAddress = fileActionArgs.SourcePath,
-                        BrowserName = fileActionArgs.DestinationPath
+                        RequestJson = fileActionArgs.requestJson,
+                        ClientAccountId = fileActionArgs.timeoutSeconds,
+                        ClientIpAddress = fileActionArgs.sourceKey,
+                        BrowserName = fileActionArgs.targetPath
                     });
                 }
                 catch (Exception innerEx)

@@ -23,7 +23,7 @@ public sealed class FileActionReporter : IFileActionEvents
     // The send is not awaited, so the connection may be disposed before the asynchronous send has
     // finished.
     using (var serviceController = MonitorService.GetInstance().CreateConnection(true, null))
-      serviceController.SendFileActionPreCheckStatusAsync(fileActionPreCheckStatus);
+      serviceController.ReportFileActionPrecheckStatus(fileActionPreCheckStatus);
   }
 
   /// <summary>
@@ -34,6 +34,6 @@ public sealed class FileActionReporter : IFileActionEvents
     // The event is forwarded as received, over a new connection opened and disposed for each
     // event.
     using (var serviceController = MonitorService.GetInstance().CreateConnection(true, null))
-      serviceController.SendFileActionEventAsync(fileActionEvent);
+      serviceController.ReportFileActionEvent(fileActionEvent);
   }
 }

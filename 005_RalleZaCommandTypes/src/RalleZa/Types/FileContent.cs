@@ -9,6 +9,6 @@ namespace RalleZa.Types
         public byte[] Content { get; set; }
 
         [DataMember]
-        public string FileItem { get; set; }
+        public FolderItem FileItem { get; set; }
     }
 }

@@ -2,5 +2,7 @@ namespace RalleZa.Types
 {
     public enum FolderItemType
     {
+        Folder,
+        File,
     }
 }

@@ -1,0 +1,7 @@
+namespace RalleZa.Types.FileActions
+{
+    public enum FileActionEventType
+    {
+        Error,
+    }
+}
