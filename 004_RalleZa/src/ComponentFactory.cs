@@ -12,8 +12,8 @@ public sealed class ComponentFactory
     return new EncryptedEventStore(id);
   }
 
-  public EventFileStore CreateEventFileStore()
+  public ReportEventStore CreateEventFileStore()
   {
-    return new EventFileStore();
+    return new ReportEventStore();
   }
 }

@@ -7,23 +7,23 @@ using RalleZa.CommandHandlers.Communication;
 /// </summary>
 internal interface IServerCommandHandler
 {
-    void Listen(string address, int port, bool secure);
+    void OnRemoteControlConnectionSuccess(string connectionId, int sessionId, bool complete);
 
     void Shutdown();
 
     void Bind(IServer server, int port);
 
-    void RemoveClient(string clientId);
+    void OnRemoteSessionEnded(string sessionId);
 
     /// <summary>
-    /// The flag tells a reconnect apart from a first connection.
+    /// The flag tells a version 2 (remote-control) request apart from a remote desktop one.
     /// </summary>
-    Task HandleConnectionAsync(IServer server, string connectionId, bool isReconnect);
+    Task StartRemoteControl(IServer server, string arguments, bool isRcArguments);
 
     Task HandleUserAgentAsync(IServer server, UserAgent userAgent);
 
     /// <summary>
-    /// Runs the action after the given delay.
+    /// Runs the action once the ending session's user has left it.
     /// </summary>
-    Task ScheduleAsync(int delay, Action action);
+    Task OnSessionEnding(int sessionId, Action action);
 }

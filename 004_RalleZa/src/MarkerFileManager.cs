@@ -5,8 +5,8 @@ public sealed class MarkerFileManager
     private static readonly object _locker = new object();
     private static string GetPath()
     {
-        // Substring(6) removes the URI scheme prefix from CodeBase to get a file path.
-        var startup = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).Substring(6);
+        // The local path of CodeBase's file URI; on Linux it keeps its leading slash.
+        var startup = System.IO.Path.GetDirectoryName(new System.Uri(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
         return System.IO.Path.Combine(startup, "uninstalled");
     }
 

@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using Task = System.Threading.Tasks.Task;
 using RalleZa;
 using RalleZa.CommandHandlers.Communication;
+using RDStartArguments = RalleZa.CommandTypes.RDStartArguments;
 using RalleZa.Common;
 using RalleZa.Service.Configuration;
 using RalleZa.Service.Configuration.Common;
@@ -445,7 +446,7 @@ public sealed class RemoteSessionManager : IDisposable
             }
             // Blocks this pool thread until the pool confirms. Any failure becomes
             // FailSetConnection with code 2.
-            AwaitExtensions.GetAwaiter(confirmConnectionTask).GetResult();
+            confirmConnectionTask.GetAwaiter().GetResult();
         }
         catch (Exception ex)
         {
@@ -462,7 +463,7 @@ public sealed class RemoteSessionManager : IDisposable
             {
                 var crdWarningText = resp.IsEnabled() ? Message.ConnectingPrivateRemoteSession : $"{domain}{Message.StartsTheirPrivateRemoteSession}{user}";
 
-                if (remoteServer.StartPrivateSession(connectionArgs, crdWarningText, resp.IsEnabled(), out string crdRegisterAgentReceived))
+                if (remoteServer.StartPrivateSession(connectionArgs, user, out string crdRegisterAgentReceived))
                 {
                     // The wrapper is stored under the key the server returned. Any other wrapper
                     // already stored under that key is disposed.
@@ -525,7 +526,7 @@ public sealed class RemoteSessionManager : IDisposable
             var startTime = DateTime.Now;
             relayClient.AddStoppedHandler((sender, args) =>
                 SessionEventReporter.ReportSessionEnd(_auditLog, sessionId, clientInformation, startTime));
-            CreateAgentClient().SetRDSessionStarted(connectionArgs.ClientAppVersion,
+            CreateAgentClient().ConfirmOrSetRunningStatus(connectionArgs.ClientAppVersion,
                 connectionArgs.Settings._s._s.Identifier, connectionArgs.Settings._s._s.AgentId,
                 connectionArgs.Settings._s._s.ClientId, RcAgentService.AgentApplicationId);
         }
@@ -614,20 +615,20 @@ public sealed class RemoteSessionManager : IDisposable
     protected void SendDetailedStatus(int clientAppVersion, string identifier, string agentId,
         string clientId, string applicationIdentifier, string message, int status)
     {
-        CreateAgentClient().SetRDSessionStatus(clientAppVersion, identifier, agentId, clientId, applicationIdentifier, message, status);
+        CreateAgentClient().SendStartupOrStatusAsync(clientAppVersion, identifier, agentId, clientId, applicationIdentifier, message, status);
     }
 
     protected void SendStatus(string identifier, string agentId, string clientId, string applicationIdentifier, int status)
     {
-        CreateAgentClient().SetRDSessionState(identifier, agentId, clientId, applicationIdentifier, status);
+        CreateAgentClient().SetAgentStatusAsync(identifier, agentId, clientId, applicationIdentifier, status);
     }
 
-    protected AgentClient CreateAgentClient()
+    protected RemoteDesktopStatusNotifier CreateAgentClient()
     {
         return RuntimeSettings.UseAuthenticationToken
-            ? new AgentClient(RuntimeSettings.DecodedToken, RuntimeSettings.ComputerIdentifier,
+            ? new RemoteDesktopStatusNotifier(RuntimeSettings.DecodedToken, RuntimeSettings.ComputerIdentifier,
                 RuntimeSettings.UseDefaultSystemProxySettings, RuntimeSettings.ProxySettings)
-            : new AgentClient(RuntimeSettings.AccountUsername, RuntimeSettings.GetSecureAccountPassword(),
+            : new RemoteDesktopStatusNotifier(RuntimeSettings.AccountUsername, RuntimeSettings.GetSecureAccountPassword(),
                 RuntimeSettings.ComputerIdentifier, RuntimeSettings.UseDefaultSystemProxySettings,
                 RuntimeSettings.ProxySettings, RuntimeSettings.UseCustomServer, RuntimeSettings.CustomServerAddress);
     }

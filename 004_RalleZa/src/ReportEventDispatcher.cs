@@ -14,7 +14,7 @@ public sealed class ReportEventDispatcher : IAsyncEventReporter, IDisposable
     private Action<ReportEventRequest> sendCallback;
     private Func<IEnumerable<string>> awaitingSessionsCallback;
     private ComponentFactory componentFactory;
-    private EventFileStore eventFileStore;
+    private ReportEventStore eventFileStore;
     private ConcurrentDictionary<string, IEventReporter> mergingBuffers 
         = new ConcurrentDictionary<string, IEventReporter>();
 
@@ -28,7 +28,7 @@ public sealed class ReportEventDispatcher : IAsyncEventReporter, IDisposable
         this.sendCallback = sendCallback;
         this.awaitingSessionsCallback = awaitingSessionsCallback;
         this.componentFactory = componentFactory;
-        this.eventFileStore = new EventFileStore();
+        this.eventFileStore = new ReportEventStore();
         this.retryTimer = new Timer();
         this.retryTimer.Elapsed += HandleRetryElapsed;
         this.currentRetryTimerCount = 0;
@@ -149,10 +149,10 @@ public sealed class ReportEventDispatcher : IAsyncEventReporter, IDisposable
         {
             // Saved before sending, so a crash or failure leaves it on disk for
             // TryProcessDiskQueueItems.
-            eventFileStore.SaveEvent(request);
+            eventFileStore.Save(request);
             sendCallback(request);
             this.currentRetryTimerCount = 0;
-            eventFileStore.RemoveEvent(request);
+            eventFileStore.DeleteReport(request);
             return true;
         }
         catch (Exception e)
@@ -207,13 +207,13 @@ public sealed class ReportEventDispatcher : IAsyncEventReporter, IDisposable
     /// </summary>
     private void TryProcessDiskQueueItems()
     {
-        foreach (ReportEventRequest committedRequest in this.eventFileStore.LoadEvents())
+        foreach (ReportEventRequest committedRequest in this.eventFileStore.EnumerateReports())
         {
             try
             {
                 if (Send(committedRequest))
                 {
-                    this.eventFileStore.RemoveEvent(committedRequest);
+                    this.eventFileStore.DeleteReport(committedRequest);
                 }
                 else
                 {

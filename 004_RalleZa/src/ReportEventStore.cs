@@ -117,7 +117,7 @@ public sealed class ReportEventStore
 
     private string GetFilePath(string identifier)
     {
-        return StorageFolder + Path.DirectorySeparatorChar + identifier + ".req";
+        return StorageFolder + Path.DirectorySeparatorChar + "report-direct-" + identifier + ".req";
     }
 
     private string GetIdentifier(RalleZa.Types.RD.Event.ReportEventRequest request)
@@ -142,7 +142,7 @@ public sealed class ReportEventStore
                     // Keys are ordered by numeric value rather than as text.
                     return allFiles.Select(e => e.Name)
                         .Where(e => !string.IsNullOrEmpty(e) && e.StartsWith("report-direct-") && e.EndsWith(".req"))
-                        .Select(e => e.Substring(17, e.Length - 21))
+                        .Select(e => e.Substring(14, e.Length - 18))
                         .OrderBy(e => long.Parse(e));
                 }
             }

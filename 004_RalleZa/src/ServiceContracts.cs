@@ -16,22 +16,6 @@ using RalleZa.Types.SystemRegistry.Actions;
 using RalleZa.Types.SystemRegistry.ImportExport;
 using RalleZa.Types.SystemRegistry.Search;
 
-public interface IRemoteCommandSink
-{
-	/// <summary>
-	/// The handler is passed along with the command so the sink can link the reply to that session.
-	/// </summary>
-	void DispatchCommand(int sessionId, string command, RemoteDesktopSessionTracker.SessionConnectedHandler handler);
-
-	void Acknowledge(int sessionId);
-
-	/// <summary>
-	/// Binds a server to a session id; the same id is used later by DispatchCommand and
-	/// Acknowledge.
-	/// </summary>
-	void BindServer(RalleZa.CommandHandlers.Communication.IServer server, int sessionId);
-}
-
 internal interface IVirtualizationStore
 {
 	string GetServerName();
@@ -163,15 +147,6 @@ internal interface IPolicyProvider2
 	IVMwareDataSink GetPolicy();
 }
 
-public interface IEventReporter
-{
-	void EnqueueEvent(ReportEventRequest request);
-
-	IEnumerable<ReportEventRequest> GetPendingEvents();
-
-	void ClearEvents();
-}
-
 internal interface IOptionalFlagChecker
 {
 	/// <summary>
@@ -238,13 +213,6 @@ internal interface IAsyncDeviceUpdater
 	Task UpdateDeviceAsync(long deviceId, string data, CancellationToken cancellationToken);
 }
 
-public interface IAsyncEventReporter
-{
-	Task ReportEventAsync(ReportEventRequest request);
-
-	void FlushEvents();
-}
-
 public interface IPatchRuleEvaluator
 {
 	bool IsRuleMatch(RalleZa.Types.Addons.OSPatch.Rule rule, WindowsUpdateFilter filter);
@@ -260,25 +228,6 @@ public interface INotificationChannel : IDisposable
 	bool IsAvailable();
 
 	bool Send(Notification notification);
-}
-
-public interface IRemoteControlQueue
-{
-	void EnqueueRequest(RcRequestArguments arguments);
-
-	void UpdateSession(string sessionId, int state, bool active);
-
-	IEnumerable<string> ListSessionIds();
-
-	void ClearSessions();
-
-	/// <summary>
-	/// Peek and Take both look up by session id; by their names, Take is the form that removes the
-	/// entry.
-	/// </summary>
-	RcRequestArguments PeekRequestArguments(string sessionId);
-
-	RcRequestArguments TakeRequestArguments(string sessionId);
 }
 
 internal interface ISessionObserver

@@ -23,5 +23,9 @@ namespace RalleZa.CommandTypes
         public bool ShowStartNotification;
         public bool ShowEndNotification;
         public bool Reconnect;
+        public bool SessionRecordingEnabled;
+        public bool SessionRecordingEnforced;
+        public bool SecureClipboardEnforced;
+        public bool IsFipsCompliantEnabled;
     }
 }

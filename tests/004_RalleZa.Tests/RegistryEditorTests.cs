@@ -20,6 +20,7 @@ namespace RalleZa.Agent.Tests
     /// (MONO_REGISTRY_PATH). Each request is the server's argument list: the request id, then its
     /// JSON or its fields.
     /// </summary>
+    [Collection("registry")]
     public sealed class RegistryEditorTests : IDisposable
     {
         private static readonly string MachineStore = Path.Combine(Path.GetTempPath(), "rz-registry-" + Guid.NewGuid().ToString("N"));
@@ -30,7 +31,19 @@ namespace RalleZa.Agent.Tests
 
         static RegistryEditorTests()
         {
-            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", MachineStore);
+            UseTemporaryMachineStore();
+        }
+
+        /// <summary>
+        /// Points Mono's machine hive at a temporary folder; it must run before the registry is
+        /// first used in the test run.
+        /// </summary>
+        internal static void UseTemporaryMachineStore()
+        {
+            if (Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH") == null)
+            {
+                Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", MachineStore);
+            }
         }
 
         private string KeyPath => @"HKEY_LOCAL_MACHINE\SOFTWARE\" + keyName;
