@@ -42,9 +42,11 @@ internal sealed class ServiceUpdater
         if (serviceUpdateInfo == null)
             return;
 
-        var log = new Simple(GetBinaryPath() + @"\Update.log", true);
+        var log = new Simple(GetBinaryPath() + "Update.log", true);
 
-        string tempPath = GetBinaryPath() + @"\Update\";
+        // The updater (AgentSelfUpdate) takes the service's new files from the updates folder
+        // beside it.
+        string tempPath = GetBinaryPath() + "updates" + Path.DirectorySeparatorChar;
         string tempPathFile = tempPath + TemporalZipFileName;
         string tempPathUpdateEngineFile = tempPath + UpdateEngineFileName;
         string realPathUpdateEngineFile = GetBinaryPath() + UpdateEngineFileName;
@@ -178,10 +180,11 @@ internal sealed class ServiceUpdater
 
     private string GetBinaryPath()
     {
-        String path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase).Substring(6);
-        if (!path.EndsWith(@"\"))
+        // The local path of CodeBase's file URI, which keeps its leading slash on Linux.
+        String path = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
+        if (!path.EndsWith(Path.DirectorySeparatorChar.ToString()))
         {
-            path += @"\";
+            path += Path.DirectorySeparatorChar;
         }
         return path;
     }
