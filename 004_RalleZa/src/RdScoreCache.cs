@@ -26,14 +26,14 @@ public sealed class RdScoreCache : IDisposable
     /// Gathers the file transfer scores in the background and reports them to the server.
     /// </summary>
     public void StartPublishing() =>
-        TaskEx.Run(OnTimeReporter);
+        Task.Run(OnTimeReporter);
 
 
     /// <summary>
     /// Gathers the file transfer scores in the background without reporting them.
     /// </summary>
     public void StartFetching() =>
-        TaskEx.Run(FetchFileTransferScores);
+        Task.Run(FetchFileTransferScores);
 
 
     private async Task SetFileTransferScore()
@@ -82,7 +82,7 @@ public sealed class RdScoreCache : IDisposable
                 // Wait blocks the calling thread until a slot frees up, which caps in-flight
                 // queries at five.
                 throttle.Wait();
-                tasks.Add(TaskEx.Run(async () =>
+                tasks.Add(Task.Run(async () =>
                 {
                     try
                     {
@@ -101,7 +101,7 @@ public sealed class RdScoreCache : IDisposable
                 }));
             }
 
-            await TaskEx.WhenAll(tasks);
+            await Task.WhenAll(tasks);
         }
 
         // Deferred query: the filter runs again on each enumeration. Null scores and those with
@@ -142,7 +142,7 @@ public sealed class RdScoreCache : IDisposable
 
 
     /// <summary>
-    /// Exceptions are logged here because the task returned by TaskEx.Run is never observed.
+    /// Exceptions are logged here because the task returned by Task.Run is never observed.
     /// </summary>
     private async Task OnTimeReporter()
     {
