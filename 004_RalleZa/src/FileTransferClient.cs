@@ -204,7 +204,7 @@ public sealed class FileTransferClient : IDisposable
 
             // The expected size comes from the x-ms-meta-size header, not Content-Length; a
             // missing header throws, and a value above int.MaxValue overflows Convert.ToInt32.
-            var contentLength = Convert.ToInt32(response.Content.Headers.GetValues("x-ms-meta-size").First());
+            var contentLength = Convert.ToInt32(response.Headers.GetValues("x-ms-meta-size").First());
             progressCallback(contentLength);
             // Disk space is checked before the file is created, so a shortage fails without
             // leaving a partial file.
