@@ -13,7 +13,7 @@ internal sealed class CommandTraceOperation : NamedOperationBase
     public override void Execute()
     {
         // The event is logged before the trace, using the operation's name and category.
-        GetState().LogEvent(GetName(), GetCategory(), false, true);
+        GetState().DeleteRegistryValue(GetName(), GetCategory(), false, true);
         TraceLog.Trace("Last Server Register operation resulted in exception. ", "Retrying Registration with the server " + GetCategory() + StringResolver.GetString(-3840485) + GetName(), false);
     }
 }
