@@ -20,7 +20,7 @@ public sealed class RegistryResultForwarder : IRegistryResultHandler {
         // and reaches the caller.
         using (var channel = MonitorService.GetInstance().CreateConnection(true, default(ConnectionRequestor?))) {
             try {
-                channel.PublishRegistryResult(queryId, result);
+                channel.ReportRegistryReadResult(queryId, result);
 
                 TraceLog.Trace(StringResolver.GetString(-3915012), StringResolver.GetString(-3915043) + queryId + StringResolver.GetString(-3802001), false);
             } catch (Exception ex) {
@@ -35,7 +35,7 @@ public sealed class RegistryResultForwarder : IRegistryResultHandler {
     public void OnActionResult(string queryId, RegistryActionResult result) {
         using (var channel = MonitorService.GetInstance().CreateConnection(true, default(ConnectionRequestor?))) {
             try {
-                channel.PublishRegistryActionsResult(queryId, result);
+                channel.ReportRegistryActionResult(queryId, result);
 
                 TraceLog.Trace(StringResolver.GetString(-3915012), StringResolver.GetString(-3912343) + queryId + StringResolver.GetString(-3802001), false);
             } catch (Exception ex) {
@@ -50,7 +50,7 @@ public sealed class RegistryResultForwarder : IRegistryResultHandler {
     public void OnSearchResult(string queryId, RegistrySearchResult result) {
         using (var channel = MonitorService.GetInstance().CreateConnection(true, default(ConnectionRequestor?))) {
             try {
-                channel.PublishRegistrySearchResult(queryId, result);
+                channel.ReportRegistrySearchResult(queryId, result);
 
                 TraceLog.Trace(StringResolver.GetString(-3915012), StringResolver.GetString(-3912206) + queryId + StringResolver.GetString(-3802001), false);
             } catch (Exception ex) {
@@ -65,7 +65,7 @@ public sealed class RegistryResultForwarder : IRegistryResultHandler {
     public void OnImportResult(string queryId, RegistryImportResult result) {
         using (var channel = MonitorService.GetInstance().CreateConnection(true, default(ConnectionRequestor?))) {
             try {
-                channel.PublishRegistryImportResult(queryId, result);
+                channel.ReportRegistryImportResult(queryId, result);
 
                 TraceLog.Trace(StringResolver.GetString(-3915012), StringResolver.GetString(-3912699) + queryId + StringResolver.GetString(-3802001), false);
             } catch (Exception ex) {
@@ -80,7 +80,7 @@ public sealed class RegistryResultForwarder : IRegistryResultHandler {
     public void OnExportResult(string queryId, RegistryExportResult result) {
         using (var channel = MonitorService.GetInstance().CreateConnection(true, default(ConnectionRequestor?))) {
             try {
-                channel.PublishRegistryExportResult(queryId, result);
+                channel.ReportRegistryExportResult(queryId, result);
 
                 TraceLog.Trace(StringResolver.GetString(-3915012), StringResolver.GetString(-3912562) + queryId + StringResolver.GetString(-3802001), false);
             } catch (Exception ex) {
