@@ -307,7 +307,7 @@ public sealed class RegistryReader
         ? GetValues(k.Value, valuesPageSize, valuesPageIndex, out totalCount, out errorCode, out errorMessage)
         : null;
       var jc = RegistryError.NoError;
-      return new SystemRegistryKey {KeyPath = $@"{SystemRegistry.Constants.RootKeyPath}{k.Key}", Subkeys = null, Values = values, ValuesTotalCount = totalCount, HasSubkeys = RegistryKeyInspector.TryQueryKeyInfo(k.Value, out jc), ErrorCode = errorCode == RegistryError.NoError ? jc : errorCode, ErrorMessage = errorMessage};
+      return new SystemRegistryKey {KeyPath = $@"{SystemRegistry.Constants.RootKeyPath}{SystemRegistry.Constants.PathDelimeter}{k.Key}", Subkeys = null, Values = values, ValuesTotalCount = totalCount, HasSubkeys = RegistryKeyInspector.TryQueryKeyInfo(k.Value, out jc), ErrorCode = errorCode == RegistryError.NoError ? jc : errorCode, ErrorMessage = errorMessage};
     })
       .ToList();
   }

@@ -103,6 +103,7 @@ namespace RalleZa.Agent.Tests
             Assert.Equal(5, read.Key.Subkeys.Count);
             Assert.Contains(read.Key.Subkeys, hive => hive.HasSubkeys);
             Assert.All(read.Key.Subkeys, hive => Assert.Equal(RegistryError.NoError, hive.ErrorCode));
+            Assert.All(read.Key.Subkeys, hive => Assert.StartsWith(@"Computer\", hive.KeyPath));
 
             reader.ReadKeyInBackground(Arguments("read-2", KeyPath, false, true, true, 10, 0));
             Assert.Equal(RegistryError.KeyNotFound, ((RegistryReadResult)results.Take("read-2")).Key.ErrorCode);
