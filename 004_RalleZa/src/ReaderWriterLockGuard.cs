@@ -6,66 +6,48 @@ using RalleZa.Types;
 /// The one lock that the registry reader, searcher, editor, importer and exporter share: any number
 /// of readers or one writer. A read is refused at once while a writer holds the lock; a write waits
 /// for the readers to leave, up to <see cref="WriteTimeout"/>. Each call names its caller (the tag)
-/// for the trace. Enter and exit need not run on the same thread.
+/// for the trace. A caller exits on the thread it entered on.
 /// </summary>
-public sealed class ReaderWriterLockGuard
+public sealed class ReaderWriterLockGuard : IDisposable
 {
     private static readonly TimeSpan WriteTimeout = TimeSpan.FromSeconds(30);
 
-    private readonly object sync = new object();
-    private int readers;
-    private bool writing;
+    private readonly ReaderWriterLockSlim registryLock = new ReaderWriterLockSlim();
 
     public bool TryEnterRead(string tag)
     {
-        lock (sync)
+        if (registryLock.TryEnterReadLock(0))
         {
-            if (writing)
-            {
-                TraceLog.Trace(tag, "Read access refused: a writer holds the registry.", true);
-                return false;
-            }
-
-            readers++;
             return true;
         }
+
+        TraceLog.Trace(tag, "Read access refused: a writer holds the registry.", true);
+        return false;
     }
 
     public void ExitRead(string tag)
     {
-        lock (sync)
-        {
-            readers--;
-            Monitor.PulseAll(sync);
-        }
+        registryLock.ExitReadLock();
     }
 
     public bool TryEnterWrite(string tag)
     {
-        var deadline = DateTime.UtcNow + WriteTimeout;
-        lock (sync)
+        if (registryLock.TryEnterWriteLock(WriteTimeout))
         {
-            while (writing || readers > 0)
-            {
-                var left = deadline - DateTime.UtcNow;
-                if (left <= TimeSpan.Zero || !Monitor.Wait(sync, left))
-                {
-                    TraceLog.Trace(tag, "Write access timed out: the registry is in use.", true);
-                    return false;
-                }
-            }
-
-            writing = true;
             return true;
         }
+
+        TraceLog.Trace(tag, "Write access timed out: the registry is in use.", true);
+        return false;
     }
 
     public void ExitWrite(string tag)
     {
-        lock (sync)
-        {
-            writing = false;
-            Monitor.PulseAll(sync);
-        }
+        registryLock.ExitWriteLock();
+    }
+
+    public void Dispose()
+    {
+        registryLock.Dispose();
     }
 }
