@@ -30,6 +30,18 @@ public interface IRemoteCommandSink
 	/// Acknowledge.
 	/// </summary>
 	void BindServer(RalleZa.CommandHandlers.Communication.IServer server, int sessionId);
+internal interface IVirtualizationStore
+	string GetServerName();
+	string GetStoragePath();
+	/// Devices are kept per connector, so the id and the connector type together form the key.
+	PersistedDevice[] LoadDevices(long connectorId, ConnectorType connectorType);
+	void SaveDevices(long connectorId, ConnectorType connectorType, PersistedDevice[] devices);
+	DateTime? GetLastSyncTime(long connectorId, ConnectorType connectorType);
+	/// The time is nullable, so null can be stored to clear the recorded sync.
+	void SetLastSyncTime(long connectorId, ConnectorType connectorType, DateTime? syncTime);
+	bool HasDevices();
+	bool IsConfigured();
+	int GetDeviceCount();
 }
 
 internal interface IStatusMapper
@@ -84,6 +96,15 @@ public interface IEventReporter
 	IEnumerable<ReportEventRequest> GetPendingEvents();
 
 	void ClearEvents();
+internal interface IPolicyProvider2
+	IVMwareDataSink GetPolicy();
+}
+internal interface IOptionalFlagChecker
+	/// <summary>
+	/// The nullable result allows a third answer besides true and false, for when the flag's value
+	/// cannot be determined.
+	/// </summary>
+	Task<bool?> CheckFlagAsync(string name, CancellationToken cancellationToken);
 }
 
 internal interface IAddon
@@ -123,6 +144,19 @@ public interface IAsyncEventReporter
 	Task ReportEventAsync(ReportEventRequest request);
 
 	void FlushEvents();
+internal interface IEventLogWriter2
+	void WriteEntry(Request request, DataPacketDto packet, EventLogEntryType entryType);
+}
+internal interface IFailureInfo
+	void Reset();
+	string GetMessage();
+	ErrorCode GetErrorCode();
+	ErrorContext GetContext();
+	string GetSource();
+	int GetRetryCount();
+}
+internal interface IAsyncDeviceUpdater
+	Task UpdateDeviceAsync(long deviceId, string data, CancellationToken cancellationToken);
 }
 
 public interface IPatchRuleEvaluator
@@ -147,6 +181,12 @@ public interface IRemoteControlQueue
 	RcRequestArguments PeekRequestArguments(string sessionId);
 
 	RcRequestArguments TakeRequestArguments(string sessionId);
+internal interface IVmwareConnectionTester
+	Task<TestConnectionResult> TestVmwareConnectionAsync(RalleZa.Types.Integrations.Virtualization.VMware.ConnectionSettings settings, CancellationToken cancellationToken);
+}
+public interface INotificationChannel : IDisposable
+	bool IsAvailable();
+	bool Send(Notification notification);
 }
 
 internal interface ISessionObserver
