@@ -16,34 +16,6 @@ using RalleZa.Types.SystemRegistry.Actions;
 using RalleZa.Types.SystemRegistry.ImportExport;
 using RalleZa.Types.SystemRegistry.Search;
 
-public interface IRemoteCommandSink
-{
-	/// <summary>
-	/// The handler is passed along with the command so the sink can link the reply to that session.
-	/// </summary>
-	void DispatchCommand(int sessionId, string command, RemoteDesktopSessionTracker.SessionConnectedHandler handler);
-
-	void Acknowledge(int sessionId);
-
-	/// <summary>
-	/// Binds a server to a session id; the same id is used later by DispatchCommand and
-	/// Acknowledge.
-	/// </summary>
-	void BindServer(RalleZa.CommandHandlers.Communication.IServer server, int sessionId);
-internal interface IVirtualizationStore
-	string GetServerName();
-	string GetStoragePath();
-	/// Devices are kept per connector, so the id and the connector type together form the key.
-	PersistedDevice[] LoadDevices(long connectorId, ConnectorType connectorType);
-	void SaveDevices(long connectorId, ConnectorType connectorType, PersistedDevice[] devices);
-	DateTime? GetLastSyncTime(long connectorId, ConnectorType connectorType);
-	/// The time is nullable, so null can be stored to clear the recorded sync.
-	void SetLastSyncTime(long connectorId, ConnectorType connectorType, DateTime? syncTime);
-	bool HasDevices();
-	bool IsConfigured();
-	int GetDeviceCount();
-}
-
 internal interface IStatusMapper
 {
 	ObveniaInstallInfo MapStatus(TextValueHolder value);
@@ -89,24 +61,6 @@ internal interface IRestartRequirement
 	bool IsRestartRequired();
 }
 
-public interface IEventReporter
-{
-	void EnqueueEvent(ReportEventRequest request);
-
-	IEnumerable<ReportEventRequest> GetPendingEvents();
-
-	void ClearEvents();
-internal interface IPolicyProvider2
-	IVMwareDataSink GetPolicy();
-}
-internal interface IOptionalFlagChecker
-	/// <summary>
-	/// The nullable result allows a third answer besides true and false, for when the flag's value
-	/// cannot be determined.
-	/// </summary>
-	Task<bool?> CheckFlagAsync(string name, CancellationToken cancellationToken);
-}
-
 internal interface IAddon
 {
 	bool IsInstalled();
@@ -139,54 +93,9 @@ internal interface IAddon
 	PersistedAddonSettings LoadSettings();
 }
 
-public interface IAsyncEventReporter
-{
-	Task ReportEventAsync(ReportEventRequest request);
-
-	void FlushEvents();
-internal interface IEventLogWriter2
-	void WriteEntry(Request request, DataPacketDto packet, EventLogEntryType entryType);
-}
-internal interface IFailureInfo
-	void Reset();
-	string GetMessage();
-	ErrorCode GetErrorCode();
-	ErrorContext GetContext();
-	string GetSource();
-	int GetRetryCount();
-}
-internal interface IAsyncDeviceUpdater
-	Task UpdateDeviceAsync(long deviceId, string data, CancellationToken cancellationToken);
-}
-
 public interface IPatchRuleEvaluator
 {
 	bool IsRuleMatch(RalleZa.Types.Addons.OSPatch.Rule rule, WindowsUpdateFilter filter);
-}
-
-public interface IRemoteControlQueue
-{
-	void EnqueueRequest(RcRequestArguments arguments);
-
-	void UpdateSession(string sessionId, int state, bool active);
-
-	IEnumerable<string> ListSessionIds();
-
-	void ClearSessions();
-
-	/// <summary>
-	/// Peek and Take both look up by session id; by their names, Take is the form that removes the
-	/// entry.
-	/// </summary>
-	RcRequestArguments PeekRequestArguments(string sessionId);
-
-	RcRequestArguments TakeRequestArguments(string sessionId);
-internal interface IVmwareConnectionTester
-	Task<TestConnectionResult> TestVmwareConnectionAsync(RalleZa.Types.Integrations.Virtualization.VMware.ConnectionSettings settings, CancellationToken cancellationToken);
-}
-public interface INotificationChannel : IDisposable
-	bool IsAvailable();
-	bool Send(Notification notification);
 }
 
 internal interface ISessionObserver
