@@ -1,17 +1,17 @@
 internal sealed class AlwaysEnabledCapabilities : IStatusFlags
 {
-    public bool IsProtected
+    public bool IsProtected()
     {
-        get { return true; }
+        return true;
     }
 
-    public bool IsSupported
+    public bool IsSupported()
     {
-        get { return true; }
+        return true;
     }
 
-    public bool IsConfigured
+    public bool IsConfigured()
     {
-        get { return true; }
+        return true;
     }
 }
