@@ -4,6 +4,12 @@ using System.Linq;
 
 public static class EnumerableExtensions
 {
+    /// <summary>True for a null or empty sequence.</summary>
+    public static bool IsNullOrEmpty<TItem>(this IEnumerable<TItem> items)
+    {
+        return items == null || !items.Any();
+    }
+
     public static IEnumerable<TItem> DistinctByKeyName<TItem>(this IEnumerable<TItem> items, Func<TItem, string> property)
     {
         return items.Distinct(new KeySelectorComparer<TItem>(property));

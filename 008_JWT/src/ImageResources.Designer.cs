@@ -127,4 +127,34 @@ internal sealed class ImageResources
         object obj = GetResourceManager().GetObject("Bitmap15", resourceCulture);
         return ((System.Drawing.Bitmap)(obj));
     }
+
+    /// <summary>
+    /// The padlock and header pictures are placeholders the part ships as PNG files
+    /// (src/Resources), embedded under PCMonitorManager.Resources.
+    /// </summary>
+    internal static System.Drawing.Bitmap GetLockImage()
+    {
+        return GetEmbeddedBitmap("Lock.png");
+    }
+
+    internal static System.Drawing.Bitmap GetHeaderImage()
+    {
+        return GetEmbeddedBitmap("Header.png");
+    }
+
+    internal static System.Drawing.Bitmap GetEmbeddedBitmap(string name)
+    {
+        using (global::System.IO.Stream stream = typeof(ImageResources).Assembly.GetManifestResourceStream("PCMonitorManager.Resources." + name))
+        {
+            if (stream == null)
+            {
+                return null;
+            }
+            // The copy keeps the pixels after the stream closes.
+            using (System.Drawing.Image image = System.Drawing.Image.FromStream(stream))
+            {
+                return new System.Drawing.Bitmap(image);
+            }
+        }
+    }
 }

@@ -11,7 +11,7 @@ public sealed partial class MonitorSettingsForm : Form
 {
     private void OnImportConfigurationClicked(object sender, LinkLabelLinkClickedEventArgs e)
     {
-        this.importDialog.Title = "Select File to Import Exchange Server Settings from";
+        this.importDialog.Title = "Select File to Import Settings from";
         this.importDialog.Filter = "Xml Files (*.xml)|*.xml|All Files (*.*)|*.*";
         this.importDialog.AutoUpgradeEnabled = false;
         // Cancelling the file dialog returns before the try block, so the form is never disabled
@@ -22,7 +22,7 @@ public sealed partial class MonitorSettingsForm : Form
         }
         try
         {
-            this.loadingForm.SetMessage("Importing Exchange server settings...");
+            this.loadingForm.SetMessage("Importing settings...");
             this.loadingForm.Show();
             this.Enabled = false;
             // DoEvents lets the loading form paint before the blocking read and parse begin.
@@ -53,11 +53,11 @@ public sealed partial class MonitorSettingsForm : Form
             RuntimeSettings.SetActiveConfiguration(pCConfiguration, importSettings);
             this.LoadSettings(true);
             this.isLoading2 = false;
-            _ = MessageBox.Show("Exchange settings imported from " + this.importDialog.FileName, "Import Exchange Server Settings", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            _ = MessageBox.Show("Settings imported from " + this.importDialog.FileName, "Import Settings", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
         catch (Exception ex)
         {
-            _ = MessageBox.Show(ex.Message, "Import Exchange Server Settings Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            _ = MessageBox.Show(ex.Message, "Import Settings Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
         finally
         {
@@ -69,7 +69,7 @@ public sealed partial class MonitorSettingsForm : Form
     {
         // Choosing No still continues with the export. Unsaved edits are then left out, because
         // the export reads the active configuration, not the controls.
-        if (this.hasUnsavedChanges && MessageBox.Show("Some of the settings are not saved and will not be exported. Press OK to save settings and continue.", "Export Exchange Server Settings", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (this.hasUnsavedChanges && MessageBox.Show("Some of the settings are not saved and will not be exported. Press OK to save settings and continue.", "Export Settings", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             this.SaveSettings();
         }
@@ -78,18 +78,18 @@ public sealed partial class MonitorSettingsForm : Form
         {
             return;
         }
-        this.exportDialog.Title = "Export Exchange Server Settings";
+        this.exportDialog.Title = "Export Settings";
         this.exportDialog.Filter = "Xml Files (*.xml)|*.xml|All Files (*.*)|*.*";
         this.exportDialog.OverwritePrompt = true;
         this.exportDialog.AutoUpgradeEnabled = false;
-        this.exportDialog.FileName = "Exchange Settings.xml";
+        this.exportDialog.FileName = "Settings.xml";
         if (!(this.exportDialog.ShowDialog() == DialogResult.OK))
         {
             return;
         }
         try
         {
-            this.loadingForm.SetMessage("Exporting Exchange server settings...");
+            this.loadingForm.SetMessage("Exporting settings...");
             this.loadingForm.Show();
             this.Enabled = false;
             Application.DoEvents();
@@ -98,11 +98,11 @@ public sealed partial class MonitorSettingsForm : Form
             PCConfiguration pCConfiguration = RuntimeSettings.GetActiveConfiguration(exportSettings.Settings);
             string value = PCConfiguration.ConfigurationToXml(pCConfiguration);
             IOOperations.Write(this.exportDialog.FileName, value, false);
-            _ = MessageBox.Show("Exchange settings exported to " + this.exportDialog.FileName, "Export Exchange Server Settings", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            _ = MessageBox.Show("Settings exported to " + this.exportDialog.FileName, "Export Settings", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
         catch (Exception ex)
         {
-            _ = MessageBox.Show(ex.ToString(), "Export Exchange Server Settings Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            _ = MessageBox.Show(ex.ToString(), "Export Settings Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
         finally
         {
@@ -364,7 +364,7 @@ public sealed partial class MonitorSettingsForm : Form
             // The picker gets the cached mailboxes, the ones already monitored, and a callback for
             // a full reload. Null means a new mailbox is being added.
             MailboxPickerDialog editExchangeMonitoringMailbox = new MailboxPickerDialog(this.GetCachedMailboxes(false), this.GetMonitoredMailboxes(), new Func<List<ExchangeMonitoredMailbox>>(this.ListExchangeMailboxes), null);
-            if (editExchangeMonitoringMailbox.ShowDialog() == DialogResult.OK && this.AddMailboxItem(editExchangeMonitoringMailbox.GetMonitoredMailbox()))
+            if (editExchangeMonitoringMailbox.ShowDialog() == DialogResult.OK && this.AddMailboxItem(editExchangeMonitoringMailbox.BuildMailbox()))
             {
                 this.UpdateSetupPanel();
             }
@@ -472,7 +472,7 @@ public sealed partial class MonitorSettingsForm : Form
             {
                 // The Tag is replaced with the mailbox the dialog returns, and the row text is
                 // rebuilt from that new object.
-                listViewItem.Tag = exchangeMonitoredMailbox = editExchangeMonitoringMailbox.GetMonitoredMailbox();
+                listViewItem.Tag = exchangeMonitoredMailbox = editExchangeMonitoringMailbox.BuildMailbox();
                 listViewItem.Text = exchangeMonitoredMailbox.DisplayName;
                 // Sub-item 0 is the row's own text, so it and Text are kept equal.
                 listViewItem.SubItems[0].Text = exchangeMonitoredMailbox.DisplayName;

@@ -115,7 +115,7 @@ public sealed partial class MonitorSettingsForm
     private System.Windows.Forms.CheckBox _enableMonitorAD;
     private System.Windows.Forms.CheckBox _enableMonitorHardStats;
     private System.Windows.Forms.CheckBox _enableMonitoringPhysicalDrives;
-    private System.Windows.Forms.TextBox _excludeServicesCheckBox;
+    private System.Windows.Forms.CheckBox _excludeServicesCheckBox;
     private System.Windows.Forms.Label _explicationInfoLabel;
     private System.Windows.Forms.Panel _gridAdLockAtt;
     private System.Windows.Forms.Panel _gridForestDomainInfo;
@@ -425,7 +425,9 @@ public sealed partial class MonitorSettingsForm
     private System.Windows.Forms.Label lblWebManual_PerfConditions;
     private System.Windows.Forms.Label lblWebManual_PerfCounters;
     private System.Windows.Forms.LinkLabel linkDocumentationLink;
+    private System.Windows.Forms.LinkLabel linkExportConfiguration;
     private System.Windows.Forms.LinkLabel linkHelpLink;
+    private System.Windows.Forms.LinkLabel linkImportConfiguration;
     private System.Windows.Forms.LinkLabel linkLegacyConfig;
     private System.Windows.Forms.LinkLabel linkLegacyLogs;
     private System.Windows.Forms.LinkLabel linkLegacySetup;
@@ -764,7 +766,7 @@ public sealed partial class MonitorSettingsForm
         this._enableMonitorAD = new System.Windows.Forms.CheckBox();
         this._enableMonitorHardStats = new System.Windows.Forms.CheckBox();
         this._enableMonitoringPhysicalDrives = new System.Windows.Forms.CheckBox();
-        this._excludeServicesCheckBox = new System.Windows.Forms.TextBox();
+        this._excludeServicesCheckBox = new System.Windows.Forms.CheckBox();
         this._explicationInfoLabel = new System.Windows.Forms.Label();
         this._gridAdLockAtt = new System.Windows.Forms.Panel();
         this._gridForestDomainInfo = new System.Windows.Forms.Panel();
@@ -1074,7 +1076,9 @@ public sealed partial class MonitorSettingsForm
         this.lblWebManual_PerfConditions = new System.Windows.Forms.Label();
         this.lblWebManual_PerfCounters = new System.Windows.Forms.Label();
         this.linkDocumentationLink = new System.Windows.Forms.LinkLabel();
+        this.linkExportConfiguration = new System.Windows.Forms.LinkLabel();
         this.linkHelpLink = new System.Windows.Forms.LinkLabel();
+        this.linkImportConfiguration = new System.Windows.Forms.LinkLabel();
         this.linkLegacyConfig = new System.Windows.Forms.LinkLabel();
         this.linkLegacyLogs = new System.Windows.Forms.LinkLabel();
         this.linkLegacySetup = new System.Windows.Forms.LinkLabel();
@@ -1404,7 +1408,8 @@ public sealed partial class MonitorSettingsForm
         this._enableMonitoringPhysicalDrives.AutoSize = true;
         this._enableMonitoringPhysicalDrives.Text = "Enable Monitoring Physical Drives";
         this._excludeServicesCheckBox.Name = "_excludeServicesCheckBox";
-        this._excludeServicesCheckBox.Width = 320;
+        this._excludeServicesCheckBox.AutoSize = true;
+        this._excludeServicesCheckBox.Text = "Exclude Services Check Box";
         this._explicationInfoLabel.Name = "_explicationInfoLabel";
         this._explicationInfoLabel.AutoSize = true;
         this._explicationInfoLabel.Text = "Explication Info Label";
@@ -2168,7 +2173,6 @@ public sealed partial class MonitorSettingsForm
         this.eraWindowsAuthCheckBox.Name = "eraWindowsAuthCheckBox";
         this.eraWindowsAuthCheckBox.AutoSize = true;
         this.eraWindowsAuthCheckBox.Text = "Era Windows Auth Check Box";
-        this.exportDialog.Name = "exportDialog";
         this.groupAmazonAccessKeys.Name = "groupAmazonAccessKeys";
         this.groupAmazonAccessKeys.Text = "Amazon Access Keys";
         this.groupAmazonAccessKeys.Size = new System.Drawing.Size(720, 24);
@@ -2214,7 +2218,6 @@ public sealed partial class MonitorSettingsForm
         this.highDatabaseSizeInput.Width = 120;
         this.highDatabaseSizePriority.Name = "highDatabaseSizePriority";
         this.highDatabaseSizePriority.Width = 160;
-        this.importDialog.Name = "importDialog";
         this.labelCopyright.Name = "labelCopyright";
         this.labelCopyright.AutoSize = true;
         this.labelCopyright.Text = "Copyright";
@@ -2293,9 +2296,15 @@ public sealed partial class MonitorSettingsForm
         this.linkDocumentationLink.Name = "linkDocumentationLink";
         this.linkDocumentationLink.AutoSize = true;
         this.linkDocumentationLink.Text = "Documentation Link";
+        this.linkExportConfiguration.Name = "linkExportConfiguration";
+        this.linkExportConfiguration.AutoSize = true;
+        this.linkExportConfiguration.Text = "Export Configuration";
         this.linkHelpLink.Name = "linkHelpLink";
         this.linkHelpLink.AutoSize = true;
         this.linkHelpLink.Text = "Help Link";
+        this.linkImportConfiguration.Name = "linkImportConfiguration";
+        this.linkImportConfiguration.AutoSize = true;
+        this.linkImportConfiguration.Text = "Import Configuration";
         this.linkLegacyConfig.Name = "linkLegacyConfig";
         this.linkLegacyConfig.AutoSize = true;
         this.linkLegacyConfig.Text = "Legacy Config";
@@ -2569,7 +2578,6 @@ public sealed partial class MonitorSettingsForm
         this.numericUpDownWakeOnWANOverInternetPort.Name = "numericUpDownWakeOnWANOverInternetPort";
         this.numericUpDownWakeOnWANOverInternetPort.Maximum = new decimal(new int[] { 1000000, 0, 0, 0 });
         this.numericUpDownWakeOnWANOverInternetPort.Width = 120;
-        this.openFileDialogSettings.Name = "openFileDialogSettings";
         this.pictureBoxLegacyOne.Name = "pictureBoxLegacyOne";
         this.pictureBoxLegacyOne.Size = new System.Drawing.Size(16, 16);
         this.pictureBoxLegacyThree.Name = "pictureBoxLegacyThree";
@@ -3261,6 +3269,7 @@ public sealed partial class MonitorSettingsForm
             this.buttonEraSetup,
             this.buttonEraTestLink,
             this.buttonTestVMwareConnection,
+            this.buttonToggleMaintenance,
             this.linkDocumentationLink,
             this.linkHelpLink,
             this.linkUpdateAccessIdLink,
@@ -3643,7 +3652,6 @@ public sealed partial class MonitorSettingsForm
             this._notifyWhenServicesChangeCheckBox,
             NewCaption("Scheduled Tasks"),
             this.listViewScheduledTasks,
-            NewCaption("Exclude Services Check Box"),
             this._excludeServicesCheckBox,
             this._monitorWindowsServicesCheckBox,
             this._removeServicesButton,
@@ -3868,8 +3876,8 @@ public sealed partial class MonitorSettingsForm
             this.radioButtonErrorReportingEnabled,
             this.radioButtonErrorReportingDisabled,
             this._checkboxFullAccessMode,
-            this.buttonResetDebugLog,
-            this.buttonToggleMaintenance,
+            this.linkExportConfiguration,
+            this.linkImportConfiguration,
         }));
         this.tabPageSecurity.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
             this.checkBoxHideWindow,
@@ -3954,6 +3962,7 @@ public sealed partial class MonitorSettingsForm
         }));
         this.tabPage74.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
             this.useDefaultProxyRadio,
+            this.buttonResetDebugLog,
             this.buttonTestSqlConnection,
             this.radioButtonCustomProxy,
             this.radioButtonNoProxy,
@@ -4014,6 +4023,9 @@ public sealed partial class MonitorSettingsForm
         this.buttonAdd.Text = "Connect";
         this.importDialog.Title = "Import";
         this.exportDialog.Title = "Export";
+        this.linkImportConfiguration.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnImportConfigurationClicked);
+        this.linkExportConfiguration.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnExportConfigurationClicked);
+        this._hyperlbAdvancedEditor.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnPreventChangesLinkClicked);
         this.radioButtonMetric.CheckedChanged += new System.EventHandler(this.OnUnitCelsiusChecked);
         this._checkboxFullAccessMode.Click += new System.EventHandler(this.OnEnableMonitoringClicked);
         this.checkBoxHardDriveLimit.CheckedChanged += new System.EventHandler(this.OnHardDriveLimitToggled);
@@ -4120,7 +4132,7 @@ public sealed partial class MonitorSettingsForm
         this.linkUpdateAccessIdLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnUpdateAccessIdLinkClicked);
         this.buttonObtainCollectorId.Click += new System.EventHandler(this.OnObtainCollectorIdClick);
         this.linkObtainKeyLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnObtainKeyLinkClicked);
-        this._monitorWindowsServicesCheckBox.CheckedChanged += new System.EventHandler(this.OnMonitorFilesCheckedChanged);
+        this._excludeServicesCheckBox.CheckedChanged += new System.EventHandler(this.OnMonitorFilesCheckedChanged);
         this.buttonCreateFileWatch.Click += new System.EventHandler(this.OnCreateFileWatchClick);
         this._excludeServicesCheckBox.CheckedChanged += new System.EventHandler(this.OnExcludeServicesCheckedChanged);
         this._updateServicesButton.Click += new System.EventHandler(this.OnEditFileWatchClick);

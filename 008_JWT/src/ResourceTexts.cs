@@ -192,16 +192,20 @@ internal static class ConfigurationStrings
     internal static string TROUBLESHOOTING_WARNING_TITLE => "#" + nameof(TROUBLESHOOTING_WARNING_TITLE);
 }
 
-internal static class StringsEngine
+
+namespace RalleZa.Globalization
 {
-    internal static string ApplicationName => "#" + nameof(ApplicationName);
-    internal static string DlgMonitorOptionsCreateUserTimedOut => "#" + nameof(DlgMonitorOptionsCreateUserTimedOut);
-    internal static string DlgMonitorOptionsCreateUserTimedOutCaption => "#" + nameof(DlgMonitorOptionsCreateUserTimedOutCaption);
-    internal static string DlgMonitorOptionsEmailAccountDoesNotMatchRegisteredUser => "#" + nameof(DlgMonitorOptionsEmailAccountDoesNotMatchRegisteredUser);
-    internal static string DlgMonitorOptionsInvalidCredentialsCaption => "#" + nameof(DlgMonitorOptionsInvalidCredentialsCaption);
-    internal static string DlgMonitorOptionsNewAgentEmailPasswordErrBadCreds => "#" + nameof(DlgMonitorOptionsNewAgentEmailPasswordErrBadCreds);
-    internal static string InteractionReasonNewAccountRegistration => "#" + nameof(InteractionReasonNewAccountRegistration);
-    internal static string NullArgumentException => "#" + nameof(NullArgumentException);
+    internal static class StringsEngine
+    {
+        internal static string ApplicationName => "#" + nameof(ApplicationName);
+        internal static string DlgMonitorOptionsCreateUserTimedOut => "#" + nameof(DlgMonitorOptionsCreateUserTimedOut);
+        internal static string DlgMonitorOptionsCreateUserTimedOutCaption => "#" + nameof(DlgMonitorOptionsCreateUserTimedOutCaption);
+        internal static string DlgMonitorOptionsEmailAccountDoesNotMatchRegisteredUser => "#" + nameof(DlgMonitorOptionsEmailAccountDoesNotMatchRegisteredUser);
+        internal static string DlgMonitorOptionsInvalidCredentialsCaption => "#" + nameof(DlgMonitorOptionsInvalidCredentialsCaption);
+        internal static string DlgMonitorOptionsNewAgentEmailPasswordErrBadCreds => "#" + nameof(DlgMonitorOptionsNewAgentEmailPasswordErrBadCreds);
+        internal static string InteractionReasonNewAccountRegistration => "#" + nameof(InteractionReasonNewAccountRegistration);
+        internal static string NullArgumentException => "#" + nameof(NullArgumentException);
+    }
 }
 
 namespace WS.Properties

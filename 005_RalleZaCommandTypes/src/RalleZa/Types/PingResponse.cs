@@ -32,5 +32,13 @@ namespace RalleZa.Types
         {
             return UseAlias && !string.IsNullOrWhiteSpace(AliasName) ? AliasName + " (" + Address + ")" : Address;
         }
+
+        /// <summary>
+        /// What the agent watches for on the device, as the manager's device list shows it.
+        /// </summary>
+        public string GetRuleText()
+        {
+            return "No reply from " + Address;
+        }
     }
 }

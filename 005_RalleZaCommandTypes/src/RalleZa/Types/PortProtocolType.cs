@@ -2,6 +2,7 @@ namespace RalleZa.Types
 {
     public enum PortProtocolType
     {
-        Tcp
+        Tcp,
+        Udp
     }
 }
