@@ -17,9 +17,8 @@ public sealed partial class MonitorSettingsForm : Form
     {
         if (!isLoading2)
         {
-            // _loadingPreferences is set to true here and not cleared in this method; whatever
-            // reads it sees true from this point on.
-            _loadingPreferences = true;
+            // The settings count as changed until SaveSettings clears the flag.
+            settingsChanged = true;
             // Refresh stays available only outside topMostMode.
             buttonRefresh.Enabled = !topMostMode;
             UpdateFeatureListDisplay();

@@ -69,7 +69,7 @@ public sealed partial class MonitorSettingsForm : Form
     {
         // Choosing No still continues with the export. Unsaved edits are then left out, because
         // the export reads the active configuration, not the controls.
-        if (this.hasUnsavedChanges && MessageBox.Show("Some of the settings are not saved and will not be exported. Press OK to save settings and continue.", "Export Settings", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (this.settingsChanged && MessageBox.Show("Some of the settings are not saved and will not be exported. Press OK to save settings and continue.", "Export Settings", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             this.SaveSettings();
         }

@@ -23,10 +23,10 @@ public sealed partial class MonitorSettingsForm
     private bool topMostMode;
     private bool settingsChanged;
     private bool _itemsChanged;
-    private bool _loadingPreferences;
     private bool _recursiveEvents = true;
     private bool refreshOnCheck = true;
     private bool usingAccountLogin;
+    private RalleZa.Client.ClientPlugin activePlugin;
     private string computerName;
     private List<EventLogSource> eventLogSources;
     private bool hasPrinters;

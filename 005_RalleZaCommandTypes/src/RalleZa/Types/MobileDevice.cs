@@ -9,7 +9,7 @@ namespace RalleZa.Types
         public bool Active { get; set; }
 
         [DataMember]
-        public int? DateAdded { get; set; }
+        public System.DateTime? DateAdded { get; set; }
 
         [DataMember]
         public string Description { get; set; }
