@@ -3,6 +3,7 @@ using RalleZa.Service.Manager.SecureServerService;
 using RalleZa.Types;
 using RalleZa.Types.Authorization;
 using RalleZa.Types.InternalRequests;
+using RalleZa.Types.MFA;
 
 /// <summary>
 /// The server calls of the manager's client: each goes over the secure channel when the client
@@ -93,5 +94,32 @@ public sealed partial class MonitorClient
     internal AgentGroupRegistrationInfo GetGroupRegistration( long groupId )
     {
         return m_isSecure ? ExecuteSecureServerOperation( ss => ss.GetAgentGroup( m_serverAddress, GetPassword(), RuntimeSettings.ComputerIdentifier, groupId ) ) : GetServerClient().GetAgentGroup( m_serverAddress, GetPassword(), RuntimeSettings.ComputerIdentifier, groupId );
+    }
+
+    /// <summary>Asks the server for a second sign-in step; null when it asks for none.</summary>
+    internal MFARequest RequestTwoStepAuthorization( MFARequestParameters parameters )
+    {
+        return GetServerClient().RequestTwoStepAuthentication2( m_serverAddress, GetPassword(), parameters );
+    }
+
+    internal MFAAuthorization CheckTwoStepAuthorization( MFAAuthorizationCheckParameters parameters )
+    {
+        return GetServerClient().CheckTwoStepAuthorization( m_serverAddress, GetPassword(), parameters );
+    }
+
+    internal MFAAuthorization ProcessTwoStepAuthorization( MFAProcessAuthorizationRequestParameters parameters )
+    {
+        return GetServerClient().ProcessTwoStepAuthorization( m_serverAddress, GetPassword(), parameters );
+    }
+
+    /// <summary>The older passcode method: a token, then the passcode checked against it.</summary>
+    internal string RequestTwoStepAuthentication( string computerIdentifier, string application, string feature, string computer )
+    {
+        return GetServerClient().RequestTwoStepAuthentication( m_serverAddress, GetPassword(), computerIdentifier, application, feature, computer );
+    }
+
+    internal bool ValidateTwoStepAuthentication( string computerIdentifier, string token, string code )
+    {
+        return GetServerClient().ValidateTwoStepAuthentication( m_serverAddress, GetPassword(), computerIdentifier, token, code );
     }
 }

@@ -4,11 +4,13 @@ using System.Runtime.Serialization;
 namespace RalleZa.Types.MFA
 {
     /// <summary>
-    /// Sent with CheckTwoStepAuthorization. No code here reads or sets a member yet.
+    /// Which request's approval is asked about.
     /// </summary>
     [Serializable]
     [DataContract]
     public class MFAAuthorizationCheckParameters
     {
+        [DataMember]
+        public string RequestIdentifier { get; set; }
     }
 }

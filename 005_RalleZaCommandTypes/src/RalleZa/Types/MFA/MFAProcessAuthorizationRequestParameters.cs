@@ -4,11 +4,19 @@ using System.Runtime.Serialization;
 namespace RalleZa.Types.MFA
 {
     /// <summary>
-    /// Sent with ProcessTwoStepAuthorization. No code here reads or sets a member yet.
+    /// A code entered for a request, and the method it was entered for.
     /// </summary>
     [Serializable]
     [DataContract]
     public class MFAProcessAuthorizationRequestParameters
     {
+        [DataMember]
+        public string RequestIdentifier { get; set; }
+
+        [DataMember]
+        public string Code { get; set; }
+
+        [DataMember]
+        public MFAProviderTypes ProviderType { get; set; }
     }
 }

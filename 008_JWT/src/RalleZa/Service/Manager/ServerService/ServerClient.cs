@@ -81,5 +81,25 @@ namespace RalleZa.Service.Manager.ServerService {
             return base.Channel.GetAgentGroup(username, password, systemIdentifier, agetGroupId);
         }
         
+        public string RequestTwoStepAuthentication(string username, string password, string computerOrDeviceIdentifier, string requestingApplication, string requestedFeature, string requestingComputerOrDevice) {
+            return base.Channel.RequestTwoStepAuthentication(username, password, computerOrDeviceIdentifier, requestingApplication, requestedFeature, requestingComputerOrDevice);
+        }
+        
+        public bool ValidateTwoStepAuthentication(string username, string password, string computerOrDeviceIdentifier, string authenticationToken, string authenticationCode) {
+            return base.Channel.ValidateTwoStepAuthentication(username, password, computerOrDeviceIdentifier, authenticationToken, authenticationCode);
+        }
+        
+        public RalleZa.Types.MFA.MFARequest RequestTwoStepAuthentication2(string username, string password, RalleZa.Types.MFA.MFARequestParameters parameters) {
+            return base.Channel.RequestTwoStepAuthentication2(username, password, parameters);
+        }
+        
+        public RalleZa.Types.MFA.MFAAuthorization ProcessTwoStepAuthorization(string username, string password, RalleZa.Types.MFA.MFAProcessAuthorizationRequestParameters parameters) {
+            return base.Channel.ProcessTwoStepAuthorization(username, password, parameters);
+        }
+        
+        public RalleZa.Types.MFA.MFAAuthorization CheckTwoStepAuthorization(string username, string password, RalleZa.Types.MFA.MFAAuthorizationCheckParameters parameters) {
+            return base.Channel.CheckTwoStepAuthorization(username, password, parameters);
+        }
+        
     }
 }
