@@ -506,7 +506,7 @@ public sealed class AgentBrowserForm : Form
         // 
         // imageList
         // 
-        this.imageList.ImageStream = (ImageListStreamer)resources.GetObject("imageList.ImageStream");
+        this.imageList.Images.AddRange(ImageResources.GetListImages(4));
         this.imageList.TransparentColor = Color.Transparent;
         this.imageList.Images.SetKeyName(0, "loading");
         this.imageList.Images.SetKeyName(1, "folder");

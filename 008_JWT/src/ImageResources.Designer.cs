@@ -142,6 +142,20 @@ internal sealed class ImageResources
         return GetEmbeddedBitmap("Header.png");
     }
 
+    /// <summary>
+    /// The pictures of a dialog's image list: Mono cannot read an image list from a .resx, so the
+    /// lists take this many copies of the placeholder list picture the part ships.
+    /// </summary>
+    internal static System.Drawing.Image[] GetListImages(int count)
+    {
+        System.Drawing.Image[] images = new System.Drawing.Image[count];
+        for (int i = 0; i < count; i++)
+        {
+            images[i] = GetEmbeddedBitmap("ListItem.png");
+        }
+        return images;
+    }
+
     internal static System.Drawing.Bitmap GetEmbeddedBitmap(string name)
     {
         using (global::System.IO.Stream stream = typeof(ImageResources).Assembly.GetManifestResourceStream("PCMonitorManager.Resources." + name))

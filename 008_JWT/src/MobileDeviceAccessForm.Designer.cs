@@ -135,7 +135,7 @@ sealed partial class MobileDeviceAccessForm
         // 
         // imageList1
         // 
-        this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+        this.imageList1.Images.AddRange(ImageResources.GetListImages(1));
         this.imageList1.TransparentColor = System.Drawing.Color.Magenta;
         this.imageList1.Images.SetKeyName(0, "ComputerKey_16x.png");
         // 

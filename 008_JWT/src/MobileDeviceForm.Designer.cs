@@ -90,7 +90,7 @@ partial class MobileDeviceForm
         // 
         // DeviceImageList
         // 
-        this.DeviceImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject(StringLookup.GetString(-1110263111))));
+        this.DeviceImageList.Images.AddRange(ImageResources.GetListImages(1));
         this.DeviceImageList.TransparentColor = System.Drawing.Color.Magenta;
         this.DeviceImageList.Images.SetKeyName(0, StringLookup.GetString(-1110263139));
         // 

@@ -352,9 +352,9 @@ public sealed partial class MonitorSettingsForm
 
     private void LoadCounterSettings()
     {
-        chkbxCounterConditions.Checked = RuntimeSettings.SendNotificationOnPerformanceCountersConditions;
+        chkbxCounterConditions.Checked = RuntimeSettings.SendNotificationOnPerformanceCounterConditions;
         counterConditionList.Items.Clear();
-        foreach (CounterCondition condition in RuntimeSettings.PerformanceCountersConditions)
+        foreach (CounterCondition condition in RuntimeSettings.PerformanceCounterConditions)
         {
             AddCounterConditionItem(condition);
         }
@@ -363,8 +363,8 @@ public sealed partial class MonitorSettingsForm
 
     private void SaveCounterSettings()
     {
-        RuntimeSettings.SendNotificationOnPerformanceCountersConditions = chkbxCounterConditions.Checked;
-        RuntimeSettings.PerformanceCountersConditions = counterConditionList.Items.Cast<ListViewItem>().Select(item => (CounterCondition)item.Tag).ToList();
+        RuntimeSettings.SendNotificationOnPerformanceCounterConditions = chkbxCounterConditions.Checked;
+        RuntimeSettings.PerformanceCounterConditions = counterConditionList.Items.Cast<ListViewItem>().Select(item => (CounterCondition)item.Tag).ToList();
     }
 
     /// <summary>The counters of the tree: its leaves, under their category and instance.</summary>

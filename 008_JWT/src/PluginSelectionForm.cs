@@ -181,7 +181,7 @@ public sealed class PluginSelectionForm : Form
         this.selectNoneMenuItem.Size = new System.Drawing.Size(164, 22);
         this.selectNoneMenuItem.Text = "Select none";
         this.selectNoneMenuItem.Click += new EventHandler(this.OnSelectNoneClick);
-        this.imgLightningIcon.ImageStream = (ImageListStreamer)resources.GetObject("imgLightningIcon.ImageStream");
+        this.imgLightningIcon.Images.AddRange(ImageResources.GetListImages(1));
         this.imgLightningIcon.TransparentColor = System.Drawing.Color.Magenta;
         this.imgLightningIcon.Images.SetKeyName(0, "onDemand_1-01.ico");
         this.btnOk.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;

@@ -722,7 +722,7 @@ public sealed class SnmpAgentEditForm : Form
 		this.columnName.Width = 300;
 		this.columnIdentifier.Text = "Identificador";
 		this.columnIdentifier.Width = 250;
-		this.imageList.ImageStream = (ImageListStreamer)componentResourceManager.GetObject("imageList.ImageStream");
+		this.imageList.Images.AddRange(ImageResources.GetListImages(1));
 		this.imageList.TransparentColor = Color.Transparent;
 		this.imageList.Images.SetKeyName(0, "SNMPServerEditor|agent.png");
 		this.buttonQuery.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);

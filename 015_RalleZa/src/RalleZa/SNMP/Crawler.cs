@@ -16,6 +16,7 @@ namespace RalleZa.SNMP
     {
         private const string Root = "1.3.6.1";
         private List<AgentVariableValue> lastAgentVariables;
+        private volatile bool stopped;
 
         public delegate void ExceptionThrownHandler(Exception exception, Agent agent);
 
@@ -51,7 +52,14 @@ namespace RalleZa.SNMP
                 return;
             }
 
+            stopped = false;
             new Thread(Crawl) { IsBackground = true, Name = "SNMP crawler" }.Start();
+        }
+
+        /// <summary>Ends a walk under way after its current request; it then reports nothing.</summary>
+        public void Stop()
+        {
+            stopped = true;
         }
 
         private void Crawl()
@@ -61,12 +69,16 @@ namespace RalleZa.SNMP
                 var variables = new List<AgentVariableValue>();
                 string oid = Root;
                 AgentVariableValue next;
-                while ((next = SnmpClient.GetNext(Agent, oid)) != null && next.Oid.StartsWith(Root + ".") && next.Oid != oid)
+                while (!stopped && (next = SnmpClient.GetNext(Agent, oid)) != null && next.Oid.StartsWith(Root + ".") && next.Oid != oid)
                 {
                     variables.Add(next);
                     oid = next.Oid;
                 }
 
+                if (stopped)
+                {
+                    return;
+                }
                 lastAgentVariables = variables;
                 CrawlFinished?.Invoke(Agent, variables);
             }
