@@ -34,7 +34,15 @@ public sealed partial class MonitorSettingsForm : Form
 
         // This is the whole service set of the local machine. Each entry also costs one startup
         // type lookup in AddItem, so load time grows with the number of services.
-        _allServices = ServiceController.GetServices();
+        // Where no service manager answers (Mono has none), there are no services to list.
+        try
+        {
+            _allServices = ServiceController.GetServices();
+        }
+        catch (NotImplementedException)
+        {
+            _allServices = new ServiceController[0];
+        }
 
         foreach (var service in _allServices)
         {

@@ -55,6 +55,15 @@ public sealed partial class MonitorSettingsForm
         return MM.PCMonitor.Client.Configuration.RM.GetString(name);
     }
 
+    /// <summary>
+    /// A filter text as a file dialog takes it: a hidden string's placeholder is no filter, so it
+    /// becomes the description of an all-files filter.
+    /// </summary>
+    private static string AsFileFilter(string text)
+    {
+        return text.Split('|').Length % 2 == 0 ? text : text + "|*.*";
+    }
+
     private void ShowWaitDialog(string text)
     {
         loadingForm.SetStatusText(text);

@@ -4022,6 +4022,8 @@ public sealed partial class MonitorSettingsForm
         this.buttonRemove.Text = "Reset";
         this.buttonAdd.Text = "Connect";
         this.importDialog.Title = "Import";
+        this.comboBoxWindowsUpdates.Items.AddRange(new object[] { "All updates but the important ones", "All updates" });
+        this.priorityComboBoxNotificationOnWindowsUpdates.Items.AddRange(new object[] { "Highest", "High", "Normal", "Low", "Lowest" });
         this.exportDialog.Title = "Export";
         this.linkImportConfiguration.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnImportConfigurationClicked);
         this.linkExportConfiguration.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnExportConfigurationClicked);

@@ -1,8 +1,6 @@
 using RalleZa;
-using RalleZa.ServiceMonitoring;
 using RalleZa.Service.Configuration;
 using RalleZa.Configuration;
-using RalleZa.Configuration.General.MotherShip;
 using RalleZa.Types;
 using System;
 using System.Collections.Generic;

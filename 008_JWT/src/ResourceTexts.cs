@@ -1,5 +1,6 @@
 // The texts of these resource classes are not in the repository: each member gives the placeholder
-// "#" + its name, as the hidden-string lookups give "#" + id.
+// "#" + its name, as the hidden-string lookups give "#" + id. A file dialog filter's placeholder is
+// followed by "|*.*", so that it stands as a filter's description.
 internal static class Resources
 {
     internal static string At => "#" + nameof(At);
@@ -37,8 +38,8 @@ namespace RalleZa
         internal static string DisableAzureMonitoringMessage => "#" + nameof(DisableAzureMonitoringMessage);
         internal static string ErrorExportingModuleMessage => "#" + nameof(ErrorExportingModuleMessage);
         internal static string FormCaptionAzureMonitorTitle => "#" + nameof(FormCaptionAzureMonitorTitle);
-        internal static string FormCaptionFilterOpenExportPingDevices => "#" + nameof(FormCaptionFilterOpenExportPingDevices);
-        internal static string FormCaptionFilterOpenSQLServerQueries => "#" + nameof(FormCaptionFilterOpenSQLServerQueries);
+        internal static string FormCaptionFilterOpenExportPingDevices => "#" + nameof(FormCaptionFilterOpenExportPingDevices) + "|*.*";
+        internal static string FormCaptionFilterOpenSQLServerQueries => "#" + nameof(FormCaptionFilterOpenSQLServerQueries) + "|*.*";
         internal static string FormCaptionOpenExportPingedDevices => "#" + nameof(FormCaptionOpenExportPingedDevices);
         internal static string FormCaptionOpenSQLServerQueries => "#" + nameof(FormCaptionOpenSQLServerQueries);
         internal static string FormCaptionProductName => "#" + nameof(FormCaptionProductName);
@@ -164,8 +165,8 @@ internal static class ConfigurationStrings
     internal static string EXPORT_FAILED => "#" + nameof(EXPORT_FAILED);
     internal static string EXPORT_RULES_DIALOG_TITLE => "#" + nameof(EXPORT_RULES_DIALOG_TITLE);
     internal static string IMPORT_COUNTERS_DIALOG_TITLE => "#" + nameof(IMPORT_COUNTERS_DIALOG_TITLE);
-    internal static string IMPORT_COUNTER_EXPORT_FILE_TYPE => "#" + nameof(IMPORT_COUNTER_EXPORT_FILE_TYPE);
-    internal static string IMPORT_EXPORT_FILE_TYPE => "#" + nameof(IMPORT_EXPORT_FILE_TYPE);
+    internal static string IMPORT_COUNTER_EXPORT_FILE_TYPE => "#" + nameof(IMPORT_COUNTER_EXPORT_FILE_TYPE) + "|*.*";
+    internal static string IMPORT_EXPORT_FILE_TYPE => "#" + nameof(IMPORT_EXPORT_FILE_TYPE) + "|*.*";
     internal static string IMPORT_FAILED => "#" + nameof(IMPORT_FAILED);
     internal static string IMPORT_RULES_DIALOG_TITLE => "#" + nameof(IMPORT_RULES_DIALOG_TITLE);
     internal static string PLUGIN_CLASS => "#" + nameof(PLUGIN_CLASS);
@@ -244,7 +245,7 @@ namespace MM.PCMonitor.Client.Configuration
         internal static string ExportedFilterToFile => "#" + nameof(ExportedFilterToFile);
         internal static string FileNameDefaultExportFilterEventLog => "#" + nameof(FileNameDefaultExportFilterEventLog);
         internal static string FilterFieldSeparator => "#" + nameof(FilterFieldSeparator);
-        internal static string FilterXml => "#" + nameof(FilterXml);
+        internal static string FilterXml => "#" + nameof(FilterXml) + "|*.*";
         internal static string ImportedFiltersResult1 => "#" + nameof(ImportedFiltersResult1);
         internal static string ImportedFiltersResult2 => "#" + nameof(ImportedFiltersResult2);
         internal static string ImportedFiltersResult3 => "#" + nameof(ImportedFiltersResult3);

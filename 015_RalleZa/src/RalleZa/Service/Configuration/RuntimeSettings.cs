@@ -424,7 +424,7 @@ namespace RalleZa.Service.Configuration
         public static string SCOMServerName { get => GetString(nameof(SCOMServerName)); set => Set(nameof(SCOMServerName), value); }
         public static string SCOMUsername { get => GetString(nameof(SCOMUsername)); set => Set(nameof(SCOMUsername), value); }
         public static string ServerToken { get => GetString(nameof(ServerToken)); set => Set(nameof(ServerToken), value); }
-        public static string SqlServerInstanceName { get => GetString(nameof(SqlServerInstanceName)); set => Set(nameof(SqlServerInstanceName), value); }
+        public static string SqlServerInstanceName { get => GetString(nameof(SqlServerInstanceName), string.Empty); set => Set(nameof(SqlServerInstanceName), value); }
         public static string SqlServerPassword { get => GetString(nameof(SqlServerPassword)); set => Set(nameof(SqlServerPassword), value); }
         public static string SqlServerServerName { get => GetString(nameof(SqlServerServerName)); set => Set(nameof(SqlServerServerName), value); }
         public static string SqlServerUsername { get => GetString(nameof(SqlServerUsername)); set => Set(nameof(SqlServerUsername), value); }

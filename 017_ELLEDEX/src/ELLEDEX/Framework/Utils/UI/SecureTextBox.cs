@@ -36,10 +36,11 @@ namespace ELLEDEX.Framework.Utils.UI
             }
         }
 
+        /// <summary>A missing text (a setting never stored) gives an empty secret.</summary>
         public static SecureString SetSecureString(string text)
         {
             SecureString secureText = new SecureString();
-            foreach (char ch in text.ToCharArray())
+            foreach (char ch in (text ?? string.Empty).ToCharArray())
             {
                 secureText.AppendChar(ch);
             }
