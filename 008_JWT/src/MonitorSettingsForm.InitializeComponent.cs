@@ -3234,6 +3234,8 @@ public sealed partial class MonitorSettingsForm
         this.tabPage51.Text = "Page 51";
         this.tabPage51.UseVisualStyleBackColor = true;
         this.tabControlSecondary.TabPages.Add(this.tabPage51);
+        this.mainTabControl.Multiline = true;
+        this.tabControlSecondary.Multiline = true;
         this.tabPageMonitoring.Controls.Add(this.mainTabControl);
         this.tabPageAdvanced.Controls.Add(this.tabControlSecondary);
         this.tabPageGeneral.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
@@ -3266,19 +3268,10 @@ public sealed partial class MonitorSettingsForm
             this._explicationInfoLabel,
             NewCaption("Host Name"),
             this.textBoxHostName,
-            this.buttonEraSetup,
-            this.buttonEraTestLink,
-            this.buttonTestVMwareConnection,
-            this.buttonToggleMaintenance,
-            this.linkDocumentationLink,
-            this.linkHelpLink,
-            this.linkUpdateAccessIdLink,
         }));
         this.tabPageFeatures.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
             NewCaption("Age"),
             this.age,
-            this.buttonDeselectAllCounters,
-            this.buttonSelectAllCounters,
         }));
         this.tabPageStatus.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
             this.linkSupportEmail,
@@ -3286,6 +3279,8 @@ public sealed partial class MonitorSettingsForm
             this.labelCopyright,
             this.labelCopyrightSecondary,
             this.labelVersion,
+            this.linkDocumentationLink,
+            this.linkHelpLink,
         }));
         this.tabPage10.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
             this.checkBoxSendNotificationOnSuspend,
@@ -3398,8 +3393,7 @@ public sealed partial class MonitorSettingsForm
             this._buttonRemovePort,
             this._buttonPortMoveUp,
             this._buttonPortMoveDown,
-            NewCaption("Proxy Port"),
-            this.numericUpDownProxyPort,
+            this.buttonAddPort,
         }));
         this.tabPage02.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
             this.checkBoxMonitorPing,
@@ -3462,7 +3456,6 @@ public sealed partial class MonitorSettingsForm
             this.listViewUpdates,
             this.btnEditService,
             this.btnDeleteService,
-            this.buttonAddPort,
             this.buttonAddSslCertificate,
         }));
         this.tabPage35.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
@@ -3568,10 +3561,8 @@ public sealed partial class MonitorSettingsForm
             this.lblWebManual_PerfCounters,
             this.btnWebManual_RemoveCounterCond,
             this.buttonAddMonitoredMailbox,
-            this.buttonAddPerformanceCounter,
             this.buttonExportMailboxes,
             this.buttonImportMailboxes,
-            this.buttonRemoveCounterNode,
             this.buttonSendTestEmail,
             this.buttonTestExchangeConnection,
         }));
@@ -3583,9 +3574,13 @@ public sealed partial class MonitorSettingsForm
             this.listViewPerformance,
             this.chkbxCounterConditions,
             this.buttonAddCounterCondition,
+            this.buttonAddPerformanceCounter,
+            this.buttonDeselectAllCounters,
             this.buttonEditCondition,
             this.buttonExportCounterConditions,
             this.buttonImportCounterConditions,
+            this.buttonRemoveCounterNode,
+            this.buttonSelectAllCounters,
         }));
         this.tabPage22.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
             this.notifyOnMatch,
@@ -3598,7 +3593,6 @@ public sealed partial class MonitorSettingsForm
             this.btnProcessMonitoringConditionRemove,
             this.editProcessButton,
             this.removeProcessButton,
-            this.buttonCreateFileWatch,
         }));
         this.tabPage37.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
             this.longQueryTimePriority,
@@ -3631,9 +3625,13 @@ public sealed partial class MonitorSettingsForm
             this.removeQueryFilterButton,
             this.buttonExportSqlQueries,
             this.buttonImportSqlQueries,
+            this.buttonMoveSqlQueryDown,
+            this.buttonMoveSqlQueryUp,
+            this.buttonTestSqlConnection,
         }));
         this.tabPage57.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
             this.chbSendFileWatchNotifications,
+            this.buttonCreateFileWatch,
         }));
         this.tabPage60.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
             NewCaption("Software"),
@@ -3696,6 +3694,7 @@ public sealed partial class MonitorSettingsForm
             this.buttonObtainCollectorId,
             this.buttonTestAmazonConnection,
             this.linkObtainKeyLink,
+            this.linkUpdateAccessIdLink,
         }));
         this.tabPage70.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
             this.wsusMonitorCheckBox,
@@ -3815,6 +3814,7 @@ public sealed partial class MonitorSettingsForm
             this.textBoxServices,
             this.checkBoxServices,
             this.groupBoxServices,
+            this.buttonTestVMwareConnection,
         }));
         this.tabPageAzureMonitor.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
             NewCaption("Printers"),
@@ -3845,7 +3845,9 @@ public sealed partial class MonitorSettingsForm
             this.eraThreatNotifyCheckBox,
             this.eraThreatPriority,
             this.eraGroupBox,
+            this.buttonEraSetup,
             this.buttonEraTest,
+            this.buttonEraTestLink,
         }));
         this.storageCraftTabPage.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
             this.storageCraftFailedNotifyCheckBox,
@@ -3876,6 +3878,8 @@ public sealed partial class MonitorSettingsForm
             this.radioButtonErrorReportingEnabled,
             this.radioButtonErrorReportingDisabled,
             this._checkboxFullAccessMode,
+            this.buttonResetDebugLog,
+            this.buttonToggleMaintenance,
             this.linkExportConfiguration,
             this.linkImportConfiguration,
         }));
@@ -3962,8 +3966,8 @@ public sealed partial class MonitorSettingsForm
         }));
         this.tabPage74.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
             this.useDefaultProxyRadio,
-            this.buttonResetDebugLog,
-            this.buttonTestSqlConnection,
+            NewCaption("Proxy Port"),
+            this.numericUpDownProxyPort,
             this.radioButtonCustomProxy,
             this.radioButtonNoProxy,
             NewCaption("Proxy Password"),
@@ -3983,8 +3987,6 @@ public sealed partial class MonitorSettingsForm
             this.movePluginDownButton,
             this.movePluginUpButton,
             this.buttonAddPlugin,
-            this.buttonMoveSqlQueryDown,
-            this.buttonMoveSqlQueryUp,
         }));
         this.tabPage50.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
             this.rulesControl,
