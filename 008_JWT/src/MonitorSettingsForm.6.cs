@@ -945,20 +945,6 @@ public sealed partial class MonitorSettingsForm : System.Windows.Forms.Form
 
         private void ValidateConnectionString(string connectionString)
         {
-                // When the string has no "://" scheme, a colon is ensured and 2383 is appended
-                // before opening, so "host" becomes "host:2383" and "host:" becomes "host:2383".
-                if (!connectionString.Contains("://"))
-                {
-                        // See if we need a colon
-                        if (!connectionString.EndsWith(":"))
-                        {
-                                connectionString = connectionString + ":";
-                        }
-
-                        // Now add the port
-                        connectionString = connectionString + "2383";
-                }
-
                 // Open and Close are the whole test: any failure surfaces as an exception to the
                 // caller, which shows its message. Nothing is returned on success.
                 SqlConnection conn = new SqlConnection(connectionString);

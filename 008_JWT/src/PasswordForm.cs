@@ -50,7 +50,7 @@ public sealed class PasswordForm : Form
 	/// </summary>
 	private bool TryAccessPassword()
 	{
-		if (RuntimeSettings.AccountPassword.Length >= 6 && _passwordInput.Text == RuntimeSettings.AccountPassword)
+		if (RuntimeSettings.AccountPassword != null && RuntimeSettings.AccountPassword.Length >= 6 && _passwordInput.Text == RuntimeSettings.AccountPassword)
 		{
 			return true;
 		}
