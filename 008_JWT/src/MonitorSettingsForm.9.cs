@@ -23,10 +23,10 @@ public sealed partial class MonitorSettingsForm
     private bool topMostMode;
     private bool settingsChanged;
     private bool _itemsChanged;
-    private bool _loadingPreferences;
     private bool _recursiveEvents = true;
     private bool refreshOnCheck = true;
     private bool usingAccountLogin;
+    private RalleZa.Client.ClientPlugin activePlugin;
     private string computerName;
     private List<EventLogSource> eventLogSources;
     private bool hasPrinters;
@@ -53,6 +53,15 @@ public sealed partial class MonitorSettingsForm
     private string GetString(string name)
     {
         return MM.PCMonitor.Client.Configuration.RM.GetString(name);
+    }
+
+    /// <summary>
+    /// A filter text as a file dialog takes it: a hidden string's placeholder is no filter, so it
+    /// becomes the description of an all-files filter.
+    /// </summary>
+    private static string AsFileFilter(string text)
+    {
+        return text.Split('|').Length % 2 == 0 ? text : text + "|*.*";
     }
 
     private void ShowWaitDialog(string text)
@@ -352,9 +361,9 @@ public sealed partial class MonitorSettingsForm
 
     private void LoadCounterSettings()
     {
-        chkbxCounterConditions.Checked = RuntimeSettings.SendNotificationOnPerformanceCountersConditions;
+        chkbxCounterConditions.Checked = RuntimeSettings.SendNotificationOnPerformanceCounterConditions;
         counterConditionList.Items.Clear();
-        foreach (CounterCondition condition in RuntimeSettings.PerformanceCountersConditions)
+        foreach (CounterCondition condition in RuntimeSettings.PerformanceCounterConditions)
         {
             AddCounterConditionItem(condition);
         }
@@ -363,8 +372,8 @@ public sealed partial class MonitorSettingsForm
 
     private void SaveCounterSettings()
     {
-        RuntimeSettings.SendNotificationOnPerformanceCountersConditions = chkbxCounterConditions.Checked;
-        RuntimeSettings.PerformanceCountersConditions = counterConditionList.Items.Cast<ListViewItem>().Select(item => (CounterCondition)item.Tag).ToList();
+        RuntimeSettings.SendNotificationOnPerformanceCounterConditions = chkbxCounterConditions.Checked;
+        RuntimeSettings.PerformanceCounterConditions = counterConditionList.Items.Cast<ListViewItem>().Select(item => (CounterCondition)item.Tag).ToList();
     }
 
     /// <summary>The counters of the tree: its leaves, under their category and instance.</summary>
