@@ -473,19 +473,19 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 
     private Task ProcessRequestAsync(Request request, CancellationToken cancellationToken)
     {
-        return GetServiceFacade().ResolveStore().ProcessAsync(request, cancellationToken);
+        return GetServiceFacade().ResolveStore().ProcessRequestAsync(request, cancellationToken);
     }
 
     private Task ProcessCommandAsync(AgentTask task, CancellationToken cancellationToken)
     {
-        return GetServiceFacade().ResolveQueue().EnqueueAsync(task, cancellationToken);
+        return GetServiceFacade().ResolveQueue().ProcessAsync(task, cancellationToken);
     }
 
     private bool HasExpired()
     {
         // Returns false when no expiration is set. The expiration is compared against UTC time.
-        return GetServiceFacade().ResolveSettingsCache().HasExpiration()
-            && DateTime.UtcNow > GetServiceFacade().ResolveSettingsCache().GetExpiration();
+        return GetServiceFacade().ResolveSettingsCache().IsRunning()
+            && DateTime.UtcNow > GetServiceFacade().ResolveSettingsCache().GetNow();
     }
 
     private IVirtualizationDeviceFactory GetVirtualizationDeviceFactory()

@@ -7,7 +7,10 @@ using System.Threading;
 using System.Threading.Tasks;
 using RalleZa.CommandHandlers.Automation;
 using RalleZa.Service.Configuration.Management.SCOM;
+using RalleZa.Service.Configuration.Networking;
 using RalleZa.Types;
+using RalleZa.Types.Deployment;
+using RalleZa.Types.Discovery;
 using RalleZa.Types.RD;
 using Task = System.Threading.Tasks.Task;
 
@@ -135,6 +138,69 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
             catch (Exception ex)
             {
                 LogException(ex);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Brings the monitored network devices' states up to date (the service's timer starts it).
+    /// </summary>
+    private sealed class DeviceNotifier
+    {
+        public NetworksOrchestrator Orchestrator;
+
+        internal void Update()
+        {
+            try
+            {
+                Orchestrator.UpdateDeviceStates();
+            }
+            catch (Exception ex)
+            {
+                LogException(ex);
+            }
+        }
+    }
+
+    /// <summary>
+    /// A deployment request and the discovered systems it names by address.
+    /// </summary>
+    private sealed class DeploymentContext
+    {
+        public DeploymentRequest Request;
+
+        internal bool Matches(DiscoveredSystem system)
+        {
+            return system != null && Request.IPAddresses.Contains(system.IPAddress, StringComparer.OrdinalIgnoreCase);
+        }
+    }
+
+    /// <summary>
+    /// Runs the background jobs the service queues (ProcessCommandAsync): the connectors' data once
+    /// their settings expired, restarting the expiry; the monitored networks from the server.
+    /// </summary>
+    private sealed class SyncJobHandler : IAgentTaskRunner
+    {
+        private readonly IConnectorOperations connectors;
+        private readonly ITimeTracker expiry;
+        private readonly INetworksOrchestrator networks;
+
+        public SyncJobHandler(IConnectorOperations connectors, ITimeTracker expiry, INetworksOrchestrator networks)
+        {
+            this.connectors = connectors;
+            this.expiry = expiry;
+            this.networks = networks;
+        }
+
+        public Task ProcessAsync(AgentTask task, CancellationToken cancellationToken)
+        {
+            switch (task)
+            {
+                case AgentTask.RefreshNetworks:
+                    return Task.Run(() => networks.GetNetworksSettings(true), cancellationToken);
+                default:
+                    expiry.Start();
+                    return connectors.RefreshAllAsync(cancellationToken);
             }
         }
     }
