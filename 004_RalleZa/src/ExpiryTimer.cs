@@ -17,16 +17,12 @@ sealed class ExpiryTimer : ITimeTracker
 		_duration = duration;
 	}
 
-	public bool IsActive => !_isReset;
+	public bool IsRunning() => !_isReset;
 
 	/// <summary>
 	/// Returns the expiry time set by Start, not the current time.
 	/// </summary>
-	public DateTime GetNow
-	{
-		get => _expiresAt;
-		private set => _expiresAt = value;
-	}
+	public DateTime GetNow() => _expiresAt;
 
 	/// <summary>
 	/// Marks the timer inactive; the stored expiry time is left unchanged.
@@ -40,6 +36,6 @@ sealed class ExpiryTimer : ITimeTracker
 	{
 		// The expiry is in UTC; for example, a 30 second duration started at 12:00:00 expires at
 		// 12:00:30.
-		GetNow = DateTime.UtcNow.Add(_duration);
+		_expiresAt = DateTime.UtcNow.Add(_duration);
 	}
 }

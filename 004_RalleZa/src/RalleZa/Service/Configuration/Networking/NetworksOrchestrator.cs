@@ -17,13 +17,10 @@ namespace RalleZa.Service.Configuration.Networking
     /// </summary>
     public sealed partial class NetworksOrchestrator : INetworksOrchestrator, IDisposable
     {
-        private static readonly TimeSpan StateUpdateInterval = TimeSpan.FromMinutes(1);
-
         private readonly NetworkOrchestratorConfiguration configuration;
         private readonly IVirtualizationDeviceFactory deviceFactory;
         private readonly object syncRoot = new object();
         private readonly CancellationTokenSource cancellation = new CancellationTokenSource();
-        private readonly Timer stateTimer;
         private List<NetworkDetailsForAgent> networks = new List<NetworkDetailsForAgent>();
         private Dictionary<string, RemoteDeviceBase> devices = new Dictionary<string, RemoteDeviceBase>();
         private Dictionary<string, NetworkDeviceConfigurationForAgent> deviceConfigurations = new Dictionary<string, NetworkDeviceConfigurationForAgent>();
@@ -33,7 +30,6 @@ namespace RalleZa.Service.Configuration.Networking
         {
             this.configuration = configuration;
             this.deviceFactory = deviceFactory;
-            stateTimer = new Timer(state => UpdateDeviceStates(), null, Timeout.Infinite, Timeout.Infinite);
         }
 
         public bool HasNetworks
@@ -130,7 +126,6 @@ namespace RalleZa.Service.Configuration.Networking
                 deviceConfigurations = newConfigurations;
             }
 
-            stateTimer.Change(TimeSpan.Zero, StateUpdateInterval);
             return true;
         }
 
@@ -178,11 +173,22 @@ namespace RalleZa.Service.Configuration.Networking
         public void Dispose()
         {
             cancellation.Cancel();
-            stateTimer.Dispose();
         }
 
-        /// <summary>Each device in turn; a pass that is still running when the next is due lets that one go.</summary>
-        private void UpdateDeviceStates()
+        /// <summary>Whether any monitored device is configured.</summary>
+        public bool HasDevices
+        {
+            get
+            {
+                lock (syncRoot)
+                {
+                    return devices.Count > 0;
+                }
+            }
+        }
+
+        /// <summary>Each device in turn (the service's timer asks); a pass that is still running when the next is due lets that one go.</summary>
+        public void UpdateDeviceStates()
         {
             if (Interlocked.Exchange(ref updatingStates, 1) == 1)
             {
