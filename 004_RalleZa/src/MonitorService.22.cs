@@ -21,6 +21,11 @@ using Task = System.Threading.Tasks.Task;
 public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotificationFilter, IErrorReporter, ICommandService, IDisposable
 {
     /// <summary>
+    /// The files a diagnostic package takes when the request names none: the agent's logs.
+    /// </summary>
+    private const string DEFAULT_ZIP_SERVICE_SEARCH_PATTERN = "*.log";
+
+    /// <summary>
     /// Waits a random delay of up to 6 minutes, then syncs the notifications (RandomDelayStateMachine).
     /// </summary>
     private Task RunStartupAsync()
