@@ -90,7 +90,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
                 HideUpdate(updateGuid);
                 return;
             case Command.WIN_UPDATES_SEND_STATUS:
-                WindowsUpdatesSendStatus();
+                GetWindowsUpdates()?.EmitUpdatesState();
                 return;
         }
 

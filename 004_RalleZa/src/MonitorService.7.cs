@@ -64,7 +64,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
         // Zaczynamy monitorowac uslugi ktore się zatrzymaly
         var stoppedServices = (DataFactory.GetMonitoredServices(false, false) ?? new InstalledServices()).Services
             .Where(e => e.Status != ServiceControllerStatus.Running && !lastNotifiedTimes.ContainsKey(e.Name))
-            .Select(e => new AddonSelection(e, pingSettings.GetActionsForService(e)).FilterByProfiles(pendingProfiles, delay.TotalMinutes)).Where(e => e.HasAddons()).ToArray();
+            .Select(e => new AddonSelection(e, pingSettings.GetActionsForService(e, FetchMode.Default, false)).FilterByProfiles(pendingProfiles, delay.TotalMinutes)).Where(e => e.HasAddons()).ToArray();
 
         // A profile is marked loaded once the elapsed time exceeds its configured minutes, e.g.
         // with Minutes = 5 it flips after 6 minutes; this happens after the scan, so the current

@@ -256,26 +256,27 @@ public sealed partial class MonitorService : ServiceBase, RalleZa.Types.IRuleChe
     internal static bool OnlineRegistered = false;
 
     /// <summary>
-    /// Commands that are handled as automation work.
+    /// The Windows Update commands, which DispatchRequest hands to HandleRequest2.
     /// </summary>
     private static readonly IList<RalleZa.Types.Command> automationCommands = new List<RalleZa.Types.Command>()
     {
-        RalleZa.Types.Command.ExecuteAutomationTask,
-        RalleZa.Types.Command.StopAutomationTask,
-        RalleZa.Types.Command.ExecuteScript,
-        RalleZa.Types.Command.StopScript,
-        RalleZa.Types.Command.GetAutomationTasksStatus,
-        RalleZa.Types.Command.RunAdHocScript,
-        RalleZa.Types.Command.ExecuteWorkflow
+        RalleZa.Types.Command.WIN_UPDATES_GET_STATUS,
+        RalleZa.Types.Command.WIN_UPDATES_CHECK_IMPORTANT,
+        RalleZa.Types.Command.WIN_UPDATES_DOWNLOAD,
+        RalleZa.Types.Command.WIN_UPDATES_DOWNLOAD_AND_INSTALL,
+        RalleZa.Types.Command.WIN_UPDATES_INSTALL_UPDATES,
+        RalleZa.Types.Command.WIN_UPDATES_HIDE_UPDATE,
+        RalleZa.Types.Command.WIN_UPDATES_SEND_STATUS
     };
 
     /// <summary>
-    /// A subset of the automation commands, limited to executing a task or a workflow.
+    /// The Windows Update commands that still run while the update service is unusable: the two
+    /// status reports.
     /// </summary>
     private static readonly IList<RalleZa.Types.Command> allowedCommands = new List<RalleZa.Types.Command>()
     {
-        RalleZa.Types.Command.ExecuteAutomationTask,
-        RalleZa.Types.Command.ExecuteWorkflow
+        RalleZa.Types.Command.WIN_UPDATES_GET_STATUS,
+        RalleZa.Types.Command.WIN_UPDATES_SEND_STATUS
     };
 
     public MonitorService()
