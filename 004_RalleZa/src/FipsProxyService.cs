@@ -1,6 +1,6 @@
 using Autofac;
-using ELLEDEX.Framework.Cryptography;
 using ELLEDEX.Framework.Utils.Net;
+using RalleZa;
 using RalleZa.Common;
 using RalleZa.Service;
 using RalleZa.Service.Communication.Models;
@@ -70,7 +70,7 @@ internal sealed class FipsProxyService : IManagedService, ICommunicationHost, ID
 
             this.TraceDebug(string.Format("[FipsProxyService] Fips Manager: Starting listener at port: {0}", this.tcpListenerPort));
 
-            this.listenerTask = TaskEx.Run(() => this.ListenForConnections(), this.linkedTokenSource.Token);
+            this.listenerTask = Task.Run(() => this.ListenForConnections(), this.linkedTokenSource.Token);
         }
     }
 
@@ -174,7 +174,7 @@ internal sealed class FipsProxyService : IManagedService, ICommunicationHost, ID
                 {
                     this.TraceDebug($"[{nameof(FipsProxyService)}] RunProcess returned false. Retrying one more time");
 
-                    await TaskEx.Delay(5000, cancellationToken);
+                    await Task.Delay(5000, cancellationToken);
 
                     startRetryAttempt++;
 
@@ -196,7 +196,7 @@ internal sealed class FipsProxyService : IManagedService, ICommunicationHost, ID
                         {
                             this.TraceDebug($"[{nameof(FipsProxyService)}] Connected client closed the connection");
 
-                            await TaskEx.Delay(5000, cancellationToken);
+                            await Task.Delay(5000, cancellationToken);
                         }
                     }
 
@@ -362,7 +362,7 @@ internal sealed class FipsProxyService : IManagedService, ICommunicationHost, ID
 
             var bytes = Encoding.UTF8.GetBytes(jsonString);
 
-            var messageLength = BitConverter.GetBytes((ushort)bytes.Length).Reverse().ToArray();
+            var messageLength = Enumerable.Reverse(BitConverter.GetBytes((ushort)bytes.Length)).ToArray();
 
             await this.dataStream.WriteAsync(messageLength, 0, messageLength.Length, cancellationToken);
             await this.dataStream.WriteAsync(bytes, 0, bytes.Length, cancellationToken);

@@ -6,4 +6,8 @@ internal static class Resource
     internal static string FileTransferHandler_File_Delete_Not_Allowed => "Deleting files is not allowed on this computer.";
 
     internal static string UndefinedFileTransferOperationType => "Undefined file transfer operation type:";
+
+    internal static string FunctionStartTraceText => "Function started.";
+
+    internal static string InteropHelperException => "The group policy object gave no registry key.";
 }

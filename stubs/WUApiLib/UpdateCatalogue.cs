@@ -1,9 +1,10 @@
 // Stand-in for the Windows Update Agent (the WUA COM server in wuapi.dll, type library WUApiLib),
 // which Linux and Mono lack. It answers the coclasses that 015's interop file names (UpdateSession,
 // AutomaticUpdates, SystemInformation, UpdateCollection, StringCollection, UpdateDownloader,
-// UpdateInstaller) over an in-process catalogue of updates that a test or a start fills in:
-// searches filter it by their criteria, downloads and installs change its state and write its
-// history, and hidden flags stay set for later searches, as on the real service.
+// UpdateInstaller, UpdateServiceManager) over an in-process catalogue of updates that a test or a
+// start fills in: searches filter it by their criteria, downloads and installs change its state and
+// write its history, and hidden flags stay set for later searches, as on the real service; update
+// services are registered and removed by id.
 using System;
 using System.Collections.Generic;
 using System.IO;

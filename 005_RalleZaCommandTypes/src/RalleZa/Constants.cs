@@ -32,5 +32,14 @@ namespace RalleZa
         public const string WebSocketUrlCrdPath = "/crd";
         public const string DefaultCrdRootDomain = WebSocketSecureProtocol + "crd.";
         public const string DefaultCrdEndpointFormat = WebSocketSecureProtocol + "crd{0}.{1}" + WebSocketUrlCrdPath;
+
+        /// <summary>
+        /// The FIPS proxy program the agent starts when its communication must be FIPS compliant:
+        /// fipsProxyName in the folder fipsProxyPath (64-bit agent) or fipsProxy32Path (32-bit)
+        /// beside the agent.
+        /// </summary>
+        public const string fipsProxyPath = "x64";
+        public const string fipsProxy32Path = "x86";
+        public const string fipsProxyName = "FipsProxy.exe";
     }
 }

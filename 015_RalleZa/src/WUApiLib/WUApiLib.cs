@@ -931,6 +931,43 @@ namespace WUApiLib {
     public interface UpdateInstaller : IUpdateInstaller4 {
     }
 
+    /// <summary>
+    /// The update service manager's interfaces are no embedded interop types, so that the agent
+    /// (004), which registers and removes update services, can call them through this assembly.
+    /// </summary>
+    [GuidAttribute("23857E3C-02BA-44A3-9423-B1C900805F37")]
+    [ComImportAttribute()]
+    public interface IUpdateServiceManager {
+
+        /// <summary>
+        /// Unregisters an update service; an id the machine does not know fails with
+        /// WU_E_DS_UNKNOWNSERVICE (0x80248014).
+        /// </summary>
+        [DispIdAttribute(1610743811)]
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        void RemoveService([In()] [MarshalAs(UnmanagedType.BStr)] string serviceID);
+    }
+
+    [GuidAttribute("0BB8531D-7E8D-424F-986C-A0B8F60A3E7B")]
+    [ComImportAttribute()]
+    public interface IUpdateServiceManager2 : IUpdateServiceManager {
+
+        /// <summary>
+        /// Registers an update service; flags are AddServiceFlag values (1 allow pending, 2 allow
+        /// online, 4 register with Automatic Updates). Returns the service (an IUpdateService2).
+        /// </summary>
+        [DispIdAttribute(1610809347)]
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        object AddService2([In()] [MarshalAs(UnmanagedType.BStr)] string serviceID, [In()] int flags, [In()] [MarshalAs(UnmanagedType.BStr)] string authorizationCabPath);
+    }
+
+    [GuidAttribute("0BB8531D-7E8D-424F-986C-A0B8F60A3E7B")]
+    [CoClass(typeof(UpdateServiceManagerClass))]
+    [ComImportAttribute()]
+    public interface UpdateServiceManager : IUpdateServiceManager2 {
+    }
+
     [TypeIdentifier("b596cc9f-56e5-419e-a622-e01bb457431e", "WUApiLib.DeploymentAction")]
     public enum DeploymentAction {
 

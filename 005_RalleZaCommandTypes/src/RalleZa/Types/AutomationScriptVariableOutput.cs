@@ -9,7 +9,7 @@ namespace RalleZa.Types
         public ScriptVariableDataType DataType { get; set; }
 
         [DataMember]
-        public string Id { get; set; }
+        public long Id { get; set; }
 
         [DataMember]
         public string Name { get; set; }

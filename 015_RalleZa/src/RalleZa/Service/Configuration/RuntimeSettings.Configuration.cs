@@ -70,7 +70,8 @@ namespace RalleZa.Service.Configuration
             nameof(ObveniaBackupAgentInstallationRunning), nameof(ObveniaBackupAgentInstallationSettings), nameof(ObveniaBackupAgentInstallationStartDate),
             nameof(ObveniaEndpointBackupAgentInstallationStartDate), nameof(ObveniaEndpointBackupAgentInstalled), nameof(ObveniaEdrAgentDetected),
             nameof(ObveniaEdrAgentLocation), nameof(WatchdogUninstallAttempted), nameof(AddonRebootCompleted), nameof(IsWorkingDirectoryMoved),
-            nameof(Isolated), nameof(IconHash), nameof(LogoHash), nameof(SupportInfoHash), nameof(PersistedNetworkMonitoringDiscoveredSystems), nameof(AgentGroupProfiles)
+            nameof(Isolated), nameof(IconHash), nameof(LogoHash), nameof(SupportInfoHash), nameof(PersistedNetworkMonitoringDiscoveredSystems), nameof(AgentGroupProfiles),
+            nameof(AgentGroupPolicy), nameof(CustomTrayMenuEntries)
         };
 
         // Values kept per add-on, per connector and per discovered system, by name prefix.

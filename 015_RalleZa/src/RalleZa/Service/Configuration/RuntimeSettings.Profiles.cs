@@ -29,10 +29,21 @@ namespace RalleZa.Service.Configuration
             GroupPolicySerialNumber = value.SerialNumber;
         }
 
-        /// <summary>Drops the group policy's profiles; the next policy request asks from serial number 0.</summary>
+        /// <summary>The group policy the server assigned as bytes (where it sends no profiles); none before the first policy.</summary>
+        public static byte[] AgentGroupPolicy { get => GetBytes(nameof(AgentGroupPolicy)); set => Set(nameof(AgentGroupPolicy), value); }
+
+        /// <summary>Takes the server's group policy bytes in place of the ones held, at the policy's serial number.</summary>
+        public static void SetAgentGroupPolicy(GroupPolicyAgentResponse value)
+        {
+            AgentGroupPolicy = value.GroupPolicyBytes;
+            GroupPolicySerialNumber = value.SerialNumber;
+        }
+
+        /// <summary>Drops the group policy's profiles and bytes; the next policy request asks from serial number 0.</summary>
         public static void CleanGroupPolicy()
         {
             Set(nameof(AgentGroupProfiles), null);
+            Set(nameof(AgentGroupPolicy), null);
             GroupPolicySerialNumber = 0;
         }
 
@@ -224,6 +235,12 @@ namespace RalleZa.Service.Configuration
         public static string PagerDutyEventsAddress { get => GetString(nameof(PagerDutyEventsAddress), "https://events.pagerduty.com/generic/2010-04-15/create_event.json"); set => Set(nameof(PagerDutyEventsAddress), value); }
 
         public static MaintenanceScheduleSettings GetMaintenanceScheduleSettings() => new MaintenanceScheduleSettings { MaintenanceMode = MaintenanceMode };
+
+        public static StatusSettings GetStatusSettings() => new StatusSettings
+        {
+            SendNotificationOnStartUp = SendNotificationOnStartUp, SendNotificationOnShutDown = SendNotificationOnShutDown,
+            SendNotificationOnSuspend = SendNotificationOnSuspend, SendNotificationOnWakeUp = SendNotificationOnWakeUp
+        };
 
         private static ProfileSettingsWithMetadata<T> WithMetadata<T>(ProfileSource source, T settings)
         {
