@@ -31,7 +31,12 @@ public sealed class EventLogWatchService : IReloadable
 	private List<EventLogSource> _additionalEventLogSources;
 	private DateTime? _additonalSourceDate;
 	private List<System.Diagnostics.EventLog> _eventLogs;
-	private List<EventLogWatcher> _eventLogWatchers;
+	/// <summary>
+	/// The EventLogWatchers, held as IDisposable and made and stopped in methods of their own:
+	/// Mono has no EventLogWatcher, so there only those methods fail, and the classic logs are
+	/// still watched.
+	/// </summary>
+	private List<IDisposable> _eventLogWatchers;
 
 	internal EventLogWatchService(INotificationFilter notificationFilter, IErrorReporter errorReporter)
 	{
@@ -101,9 +106,7 @@ public sealed class EventLogWatchService : IReloadable
 		{
 			foreach (var watcher in _eventLogWatchers)
 			{
-				watcher.Enabled = false;
-				watcher.EventRecordWritten -= OnWatchedEntryWritten;
-				watcher.Dispose();
+				StopWatcher(watcher);
 			}
 
 			_eventLogWatchers.Clear();
@@ -165,7 +168,7 @@ public sealed class EventLogWatchService : IReloadable
 			}
 		}
 
-		_eventLogWatchers = new List<EventLogWatcher>();
+		_eventLogWatchers = new List<IDisposable>();
 
 		var additionalSources = GetAdditionalEventLogSources();
 
@@ -178,13 +181,7 @@ public sealed class EventLogWatchService : IReloadable
 				try
 				{
 					TraceLog.Trace(StringResolver.GetString(-3855795), StringResolver.GetString(-3852879) + logSource.Name + StringResolver.GetString(-3853046), false);
-					// TolerateQueryErrors lets the watcher start even when part of the query
-					// cannot be read.
-					var query = new EventLogQuery(logSource.Name, PathType.LogName) { TolerateQueryErrors = true };
-					var watcher = new EventLogWatcher(query);
-					watcher.EventRecordWritten += OnWatchedEntryWritten;
-					watcher.Enabled = true;
-					_eventLogWatchers.Add(watcher);
+					_eventLogWatchers.Add(StartWatcher(logSource.Name));
 					TraceLog.Trace(StringResolver.GetString(-3855795), StringResolver.GetString(-3852879) + logSource.Name + StringResolver.GetString(-3852949), false);
 				}
 				catch
@@ -194,6 +191,25 @@ public sealed class EventLogWatchService : IReloadable
 			}
 			catch { }
 		}
+	}
+
+	private IDisposable StartWatcher(string logName)
+	{
+		// TolerateQueryErrors lets the watcher start even when part of the query
+		// cannot be read.
+		var query = new EventLogQuery(logName, PathType.LogName) { TolerateQueryErrors = true };
+		var watcher = new EventLogWatcher(query);
+		watcher.EventRecordWritten += OnWatchedEntryWritten;
+		watcher.Enabled = true;
+		return watcher;
+	}
+
+	private void StopWatcher(IDisposable disposable)
+	{
+		var watcher = (EventLogWatcher)disposable;
+		watcher.Enabled = false;
+		watcher.EventRecordWritten -= OnWatchedEntryWritten;
+		watcher.Dispose();
 	}
 
 	private List<EventLogSource> GetAdditionalEventLogSources()

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using System.Diagnostics.Eventing.Reader;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.Security.Cryptography;
@@ -41,33 +40,12 @@ namespace RalleZa.Types
         }
 
         /// <summary>
-        /// The same test for an entry of a log that is read through the event log service: the
-        /// record's level gives its type (critical and error are errors, audits come from its
-        /// keywords), and a record whose text cannot be formatted has no message.
+        /// The test itself: the entry's log is one of the filter's sources, its type one of the
+        /// filter's types and its message holds one of its keywords. (The test for a record of the
+        /// event log service is the agent's EventLogFilterExtensions: Mono lacks its types, and a
+        /// data contract's methods must load for the contract to be written.)
         /// </summary>
-        public bool Matches(EventRecord record)
-        {
-            const long AuditFailure = 0x10000000000000L;
-            const long AuditSuccess = 0x20000000000000L;
-            long keywords = record.Keywords ?? 0;
-            EventLogEntryType type = (keywords & AuditFailure) != 0 ? EventLogEntryType.FailureAudit
-                : (keywords & AuditSuccess) != 0 ? EventLogEntryType.SuccessAudit
-                : record.Level == 1 || record.Level == 2 ? EventLogEntryType.Error
-                : record.Level == 3 ? EventLogEntryType.Warning
-                : EventLogEntryType.Information;
-            string message;
-            try
-            {
-                message = record.FormatDescription();
-            }
-            catch (EventLogException)
-            {
-                message = null;
-            }
-            return Matches(record.LogName, type, message);
-        }
-
-        private bool Matches(string logName, EventLogEntryType type, string message)
+        public bool Matches(string logName, EventLogEntryType type, string message)
         {
             if (SourceIdentifiers == null || !SourceIdentifiers.Any(source => string.Equals(source, logName, StringComparison.OrdinalIgnoreCase)))
             {
