@@ -5,6 +5,7 @@
 // is false). The run state of each site and pool (started or stopped, and the recycles of a pool) is
 // kept in runstate.xml beside that file, so that a pool started or recycled through one ServerManager
 // is seen by the next, as a running IIS would show it. Only the members 015's IIS manager calls.
+// A site or pool is started or stopped by its command alone (no worker processes are run).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -62,6 +63,12 @@ namespace Microsoft.Web.Administration
             this.sites = sites;
         }
 
+        /// <summary>The site of that name (IIS names are not case-sensitive), null when there is none.</summary>
+        public Site this[string name]
+        {
+            get { return sites.Find(site => string.Equals(site.Name, name, StringComparison.OrdinalIgnoreCase)); }
+        }
+
         public IEnumerator<Site> GetEnumerator()
         {
             return sites.GetEnumerator();
@@ -117,6 +124,16 @@ namespace Microsoft.Web.Administration
         {
             get { return runState.Get("site", Name, autoStart); }
         }
+
+        public ObjectState Start()
+        {
+            return runState.Apply("site", Name, autoStart, entry => entry.SetAttributeValue("state", ObjectState.Started));
+        }
+
+        public ObjectState Stop()
+        {
+            return runState.Apply("site", Name, autoStart, entry => entry.SetAttributeValue("state", ObjectState.Stopped));
+        }
     }
 
     public sealed class ApplicationPool
@@ -141,6 +158,11 @@ namespace Microsoft.Web.Administration
         public ObjectState Start()
         {
             return runState.Apply("applicationPool", Name, autoStart, entry => entry.SetAttributeValue("state", ObjectState.Started));
+        }
+
+        public ObjectState Stop()
+        {
+            return runState.Apply("applicationPool", Name, autoStart, entry => entry.SetAttributeValue("state", ObjectState.Stopped));
         }
 
         /// <summary>Replaces the pool's worker process; a stopped pool has none to replace.</summary>

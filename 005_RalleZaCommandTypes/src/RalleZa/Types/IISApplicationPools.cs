@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace RalleZa.Types
@@ -5,5 +6,7 @@ namespace RalleZa.Types
     [DataContract]
     public class IISApplicationPools
     {
+        [DataMember]
+        public List<IISApplicationPool> ApplicationPools { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace RalleZa.Types
@@ -5,5 +6,7 @@ namespace RalleZa.Types
     [DataContract]
     public class IISWebSites
     {
+        [DataMember]
+        public List<IISWebSite> WebSites { get; set; }
     }
 }

@@ -186,5 +186,10 @@ namespace RalleZa.Types
         WSUSSynchronization_Content_Title,
         YOUR_NOTIFICATION_IS_PRIORITY,
         HIGH_CPU_USAGE,
+        IIS_APP_POOL_STOPPED,
+        IIS_WEB_SITE_STOPPED,
+        PING_ERROR,
+        SECURITY_ANTIVIRUS_DISABLED,
+        SECURITY_ANTIVIRUS_OUTDATED,
     }
 }

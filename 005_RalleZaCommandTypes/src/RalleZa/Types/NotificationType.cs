@@ -78,6 +78,8 @@ namespace RalleZa.Types
         public static readonly NotificationType RULE_FIRED = new NotificationType("RULE_FIRED", false);
         public static readonly NotificationType SCOM_ALERTS_TRIGGERED = new NotificationType("SCOM_ALERTS_TRIGGERED", false);
         public static readonly NotificationType SCOM_WARNINGS_TRIGGERED = new NotificationType("SCOM_WARNINGS_TRIGGERED", false);
+        public static readonly NotificationType SECURITY_ANTIVIRUS_DISABLED = new NotificationType("SECURITY_ANTIVIRUS_DISABLED", false);
+        public static readonly NotificationType SECURITY_ANTIVIRUS_OUTDATED = new NotificationType("SECURITY_ANTIVIRUS_OUTDATED", false);
         public static readonly NotificationType SECURITY_FIREWALL_DISABLED = new NotificationType("SECURITY_FIREWALL_DISABLED", false);
         public static readonly NotificationType SERVICE_MISSED = new NotificationType("SERVICE_MISSED", false);
         public static readonly NotificationType SERVICE_STOP = new NotificationType("SERVICE_STOP", false);

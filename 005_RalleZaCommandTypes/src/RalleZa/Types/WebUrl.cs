@@ -9,6 +9,9 @@ namespace RalleZa.Types
         public string Name { get; set; }
 
         [DataMember]
+        public WebUrlStatus Status { get; set; }
+
+        [DataMember]
         public string StatusString { get; set; }
 
         [DataMember]

@@ -36,6 +36,8 @@ namespace RalleZa.Service.Configuration
             GroupPolicySerialNumber = 0;
         }
 
+        public static List<NotificationConfiguration> GetPrioritySendNotificationOnAntivirusDisabled() => GetNotificationConfigurations("OnAntivirusDisabled").ToList();
+        public static List<NotificationConfiguration> GetPrioritySendNotificationOnAntivirusOutOfDate() => GetNotificationConfigurations("OnAntivirusOutOfDate").ToList();
         public static NotificationConfiguration[] GetPrioritySendNotificationOnApplicationInstall() => GetNotificationConfigurations("OnApplicationInstall");
         public static NotificationConfiguration[] GetPrioritySendNotificationOnApplicationUninstall() => GetNotificationConfigurations("OnApplicationUninstall");
         public static List<NotificationConfiguration> GetPrioritySendNotificationOnFirewallDisabled() => GetNotificationConfigurations("OnFirewallDisabled").ToList();

@@ -8,7 +8,7 @@ namespace RalleZa.Service.Configuration.Management.IIS
 {
     /// <summary>
     /// The web sites and application pools of this computer's IIS, read through IIS's administration
-    /// API when the manager is created and at each UpdateState, and the pool commands.
+    /// API when the manager is created and at each UpdateState, and the site and pool commands.
     /// </summary>
     internal sealed class IISManager : IIISManager
     {
@@ -30,11 +30,35 @@ namespace RalleZa.Service.Configuration.Management.IIS
             }
         }
 
+        public void StartWebSite(string name)
+        {
+            using (ServerManager serverManager = new ServerManager())
+            {
+                FindWebSite(serverManager, name).Start();
+            }
+        }
+
+        public void StopWebSite(string name)
+        {
+            using (ServerManager serverManager = new ServerManager())
+            {
+                FindWebSite(serverManager, name).Stop();
+            }
+        }
+
         public void StartApplicationPool(string name)
         {
             using (ServerManager serverManager = new ServerManager())
             {
                 FindApplicationPool(serverManager, name).Start();
+            }
+        }
+
+        public void StopApplicationPool(string name)
+        {
+            using (ServerManager serverManager = new ServerManager())
+            {
+                FindApplicationPool(serverManager, name).Stop();
             }
         }
 
@@ -44,6 +68,16 @@ namespace RalleZa.Service.Configuration.Management.IIS
             {
                 FindApplicationPool(serverManager, name).Recycle();
             }
+        }
+
+        private static Site FindWebSite(ServerManager serverManager, string name)
+        {
+            Site site = serverManager.Sites[name];
+            if (site == null)
+            {
+                throw new ArgumentException("IIS has no web site named " + name + ".", nameof(name));
+            }
+            return site;
         }
 
         private static ApplicationPool FindApplicationPool(ServerManager serverManager, string name)
