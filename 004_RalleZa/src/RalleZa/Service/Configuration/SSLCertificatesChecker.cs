@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Net.Security;
 using System.Net.Sockets;
@@ -11,11 +12,14 @@ namespace RalleZa.Service.Configuration
 {
     /// <summary>
     /// Reads the certificate each server presents on its TLS port and warns of one that has
-    /// expired or expires within the warning days. The certificate is only read, not trusted.
+    /// expired or expires within the warning days. The certificate is only read, not trusted. The
+    /// end date each check read is kept for the agent's report.
     /// </summary>
     public sealed class SSLCertificatesChecker
     {
         private static readonly TimeSpan Timeout = TimeSpan.FromSeconds(15);
+
+        private readonly ConcurrentDictionary<string, DateTime?> expirations = new ConcurrentDictionary<string, DateTime?>();
 
         private int warningDays;
 
@@ -46,6 +50,7 @@ namespace RalleZa.Service.Configuration
         private void Check(SSLCertificate certificate)
         {
             DateTime? notAfter = ReadExpiry(certificate.ServerName, certificate.Port);
+            expirations[certificate.GetHaskKey()] = notAfter;
             if (!notAfter.HasValue)
             {
                 return;
@@ -59,6 +64,12 @@ namespace RalleZa.Service.Configuration
             {
                 OnCertificateExpirationWarning?.Invoke(certificate, false, days);
             }
+        }
+
+        /// <summary>The end of the certificate's validity read at its last check; null before one or when none could be read.</summary>
+        public DateTime? GetExpiration(SSLCertificate certificate)
+        {
+            return expirations.TryGetValue(certificate.GetHaskKey(), out DateTime? notAfter) ? notAfter : null;
         }
 
         /// <summary>The end of the certificate's validity, in local time; null when none could be read.</summary>
