@@ -54,8 +54,19 @@ namespace RalleZa.Service.Configuration.Tests
                 manager.UpdateState();
                 Assert.Equal(new[] { "DefaultAppPool Started", "Reports Started" }, manager.ApplicationPools.Select(pool => pool.Name + " " + pool.State));
 
-                // An unknown pool fails the command (the agent reports a general failure).
+                // The server stops a site and a pool (a site restart is a stop and a start).
+                manager.StopWebSite("default web site");
+                manager.StopApplicationPool("Reports");
+                manager.UpdateState();
+                Assert.Equal(new[] { "Default Web Site Stopped", "Reports Stopped" }, manager.WebSites.Select(site => site.Name + " " + site.State));
+                Assert.Equal(IISObjectState.Stopped, manager.ApplicationPools[1].State);
+                manager.StartWebSite("Default Web Site");
+                manager.UpdateState();
+                Assert.Equal(IISObjectState.Started, manager.WebSites[0].State);
+
+                // An unknown site or pool fails the command (the agent reports a general failure).
                 Assert.Throws<ArgumentException>(() => manager.StartApplicationPool("Missing"));
+                Assert.Throws<ArgumentException>(() => manager.StopWebSite("Missing"));
             }
             finally
             {

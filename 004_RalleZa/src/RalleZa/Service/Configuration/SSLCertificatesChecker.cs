@@ -87,17 +87,18 @@ namespace RalleZa.Service.Configuration
                     {
                         return null;
                     }
-                    X509Certificate presented = null;
+                    X509Certificate2 presented = null;
                     using (var stream = new SslStream(client.GetStream(), false, (sender, certificate, chain, errors) =>
                     {
-                        presented = certificate;
+                        // A copy: the certificate handed to the callback is released once the callback returns (Mono).
+                        presented = certificate == null ? null : new X509Certificate2(certificate);
                         return true;
                     }))
                     {
                         stream.ReadTimeout = (int)Timeout.TotalMilliseconds;
                         stream.WriteTimeout = (int)Timeout.TotalMilliseconds;
                         stream.AuthenticateAsClient(server);
-                        return presented == null ? (DateTime?)null : new X509Certificate2(presented).NotAfter;
+                        return presented?.NotAfter;
                     }
                 }
             }
