@@ -115,7 +115,7 @@ public sealed partial class MonitorSettingsForm
     private System.Windows.Forms.CheckBox _enableMonitorAD;
     private System.Windows.Forms.CheckBox _enableMonitorHardStats;
     private System.Windows.Forms.CheckBox _enableMonitoringPhysicalDrives;
-    private System.Windows.Forms.TextBox _excludeServicesCheckBox;
+    private System.Windows.Forms.CheckBox _excludeServicesCheckBox;
     private System.Windows.Forms.Label _explicationInfoLabel;
     private System.Windows.Forms.Panel _gridAdLockAtt;
     private System.Windows.Forms.Panel _gridForestDomainInfo;
@@ -425,7 +425,9 @@ public sealed partial class MonitorSettingsForm
     private System.Windows.Forms.Label lblWebManual_PerfConditions;
     private System.Windows.Forms.Label lblWebManual_PerfCounters;
     private System.Windows.Forms.LinkLabel linkDocumentationLink;
+    private System.Windows.Forms.LinkLabel linkExportConfiguration;
     private System.Windows.Forms.LinkLabel linkHelpLink;
+    private System.Windows.Forms.LinkLabel linkImportConfiguration;
     private System.Windows.Forms.LinkLabel linkLegacyConfig;
     private System.Windows.Forms.LinkLabel linkLegacyLogs;
     private System.Windows.Forms.LinkLabel linkLegacySetup;
@@ -764,7 +766,7 @@ public sealed partial class MonitorSettingsForm
         this._enableMonitorAD = new System.Windows.Forms.CheckBox();
         this._enableMonitorHardStats = new System.Windows.Forms.CheckBox();
         this._enableMonitoringPhysicalDrives = new System.Windows.Forms.CheckBox();
-        this._excludeServicesCheckBox = new System.Windows.Forms.TextBox();
+        this._excludeServicesCheckBox = new System.Windows.Forms.CheckBox();
         this._explicationInfoLabel = new System.Windows.Forms.Label();
         this._gridAdLockAtt = new System.Windows.Forms.Panel();
         this._gridForestDomainInfo = new System.Windows.Forms.Panel();
@@ -1074,7 +1076,9 @@ public sealed partial class MonitorSettingsForm
         this.lblWebManual_PerfConditions = new System.Windows.Forms.Label();
         this.lblWebManual_PerfCounters = new System.Windows.Forms.Label();
         this.linkDocumentationLink = new System.Windows.Forms.LinkLabel();
+        this.linkExportConfiguration = new System.Windows.Forms.LinkLabel();
         this.linkHelpLink = new System.Windows.Forms.LinkLabel();
+        this.linkImportConfiguration = new System.Windows.Forms.LinkLabel();
         this.linkLegacyConfig = new System.Windows.Forms.LinkLabel();
         this.linkLegacyLogs = new System.Windows.Forms.LinkLabel();
         this.linkLegacySetup = new System.Windows.Forms.LinkLabel();
@@ -1404,7 +1408,8 @@ public sealed partial class MonitorSettingsForm
         this._enableMonitoringPhysicalDrives.AutoSize = true;
         this._enableMonitoringPhysicalDrives.Text = "Enable Monitoring Physical Drives";
         this._excludeServicesCheckBox.Name = "_excludeServicesCheckBox";
-        this._excludeServicesCheckBox.Width = 320;
+        this._excludeServicesCheckBox.AutoSize = true;
+        this._excludeServicesCheckBox.Text = "Exclude Services Check Box";
         this._explicationInfoLabel.Name = "_explicationInfoLabel";
         this._explicationInfoLabel.AutoSize = true;
         this._explicationInfoLabel.Text = "Explication Info Label";
@@ -2168,7 +2173,6 @@ public sealed partial class MonitorSettingsForm
         this.eraWindowsAuthCheckBox.Name = "eraWindowsAuthCheckBox";
         this.eraWindowsAuthCheckBox.AutoSize = true;
         this.eraWindowsAuthCheckBox.Text = "Era Windows Auth Check Box";
-        this.exportDialog.Name = "exportDialog";
         this.groupAmazonAccessKeys.Name = "groupAmazonAccessKeys";
         this.groupAmazonAccessKeys.Text = "Amazon Access Keys";
         this.groupAmazonAccessKeys.Size = new System.Drawing.Size(720, 24);
@@ -2214,7 +2218,6 @@ public sealed partial class MonitorSettingsForm
         this.highDatabaseSizeInput.Width = 120;
         this.highDatabaseSizePriority.Name = "highDatabaseSizePriority";
         this.highDatabaseSizePriority.Width = 160;
-        this.importDialog.Name = "importDialog";
         this.labelCopyright.Name = "labelCopyright";
         this.labelCopyright.AutoSize = true;
         this.labelCopyright.Text = "Copyright";
@@ -2293,9 +2296,15 @@ public sealed partial class MonitorSettingsForm
         this.linkDocumentationLink.Name = "linkDocumentationLink";
         this.linkDocumentationLink.AutoSize = true;
         this.linkDocumentationLink.Text = "Documentation Link";
+        this.linkExportConfiguration.Name = "linkExportConfiguration";
+        this.linkExportConfiguration.AutoSize = true;
+        this.linkExportConfiguration.Text = "Export Configuration";
         this.linkHelpLink.Name = "linkHelpLink";
         this.linkHelpLink.AutoSize = true;
         this.linkHelpLink.Text = "Help Link";
+        this.linkImportConfiguration.Name = "linkImportConfiguration";
+        this.linkImportConfiguration.AutoSize = true;
+        this.linkImportConfiguration.Text = "Import Configuration";
         this.linkLegacyConfig.Name = "linkLegacyConfig";
         this.linkLegacyConfig.AutoSize = true;
         this.linkLegacyConfig.Text = "Legacy Config";
@@ -2569,7 +2578,6 @@ public sealed partial class MonitorSettingsForm
         this.numericUpDownWakeOnWANOverInternetPort.Name = "numericUpDownWakeOnWANOverInternetPort";
         this.numericUpDownWakeOnWANOverInternetPort.Maximum = new decimal(new int[] { 1000000, 0, 0, 0 });
         this.numericUpDownWakeOnWANOverInternetPort.Width = 120;
-        this.openFileDialogSettings.Name = "openFileDialogSettings";
         this.pictureBoxLegacyOne.Name = "pictureBoxLegacyOne";
         this.pictureBoxLegacyOne.Size = new System.Drawing.Size(16, 16);
         this.pictureBoxLegacyThree.Name = "pictureBoxLegacyThree";
@@ -3226,6 +3234,8 @@ public sealed partial class MonitorSettingsForm
         this.tabPage51.Text = "Page 51";
         this.tabPage51.UseVisualStyleBackColor = true;
         this.tabControlSecondary.TabPages.Add(this.tabPage51);
+        this.mainTabControl.Multiline = true;
+        this.tabControlSecondary.Multiline = true;
         this.tabPageMonitoring.Controls.Add(this.mainTabControl);
         this.tabPageAdvanced.Controls.Add(this.tabControlSecondary);
         this.tabPageGeneral.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
@@ -3258,18 +3268,10 @@ public sealed partial class MonitorSettingsForm
             this._explicationInfoLabel,
             NewCaption("Host Name"),
             this.textBoxHostName,
-            this.buttonEraSetup,
-            this.buttonEraTestLink,
-            this.buttonTestVMwareConnection,
-            this.linkDocumentationLink,
-            this.linkHelpLink,
-            this.linkUpdateAccessIdLink,
         }));
         this.tabPageFeatures.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
             NewCaption("Age"),
             this.age,
-            this.buttonDeselectAllCounters,
-            this.buttonSelectAllCounters,
         }));
         this.tabPageStatus.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
             this.linkSupportEmail,
@@ -3277,6 +3279,8 @@ public sealed partial class MonitorSettingsForm
             this.labelCopyright,
             this.labelCopyrightSecondary,
             this.labelVersion,
+            this.linkDocumentationLink,
+            this.linkHelpLink,
         }));
         this.tabPage10.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
             this.checkBoxSendNotificationOnSuspend,
@@ -3389,8 +3393,7 @@ public sealed partial class MonitorSettingsForm
             this._buttonRemovePort,
             this._buttonPortMoveUp,
             this._buttonPortMoveDown,
-            NewCaption("Proxy Port"),
-            this.numericUpDownProxyPort,
+            this.buttonAddPort,
         }));
         this.tabPage02.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
             this.checkBoxMonitorPing,
@@ -3453,7 +3456,6 @@ public sealed partial class MonitorSettingsForm
             this.listViewUpdates,
             this.btnEditService,
             this.btnDeleteService,
-            this.buttonAddPort,
             this.buttonAddSslCertificate,
         }));
         this.tabPage35.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
@@ -3559,10 +3561,8 @@ public sealed partial class MonitorSettingsForm
             this.lblWebManual_PerfCounters,
             this.btnWebManual_RemoveCounterCond,
             this.buttonAddMonitoredMailbox,
-            this.buttonAddPerformanceCounter,
             this.buttonExportMailboxes,
             this.buttonImportMailboxes,
-            this.buttonRemoveCounterNode,
             this.buttonSendTestEmail,
             this.buttonTestExchangeConnection,
         }));
@@ -3574,9 +3574,13 @@ public sealed partial class MonitorSettingsForm
             this.listViewPerformance,
             this.chkbxCounterConditions,
             this.buttonAddCounterCondition,
+            this.buttonAddPerformanceCounter,
+            this.buttonDeselectAllCounters,
             this.buttonEditCondition,
             this.buttonExportCounterConditions,
             this.buttonImportCounterConditions,
+            this.buttonRemoveCounterNode,
+            this.buttonSelectAllCounters,
         }));
         this.tabPage22.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
             this.notifyOnMatch,
@@ -3589,7 +3593,6 @@ public sealed partial class MonitorSettingsForm
             this.btnProcessMonitoringConditionRemove,
             this.editProcessButton,
             this.removeProcessButton,
-            this.buttonCreateFileWatch,
         }));
         this.tabPage37.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
             this.longQueryTimePriority,
@@ -3622,9 +3625,13 @@ public sealed partial class MonitorSettingsForm
             this.removeQueryFilterButton,
             this.buttonExportSqlQueries,
             this.buttonImportSqlQueries,
+            this.buttonMoveSqlQueryDown,
+            this.buttonMoveSqlQueryUp,
+            this.buttonTestSqlConnection,
         }));
         this.tabPage57.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
             this.chbSendFileWatchNotifications,
+            this.buttonCreateFileWatch,
         }));
         this.tabPage60.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
             NewCaption("Software"),
@@ -3643,7 +3650,6 @@ public sealed partial class MonitorSettingsForm
             this._notifyWhenServicesChangeCheckBox,
             NewCaption("Scheduled Tasks"),
             this.listViewScheduledTasks,
-            NewCaption("Exclude Services Check Box"),
             this._excludeServicesCheckBox,
             this._monitorWindowsServicesCheckBox,
             this._removeServicesButton,
@@ -3688,6 +3694,7 @@ public sealed partial class MonitorSettingsForm
             this.buttonObtainCollectorId,
             this.buttonTestAmazonConnection,
             this.linkObtainKeyLink,
+            this.linkUpdateAccessIdLink,
         }));
         this.tabPage70.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
             this.wsusMonitorCheckBox,
@@ -3807,6 +3814,7 @@ public sealed partial class MonitorSettingsForm
             this.textBoxServices,
             this.checkBoxServices,
             this.groupBoxServices,
+            this.buttonTestVMwareConnection,
         }));
         this.tabPageAzureMonitor.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
             NewCaption("Printers"),
@@ -3837,7 +3845,9 @@ public sealed partial class MonitorSettingsForm
             this.eraThreatNotifyCheckBox,
             this.eraThreatPriority,
             this.eraGroupBox,
+            this.buttonEraSetup,
             this.buttonEraTest,
+            this.buttonEraTestLink,
         }));
         this.storageCraftTabPage.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
             this.storageCraftFailedNotifyCheckBox,
@@ -3870,6 +3880,8 @@ public sealed partial class MonitorSettingsForm
             this._checkboxFullAccessMode,
             this.buttonResetDebugLog,
             this.buttonToggleMaintenance,
+            this.linkExportConfiguration,
+            this.linkImportConfiguration,
         }));
         this.tabPageSecurity.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
             this.checkBoxHideWindow,
@@ -3954,7 +3966,8 @@ public sealed partial class MonitorSettingsForm
         }));
         this.tabPage74.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
             this.useDefaultProxyRadio,
-            this.buttonTestSqlConnection,
+            NewCaption("Proxy Port"),
+            this.numericUpDownProxyPort,
             this.radioButtonCustomProxy,
             this.radioButtonNoProxy,
             NewCaption("Proxy Password"),
@@ -3974,8 +3987,6 @@ public sealed partial class MonitorSettingsForm
             this.movePluginDownButton,
             this.movePluginUpButton,
             this.buttonAddPlugin,
-            this.buttonMoveSqlQueryDown,
-            this.buttonMoveSqlQueryUp,
         }));
         this.tabPage50.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
             this.rulesControl,
@@ -4013,7 +4024,12 @@ public sealed partial class MonitorSettingsForm
         this.buttonRemove.Text = "Reset";
         this.buttonAdd.Text = "Connect";
         this.importDialog.Title = "Import";
+        this.comboBoxWindowsUpdates.Items.AddRange(new object[] { "All updates but the important ones", "All updates" });
+        this.priorityComboBoxNotificationOnWindowsUpdates.Items.AddRange(new object[] { "Highest", "High", "Normal", "Low", "Lowest" });
         this.exportDialog.Title = "Export";
+        this.linkImportConfiguration.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnImportConfigurationClicked);
+        this.linkExportConfiguration.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnExportConfigurationClicked);
+        this._hyperlbAdvancedEditor.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnPreventChangesLinkClicked);
         this.radioButtonMetric.CheckedChanged += new System.EventHandler(this.OnUnitCelsiusChecked);
         this._checkboxFullAccessMode.Click += new System.EventHandler(this.OnEnableMonitoringClicked);
         this.checkBoxHardDriveLimit.CheckedChanged += new System.EventHandler(this.OnHardDriveLimitToggled);
@@ -4120,7 +4136,7 @@ public sealed partial class MonitorSettingsForm
         this.linkUpdateAccessIdLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnUpdateAccessIdLinkClicked);
         this.buttonObtainCollectorId.Click += new System.EventHandler(this.OnObtainCollectorIdClick);
         this.linkObtainKeyLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnObtainKeyLinkClicked);
-        this._monitorWindowsServicesCheckBox.CheckedChanged += new System.EventHandler(this.OnMonitorFilesCheckedChanged);
+        this._excludeServicesCheckBox.CheckedChanged += new System.EventHandler(this.OnMonitorFilesCheckedChanged);
         this.buttonCreateFileWatch.Click += new System.EventHandler(this.OnCreateFileWatchClick);
         this._excludeServicesCheckBox.CheckedChanged += new System.EventHandler(this.OnExcludeServicesCheckedChanged);
         this._updateServicesButton.Click += new System.EventHandler(this.OnEditFileWatchClick);
