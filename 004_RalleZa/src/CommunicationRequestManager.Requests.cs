@@ -94,6 +94,13 @@ public sealed partial class CommunicationRequestManager : IDisposable
         return SetupActionRequestResult(GetServerModulesInfoViaWebSocket, client => client.GetServerModulesInfo(), null, null);
     }
 
+    public RebrandingSettings GetRebrandingSettings(RebrandingSettingsParameters parameters)
+    {
+        return SetupActionRequestResult(
+            () => _webSocketRequestManager.GetRebrandingSettings(parameters),
+            client => client.GetRebrandingSettings(_localSettings.ComputerIdentifier, parameters), null, null);
+    }
+
     public AgentAddons GetAgentAddons()
     {
         return SetupActionRequestResult(GetAgentAddonsViaWebSocket, GetAgentAddonsViaServer, null, null);

@@ -993,7 +993,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
         this.LazyWatcher?.Value?.Dispose();
         this.LazyScanner?.Value?.Dispose();
         this.LazyPoller?.Value?.Dispose();
-        this.LazyClient?.Value?.loo();
+        this.LazyClient?.Value?.ReleaseResources();
         this.lazyTaskRunner?.Value?.Dispose();
     }
 

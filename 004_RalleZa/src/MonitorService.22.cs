@@ -6,6 +6,7 @@ using System.ServiceProcess;
 using System.Threading;
 using System.Threading.Tasks;
 using RalleZa.CommandHandlers.Automation;
+using RalleZa.Service.Configuration;
 using RalleZa.Service.Configuration.Management.SCOM;
 using RalleZa.Service.Configuration.Networking;
 using RalleZa.Types;
@@ -206,6 +207,49 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
                 default:
                     expiry.Start();
                     return connectors.RefreshAllAsync(cancellationToken);
+            }
+        }
+    }
+
+    private sealed partial class RebrandingSettingsUpdater
+    {
+        /// <summary>
+        /// Asks the server for the branding that changed (support info, logo, icon) and records the
+        /// server's hashes of what was asked for, so the same branding is not asked for again.
+        /// </summary>
+        internal void ApplyRebranding()
+        {
+            try
+            {
+                if (!Parameters.SupportInfo && !Parameters.LogoSettings && !Parameters.IconSettings)
+                {
+                    return;
+                }
+
+                RebrandingSettings settings = Service.requestManager.GetRebrandingSettings(Parameters);
+                if (settings == null)
+                {
+                    return;
+                }
+
+                if (Parameters.SupportInfo)
+                {
+                    RuntimeSettings.SupportInfoHash = ServerInfo.SupportInfoHash;
+                }
+
+                if (Parameters.LogoSettings)
+                {
+                    RuntimeSettings.LogoHash = ServerInfo.LogoHash;
+                }
+
+                if (Parameters.IconSettings)
+                {
+                    RuntimeSettings.IconHash = ServerInfo.IconHash;
+                }
+            }
+            catch (Exception ex)
+            {
+                LogException(ex);
             }
         }
     }

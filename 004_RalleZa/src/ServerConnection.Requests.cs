@@ -122,6 +122,15 @@ public sealed partial class ServerConnection
         return networks?.Networks ?? new NetworkDetailsForAgent[0];
     }
 
+    internal RebrandingSettings GetRebrandingSettings(string computerIdentifier, RebrandingSettingsParameters parameters)
+    {
+        if (_useSecureServer)
+        {
+            return ProcessMessageSecurityFailure(s => s.GetRebrandingSettings(_accountUsername, this.GetAccountPassword(), computerIdentifier, parameters));
+        }
+        return GetServerProxy().GetRebrandingSettings(_accountUsername, this.GetAccountPassword(), computerIdentifier, parameters);
+    }
+
     internal AgentAddons GetAgentAddons(string computerIdentifier)
     {
         if (_useSecureServer)

@@ -474,6 +474,8 @@ namespace RalleZa.Service.Communication
 
         public ServerModuleInfo GetServerModuleInfo(int moduleId) => SendRequest<ServerModuleInfo>(nameof(GetServerModuleInfo), moduleId);
 
+        public RebrandingSettings GetRebrandingSettings(RebrandingSettingsParameters parameters) => SendRequest<RebrandingSettings>(nameof(GetRebrandingSettings), parameters);
+
         public AddonAgentStatus GetAddon(int addonId) => SendRequest<AddonAgentStatus>(nameof(GetAddon), addonId);
 
         public AddonAgentStatus SetAddonStatus(AddonAgentStatus status) => SendRequest<AddonAgentStatus>(nameof(SetAddonStatus), status);

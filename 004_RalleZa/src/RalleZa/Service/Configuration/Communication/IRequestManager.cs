@@ -427,6 +427,8 @@ namespace RalleZa.Service.Configuration.Communication
 
         ServerModulesInfo GetServerModulesInfo();
 
+        RebrandingSettings GetRebrandingSettings(RebrandingSettingsParameters parameters);
+
         AgentAddons GetAgentAddons();
 
         AddonAgentStatus GetAddon(int addonId);
