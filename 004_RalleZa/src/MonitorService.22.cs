@@ -22,6 +22,31 @@ using Task = System.Threading.Tasks.Task;
 public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotificationFilter, IErrorReporter, ICommandService, IDisposable
 {
     /// <summary>
+    /// The hard drives' cache and status, and the command families the server sends as one command
+    /// carrying the family's command (PatchCommand, PolicyCommand...); made when first used.
+    /// </summary>
+    private Lazy<HardDriveHandler> hardDrives;
+    private Lazy<CommandFamilyHandler> commandFamilies;
+
+    private Lazy<HardDriveHandler> hardDriveHandler => hardDrives ?? (hardDrives = new Lazy<HardDriveHandler>(() => new HardDriveHandler { Service = this }));
+
+    private Lazy<CommandFamilyHandler> CommandFamilies => commandFamilies ?? (commandFamilies = new Lazy<CommandFamilyHandler>(() => new CommandFamilyHandler { Service = this }));
+
+    private Lazy<CommandFamilyHandler> patchHandler => CommandFamilies;
+
+    private Lazy<CommandFamilyHandler> policyHandler => CommandFamilies;
+
+    private Lazy<CommandFamilyHandler> softwareHandler => CommandFamilies;
+
+    private Lazy<CommandFamilyHandler> scriptHandler => CommandFamilies;
+
+    private Lazy<CommandFamilyHandler> backupHandler => CommandFamilies;
+
+    private Lazy<CommandFamilyHandler> antivirusHandler => CommandFamilies;
+
+    private Lazy<CommandFamilyHandler> networkHandler => CommandFamilies;
+
+    /// <summary>
     /// The files a diagnostic package takes when the request names none: the agent's logs.
     /// </summary>
     private const string DEFAULT_ZIP_SERVICE_SEARCH_PATTERN = "*.log";
@@ -251,6 +276,54 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
             {
                 LogException(ex);
             }
+        }
+    }
+
+    /// <summary>
+    /// Keeps the service's copy of the hard drives current and sends them with their status.
+    /// </summary>
+    private sealed class HardDriveHandler
+    {
+        public MonitorService Service;
+
+        internal void Refresh()
+        {
+            HardDrives hardDrives = DataFactory.GetHardDrives();
+            if (hardDrives != null)
+            {
+                Service.CachedHardDrives = hardDrives;
+            }
+        }
+
+        internal void SendStatus()
+        {
+            try
+            {
+                Refresh();
+                if (Service.CachedHardDrives != null)
+                {
+                    Service.requestManager.SetHardDrives(Service.CachedHardDrives);
+                }
+            }
+            catch (Exception ex)
+            {
+                LogException(ex);
+            }
+        }
+    }
+
+    /// <summary>
+    /// A command family: its arguments carry the command to run ({"Command", "Arguments"}, as an
+    /// asynchronous request does), which is dispatched on the thread pool.
+    /// </summary>
+    private sealed class CommandFamilyHandler
+    {
+        public MonitorService Service;
+
+        internal void Execute(string arguments)
+        {
+            Request request = ReadInnerRequest(new Request(RuntimeSettings.ComputerIdentifier, null, Command.NoOperation, arguments));
+            Task.Factory.StartNew(() => Service.DispatchRequest(request));
         }
     }
 }
