@@ -6,6 +6,7 @@ using System.ServiceProcess;
 using System.Threading;
 using System.Threading.Tasks;
 using RalleZa.CommandHandlers.Automation;
+using RalleZa.Service.Configuration;
 using RalleZa.Service.Configuration.Management.SCOM;
 using RalleZa.Service.Configuration.Networking;
 using RalleZa.Types;
@@ -20,6 +21,31 @@ using Task = System.Threading.Tasks.Task;
 /// </summary>
 public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotificationFilter, IErrorReporter, ICommandService, IDisposable
 {
+    /// <summary>
+    /// The hard drives' cache and status, and the command families the server sends as one command
+    /// carrying the family's command (PatchCommand, PolicyCommand...); made when first used.
+    /// </summary>
+    private Lazy<HardDriveHandler> hardDrives;
+    private Lazy<CommandFamilyHandler> commandFamilies;
+
+    private Lazy<HardDriveHandler> hardDriveHandler => hardDrives ?? (hardDrives = new Lazy<HardDriveHandler>(() => new HardDriveHandler { Service = this }));
+
+    private Lazy<CommandFamilyHandler> CommandFamilies => commandFamilies ?? (commandFamilies = new Lazy<CommandFamilyHandler>(() => new CommandFamilyHandler { Service = this }));
+
+    private Lazy<CommandFamilyHandler> patchHandler => CommandFamilies;
+
+    private Lazy<CommandFamilyHandler> policyHandler => CommandFamilies;
+
+    private Lazy<CommandFamilyHandler> softwareHandler => CommandFamilies;
+
+    private Lazy<CommandFamilyHandler> scriptHandler => CommandFamilies;
+
+    private Lazy<CommandFamilyHandler> backupHandler => CommandFamilies;
+
+    private Lazy<CommandFamilyHandler> antivirusHandler => CommandFamilies;
+
+    private Lazy<CommandFamilyHandler> networkHandler => CommandFamilies;
+
     /// <summary>
     /// The files a diagnostic package takes when the request names none: the agent's logs.
     /// </summary>
@@ -207,6 +233,97 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
                     expiry.Start();
                     return connectors.RefreshAllAsync(cancellationToken);
             }
+        }
+    }
+
+    private sealed partial class RebrandingSettingsUpdater
+    {
+        /// <summary>
+        /// Asks the server for the branding that changed (support info, logo, icon) and records the
+        /// server's hashes of what was asked for, so the same branding is not asked for again.
+        /// </summary>
+        internal void ApplyRebranding()
+        {
+            try
+            {
+                if (!Parameters.SupportInfo && !Parameters.LogoSettings && !Parameters.IconSettings)
+                {
+                    return;
+                }
+
+                RebrandingSettings settings = Service.requestManager.GetRebrandingSettings(Parameters);
+                if (settings == null)
+                {
+                    return;
+                }
+
+                if (Parameters.SupportInfo)
+                {
+                    RuntimeSettings.SupportInfoHash = ServerInfo.SupportInfoHash;
+                }
+
+                if (Parameters.LogoSettings)
+                {
+                    RuntimeSettings.LogoHash = ServerInfo.LogoHash;
+                }
+
+                if (Parameters.IconSettings)
+                {
+                    RuntimeSettings.IconHash = ServerInfo.IconHash;
+                }
+            }
+            catch (Exception ex)
+            {
+                LogException(ex);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Keeps the service's copy of the hard drives current and sends them with their status.
+    /// </summary>
+    private sealed class HardDriveHandler
+    {
+        public MonitorService Service;
+
+        internal void Refresh()
+        {
+            HardDrives hardDrives = DataFactory.GetHardDrives();
+            if (hardDrives != null)
+            {
+                Service.CachedHardDrives = hardDrives;
+            }
+        }
+
+        internal void SendStatus()
+        {
+            try
+            {
+                Refresh();
+                if (Service.CachedHardDrives != null)
+                {
+                    Service.requestManager.SetHardDrives(Service.CachedHardDrives);
+                }
+            }
+            catch (Exception ex)
+            {
+                LogException(ex);
+            }
+        }
+    }
+
+    /// <summary>
+    /// A command family: its arguments carry the command to run ({"Command", "Arguments"}, as an
+    /// asynchronous request does), which is dispatched on the thread pool.
+    /// </summary>
+    private sealed class CommandFamilyHandler
+    {
+        public MonitorService Service;
+
+        internal void Execute(string arguments)
+        {
+            Request request = ReadInnerRequest(new Request(RuntimeSettings.ComputerIdentifier, null, Command.NoOperation, arguments));
+            Task.Factory.StartNew(() => Service.DispatchRequest(request));
         }
     }
 }
