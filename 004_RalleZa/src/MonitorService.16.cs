@@ -394,7 +394,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
                 // does not hold up the others.
                 Task.Run(() =>
                 {
-                    LogMessage(string.Format("Applying notification from queue ({0}:{1}:{2})", n.Id, n.Type.Description, n.Type.NativeValue));
+                    LogMessage(string.Format("Applying notification from queue ({0}:{1}:{2})", n.Identifier, n.Type.Description, n.Type.NativeValue));
                     ShouldNotify(n);
                 });
             }

@@ -17,7 +17,6 @@ using RalleZa.Service.Configuration.Management.SecurityCenter;
 using RalleZa.Service.Configuration.Networking;
 using RalleZa.Service.Configuration.Profiles;
 
-using RalleZa.Service.Configuration.Security;
 using RalleZa.SNMP;
 using RalleZa.Types;
 using RalleZa.Types.Addons;
