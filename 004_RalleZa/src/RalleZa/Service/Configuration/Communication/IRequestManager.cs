@@ -421,6 +421,8 @@ namespace RalleZa.Service.Configuration.Communication
 
         ServerModuleInfo GetServerModuleInfo(int moduleId);
 
+        AgentCommunicationData GetAgentCommunicationData();
+
         ServerModulesInfo GetServerModulesInfo();
 
         AgentAddons GetAgentAddons();
@@ -432,6 +434,8 @@ namespace RalleZa.Service.Configuration.Communication
         AddonAgentStatuses SetAddonStatuses(AddonAgentStatuses statuses);
 
         OSPatchSoftwareFeed[] GetSoftwareGlobalFeeds();
+
+        KbArticleCVEInfo[] GetCveInfoForKbArticles(int[] kbArticleIds);
 
         UpdateEvaluationResult[] ProcessWindowsUpdatesV2(AvailableUpdate[] availableUpdates, InstalledUpdate[] installedUpdates, HistoryEntry[] historyEntries, WindowsUpdateFailureModel[] failures);
 
