@@ -13,7 +13,6 @@ using RalleZa.CommandHandlers;
 using RalleZa.CommandHandlers.Automation;
 using RalleZa.Common;
 using RalleZa.Common.Extensions;
-using RalleZa.Engine;
 using RalleZa.Service;
 using RalleZa.Service.Communication;
 using RalleZa.Service.Configuration;
@@ -402,7 +401,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 
     public ServerConnection CreateConnection(bool enableSmartDo, ConnectionRequestor? connectionRequestor)
     {
-        return ServerConnection.etq(enableSmartDo, connectionRequestor, lifetimeScope.Resolve<IRuntimeSettings>());
+        return ServerConnection.GetInstance(enableSmartDo, connectionRequestor, lifetimeScope.Resolve<IRuntimeSettings>());
     }
 
     public void ReleaseConnection(ServerConnection connection)
