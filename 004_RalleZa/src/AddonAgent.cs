@@ -1195,7 +1195,7 @@ internal abstract class AddonAgent : IAddon
 	/// <returns></returns>
 	private string GetGeneralSettingsFileName()
 	{
-		return addonNameProvider.GetAddonGeneralSettingsFileName(GetAddonType());
+		return addonNameProvider.GetPackageFilePath(GetAddonType());
 	}
 
 	/// <summary>

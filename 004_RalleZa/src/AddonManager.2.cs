@@ -6,9 +6,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Task = System.Threading.Tasks.Task;
 using Autofac;
-using LegacyMonitorTypes;
 using RalleZa;
-using RalleZa.Client.Data;
 using RalleZa.Service.Configuration;
 using RalleZa.Service.Configuration.Communication;
 using RalleZa.Types;
@@ -403,7 +401,7 @@ internal static class AddonManager
 						IAddon addon = entry.Value;
 						if (addon != null && addon.IsInstalled())
 						{
-							addon.RunHealthCheck();
+							addon.Execute();
 						}
 					}
 					catch (ThreadAbortException)
@@ -651,7 +649,7 @@ internal static class AddonManager
 					{
 						if (addons.ContainsKey(item2.Key))
 						{
-							addons[item2.Key].ApplyServerStatus((response == null) ? null : ((response.Statuses != null) ? response.Statuses.FirstOrDefault((AddonAgentStatus status) => status != null && status.GetAddonType() == item2.Key) : null), item2.Value.Item1);
+							addons[item2.Key].StatusDetailsReceived((response == null) ? null : ((response.Statuses != null) ? response.Statuses.FirstOrDefault((AddonAgentStatus status) => status != null && status.GetAddonType() == item2.Key) : null), item2.Value.Item1);
 						}
 					}
 					catch (Exception ex3)
@@ -671,7 +669,7 @@ internal static class AddonManager
 							{
 								continue;
 							}
-							addons[addonAgentStatus.GetAddonType()].ApplyServerStatus(addonAgentStatus, null);
+							addons[addonAgentStatus.GetAddonType()].StatusDetailsReceived(addonAgentStatus, null);
 						}
 						catch (Exception ex2)
 						{
@@ -703,7 +701,7 @@ internal static class AddonManager
 			try
 			{
 				AddonAgentStatus item = requestManager.SetAddonStatus(status);
-				addons[status.GetAddonType()].ApplyServerStatus(item, message);
+				addons[status.GetAddonType()].StatusDetailsReceived(item, message);
 			}
 			catch (Exception ex)
 			{

@@ -269,7 +269,7 @@ internal sealed class BitdefenderAddon : AddonAgent
         }
     }
 
-    public override void InitializeAgentAfterRegistration()
+    public override void Execute()
     {
         if (this.RequiresLicenseCheck() && localBitDefenderIsInstalled(false))
         {
@@ -277,7 +277,7 @@ internal sealed class BitdefenderAddon : AddonAgent
         }
     }
 
-    protected override void OnReceiveHeartbeatOnScreenConnect(AddonAgentStatusDetails settings)
+    protected override void PopulateStatusDetails(AddonAgentStatusDetails settings)
     {
     }
 
@@ -285,7 +285,7 @@ internal sealed class BitdefenderAddon : AddonAgent
     {
     }
 
-    protected override void OnReceiveInstallerCommand(int id, string[] parameters)
+    protected override void OnCustomCommand(int id, string[] parameters)
     {
         if (!this.installVerified)
         {
@@ -331,7 +331,7 @@ internal sealed class BitdefenderAddon : AddonAgent
 
         try
         {
-            AddonManager.GetHost().SetTimeout(60);
+            AddonManager.GetHost().WaitForAddonManager(60);
             if (type == BitdefenderCommandType.UPDATE)
             {
                 statusFlag = BitdefenderStatus.InstallingUpdates;
@@ -471,7 +471,7 @@ internal sealed class BitdefenderAddon : AddonAgent
         bool isInstalled;
         try
         {
-            AddonManager.GetHost().SetTimeout(60);
+            AddonManager.GetHost().WaitForAddonManager(60);
             isInstalled = AddonsClient.CreateConnected().BitdefenderIsInstalled().Result;
             if (!isInstalled)
             {
@@ -792,7 +792,7 @@ internal sealed class BitdefenderAddon : AddonAgent
         bool result;
         try
         {
-            AddonManager.GetHost().SetTimeout(60);
+            AddonManager.GetHost().WaitForAddonManager(60);
             using (var client = AddonsClient.CreateConnected())
             {
                 var booleanResult = client.BitdefenderIsUpToDate();
@@ -817,7 +817,7 @@ internal sealed class BitdefenderAddon : AddonAgent
     {
         try
         {
-            AddonManager.GetHost().KillRPackRemovers();
+            AddonManager.GetHost().Stop();
         }
         catch (Exception ex)
         {
@@ -851,7 +851,7 @@ internal sealed class BitdefenderAddon : AddonAgent
             LogMessage("BitdefenderUninstall not called. BitdefenderNewIntegrationEnabledOnServer was set to false");
             return;
         }
-        AddonManager.GetHost().SetTimeout(60);
+        AddonManager.GetHost().WaitForAddonManager(60);
         BooleanResult uninstallResult = null;
         var uninstallAction = new Action(() =>
                                                     {

@@ -17,9 +17,9 @@ public sealed class CommandProcessor : RegistryPolicyApplier
     /// </summary>
     protected override void ProcessEntry(ReportSettings settings, IRegistryKey key)
     {
-        TraceLog.Trace("Registry", "Removing value " + settings.GetPolicy().GetName() + " at " + key.GetPath() + ".", false);
+        TraceLog.Trace("Registry", "Removing value " + settings.GetPolicy().GetValueName() + " at " + key.GetPath() + ".", false);
 
-        RegistryPolicyApplier.DeleteValue(settings.GetPolicy().GetName(), key);
+        RegistryPolicyApplier.DeleteValue(settings.GetPolicy().GetValueName(), key);
     }
 
     /// <summary>
@@ -30,7 +30,7 @@ public sealed class CommandProcessor : RegistryPolicyApplier
     {
         foreach (ConfigurationHolder holder in holders)
         {
-            TraceLog.Trace("Registry", "Applying profile " + holder.GetProfile().GetName() + " at " + key.GetPath() + ".", false);
+            TraceLog.Trace("Registry", "Applying profile " + holder.GetProfile().GetValueName() + " at " + key.GetPath() + ".", false);
 
             RegistryPolicyApplier.ApplyKeyPair(holder.GetProfile(), key);
         }

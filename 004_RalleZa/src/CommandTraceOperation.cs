@@ -1,7 +1,7 @@
 using RalleZa.Types;
 
 /// <summary>
-/// Records a failed registration as an event and traces it before the registration is retried.
+/// Deletes the named value of a key under HKLM (a value that is not there is no error).
 /// </summary>
 internal sealed class CommandTraceOperation : NamedOperationBase
 {
@@ -12,8 +12,7 @@ internal sealed class CommandTraceOperation : NamedOperationBase
 
     public override void Execute()
     {
-        // The event is logged before the trace, using the operation's name and category.
-        GetState().LogEvent(GetName(), GetCategory(), false, true);
+        GetState().DeleteRegistryValue(GetName(), GetCategory(), false, true);
         TraceLog.Trace("Last Server Register operation resulted in exception. ", "Retrying Registration with the server " + GetCategory() + StringResolver.GetString(-3840485) + GetName(), false);
     }
 }

@@ -58,11 +58,11 @@ internal sealed class EdrAddon : AddonAgent
     {
     }
 
-    public override void SendStatusToDataManager()
+    public override void Execute()
     {
     }
 
-    protected override void HandleRemoveAddon(AddonAgentStatusDetails addonStatus)
+    protected override void PopulateStatusDetails(AddonAgentStatusDetails addonStatus)
     {
     }
 
@@ -70,7 +70,7 @@ internal sealed class EdrAddon : AddonAgent
     {
     }
 
-    protected override void SpecificEnable(int currentStatus, string[] args)
+    protected override void OnCustomCommand(int currentStatus, string[] args)
     {
     }
 }

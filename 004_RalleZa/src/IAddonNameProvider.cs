@@ -7,5 +7,5 @@ internal interface IAddonNameProvider
 {
     string GetAddonDisplayName(AddonType addonType);
 
-    string GetAddonShortName(AddonType addonType);
+    string GetPackageFilePath(AddonType addonType);
 }

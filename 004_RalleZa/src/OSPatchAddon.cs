@@ -143,7 +143,7 @@ internal sealed class OSPatchAddon : AddonAgent {
         }
     }
 
-    public override void HandleCustomCommands() {
+    public override void Execute() {
         //  Has not any commands to be executed
     }
 
@@ -217,7 +217,7 @@ internal sealed class OSPatchAddon : AddonAgent {
         }
     }
 
-    protected override void SetHandleStatus(AddonAgentStatusDetails entry) {
+    protected override void PopulateStatusDetails(AddonAgentStatusDetails entry) {
         if (entry == null) {
             throw new Exception(Strings.Error_AddonOsPatch_HandleStatus___1_);
         }
@@ -269,7 +269,7 @@ internal sealed class OSPatchAddon : AddonAgent {
         }
     }
 
-    protected override void ExecuteCommand(int type, string[] e) {
+    protected override void OnCustomCommand(int type, string[] e) {
         OSPatchCommandType patchType;
         try {
             patchType = EnumType.Parse<OSPatchCommandType>(type);

@@ -18,6 +18,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using WindowsUpdateIdentity = RalleZa.Service.Addons.PatchManagement.OSPatch.Models.WindowsUpdateIdentity;
 
 internal sealed partial class PatchHistoryManager : IPatchManagementHistoryService
 {
@@ -256,7 +257,7 @@ internal sealed partial class PatchHistoryManager : IPatchManagementHistoryServi
                     PatchRunStartDate = patchRunStartTimestamp,
                     PatchRunEndDate = patchRunEndTimestamp,
                     Status = InstallResultIncludedInReport(e) ? WindowsInstallStatus.Failed : WindowsInstallStatus.RebootPending,
-                    ResultCode = e.Status == InstallResultStatus.Installed ? 0x80240034u : e.Result,
+                    ResultCode = e.Status == InstallResultStatus.DOWNLOAD_FAILED ? 0x80240034u : e.Result,
                     InstalledByAgent = true,
                     PolicyId = policyId > 0 ? new NullableInt64 { Value = policyId.Value } : (NullableInt64)null,
                     UpdateDetails = GetUpdateDetailsFromInstallResult(e)
@@ -384,12 +385,12 @@ internal sealed partial class PatchHistoryManager : IPatchManagementHistoryServi
 
     private static void Trace(string message)
     {
-        TraceLog.Trace(StringResolver.GetString(-3810372), message, isWarningOrError: false);
+        TraceLog.Trace(StringResolver.GetString(-3810372), message, false);
     }
 
     private static void Trace(Exception exception)
     {
-        TraceLog.Trace(StringResolver.GetString(-3810372), exception, isWarningOrError: false);
+        TraceLog.Trace(StringResolver.GetString(-3810372), exception, false);
     }
 
     private void SaveLocalData()
@@ -424,17 +425,17 @@ internal sealed partial class PatchHistoryManager : IPatchManagementHistoryServi
 
     private static bool InstallResultIncludedInReport(InstallResult entry)
     {
-        return (entry.Status == InstallResultStatus.Failed && !TreatAsSucceededCodes.Contains(entry.Result)) || entry.Status == InstallResultStatus.Installed;
+        return (entry.Status == InstallResultStatus.INSTALL_FAILED && !TreatAsSucceededCodes.Contains(entry.Result)) || entry.Status == InstallResultStatus.DOWNLOAD_FAILED;
     }
 
     private static bool InstallResultMissingReboot(InstallResult entry)
     {
-        return entry.Status == InstallResultStatus.MissingReboot;
+        return entry.Status == InstallResultStatus.INSTALLED_REBOOT_REQUIRED;
     }
 
     private static bool InstallIncludesUpdateDetails(InstallResult entry)
     {
-        return entry.Status == InstallResultStatus.MissingReboot;
+        return entry.Status == InstallResultStatus.INSTALLED_REBOOT_REQUIRED;
     }
 
     private static WindowsUpdateFailureModel MapFailure(WindowsUpdateInstall failedTrackedUpdate)

@@ -245,7 +245,7 @@ internal sealed class PatchInstallCoordinator {
 				InstallResult result = installationResults?.FirstOrDefault(ir => ir.UpdateId == updateToInstall.Id);
 				// A missing result counts as a failure, as does any status other than success or
 				// success needing a reboot.
-				bool failed = result is not {Status: InstallResultStatus.Success or InstallResultStatus.SuccessButRebootRequired};
+				bool failed = result is not {Status: InstallResultStatus.INSTALLED or InstallResultStatus.INSTALLED_REBOOT_REQUIRED};
 
 				this.patchEvents.UpdateCurrentEvent((ev, events) => {
 					var requestedUpdate = events.Updates.First(wupdate => wupdate.Id == updateToInstall.Id);

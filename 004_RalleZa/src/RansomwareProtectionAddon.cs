@@ -34,12 +34,9 @@ internal sealed partial class RansomwareProtectionAddon : AddonAgent
         _heartbeat.AddDetectionHandler(new AntiransomwareDetectionHandler(OnHeartbeat));
     }
 
-    protected override bool SupportsActiveEvents
+    protected override bool SupportsActiveEvents()
     {
-        get
-        {
-            return false;
-        }
+        return false;
     }
 
     /// <summary>
@@ -255,7 +252,7 @@ internal sealed partial class RansomwareProtectionAddon : AddonAgent
         _heartbeat.Configure(RansomwareMappingExtensions.ToServiceConfiguration(GetPolicy()));
     }
 
-    public override void EnableHeartbeatIfNecessary()
+    public override void Execute()
     {
         if (!RequiresLicenseCheck())
         {
@@ -429,7 +426,7 @@ internal sealed partial class RansomwareProtectionAddon : AddonAgent
         return true;
     }
 
-    protected override void ProcessCommand(int commandTypeId, string[] args)
+    protected override void OnCustomCommand(int commandTypeId, string[] args)
     {
         if (commandTypeId == ((EnumType)RansomwareProtectionCommandType.CLEAR).Id)
         {
@@ -579,7 +576,7 @@ internal sealed partial class RansomwareProtectionAddon : AddonAgent
         }
     }
 
-    protected override void PrepareStatus(AddonAgentStatusDetails status)
+    protected override void PopulateStatusDetails(AddonAgentStatusDetails status)
     {
         lock (_updateLock)
         {

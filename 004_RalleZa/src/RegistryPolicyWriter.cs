@@ -23,11 +23,11 @@ public sealed class RegistryPolicyWriter : RegistryPolicyApplier
     {
         // The trace happens before the write, so the attempt is recorded even if SetValue throws.
         TraceLog.Trace(StringResolver.GetString(-3826997),
-            StringResolver.GetString(-3840704) + settings.GetPolicy().GetName() +
-            StringResolver.GetString(-3840610) + settings.GetPolicy().GetData() +
+            StringResolver.GetString(-3840704) + settings.GetPolicy().GetValueName() +
+            StringResolver.GetString(-3840610) + settings.GetPolicy().GetValueData() +
             StringResolver.GetString(-3840762) + registryKey.GetPath() +
             StringResolver.GetString(-3804412), false);
-        registryKey.SetValue(settings.GetPolicy().GetName(), settings.GetPolicy().GetData(), settings.GetPolicy().GetKind());
+        registryKey.SetValue(settings.GetPolicy().GetValueName(), settings.GetPolicy().GetValueData(), settings.GetPolicy().GetValueKind());
     }
 
     protected override void ProcessEntries(List<ConfigurationHolder> entries, IRegistryKey registryKey)
@@ -35,22 +35,22 @@ public sealed class RegistryPolicyWriter : RegistryPolicyApplier
         foreach (ConfigurationHolder entry in entries)
         {
             TraceLog.Trace(StringResolver.GetString(-3826997),
-                StringResolver.GetString(-3840631) + entry.GetProfile().GetName() +
-                StringResolver.GetString(-3840610) + entry.GetProfile().GetData() +
+                StringResolver.GetString(-3840631) + entry.GetProfile().GetValueName() +
+                StringResolver.GetString(-3840610) + entry.GetProfile().GetValueData() +
                 StringResolver.GetString(-3840762) + registryKey.GetPath() +
                 StringResolver.GetString(-3804412), false);
             // ApplyKeyPair runs for every entry, before the blank-numeric check.
             ApplyKeyPair(entry.GetProfile(), registryKey);
             // Numeric kinds with blank data are traced with the flag set and not written, which
             // leaves any existing value in place.
-            if (NumericValueKinds.Contains(entry.GetProfile().GetKind()) && string.IsNullOrWhiteSpace(entry.GetProfile().GetData()))
+            if (NumericValueKinds.Contains(entry.GetProfile().GetValueKind()) && string.IsNullOrWhiteSpace(entry.GetProfile().GetValueData()))
             {
                 TraceLog.Trace(StringResolver.GetString(-3826997),
-                    StringResolver.GetString(-3840571) + entry.GetProfile().GetName() + StringResolver.GetString(-3841021), true);
+                    StringResolver.GetString(-3840571) + entry.GetProfile().GetValueName() + StringResolver.GetString(-3841021), true);
             }
             else
             {
-                registryKey.SetValue(entry.GetProfile().GetName(), entry.GetProfile().GetData(), entry.GetProfile().GetKind());
+                registryKey.SetValue(entry.GetProfile().GetValueName(), entry.GetProfile().GetValueData(), entry.GetProfile().GetValueKind());
             }
         }
     }

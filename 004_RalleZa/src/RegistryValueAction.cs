@@ -17,7 +17,7 @@ internal sealed class RegistryValueAction : NamedOperationBase
     /// </summary>
     public override void Execute()
     {
-        GetState().SetValue(GetName(), GetCategory(), _valueKind, _value, true);
+        GetState().SetRegistryValue(GetName(), GetCategory(), _valueKind, _value, true);
         TraceLog.Trace(StringResolver.GetString(-3840058), string.Format(StringResolver.GetString(-3840508), GetCategory(), _value, GetName()), false);
     }
 }

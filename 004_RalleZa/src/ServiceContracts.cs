@@ -111,9 +111,9 @@ internal interface IAddon
 
 	string GetVersion();
 
-	void ReportAgentStatus(AddonAgentStatus status, string message);
+	void StatusDetailsReceived(AddonAgentStatus status, string message);
 
-	void Uninstall();
+	void Execute();
 
 	PersistedAddonSettings LoadSettings();
 }

@@ -82,7 +82,7 @@ internal sealed class WebrootAddon : AddonAgent
                     {
                         return;
                     }
-                    AddonManager.GetHost().kti(60);
+                    AddonManager.GetHost().WaitForAddonManager(60);
                     using (AddonsClient webrootHelper = AddonsClient.CreateConnected())
                     {
                         Status getStatusResult = webrootHelper.WebrootGetStatus();
@@ -166,7 +166,7 @@ internal sealed class WebrootAddon : AddonAgent
         }
     }
 
-    public override void __n34b0743355257947acfa6641()
+    public override void Execute()
     {
         if (base.RequiresLicenseCheck())
         {
@@ -240,7 +240,7 @@ internal sealed class WebrootAddon : AddonAgent
         }
     }
 
-    protected override void __n5069fdce05274f7cca6d2241(AddonAgentStatusDetails details)
+    protected override void PopulateStatusDetails(AddonAgentStatusDetails details)
     {
         if (details is null)
         {
@@ -267,7 +267,7 @@ internal sealed class WebrootAddon : AddonAgent
     /// <summary>
     /// Esegue un comando WebRoot
     /// </summary>
-    protected override void __nbced86f283ddd4ff90f21389(int commandId, string[] arguments)
+    protected override void OnCustomCommand(int commandId, string[] arguments)
     {
         // Non gestito
         if (!this._isManaged)
@@ -312,7 +312,7 @@ internal sealed class WebrootAddon : AddonAgent
         // Process
         try
         {
-            AddonManager.GetHost().kti(60);
+            AddonManager.GetHost().WaitForAddonManager(60);
 
             OperationResult webrootResult;
             if (WebrootCommandType.DEEP_SCAN == webrootCommand)
@@ -681,7 +681,7 @@ internal sealed class WebrootAddon : AddonAgent
             {
                 return false;
             }
-            AddonManager.GetHost().kti(60);
+            AddonManager.GetHost().WaitForAddonManager(60);
             using (AddonsClient webrootHelper = AddonsClient.CreateConnected())
             {
                 BooleanResult webrootResult = webrootHelper.WebrootIsInstalled();
@@ -1123,7 +1123,7 @@ internal sealed class WebrootAddon : AddonAgent
     {
         try
         {
-            AddonManager.GetHost().kth();
+            AddonManager.GetHost().Stop();
         }
         catch (Exception ex)
         {

@@ -42,6 +42,9 @@ namespace RalleZa.Types
         public bool SupportLowStorageNotification { get; set; }
 
         [DataMember]
+        public bool SupportsPatchHistoryDetails { get; set; }
+
+        [DataMember]
         public bool TopologyTreeView { get; set; }
 
         [DataMember]

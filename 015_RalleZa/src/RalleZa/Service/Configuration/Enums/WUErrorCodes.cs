@@ -8,6 +8,8 @@ namespace RalleZa.Service.Configuration.Enums
         /// <summary>WU_S_ALREADY_INSTALLED.</summary>
         UpdateAlreadyInstalled = 0x00240006,
         /// <summary>WU_E_NO_UPDATE.</summary>
-        NoUpdatesToInstall = 0x80240024
+        NoUpdatesToInstall = 0x80240024,
+        /// <summary>WU_E_UPDATE_NOT_PROCESSED: a queued update that was not processed.</summary>
+        QueuedUpdateNotFound = 0x80240035
     }
 }
