@@ -1,9 +1,12 @@
+using RalleZa.Service;
 using RalleZa.Service.Configuration;
 
 /// <summary>
 /// The active state is the server-enabled flag in RuntimeSettings, and setting it writes that flag.
+/// It is the flag store of the Bitdefender integration toggle (IFlagStore, as ServiceModule
+/// registers it) as well as its run state.
 /// </summary>
-internal sealed class BitdefenderIntegrationSettings : IRunState
+internal sealed class BitdefenderIntegrationFeature : IRunState, IFlagStore
 {
 	public bool IsActive()
 	{
@@ -13,5 +16,15 @@ internal sealed class BitdefenderIntegrationSettings : IRunState
 	public void SetActive(bool enabled)
 	{
 		RuntimeSettings.BitdefenderNewIntegrationEnabledOnServer = enabled;
+	}
+
+	public bool GetFlag()
+	{
+		return IsActive();
+	}
+
+	public void SetFlag(bool value)
+	{
+		SetActive(value);
 	}
 }

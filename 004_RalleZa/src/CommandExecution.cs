@@ -1,14 +1,11 @@
 using System;
-using MMUtilsFw.ExtensionMethods;
 
-using TheDotNetSDK = System.Diagnostics;
 using RalleZa.Types;
-using RalleZa.Common;
-using RalleZa.Core.MonitorDataEngine;
 
 /// <summary>
-/// Sends one add-on operation and its argument to the engine and logs the result. Failures are
-/// logged and never rethrown to the caller.
+/// Registers the named Windows Update service (the operation's value as the registration flags,
+/// the argument as the authorization cab path) and logs the result. Failures are logged and never
+/// rethrown to the caller.
 /// </summary>
 internal sealed class CommandExecution : TraceableComponent
 {
@@ -35,9 +32,8 @@ internal sealed class CommandExecution : TraceableComponent
     {            
         try
         {
-            // The operation enum is sent as its integer value, so the engine depends on those
-            // numbers staying fixed.
-            GetErrorTracker().IncludeAndExecute(GetComponentName(), (int) GetOperation(), GetArgument());
+            // The operation enum is passed as its integer value, so those numbers must stay fixed.
+            GetErrorTracker().AddService(GetComponentName(), (int) GetOperation(), GetArgument());
             // The success line is logged only when the include-and-execute call returned without
             // throwing.
             LogMessage("PingAddonExecHandler.RunExecutionImplementationL::include+execute::" + GetComponentName() + " says: \"addon input gz sent to the engine\"");

@@ -26,7 +26,7 @@ public sealed class CommandProcessor : RegistryPolicyApplier
     /// Profiles are applied in list order, so a later profile writing the same key pair wins; an
     /// empty list changes nothing.
     /// </summary>
-    protected override void ProcessProfiles(List<ConfigurationHolder> holders, IRegistryKey key)
+    protected override void ProcessEntries(List<ConfigurationHolder> holders, IRegistryKey key)
     {
         foreach (ConfigurationHolder holder in holders)
         {

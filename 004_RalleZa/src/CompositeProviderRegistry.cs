@@ -45,13 +45,13 @@ internal sealed class CompositeProviderRegistry : IProcessorProvider
     segmentWriters.AddRange((IEnumerable<IProcessor>) this.redisWriter.GetAllItems());
     segmentWriters.AddRange((IEnumerable<IProcessor>) this.httpWriter.GetAllMessages());
     segmentWriters.AddRange((IEnumerable<IProcessor>) this.websocketWriter.GetAllItems());
-    segmentWriters.AddRange((IEnumerable<IProcessor>) this.sqlServerWriter.__na55cfef58307c7ae08e69e29());
+    segmentWriters.AddRange((IEnumerable<IProcessor>) this.sqlServerWriter.GetAllItems());
     // Adds exactly one item, even if CreateDefaultConnection returns null, so the list can contain
     // a null entry.
     segmentWriters.Add((IProcessor) this.swarmNotificationPublisher.CreateDefaultConnection());
     segmentWriters.AddRange((IEnumerable<IProcessor>) this.influxDbWriter.GetAllItems());
     // A null clientConfig passes null through to the provider rather than skipping it.
-    segmentWriters.AddRange((IEnumerable<IProcessor>) this.otelWriter.__nebe08d473d94f1d27d940d0e(clientConfig?.OtherMicrosoftProducts()));
+    segmentWriters.AddRange((IEnumerable<IProcessor>) this.otelWriter.GetResetProcessors(clientConfig?.OtherMicrosoftProducts()));
     return segmentWriters;
   }
 }

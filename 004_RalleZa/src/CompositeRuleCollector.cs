@@ -43,7 +43,7 @@ internal sealed class CompositeRuleCollector : IProcessorFactory
         processors.AddRange(_itemSource.GetItems(settings.AutomaticUpdateMode()));
         processors.AddRange(_rebootListSource.GetItems(settings.RebootAfterInstall()));
         processors.AddRange(_preventListSource.GetItems(settings.PreventWindowsUpdates()));
-        processors.AddRange(_messageListSource.GetItems(settings.ActiveHours()));
+        processors.AddRange(_messageListSource.GetMessages(settings.ActiveHours()));
         processors.AddRange(_featureQuery.GetItems(settings.DeferFeatureUpdates(), settings.FeatureDeferDays()));
         processors.AddRange(_qualityQuery.GetItems(settings.DeferQualityUpdates(), settings.QualityDeferDays()));
         // Add rather than AddRange: the connection factory yields exactly one processor, while the

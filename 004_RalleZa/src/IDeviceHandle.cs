@@ -9,5 +9,5 @@ public interface IDeviceHandle : IDisposable
 
     IntPtr Query(uint index);
 
-    uint Register(bool first, bool second, Guid firstId, Guid secondId);
+    uint SaveGpo(bool first, bool second, Guid firstId, Guid secondId);
 }

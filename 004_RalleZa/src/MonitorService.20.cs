@@ -28,6 +28,8 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using Task = System.Threading.Tasks.Task;
+using CheckForUpdatesOptions = RalleZa.Service.Configuration.WindowsUpdates.CheckForUpdatesOptions;
+using UpdateStateChangedEventArgs = RalleZa.Service.Configuration.WindowsUpdates.UpdateStateChangedEventArgs;
 
 public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotificationFilter, IErrorReporter, ICommandService, IDisposable
 {

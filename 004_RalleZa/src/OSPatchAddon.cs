@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using Google.Protobuf;
+using Localization;
 using RalleZa.Types;
 using RalleZa.Types.Addons;
 using RalleZa.Types.Addons.OSPatch;
@@ -11,7 +12,7 @@ using RalleZa.Service.Configuration.Interfaces;
 using RalleZa.Service.Configuration.Communication;
 using PatchStartType = RalleZa.Types.Addons.OSPatch.OSPatchEvents.Types.PatchStartType;
 
-internal sealed class OSPatchAddon : AddonAgent {
+internal sealed partial class OSPatchAddon : AddonAgent {
 
     public delegate void PatchFinishedHandler();
     public delegate void PatchStartingHandler();
@@ -188,7 +189,7 @@ internal sealed class OSPatchAddon : AddonAgent {
         // restart.
         if (value?.Settings == null) {
             SaveSettingsData((value?.Settings));
-            globalPolicy = null;
+            this.globalPolicy = null;
             return true;
         }
         GlobalPolicy globalPolicy = GlobalPolicy.Parser.ParseFrom(value.Settings);

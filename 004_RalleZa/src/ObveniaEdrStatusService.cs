@@ -1,9 +1,6 @@
 using RalleZa.Common;
-using RalleZa.LocalizationProvider;
 using System;
 using System.Text;
-using MMUtilsFw.ExtensionMethods;
-using RalleZa.Integration.Obvenia.Edr;
 using RalleZa.Types.Common.Interfaces;
 using RalleZa.Service.Configuration.Integration.Obvenia.Edr;
 
@@ -103,11 +100,11 @@ internal sealed class ObveniaEdrStatusService : IObveniaEdrAgentChecker, RalleZa
     /// </summary>
     static bool IsActive(ObveniaEdrState state)
     {
-        if (string.IsNullOrWhiteSpace(state.GetConfiguration().GetAgentId()))
+        if (string.IsNullOrWhiteSpace(state.GetConfiguration().GetValue()))
             return false;
 
-        return state.GetScanResult().GetIsAgentRunning() == true
-            || state.GetScanResult().GetIsAgentConnected() == true
-            || state.GetScanResult().GetIsAgentInstalled() == true;
+        return state.GetScanResult().GetFirstFlag() == true
+            || state.GetScanResult().GetSecondFlag() == true
+            || state.GetScanResult().GetThirdFlag() == true;
     }
 }

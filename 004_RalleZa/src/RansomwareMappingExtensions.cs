@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using RalleZa.Types;
 using RalleZa.Types.Addons.RansomwareProtection;
 

@@ -14,7 +14,7 @@ public sealed class RegistryConfigWriter : RegistryPolicyApplier
         registryKey.SetValue(settings.GetPolicy().GetValueName(), settings.GetPolicy().GetValueData(), settings.GetPolicy().GetValueKind());
     }
 
-    protected override void ProcessProfiles(List<ConfigurationHolder> holders, IRegistryKey registryKey)
+    protected override void ProcessEntries(List<ConfigurationHolder> holders, IRegistryKey registryKey)
     {
         foreach (ConfigurationHolder holder in holders)
         {

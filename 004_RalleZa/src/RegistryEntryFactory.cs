@@ -7,7 +7,7 @@ internal sealed class RegistryEntryFactory : IBhjQuery2
     /// Always writes the flag value first. When enabled, it also sets the number value; when
     /// disabled, it deletes the number value instead of leaving a stale one behind.
     /// </summary>
-    public List<NamedOperationBase> __nfde504e67639d0b374bb865c(bool enabled, int value)
+    public List<NamedOperationBase> GetItems(bool enabled, int value)
     {
         // enabled true becomes 1 and false becomes 0, both stored as DWORDs under the same key.
         List<NamedOperationBase> operations = new List<NamedOperationBase> { CreateFlagValue(enabled) };
@@ -22,7 +22,7 @@ internal sealed class RegistryEntryFactory : IBhjQuery2
         return operations;
     }
 
-    public List<NamedOperationBase> __na55cfef58307c7ae08e69e29()
+    public List<NamedOperationBase> GetAllItems()
     {
         // Removes both values, flag first and then number, matching the order used on creation.
         return new List<NamedOperationBase> { DeleteFlagValue(), DeleteNumberValue() };

@@ -6,4 +6,10 @@ internal static class Resource
     internal static string FileTransferHandler_File_Delete_Not_Allowed => "Deleting files is not allowed on this computer.";
 
     internal static string UndefinedFileTransferOperationType => "Undefined file transfer operation type:";
+
+    internal static string AddonsClientOpenError => "Could not connect to the add-on manager.";
+
+    internal static string FunctionStartTraceText => "Local group policy call.";
+
+    internal static string InteropHelperException => "The local group policy returned no registry key.";
 }

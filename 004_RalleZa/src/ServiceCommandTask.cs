@@ -18,7 +18,7 @@ internal sealed class ServiceCommandTask : TraceableComponent
         // All three outcomes are logged with the component name, and no exception leaves Execute.
         try
         {
-            this.GetErrorTracker().Process(this.GetComponentName());
+            this.GetErrorTracker().RemoveService(this.GetComponentName());
             this.LogMessage(StringResolver.GetString(-3840261) + this.GetComponentName() + StringResolver.GetString(-3840278));
         }
         catch (COMException ex) when (ex.ErrorCode == ServiceNotFoundErrorCode)

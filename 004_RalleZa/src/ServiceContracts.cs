@@ -46,7 +46,7 @@ internal interface IFileInspector
 {
 	bool IsExcluded(FileSystemInfo entry);
 
-	string ReadFileText(FileInfo file, Encoding encoding);
+	string ReadAllText(FileInfo file, Encoding encoding);
 
 	string NormalizePath(string path);
 }
@@ -179,7 +179,7 @@ internal interface IVmListProvider
 {
 	List<IProcessor> GetVirtualMachines(ActivationStatusProvider provider);
 
-	List<IProcessor> GetUpdatedVirtualMachines(ActivationStatusProvider provider);
+	List<IProcessor> GetResetProcessors(ActivationStatusProvider provider);
 }
 
 public interface ILogWriter

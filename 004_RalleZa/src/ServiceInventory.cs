@@ -20,12 +20,9 @@ internal sealed class ServiceInventory : IJuSource
     // rebuilds them from the same controller snapshot.
     return Enumerable.Select<ServiceController, ServiceStatusInfo>((IEnumerable<ServiceController>) ServiceController.GetServices(), (Func<ServiceController, ServiceStatusInfo>) (serviceController =>
     {
-      ServiceStatusInfo serviceStatusInfo = new ServiceStatusInfo();
-      serviceStatusInfo.SetServiceName(serviceController.ServiceName);
       // Status is read on first access for each controller; a service removed after GetServices
       // returned can make this throw InvalidOperationException mid-enumeration.
-      serviceStatusInfo.SetStatus(serviceController.Status);
-      return serviceStatusInfo;
+      return new ServiceStatusInfo { ServiceName = serviceController.ServiceName, Status = serviceController.Status };
     }));
   }
 }

@@ -61,7 +61,7 @@ internal sealed class ServiceStateDataProvider : IDataProvider<OptionalFlags>
         {
             // ToDictionary throws on two services with the same name; the catch then leaves every
             // service flag unset.
-            var services = this.serviceSource.GetJus().Where(s => AntivirusServices.Contains(s.ServiceName()) || EndpointDefenseServices.Contains(s.ServiceName())).ToDictionary(s => s.ServiceName());
+            var services = this.serviceSource.GetJus().Where(s => AntivirusServices.Contains(s.ServiceName) || EndpointDefenseServices.Contains(s.ServiceName)).ToDictionary(s => s.ServiceName);
 
             List<ServiceStatusInfo> antiVirusServices = services.Keys.Intersect(AntivirusServices).Select(k => services[k]).ToList();
             List<ServiceStatusInfo> endpointDefenseServices = services.Keys.Intersect(EndpointDefenseServices).Select(k => services[k]).ToList();
@@ -70,11 +70,11 @@ internal sealed class ServiceStateDataProvider : IDataProvider<OptionalFlags>
             // group is Running.
             data.SetFourthFlag(CollectionChecks.ListHasItems(antiVirusServices));
 
-            data.SetFirstFlag(antiVirusServices.Any(s => s.Status() == ServiceControllerStatus.Running));
+            data.SetFirstFlag(antiVirusServices.Any(s => s.Status == ServiceControllerStatus.Running));
 
             data.SetFifthFlag(CollectionChecks.ListHasItems(endpointDefenseServices));
 
-            data.SetSecondFlag(endpointDefenseServices.Any(s => s.Status() == ServiceControllerStatus.Running));
+            data.SetSecondFlag(endpointDefenseServices.Any(s => s.Status == ServiceControllerStatus.Running));
         }
         catch (Exception ex)
         {

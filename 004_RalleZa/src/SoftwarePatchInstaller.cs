@@ -675,6 +675,9 @@ internal sealed partial class SoftwarePatchInstaller
     {
         Updating = 0,
         Installing = 1,
+        Idle = 2,
+        Completed = 3,
+        Failed = 4,
     }
 
     public sealed class PendingOperation

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Microsoft.Win32;
+using RalleZa.Types;
 
 internal sealed class UpdateSettingsProvider : IVmListProvider
 {

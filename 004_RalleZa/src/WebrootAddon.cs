@@ -265,6 +265,14 @@ internal sealed class WebrootAddon : AddonAgent
     }
 
     /// <summary>
+    /// The reported events are read again from the antivirus at the next report, so nothing is
+    /// kept of them here.
+    /// </summary>
+    protected override void OnStatusReported(AddonAgentStatusDetails details)
+    {
+    }
+
+    /// <summary>
     /// Esegue un comando WebRoot
     /// </summary>
     protected override void OnCustomCommand(int commandId, string[] arguments)
@@ -284,7 +292,7 @@ internal sealed class WebrootAddon : AddonAgent
             ModuleDownloader moduleDownloader = MonitorService.GetInstance().GetModuleDownloader();
             if (moduleDownloader != null)
             {
-                if (!moduleDownloader.IsModuleInstalled(ServerModuleType.Webroot, verify: true, getInstallationInfo: false))
+                if (!moduleDownloader.IsModuleInstalled(ServerModuleType.Webroot, checkVersion: true, ignoreStateCache: false))
                 {
                     throw new Exception(StringResolver.GetString(-3831063));
                 }
@@ -387,7 +395,7 @@ internal sealed class WebrootAddon : AddonAgent
         this.SetWebrootStatus(this.GetWebrootStatus() & ~(WebrootStatus.INST_NOTPRESENT | WebrootStatus.INST_READY | WebrootStatus.WARN));
 
         // Install or just update module
-        if (!moduleDownloader.IsModuleInstalled(ServerModuleType.Webroot, verify: false, getInstallationInfo: true))
+        if (!moduleDownloader.IsModuleInstalled(ServerModuleType.Webroot, checkVersion: false, ignoreStateCache: true))
         {
             NotifyAddonManager();
             if (!moduleDownloader.InstallModule(ServerModuleType.Webroot))
@@ -414,7 +422,7 @@ internal sealed class WebrootAddon : AddonAgent
         this._isInstalling = true;
 
         ModuleDownloader moduleDownloader = MonitorService.GetInstance().GetModuleDownloader();
-        if (moduleDownloader.IsModuleInstalled(ServerModuleType.Webroot, verify: true, getInstallationInfo: false))
+        if (moduleDownloader.IsModuleInstalled(ServerModuleType.Webroot, checkVersion: true, ignoreStateCache: false))
         {
             try
             {
@@ -487,7 +495,7 @@ internal sealed class WebrootAddon : AddonAgent
     private void ContinueWebrootInstall()
     {
         ModuleDownloader moduleDownloader = MonitorService.GetInstance().GetModuleDownloader();
-        if (!moduleDownloader.IsModuleInstalled(ServerModuleType.Webroot, verify: false, getInstallationInfo: false))
+        if (!moduleDownloader.IsModuleInstalled(ServerModuleType.Webroot, checkVersion: false, ignoreStateCache: false))
         {
             if (!this._isAutoInstalling)
             {
@@ -530,7 +538,7 @@ internal sealed class WebrootAddon : AddonAgent
                     }
 
                     // Avviamo l'installazione di WebrootInstaller
-                    if (moduleDownloader.IsModuleInstalled(ServerModuleType.WebrootInstaller, verify: false, getInstallationInfo: true))
+                    if (moduleDownloader.IsModuleInstalled(ServerModuleType.WebrootInstaller, checkVersion: false, ignoreStateCache: true))
                     {
                         this.StartWebrootSetup();
                     }
@@ -558,8 +566,8 @@ internal sealed class WebrootAddon : AddonAgent
         ModuleDownloader moduleDownloader = MonitorService.GetInstance().GetModuleDownloader();
 
         // Stop if Installer or Core is not present
-        if (!moduleDownloader.IsModuleInstalled(ServerModuleType.Webroot, verify: false, getInstallationInfo: false) ||
-            !moduleDownloader.IsModuleInstalled(ServerModuleType.WebrootInstaller, verify: false, getInstallationInfo: false))
+        if (!moduleDownloader.IsModuleInstalled(ServerModuleType.Webroot, checkVersion: false, ignoreStateCache: false) ||
+            !moduleDownloader.IsModuleInstalled(ServerModuleType.WebrootInstaller, checkVersion: false, ignoreStateCache: false))
         {
             if (!this._isAutoInstalling)
             {
@@ -744,7 +752,7 @@ internal sealed class WebrootAddon : AddonAgent
             }
 
 
-            if (!moduleDownloader.IsModuleInstalled(ServerModuleType.Webroot, verify: false, getInstallationInfo: false))
+            if (!moduleDownloader.IsModuleInstalled(ServerModuleType.Webroot, checkVersion: false, ignoreStateCache: false))
             {
                 this._isInstalling = true;
                 this._isAutoInstalling = true;
@@ -886,7 +894,7 @@ internal sealed class WebrootAddon : AddonAgent
                     }
                 }
 
-                RuntimeSettings.SetAddonActiveEvents(this.__n2d3a1e62a3d6cefbd7720743().Id, activeEvents);
+                RuntimeSettings.SetAddonActiveEvents(this.GetAddonType().Id, activeEvents);
             }
         }
         catch (Exception ex)

@@ -3,21 +3,8 @@ using System.Collections.Generic;
 using System.Security.Principal;
 using System.Threading;
 using RalleZa.Types.Addons.OSPatch.WindowsUpdates;
-using MMUtilsFw.ExtensionMethods;
-using RalleZa.Common.OperationResults;
-using RalleZa.Common;
-using RalleZa.Common.Addons;
-using RalleZa.Common.IO;
-using MMCommonFw.Security;
 using Ionic.Zip;
-using Microsoft.Threading.Tasks;
 using RalleZa.Types;
-using RalleZa.Common.ThirdPartyAppsIntegrations;
-using RalleZa.Utils.File;
-using RalleZa.Common.Security;
-using RalleZa.Common.FileSystem;
-using RalleZa.Common.ThirdPartyApps;
-using RalleZa.Common.ComputerInfo;
 
 /// <summary>
 /// Holds the criteria used to filter Windows updates. Each field stays null or at its default until

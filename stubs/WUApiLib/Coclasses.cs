@@ -69,6 +69,37 @@ namespace WUApiLib
         public bool RebootRequired => UpdateCatalogue.RebootRequired;
     }
 
+    /// <summary>
+    /// The update services registered with the agent (UpdateCatalogue.Services).
+    /// </summary>
+    public class UpdateServiceManagerClass : UpdateServiceManager
+    {
+        private const int WU_E_DS_UNKNOWNSERVICE = unchecked((int)0x80248014);
+
+        public object AddService2(string serviceID, int flags, string authorizationCabPath)
+        {
+            lock (UpdateCatalogue.Sync)
+            {
+                if (!UpdateCatalogue.Services.Contains(serviceID))
+                {
+                    UpdateCatalogue.Services.Add(serviceID);
+                }
+                return serviceID;
+            }
+        }
+
+        public void RemoveService(string serviceID)
+        {
+            lock (UpdateCatalogue.Sync)
+            {
+                if (!UpdateCatalogue.Services.Remove(serviceID))
+                {
+                    throw new COMException("The service is not registered.", WU_E_DS_UNKNOWNSERVICE);
+                }
+            }
+        }
+    }
+
     public class UpdateCollectionClass : UpdateCollection
     {
         private readonly List<IUpdate> items = new List<IUpdate>();

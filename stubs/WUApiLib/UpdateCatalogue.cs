@@ -51,6 +51,9 @@ namespace WUApiLib
 
         public static bool ServiceEnabled { get; set; } = true;
 
+        /// <summary>The ids of the update services registered (IUpdateServiceManager2).</summary>
+        public static List<string> Services { get; } = new List<string>();
+
         /// <summary>
         /// Adds the updates of an XML file: an ArrayOfCatalogueUpdate element holding one
         /// CatalogueUpdate element per update, with child elements named like its properties.
@@ -96,6 +99,7 @@ namespace WUApiLib
             {
                 updates.Clear();
                 history.Clear();
+                Services.Clear();
                 ServiceEnabled = true;
                 IncludeRecommendedUpdates = false;
                 RebootRequired = false;

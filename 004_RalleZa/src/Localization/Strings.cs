@@ -3,7 +3,7 @@ namespace Localization
     /// <summary>
     /// The texts the agent puts into what it sends.
     /// </summary>
-    internal static class Strings
+    internal static partial class Strings
     {
         internal static class Notification
         {

@@ -165,7 +165,10 @@ namespace RalleZa.Service.Configuration
         }
 
         // What each add-on keeps between starts, by the add-on type's id.
-        public static PersistedAddonSettings GetPersistedAddonSettings(int addonTypeId) => GetObject<PersistedAddonSettings>("PersistedAddonSettings" + addonTypeId);
+        /// <summary>
+        /// An add-on's settings with no entries yet when none are kept.
+        /// </summary>
+        public static PersistedAddonSettings GetPersistedAddonSettings(int addonTypeId) => GetObject<PersistedAddonSettings>("PersistedAddonSettings" + addonTypeId) ?? new PersistedAddonSettings { Entries = new Dictionary<string, string>() };
         public static void SetPersistedAddonSettings(int addonTypeId, PersistedAddonSettings settings) => SetObject("PersistedAddonSettings" + addonTypeId, settings);
         public static PersistedAddonStatus GetPersistedAddonStatus(int addonTypeId) => GetObject<PersistedAddonStatus>("PersistedAddonStatus" + addonTypeId);
         public static void SetPersistedAddonStatus(int addonTypeId, PersistedAddonStatus status) => SetObject("PersistedAddonStatus" + addonTypeId, status);

@@ -45,5 +45,26 @@ namespace RalleZa.CommandHandlers.Common.ScriptRunners
             }
             return true;
         }
+
+        /// <summary>
+        /// Runs the function under the lock and gives its answer in result; false, without running
+        /// it, when the lock is taken.
+        /// </summary>
+        public bool TryExecute(Func<bool> func, ref bool result)
+        {
+            if (!TryLock())
+            {
+                return false;
+            }
+            try
+            {
+                result = func();
+            }
+            finally
+            {
+                Release();
+            }
+            return true;
+        }
     }
 }
