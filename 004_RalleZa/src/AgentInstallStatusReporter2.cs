@@ -11,10 +11,10 @@ using Newtonsoft.Json;
 internal sealed class AgentInstallStatusReporter2 : IInstallReporter
     {
     private readonly IRetryPolicy _retryPolicy;
-    private readonly IAgentInstallStatusService _statusService;
+    private readonly IInstallTaskStatusHandler _statusService;
     private readonly ILogger _logger;
 
-    public AgentInstallStatusReporter2 ( IRetryPolicy retryPolicy, IAgentInstallStatusService statusService, ILogger logger ) {
+    public AgentInstallStatusReporter2 ( IRetryPolicy retryPolicy, IInstallTaskStatusHandler statusService, ILogger logger ) {
         _retryPolicy = retryPolicy ?? throw new ArgumentNullException ( nameof ( retryPolicy ) );
         _statusService = statusService ?? throw new ArgumentNullException ( nameof ( statusService ) );
         _logger = logger ?? throw new ArgumentNullException ( nameof ( logger ) );
@@ -48,7 +48,7 @@ internal sealed class AgentInstallStatusReporter2 : IInstallReporter
                 status.Status == RalleZa.Types.Integrations.Obvenia.ObveniaAgentInstallStatus.Installed;
             // Returning true from the callback asks for another attempt; only
             // ServerTooBusyException does, within the policy's timeout and count.
-            Retry.Do ( () => _statusService.ReportAgentInstallTaskStatus ( status ), _retryPolicy.GetTimeout (), _retryPolicy.GetRetryCount (), _retryPolicy.ShouldRetry (), ( ex, retryCount ) => {
+            Retry.Do ( () => _statusService.UpdateStatus ( status ), _retryPolicy.GetTimeout (), _retryPolicy.GetRetryCount (), _retryPolicy.ShouldRetry (), ( ex, retryCount ) => {
                 _logger.LogDebug ( string.Format ( "ReportAgentInstallTaskStatus call failed with {1} exception on {0} attempt.", retryCount, ex ) );
 
                 return ex is ServerTooBusyException;

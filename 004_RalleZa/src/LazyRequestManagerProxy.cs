@@ -2,7 +2,7 @@ using RalleZa.Service.Configuration.Communication;
 using RalleZa.Types.Integrations.Obvenia.EndpointBackup;
 using System;
 
-internal sealed class LazyRequestManagerProxy : ScopedFactory<IRequestManager>, IRequestManagerProvider, IInstallTaskStatusHandler
+internal sealed class LazyRequestManagerProxy : ScopedFactory<IRequestManager>, IRequestManagerProxy, IInstallTaskStatusHandler
 {
     private readonly Lazy<IInstallTaskStatusHandler> _handler;
 
