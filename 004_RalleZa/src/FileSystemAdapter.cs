@@ -14,8 +14,13 @@ internal sealed class FileSystemAdapter : IFileInspector
         return File.ReadAllText(file.FullName, encoding);
     }
 
-    public string NormalizePath(string variableName)
+    /// <summary>
+    /// The path with its environment variables expanded; a relative path is taken under the
+    /// program files folder.
+    /// </summary>
+    public string NormalizePath(string path)
     {
-        return Environment.GetEnvironmentVariable(variableName);
+        string expanded = Environment.ExpandEnvironmentVariables(path);
+        return Path.IsPathRooted(expanded) ? expanded : Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles), expanded);
     }
 }
