@@ -6,8 +6,12 @@ using System.ServiceProcess;
 using System.Threading;
 using System.Threading.Tasks;
 using RalleZa.CommandHandlers.Automation;
+using RalleZa.Service.Configuration;
 using RalleZa.Service.Configuration.Management.SCOM;
+using RalleZa.Service.Configuration.Networking;
 using RalleZa.Types;
+using RalleZa.Types.Deployment;
+using RalleZa.Types.Discovery;
 using RalleZa.Types.RD;
 using Task = System.Threading.Tasks.Task;
 
@@ -17,6 +21,11 @@ using Task = System.Threading.Tasks.Task;
 /// </summary>
 public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotificationFilter, IErrorReporter, ICommandService, IDisposable
 {
+    /// <summary>
+    /// The files a diagnostic package takes when the request names none: the agent's logs.
+    /// </summary>
+    private const string DEFAULT_ZIP_SERVICE_SEARCH_PATTERN = "*.log";
+
     /// <summary>
     /// Waits a random delay of up to 6 minutes, then syncs the notifications (RandomDelayStateMachine).
     /// </summary>
@@ -131,6 +140,112 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
                 }
 
                 owner.requestManager.SetRDScores(scores.ToArray());
+            }
+            catch (Exception ex)
+            {
+                LogException(ex);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Brings the monitored network devices' states up to date (the service's timer starts it).
+    /// </summary>
+    private sealed class DeviceNotifier
+    {
+        public NetworksOrchestrator Orchestrator;
+
+        internal void Update()
+        {
+            try
+            {
+                Orchestrator.UpdateDeviceStates();
+            }
+            catch (Exception ex)
+            {
+                LogException(ex);
+            }
+        }
+    }
+
+    /// <summary>
+    /// A deployment request and the discovered systems it names by address.
+    /// </summary>
+    private sealed class DeploymentContext
+    {
+        public DeploymentRequest Request;
+
+        internal bool Matches(DiscoveredSystem system)
+        {
+            return system != null && Request.IPAddresses.Contains(system.IPAddress, StringComparer.OrdinalIgnoreCase);
+        }
+    }
+
+    /// <summary>
+    /// Runs the background jobs the service queues (ProcessCommandAsync): the connectors' data once
+    /// their settings expired, restarting the expiry; the monitored networks from the server.
+    /// </summary>
+    private sealed class SyncJobHandler : IAgentTaskRunner
+    {
+        private readonly IConnectorOperations connectors;
+        private readonly ITimeTracker expiry;
+        private readonly INetworksOrchestrator networks;
+
+        public SyncJobHandler(IConnectorOperations connectors, ITimeTracker expiry, INetworksOrchestrator networks)
+        {
+            this.connectors = connectors;
+            this.expiry = expiry;
+            this.networks = networks;
+        }
+
+        public Task ProcessAsync(AgentTask task, CancellationToken cancellationToken)
+        {
+            switch (task)
+            {
+                case AgentTask.RefreshNetworks:
+                    return Task.Run(() => networks.GetNetworksSettings(true), cancellationToken);
+                default:
+                    expiry.Start();
+                    return connectors.RefreshAllAsync(cancellationToken);
+            }
+        }
+    }
+
+    private sealed partial class RebrandingSettingsUpdater
+    {
+        /// <summary>
+        /// Asks the server for the branding that changed (support info, logo, icon) and records the
+        /// server's hashes of what was asked for, so the same branding is not asked for again.
+        /// </summary>
+        internal void ApplyRebranding()
+        {
+            try
+            {
+                if (!Parameters.SupportInfo && !Parameters.LogoSettings && !Parameters.IconSettings)
+                {
+                    return;
+                }
+
+                RebrandingSettings settings = Service.requestManager.GetRebrandingSettings(Parameters);
+                if (settings == null)
+                {
+                    return;
+                }
+
+                if (Parameters.SupportInfo)
+                {
+                    RuntimeSettings.SupportInfoHash = ServerInfo.SupportInfoHash;
+                }
+
+                if (Parameters.LogoSettings)
+                {
+                    RuntimeSettings.LogoHash = ServerInfo.LogoHash;
+                }
+
+                if (Parameters.IconSettings)
+                {
+                    RuntimeSettings.IconHash = ServerInfo.IconHash;
+                }
             }
             catch (Exception ex)
             {

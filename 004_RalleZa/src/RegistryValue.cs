@@ -1,53 +1,52 @@
 using Microsoft.Win32;
 
 /// <summary>
-/// One registry value of a policy: the key it sits under, its name, its data as text and its kind.
-/// Plain holder with no checks; values may be null until set.
+/// One registry value a policy writes: its key path, value name, data (as text) and kind.
 /// </summary>
 public sealed class RegistryValue
 {
-    private string _keyPath;
-    private string _valueName;
-    private string _valueData;
-    private RegistryValueKind _valueKind;
+    private string keyPath;
+    private string valueName;
+    private string valueData;
+    private RegistryValueKind valueKind;
 
     public string GetKeyPath()
     {
-        return _keyPath;
+        return keyPath;
     }
 
     public void SetKeyPath(string keyPath)
     {
-        _keyPath = keyPath;
+        this.keyPath = keyPath;
     }
 
     public string GetValueName()
     {
-        return _valueName;
+        return valueName;
     }
 
     public void SetValueName(string valueName)
     {
-        _valueName = valueName;
+        this.valueName = valueName;
     }
 
     public string GetValueData()
     {
-        return _valueData;
+        return valueData;
     }
 
     public void SetValueData(string valueData)
     {
-        _valueData = valueData;
+        this.valueData = valueData;
     }
 
     public RegistryValueKind GetValueKind()
     {
-        return _valueKind;
+        return valueKind;
     }
 
     public void SetValueKind(RegistryValueKind valueKind)
     {
-        _valueKind = valueKind;
+        this.valueKind = valueKind;
     }
 }

@@ -423,7 +423,11 @@ namespace RalleZa.Service.Configuration.Communication
 
         AgentCommunicationData GetAgentCommunicationData();
 
+        ICollection<NetworkDetailsForAgent> GetNetworksByProbe();
+
         ServerModulesInfo GetServerModulesInfo();
+
+        RebrandingSettings GetRebrandingSettings(RebrandingSettingsParameters parameters);
 
         AgentAddons GetAgentAddons();
 
