@@ -15,17 +15,21 @@ internal sealed class AddonPathResolver : IAddonNameProvider
     /// </summary>
     public string GetAddonDisplayName(global::RalleZa.Types.Addons.AddonType addonType)
     {
-        string
-            fn = string.Format(StringResolver.GetString(-3803481), addonType.Id);
-
-        return Path.Combine(RuntimeSettings.StartPath, fn);
+        return Path.Combine(RuntimeSettings.StartPath, FileName(StringResolver.GetString(-3803481), addonType));
     }
 
     public string GetPackageFilePath(global::RalleZa.Types.Addons.AddonType addonType)
     {
-        string
-            fn = string.Format(StringResolver.GetString(-3803517), addonType.Id);
+        return Path.Combine(RuntimeSettings.StartPath, FileName(StringResolver.GetString(-3803517), addonType));
+    }
 
-        return Path.Combine(RuntimeSettings.StartPath, fn);
+    /// <summary>
+    /// The format names the add-on by its id; a format without a place for it (the hidden
+    /// strings' placeholders) gets the id appended, as the events file's prefix does, so each
+    /// add-on keeps files of its own.
+    /// </summary>
+    private static string FileName(string format, global::RalleZa.Types.Addons.AddonType addonType)
+    {
+        return format.Contains("{0}") ? string.Format(format, addonType.Id) : format + addonType.Id;
     }
 }

@@ -38,7 +38,10 @@ internal sealed partial class OSPatchAddon
         Policy current = policy;
         if (current?.General != null)
         {
-            workflows.OnSessionEnded(new PolicySettings(current));
+            lock (workflows)
+            {
+                workflows.OnSessionEnded(new PolicySettings(current));
+            }
         }
 
         policy = null;

@@ -173,7 +173,11 @@ internal sealed partial class OSPatchAddon : AddonAgent {
         this.policy.SettingsId = value.Id;
 
         PolicySettings policySettings = new PolicySettings(this.policy);
-        this.workflows.OnSessionStarted(policySettings);
+        // A command's settings change and a status answer's refresh can apply settings at the
+        // same time; the writers hold one list of operations, so one policy is written at a time.
+        lock (this.workflows) {
+            this.workflows.OnSessionStarted(policySettings);
+        }
 
         if (value.Active) {
             HandleNewSettings();

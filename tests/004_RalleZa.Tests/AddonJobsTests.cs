@@ -1,0 +1,511 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using System.Runtime.Serialization;
+using System.ServiceModel;
+using System.Threading;
+using Autofac;
+using Google.Protobuf;
+using Microsoft.Win32;
+using RalleZa.CommandHandlers;
+using RalleZa.Service.Configuration;
+using RalleZa.Service.Configuration.Communication;
+using RalleZa.Service.Configuration.Interfaces;
+using RalleZa.Service.Configuration.Tests;
+using RalleZa.Types;
+using RalleZa.Types.Addons;
+using RalleZa.Types.Addons.OSPatch;
+using RalleZa.Types.Addons.OSPatch.WindowsUpdates;
+using WUApiLib;
+using Xunit;
+using IMessage = System.Runtime.Remoting.Messaging.IMessage;
+
+namespace RalleZa.Agent.Tests
+{
+    /// <summary>
+    /// The add-on jobs through AddonManager as the agent joins it: the container holds the add-ons
+    /// (AddonsModule) and what they resolve, the service instance holds the module downloader,
+    /// the patch history and the Windows Update wrapper, and the server is a stand-in of the
+    /// request manager. AddonManager is one per process, so every test here shares the add-ons it
+    /// loaded at the start.
+    /// </summary>
+    [Collection("registry")]
+    public sealed class AddonJobsTests : IClassFixture<AddonJobsTests.Agent>
+    {
+        private static readonly TimeSpan Patience = TimeSpan.FromSeconds(20);
+
+        /// <summary>What the agent traced, shown when a test waits in vain.</summary>
+        private static readonly ConcurrentQueue<string> Traces = new ConcurrentQueue<string>();
+
+        private readonly Agent agent;
+
+        public AddonJobsTests(Agent agent)
+        {
+            this.agent = agent;
+        }
+
+        [Fact]
+        public void TheStartGivesEachAddonItsServerStatusAndTheOsPatchAddonItsPolicy()
+        {
+            Assert.True(AddonManager.IsLoaded());
+            Assert.Single(agent.Server.CallsOf(nameof(IRequestManager.GetAgentAddons)));
+
+            // The OS patch add-on is installed on the server: its settings are asked for and its
+            // policy written (a first status without a settings id of the agent's own).
+            Assert.Contains(agent.Server.CallsOf(nameof(IRequestManager.GetAddonSettings)), args => (int)args[0] == AddonType.OS_PATCH.Id);
+            WaitFor(() => Value(-3814366, -3809363) == 4);
+        }
+
+        [Theory]
+        [InlineData(1)]
+        [InlineData(2)]
+        [InlineData(3)]
+        [InlineData(4)]
+        [InlineData(5)]
+        public void StartAddonReadsTheAddonsStatusAndSendsIt(int addonTypeId)
+        {
+            AddonAgentStatus sent = StatusSentFor(addonTypeId, () => AddonManager.HandleStartCommand(Arguments(addonTypeId)));
+
+            Assert.Equal(addonTypeId, sent.AddonTypeId);
+            if (addonTypeId == AddonType.EDR.Id || addonTypeId == AddonType.OS_PATCH.Id)
+            {
+                Assert.True(((AddonStatus)sent.Status).HasFlag(AddonStatus.Active));
+            }
+            else
+            {
+                Assert.Equal(0, sent.Status);
+            }
+        }
+
+        [Fact]
+        public void InstallAndUninstallChangeTheStatusTheAddonSends()
+        {
+            int edr = AddonType.EDR.Id;
+
+            AddonManager.HandleUpdateCommand(Arguments(edr, AddonCommandType.INSTALL.Id));
+            WaitFor(() => Sent(edr, () => AddonManager.HandleStartCommand(Arguments(edr))).Status == (long)(AddonStatus.Active | AddonStatus.PerformedAsEventAction));
+
+            // Uninstalling takes the add-on's work back (the EDR add-on's status becomes only
+            // initialised) and forgets the identity it had.
+            AddonManager.HandleUpdateCommand(Arguments(edr, AddonCommandType.UNINSTALL.Id));
+            AddonAgentStatus sent = null;
+            WaitFor(() => (sent = Sent(edr, () => AddonManager.HandleStartCommand(Arguments(edr)))).Status == (long)AddonStatus.Initialised);
+            Assert.Null(sent.InstallationId);
+            Assert.Equal(0, sent.SettingsId);
+        }
+
+        [Fact]
+        public void ChangeSettingsAppliesThePolicyTheServerHoldsNowAndUninstallTakesItBack()
+        {
+            int osPatch = AddonType.OS_PATCH.Id;
+            agent.Server.SettingsOfOsPatch = Settings(41, 3, new Policy
+            {
+                Type = PatchPolicyType.WindowsUpdates,
+                General = new General
+                {
+                    AutomaticUpdate = General.Types.AutomaticUpdate.AUTOMATIC_UPDATE_INSTALL,
+                    ActiveHours = new ActiveHoursConfiguration { Enable = true, StartActiveHours = 20, ActiveHoursDuration = 8 }
+                }
+            });
+
+            AddonManager.HandleUpdateCommand(Arguments(osPatch, AddonCommandType.CHANGE_SETTINGS.Id));
+
+            WaitFor(() => Value(-3814255, -3810108) == 20);
+            Assert.Equal(4, Value(-3814366, -3809363));
+            AddonAgentStatus sent = null;
+            WaitFor(() => (sent = Sent(osPatch, () => AddonManager.HandleStartCommand(Arguments(osPatch)))).SettingsId == 41);
+            Assert.Equal(3, sent.SettingsVersion);
+            Assert.True(AddonManager.IsOsPatchReady());
+
+            AddonManager.HandleUpdateCommand(Arguments(osPatch, AddonCommandType.UNINSTALL.Id));
+
+            WaitFor(() => Value(-3814255, -3810108) == null);
+            Assert.False(AddonManager.IsOsPatchReady());
+
+            // The server installs it again: the policy comes back from the server.
+            AddonManager.HandleUpdateCommand(Arguments(osPatch, AddonCommandType.INSTALL.Id));
+            WaitFor(() => Value(-3814255, -3810108) == 20);
+            WaitFor(AddonManager.IsOsPatchReady);
+        }
+
+        [Fact]
+        public void ARunInstallsWhatTheServerApprovesAndHidesWhatItRejects()
+        {
+            int osPatch = AddonType.OS_PATCH.Id;
+            UpdateCatalogue.Reset();
+            var approved = new CatalogueUpdate { Title = "Security update", Description = "approved", MsrcSeverity = "Critical" };
+            approved.KBArticles.Add("5001");
+            var rejected = new CatalogueUpdate { Title = "Feature update", Description = "rejected" };
+            rejected.KBArticles.Add("5002");
+            var undecided = new CatalogueUpdate { Title = "Other update", Description = "not applicable" };
+            UpdateCatalogue.Add(approved);
+            UpdateCatalogue.Add(rejected);
+            UpdateCatalogue.Add(undecided);
+            agent.Server.Evaluate = available => available.Select(u => new UpdateEvaluationResult
+            {
+                UpdateId = u.UpdateId,
+                RevisionNumber = u.RevisionNumber,
+                ApprovalType = ApprovalType.Rule,
+                ApprovalStatus = u.UpdateId == approved.UpdateID ? ApprovalStatus.ApprovalPending
+                    : u.UpdateId == rejected.UpdateID ? ApprovalStatus.ApprovalRejected : ApprovalStatus.NotApplicable
+            }).ToArray();
+            // A policy under which the agent installs (Windows Update's own installing off).
+            agent.Server.SettingsOfOsPatch = Settings(42, 1, new Policy
+            {
+                Type = PatchPolicyType.ThirdpartytAgentOnly,
+                General = new General { AutomaticUpdate = General.Types.AutomaticUpdate.AUTOMATIC_UPDATE_CONTROL_DISABLED }
+            });
+            AddonManager.HandleUpdateCommand(Arguments(osPatch, AddonCommandType.CHANGE_SETTINGS.Id));
+            WaitFor(() => Sent(osPatch, () => AddonManager.HandleStartCommand(Arguments(osPatch))).SettingsId == 42);
+            int reportsBefore = agent.Server.CallsOf(nameof(IRequestManager.ProcessWindowsUpdatesV2)).Count;
+
+            AddonManager.HandleUpdateCommand(Arguments(osPatch, OSPatchCommandType.RUN.Id));
+
+            WaitFor(() => approved.IsInstalled && rejected.IsHidden);
+            Assert.False(undecided.IsInstalled);
+            Assert.False(undecided.IsHidden);
+            object[] report = agent.Server.CallsOf(nameof(IRequestManager.ProcessWindowsUpdatesV2)).Skip(reportsBefore).First();
+            Assert.Equal(3, ((AvailableUpdate[])report[0]).Length);
+            UpdateCatalogue.Reset();
+        }
+
+        [Fact]
+        public void WithoutALicenceTheServerGivesNoHashAndOverQuotaForgetsTheIdentity()
+        {
+            int osPatch = AddonType.OS_PATCH.Id;
+            int licences = agent.Server.CallsOf(nameof(IRequestManager.GetAddonLicense)).Count;
+
+            AddonManager.HandleUpdateCommand(Arguments(osPatch, AddonCommandType.UPDATE_LICENSE.Id));
+
+            WaitFor(() => agent.Server.CallsOf(nameof(IRequestManager.GetAddonLicense)).Count > licences);
+            Assert.Null(Sent(osPatch, () => AddonManager.HandleStartCommand(Arguments(osPatch))).LicenseHash);
+
+            // The server answers the next status with the add-on over its quota.
+            agent.Server.OverQuota = osPatch;
+            try
+            {
+                Sent(osPatch, () => AddonManager.HandleStartCommand(Arguments(osPatch)));
+                AddonAgentStatus sent = null;
+                WaitFor(() => (sent = Sent(osPatch, () => AddonManager.HandleStartCommand(Arguments(osPatch)))).SettingsId == -1);
+                Assert.Null(sent.InstallationId);
+                Assert.Equal(-1, sent.SettingsVersion);
+            }
+            finally
+            {
+                agent.Server.OverQuota = 0;
+            }
+        }
+
+        [Fact]
+        public void ARefreshSendsAllStatusesInOneCallAndOneByOneWhereTheServerHasNoBatch()
+        {
+            MonitorService.GetInstance().SupportedFeatures = new ServerSupportedFeatures { BatchAddonStatus = true };
+            int batches = agent.Server.CallsOf(nameof(IRequestManager.SetAddonStatuses)).Count;
+
+            AddonManager.RequestStatusRefresh();
+
+            WaitFor(() => agent.Server.CallsOf(nameof(IRequestManager.SetAddonStatuses)).Count > batches);
+            var batch = (AddonAgentStatuses)agent.Server.CallsOf(nameof(IRequestManager.SetAddonStatuses)).Last()[0];
+            Assert.True(batch.All);
+            Assert.Equal(new[] { 1, 2, 3, 4, 5 }, batch.Statuses.Select(s => s.AddonTypeId).OrderBy(id => id));
+
+            // A server without the batch call: each add-on's status goes on its own, and the batch
+            // is not tried again.
+            agent.Server.NoBatch = true;
+            try
+            {
+                int single = agent.Server.CallsOf(nameof(IRequestManager.SetAddonStatus)).Count;
+                Thread.Sleep(500);
+                AddonManager.RequestStatusRefresh();
+                WaitFor(() => agent.Server.CallsOf(nameof(IRequestManager.SetAddonStatus)).Count >= single + 5);
+                Assert.False(MonitorService.GetInstance().SupportedFeatures.BatchAddonStatus);
+            }
+            finally
+            {
+                agent.Server.NoBatch = false;
+            }
+        }
+
+        /// <summary>
+        /// The service's clean-up (its removal): each add-on's persisted settings are read before
+        /// the agent's processes end, then each installed add-on takes its work back with them.
+        /// </summary>
+        [Fact]
+        public void TheCleanUpTakesEachInstalledAddonsWorkBack()
+        {
+            int edr = AddonType.EDR.Id;
+            int osPatch = AddonType.OS_PATCH.Id;
+            agent.Server.SettingsOfOsPatch = Settings(43, 1, new Policy
+            {
+                Type = PatchPolicyType.WindowsUpdates,
+                General = new General
+                {
+                    AutomaticUpdate = General.Types.AutomaticUpdate.AUTOMATIC_UPDATE_INSTALL,
+                    ActiveHours = new ActiveHoursConfiguration { Enable = true, StartActiveHours = 7, ActiveHoursDuration = 10 }
+                }
+            });
+            AddonManager.HandleUpdateCommand(Arguments(osPatch, AddonCommandType.INSTALL.Id));
+            WaitFor(() => Value(-3814255, -3810108) == 7 && AddonManager.IsOsPatchReady());
+
+            Dictionary<AddonType, PersistedAddonSettings> kept = AddonManager.GetAddonSettings();
+            Assert.Equal(5, kept.Count);
+            AddonManager.ApplySettings(kept);
+
+            // The policy's values are gone, Windows Update's mode is back to its default.
+            Assert.False(AddonManager.IsOsPatchReady());
+            Assert.Null(Value(-3814255, -3810108));
+            Assert.Equal(3, Value(-3814366, -3809363));
+            Assert.Equal((long)AddonStatus.Initialised, Sent(edr, () => AddonManager.HandleStartCommand(Arguments(edr))).Status);
+
+            AddonManager.HandleUpdateCommand(Arguments(osPatch, AddonCommandType.INSTALL.Id));
+            WaitFor(AddonManager.IsOsPatchReady);
+        }
+
+        /// <summary>
+        /// Runs the action and returns the next status the agent sends for the add-on.
+        /// </summary>
+        private AddonAgentStatus StatusSentFor(int addonTypeId, Action action)
+        {
+            AddonAgentStatus sent = Sent(addonTypeId, action);
+            Assert.NotNull(sent);
+            return sent;
+        }
+
+        private AddonAgentStatus Sent(int addonTypeId, Action action)
+        {
+            int before = agent.Server.StatusesSent(addonTypeId).Count;
+            action();
+            AddonAgentStatus sent = null;
+            WaitFor(() => (sent = agent.Server.StatusesSent(addonTypeId).Skip(before).FirstOrDefault()) != null);
+            return sent;
+        }
+
+        private static string Arguments(params int[] values)
+        {
+            return CommandSettings.EncodeArguments(values.Select(v => (object)v.ToString()).ToArray());
+        }
+
+        private static AddonAgentSettingsDetails Settings(long id, int version, Policy policy)
+        {
+            return new AddonAgentSettingsDetails { Id = id, Version = version, Active = true, Settings = policy.ToByteArray() };
+        }
+
+        private static void WaitFor(Func<bool> condition, [CallerLineNumber] int line = 0)
+        {
+            DateTime end = DateTime.UtcNow + Patience;
+            while (!condition())
+            {
+                if (DateTime.UtcNow > end)
+                {
+                    throw new TimeoutException("The condition of line " + line + " did not hold within " + Patience + "; the agent's last traces:\n" + string.Join("\n", Traces.Skip(Math.Max(0, Traces.Count - 40))));
+                }
+                Thread.Sleep(100);
+            }
+        }
+
+        private static int? Value(int keyId, int valueId)
+        {
+            using (RegistryKey key = Registry.LocalMachine.OpenSubKey(StringResolver.GetString(keyId)))
+            {
+                return (int?)key?.GetValue(StringResolver.GetString(valueId));
+            }
+        }
+
+        /// <summary>
+        /// The agent around AddonManager: a brand of its own (so its settings start empty), the
+        /// container with the add-ons, the service instance and a started AddonManager.
+        /// </summary>
+        public sealed class Agent
+        {
+            public Agent()
+            {
+                if (Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH") == null)
+                {
+                    Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Path.GetTempPath(), "rz-registry-" + Guid.NewGuid().ToString("N")));
+                }
+                TraceLog.OnTrace += (source, message) => Traces.Enqueue(DateTime.Now.ToString("HH:mm:ss.fff ") + source + ": " + message);
+                GlobalBrandConfig.AddBrandConfig(new TestBrand("RalleZaAddons" + Guid.NewGuid().ToString("N")), true);
+                UpdateCatalogue.Reset();
+                var files = new AddonPathResolver();
+                foreach (int id in new[] { 1, 2, 3, 4, 5 })
+                {
+                    AddonType type = EnumType.Parse<AddonType>(id);
+                    File.Delete(files.GetAddonDisplayName(type));
+                    File.Delete(files.GetPackageFilePath(type));
+                    File.Delete(StringResolver.GetString(-3804292) + id);
+                }
+
+                var builder = new ContainerBuilder();
+                builder.RegisterModule<AddonsModule>();
+                builder.RegisterType<FileIoAdapter>().As<IBinaryFileStore>().SingleInstance();
+                builder.RegisterType<ComputerDetailsService>().As<IComputerDetailsService>().SingleInstance();
+                builder.RegisterType<RuntimeSettingsAdapter>().As<IRuntimeSettings>().SingleInstance();
+                builder.RegisterType<ServerConfigurationResolver>().As<IServerConfigurationResolver>().SingleInstance();
+                builder.RegisterType<PatchHistoryManager>().As<IPatchManagementHistoryService>().SingleInstance()
+                    .OnActivated(e => e.Instance.Initialize());
+                builder.RegisterType<WindowsUpdates>().As<IWindowsUpdates>().SingleInstance();
+                IContainer container = builder.Build();
+                LifetimeScopeHolder.SetLifetimeScope(container);
+
+                // The service as far as the add-ons reach it: what its start would have set.
+                var service = (MonitorService)FormatterServices.GetUninitializedObject(typeof(MonitorService));
+                typeof(MonitorService).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, service);
+                Set(service, "lifetimeScope", container);
+                Set(service, "patchHistoryService", container.Resolve<IPatchManagementHistoryService>());
+                Set(service, "moduleDownloader", new ModuleDownloader(new ModuleDownloaderConfiguration
+                {
+                    ServerModuleConfigurations = LegacyModuleChecks.GetServerModuleConfigurations(),
+                    GetInstalledServerModules = () => RuntimeSettings.InstalledServerModules,
+                    SetInstalledServerModules = modules => RuntimeSettings.InstalledServerModules = modules,
+                    GetServerModulesInfoFunc = () => null
+                }));
+                service.SupportedFeatures = new ServerSupportedFeatures { SupportsPatchHistoryDetails = true };
+
+                Server = new AddonServer();
+                Server.SettingsOfOsPatch = Settings(40, 1, new Policy
+                {
+                    Type = PatchPolicyType.WindowsUpdates,
+                    General = new General { AutomaticUpdate = General.Types.AutomaticUpdate.AUTOMATIC_UPDATE_INSTALL }
+                });
+                AddonManager.TryStart(Server.Manager);
+                WaitFor(AddonManager.IsLoaded);
+            }
+
+            public AddonServer Server { get; }
+
+            private static void Set(MonitorService service, string field, object value)
+            {
+                typeof(MonitorService).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(service, value);
+            }
+        }
+
+        /// <summary>
+        /// The server's add-on calls as a server without any add-on licence answers them: the EDR
+        /// and OS patch add-ons are installed for the agent, the OS patch add-on has the settings
+        /// the test gives, licences carry no hash. Every call is recorded.
+        /// </summary>
+        public sealed class AddonServer : RealProxy
+        {
+            private readonly ConcurrentQueue<KeyValuePair<string, object[]>> calls = new ConcurrentQueue<KeyValuePair<string, object[]>>();
+
+            public AddonServer() : base(typeof(IRequestManager))
+            {
+            }
+
+            public IRequestManager Manager => (IRequestManager)GetTransparentProxy();
+
+            public volatile AddonAgentSettingsDetails SettingsOfOsPatch;
+
+            public volatile Func<AvailableUpdate[], UpdateEvaluationResult[]> Evaluate = available => new UpdateEvaluationResult[0];
+
+            /// <summary>The add-on type whose status the server answers as over its quota.</summary>
+            public volatile int OverQuota;
+
+            /// <summary>Whether the batch status call is missing on the server.</summary>
+            public volatile bool NoBatch;
+
+            public List<object[]> CallsOf(string method)
+            {
+                return calls.Where(c => c.Key == method).Select(c => c.Value).ToList();
+            }
+
+            public List<AddonAgentStatus> StatusesSent(int addonTypeId)
+            {
+                // In the order the agent sent them, alone or in a batch.
+                return calls.SelectMany(c => c.Key == nameof(IRequestManager.SetAddonStatus) ? new[] { (AddonAgentStatus)c.Value[0] }
+                        : c.Key == nameof(IRequestManager.SetAddonStatuses) ? ((AddonAgentStatuses)c.Value[0]).Statuses : new AddonAgentStatus[0])
+                    .Where(s => s.AddonTypeId == addonTypeId).ToList();
+            }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                object[] args = call.Args.ToArray();
+                calls.Enqueue(new KeyValuePair<string, object[]>(call.MethodName, args));
+                try
+                {
+                    return new ReturnMessage(Answer(call.MethodName, args), null, 0, call.LogicalCallContext, call);
+                }
+                catch (Exception e)
+                {
+                    return new ReturnMessage(e, call);
+                }
+            }
+
+            private object Answer(string method, object[] args)
+            {
+                switch (method)
+                {
+                    case nameof(IRequestManager.GetAgentAddons):
+                        return new AgentAddons { Addons = new[] { Installed(AddonType.OS_PATCH.Id), Installed(AddonType.EDR.Id) } };
+                    case nameof(IRequestManager.GetAddon):
+                        int id = (int)args[0];
+                        return id == AddonType.OS_PATCH.Id || id == AddonType.EDR.Id ? Installed(id) : new AddonAgentStatus { AddonTypeId = id };
+                    case nameof(IRequestManager.SetAddonStatus):
+                        return Echo((AddonAgentStatus)args[0]);
+                    case nameof(IRequestManager.SetAddonStatuses):
+                        if (NoBatch)
+                        {
+                            throw new ActionNotSupportedException("SetAddonStatuses");
+                        }
+                        var request = (AddonAgentStatuses)args[0];
+                        return new AddonAgentStatuses { All = request.All, Statuses = request.Statuses.Select(Echo).ToArray() };
+                    case nameof(IRequestManager.SetAddonStatusDetails):
+                        return Echo((AddonAgentStatus)args[0]);
+                    case nameof(IRequestManager.GetAddonSettings):
+                        return (int)args[0] == AddonType.OS_PATCH.Id ? SettingsOfOsPatch : new AddonAgentSettingsDetails { Id = 1, Version = 1, Active = true, Settings = new byte[0] };
+                    case nameof(IRequestManager.GetAddonGeneralSettings):
+                        return new AddonAgentSettingsDetails { Id = 0, Version = 0, Active = true, Settings = null };
+                    case nameof(IRequestManager.GetAddonLicense):
+                        return new AddonAgentLicense { Hash = null };
+                    case nameof(IRequestManager.ProcessWindowsUpdatesV2):
+                        return Evaluate((AvailableUpdate[])args[0]);
+                    case nameof(IRequestManager.GetCveInfoForKbArticles):
+                        return new KbArticleCVEInfo[0];
+                    default:
+                        return null;
+                }
+            }
+
+            private AddonAgentStatus Installed(int addonTypeId)
+            {
+                AddonAgentSettingsDetails settings = SettingsOfOsPatch;
+                bool osPatch = addonTypeId == AddonType.OS_PATCH.Id;
+                return new AddonAgentStatus
+                {
+                    AddonTypeId = addonTypeId,
+                    Active = true,
+                    Status = (long)(AddonStatus.Active | AddonStatus.Installed),
+                    SettingsId = osPatch ? settings.Id : 0,
+                    SettingsVersion = osPatch ? settings.Version : 0,
+                    LicenseStatus = 1
+                };
+            }
+
+            /// <summary>
+            /// The server's answer to a status: its own view of the add-on's settings, with the
+            /// agent's identity, over quota when the test says so.
+            /// </summary>
+            private AddonAgentStatus Echo(AddonAgentStatus status)
+            {
+                AddonAgentStatus answer = Installed(status.AddonTypeId);
+                answer.Status = status.Status;
+                answer.InstallationId = status.InstallationId;
+                answer.IsOverQuota = OverQuota == status.AddonTypeId;
+                if (status.AddonTypeId != AddonType.OS_PATCH.Id && status.AddonTypeId != AddonType.EDR.Id)
+                {
+                    answer.Active = false;
+                    answer.LicenseStatus = 0;
+                }
+                return answer;
+            }
+        }
+    }
+}
+
