@@ -17,20 +17,20 @@ public sealed class CommandProcessor : RegistryPolicyApplier
     /// </summary>
     protected override void ProcessEntry(ReportSettings settings, IRegistryKey key)
     {
-        TraceLog.Trace("Registry", "Removing value " + settings.GetPolicy().GetName() + " at " + key.GetPath() + ".", false);
+        TraceLog.Trace("Registry", "Removing value " + settings.GetPolicy().GetValueName() + " at " + key.GetPath() + ".", false);
 
-        RegistryPolicyApplier.DeleteValue(settings.GetPolicy().GetName(), key);
+        RegistryPolicyApplier.DeleteValue(settings.GetPolicy().GetValueName(), key);
     }
 
     /// <summary>
     /// Profiles are applied in list order, so a later profile writing the same key pair wins; an
     /// empty list changes nothing.
     /// </summary>
-    protected override void ProcessProfiles(List<ConfigurationHolder> holders, IRegistryKey key)
+    protected override void ProcessEntries(List<ConfigurationHolder> holders, IRegistryKey key)
     {
         foreach (ConfigurationHolder holder in holders)
         {
-            TraceLog.Trace("Registry", "Applying profile " + holder.GetProfile().GetName() + " at " + key.GetPath() + ".", false);
+            TraceLog.Trace("Registry", "Applying profile " + holder.GetProfile().GetValueName() + " at " + key.GetPath() + ".", false);
 
             RegistryPolicyApplier.ApplyKeyPair(holder.GetProfile(), key);
         }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using Google.Protobuf;
+using Localization;
 using RalleZa.Types;
 using RalleZa.Types.Addons;
 using RalleZa.Types.Addons.OSPatch;
@@ -11,7 +12,7 @@ using RalleZa.Service.Configuration.Interfaces;
 using RalleZa.Service.Configuration.Communication;
 using PatchStartType = RalleZa.Types.Addons.OSPatch.OSPatchEvents.Types.PatchStartType;
 
-internal sealed class OSPatchAddon : AddonAgent {
+internal sealed partial class OSPatchAddon : AddonAgent {
 
     public delegate void PatchFinishedHandler();
     public delegate void PatchStartingHandler();
@@ -143,7 +144,7 @@ internal sealed class OSPatchAddon : AddonAgent {
         }
     }
 
-    public override void HandleCustomCommands() {
+    public override void Execute() {
         //  Has not any commands to be executed
     }
 
@@ -172,7 +173,11 @@ internal sealed class OSPatchAddon : AddonAgent {
         this.policy.SettingsId = value.Id;
 
         PolicySettings policySettings = new PolicySettings(this.policy);
-        this.workflows.OnSessionStarted(policySettings);
+        // A command's settings change and a status answer's refresh can apply settings at the
+        // same time; the writers hold one list of operations, so one policy is written at a time.
+        lock (this.workflows) {
+            this.workflows.OnSessionStarted(policySettings);
+        }
 
         if (value.Active) {
             HandleNewSettings();
@@ -188,7 +193,7 @@ internal sealed class OSPatchAddon : AddonAgent {
         // restart.
         if (value?.Settings == null) {
             SaveSettingsData((value?.Settings));
-            globalPolicy = null;
+            this.globalPolicy = null;
             return true;
         }
         GlobalPolicy globalPolicy = GlobalPolicy.Parser.ParseFrom(value.Settings);
@@ -217,7 +222,7 @@ internal sealed class OSPatchAddon : AddonAgent {
         }
     }
 
-    protected override void SetHandleStatus(AddonAgentStatusDetails entry) {
+    protected override void PopulateStatusDetails(AddonAgentStatusDetails entry) {
         if (entry == null) {
             throw new Exception(Strings.Error_AddonOsPatch_HandleStatus___1_);
         }
@@ -269,7 +274,7 @@ internal sealed class OSPatchAddon : AddonAgent {
         }
     }
 
-    protected override void ExecuteCommand(int type, string[] e) {
+    protected override void OnCustomCommand(int type, string[] e) {
         OSPatchCommandType patchType;
         try {
             patchType = EnumType.Parse<OSPatchCommandType>(type);

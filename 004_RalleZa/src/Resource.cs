@@ -7,6 +7,8 @@ internal static class Resource
 
     internal static string UndefinedFileTransferOperationType => "Undefined file transfer operation type:";
 
+    internal static string AddonsClientOpenError => "Could not connect to the add-on manager.";
+
     internal static string FunctionStartTraceText => "Function started.";
 
     internal static string InteropHelperException => "The group policy object gave no registry key.";

@@ -30,7 +30,7 @@ internal interface IFileInspector
 {
 	bool IsExcluded(FileSystemInfo entry);
 
-	string ReadFileText(FileInfo file, Encoding encoding);
+	string ReadAllText(FileInfo file, Encoding encoding);
 
 	string NormalizePath(string path);
 }
@@ -86,9 +86,9 @@ internal interface IAddon
 
 	string GetVersion();
 
-	void ReportAgentStatus(AddonAgentStatus status, string message);
+	void StatusDetailsReceived(AddonAgentStatus status, string message);
 
-	void Uninstall();
+	void Execute();
 
 	PersistedAddonSettings LoadSettings();
 }
@@ -128,7 +128,7 @@ internal interface IVmListProvider
 {
 	List<IProcessor> GetVirtualMachines(ActivationStatusProvider provider);
 
-	List<IProcessor> GetUpdatedVirtualMachines(ActivationStatusProvider provider);
+	List<IProcessor> GetResetProcessors(ActivationStatusProvider provider);
 }
 
 public interface ILogWriter
