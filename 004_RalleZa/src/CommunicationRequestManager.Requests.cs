@@ -113,6 +113,34 @@ public sealed partial class CommunicationRequestManager : IDisposable
             client => client.GetAddon(_localSettings.ComputerIdentifier, addonId), null, null);
     }
 
+    public AddonAgentSettingsDetails GetAddonSettings(int addonTypeId)
+    {
+        return SetupActionRequestResult(
+            () => _webSocketRequestManager.GetAddonSettings(addonTypeId),
+            client => client.GetAddonSettings(_localSettings.ComputerIdentifier, addonTypeId), null, null);
+    }
+
+    public AddonAgentSettingsDetails GetAddonGeneralSettings(int addonTypeId)
+    {
+        return SetupActionRequestResult(
+            () => _webSocketRequestManager.GetAddonGeneralSettings(addonTypeId),
+            client => client.GetAddonGeneralSettings(_localSettings.ComputerIdentifier, addonTypeId), null, null);
+    }
+
+    public AddonAgentLicense GetAddonLicense(int addonTypeId)
+    {
+        return SetupActionRequestResult(
+            () => _webSocketRequestManager.GetAddonLicense(addonTypeId),
+            client => client.GetAddonLicense(_localSettings.ComputerIdentifier, addonTypeId), null, null);
+    }
+
+    public AddonAgentStatus SetAddonStatusDetails(AddonAgentStatusDetails status)
+    {
+        return SetupActionRequestResult(
+            () => _webSocketRequestManager.SetAddonStatusDetails(status),
+            client => client.SetAddonStatusDetails(_localSettings.ComputerIdentifier, status), null, null);
+    }
+
     public AddonAgentStatus SetAddonStatus(AddonAgentStatus status)
     {
         return SetupActionRequestResult(

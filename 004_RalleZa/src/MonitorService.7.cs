@@ -82,7 +82,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
         if (stoppedServices.Length == 0) return;
         // A second filtering pass; services whose addons are all removed by it drop out before any
         // notification is built.
-        stoppedServices = stoppedServices.Select(e => e.lje()).Where(e => e.HasAddons()).ToArray();
+        stoppedServices = stoppedServices.Select(e => e.FilterByEventAction()).Where(e => e.HasAddons()).ToArray();
 
         // 4. Sprawdzamy czy niektore uslugi powinny zostac ponownie uruchomione
         if (stoppedServices.Length == 0) return;

@@ -149,6 +149,42 @@ public sealed partial class ServerConnection
         return GetServerProxy().GetAddon(_accountUsername, this.GetAccountPassword(), computerIdentifier, addonId);
     }
 
+    internal AddonAgentSettingsDetails GetAddonSettings(string computerIdentifier, int addonTypeId)
+    {
+        if (_useSecureServer)
+        {
+            return ProcessMessageSecurityFailure(s => s.GetAddonSettings(_accountUsername, this.GetAccountPassword(), computerIdentifier, addonTypeId));
+        }
+        return GetServerProxy().GetAddonSettings(_accountUsername, this.GetAccountPassword(), computerIdentifier, addonTypeId);
+    }
+
+    internal AddonAgentSettingsDetails GetAddonGeneralSettings(string computerIdentifier, int addonTypeId)
+    {
+        if (_useSecureServer)
+        {
+            return ProcessMessageSecurityFailure(s => s.GetAddonGeneralSettings(_accountUsername, this.GetAccountPassword(), computerIdentifier, addonTypeId));
+        }
+        return GetServerProxy().GetAddonGeneralSettings(_accountUsername, this.GetAccountPassword(), computerIdentifier, addonTypeId);
+    }
+
+    internal AddonAgentLicense GetAddonLicense(string computerIdentifier, int addonTypeId)
+    {
+        if (_useSecureServer)
+        {
+            return ProcessMessageSecurityFailure(s => s.GetAddonLicense(_accountUsername, this.GetAccountPassword(), computerIdentifier, addonTypeId));
+        }
+        return GetServerProxy().GetAddonLicense(_accountUsername, this.GetAccountPassword(), computerIdentifier, addonTypeId);
+    }
+
+    internal AddonAgentStatus SetAddonStatusDetails(string computerIdentifier, AddonAgentStatusDetails status)
+    {
+        if (_useSecureServer)
+        {
+            return ProcessMessageSecurityFailure(s => s.SetAddonStatusDetails(_accountUsername, this.GetAccountPassword(), computerIdentifier, status));
+        }
+        return GetServerProxy().SetAddonStatusDetails(_accountUsername, this.GetAccountPassword(), computerIdentifier, status);
+    }
+
     internal AddonAgentStatus SetAddonStatus(string computerIdentifier, AddonAgentStatus status)
     {
         if (_useSecureServer)

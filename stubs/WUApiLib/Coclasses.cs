@@ -228,30 +228,4 @@ namespace WUApiLib
     /// The update services registered on the machine, kept for the process: AddService2 registers
     /// an id, RemoveService drops it and refuses an id that is not registered, as the service does.
     /// </summary>
-    public class UpdateServiceManagerClass : UpdateServiceManager
-    {
-        internal const int WU_E_DS_UNKNOWNSERVICE = unchecked((int)0x80248014);
-        private static readonly HashSet<string> services = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
-
-        public object AddService2(string serviceID, int flags, string authorizationCabPath)
-        {
-            lock (services)
-            {
-                services.Add(serviceID);
-            }
-            // The service object is not kept: the agent takes none.
-            return null;
-        }
-
-        public void RemoveService(string serviceID)
-        {
-            lock (services)
-            {
-                if (!services.Remove(serviceID))
-                {
-                    throw new COMException("The service is not registered.", WU_E_DS_UNKNOWNSERVICE);
-                }
-            }
-        }
-    }
 }

@@ -707,33 +707,6 @@ namespace WUApiLib {
     public interface SystemInformation : ISystemInformation {
     }
 
-    /// <summary>
-    /// Declared without TypeIdentifier: the agent (004) calls it directly, and an embedded
-    /// interop type cannot be used from another assembly.
-    /// </summary>
-    [GuidAttribute("0BB8531D-7E8D-424F-986C-A0B8F60A3E7B")]
-    [ComImportAttribute()]
-    public interface IUpdateServiceManager2 {
-
-        /// <summary>
-        /// Fails with WU_E_DS_UNKNOWNSERVICE when no service of that id is registered.
-        /// </summary>
-        [DispIdAttribute(1610743815)]
-        [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        void RemoveService([In(), MarshalAs(UnmanagedType.BStr)] string serviceID);
-
-        [DispIdAttribute(1610809347)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        object AddService2([In(), MarshalAs(UnmanagedType.BStr)] string serviceID, [In()] int flags, [In(), MarshalAs(UnmanagedType.BStr)] string authorizationCabPath);
-    }
-
-    [GuidAttribute("0BB8531D-7E8D-424F-986C-A0B8F60A3E7B")]
-    [CoClass(typeof(UpdateServiceManagerClass))]
-    [ComImportAttribute()]
-    public interface UpdateServiceManager : IUpdateServiceManager2 {
-    }
-
     [TypeIdentifier()]
     [GuidAttribute("816858A4-260D-4260-933A-2585F1ABC76B")]
     [ComImportAttribute()]

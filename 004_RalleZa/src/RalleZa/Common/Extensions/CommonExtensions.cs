@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using ELLEDEX.Framework.Utils;
 
 namespace RalleZa.Common.Extensions
@@ -38,6 +39,14 @@ namespace RalleZa.Common.Extensions
                     yield return item;
                 }
             }
+        }
+
+        /// <summary>
+        /// The set of the items' keys.
+        /// </summary>
+        public static HashSet<TKey> ToHashSet<T, TKey>(this IEnumerable<T> source, Func<T, TKey> keySelector)
+        {
+            return new HashSet<TKey>(source.Select(keySelector));
         }
 
         /// <summary>

@@ -478,6 +478,14 @@ namespace RalleZa.Service.Communication
 
         public AddonAgentStatus GetAddon(int addonId) => SendRequest<AddonAgentStatus>(nameof(GetAddon), addonId);
 
+        public AddonAgentSettingsDetails GetAddonSettings(int addonTypeId) => SendRequest<AddonAgentSettingsDetails>(nameof(GetAddonSettings), addonTypeId);
+
+        public AddonAgentSettingsDetails GetAddonGeneralSettings(int addonTypeId) => SendRequest<AddonAgentSettingsDetails>(nameof(GetAddonGeneralSettings), addonTypeId);
+
+        public AddonAgentLicense GetAddonLicense(int addonTypeId) => SendRequest<AddonAgentLicense>(nameof(GetAddonLicense), addonTypeId);
+
+        public AddonAgentStatus SetAddonStatusDetails(AddonAgentStatusDetails status) => SendRequest<AddonAgentStatus>(nameof(SetAddonStatusDetails), status);
+
         public AddonAgentStatus SetAddonStatus(AddonAgentStatus status) => SendRequest<AddonAgentStatus>(nameof(SetAddonStatus), status);
 
         public AddonAgentStatuses SetAddonStatuses(AddonAgentStatuses statuses) => SendRequest<AddonAgentStatuses>(nameof(SetAddonStatuses), statuses);

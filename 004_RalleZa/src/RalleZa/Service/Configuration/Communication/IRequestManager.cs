@@ -433,6 +433,14 @@ namespace RalleZa.Service.Configuration.Communication
 
         AddonAgentStatus GetAddon(int addonId);
 
+        AddonAgentSettingsDetails GetAddonSettings(int addonTypeId);
+
+        AddonAgentSettingsDetails GetAddonGeneralSettings(int addonTypeId);
+
+        AddonAgentLicense GetAddonLicense(int addonTypeId);
+
+        AddonAgentStatus SetAddonStatusDetails(AddonAgentStatusDetails status);
+
         AddonAgentStatus SetAddonStatus(AddonAgentStatus status);
 
         AddonAgentStatuses SetAddonStatuses(AddonAgentStatuses statuses);
