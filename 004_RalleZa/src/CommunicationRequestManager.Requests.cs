@@ -89,6 +89,11 @@ public sealed partial class CommunicationRequestManager : IDisposable
         return SetupActionRequestResult(GetNetworksByProbeViaWebSocket, client => client.GetNetworksByProbe(_localSettings.ComputerIdentifier), null, null);
     }
 
+    public String GetRelayAddresses()
+    {
+        return SetupActionRequestResult(GetRelayAddressesViaWebSocket, client => client.GetRelayAddresses(_localSettings.ComputerIdentifier), null, null);
+    }
+
     public ServerModulesInfo GetServerModulesInfo()
     {
         return SetupActionRequestResult(GetServerModulesInfoViaWebSocket, client => client.GetServerModulesInfo(), null, null);

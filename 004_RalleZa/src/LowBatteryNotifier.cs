@@ -51,7 +51,7 @@ internal sealed class LowBatteryNotifier : IInitializer
     }
     else
     {
-      ExecutionResult<uint> executionResult = ExecutionUtils.DoSafe<uint>(new Func<uint>(PowerSchemeNative.GetDcValueIndex));
+      ExecutionResult<uint> executionResult = ExecutionUtils.DoSafe<uint>(new Func<uint>(PowerSettingsNative.ReadActivePowerValue));
       // Threshold in percent from the active power scheme; if that read fails, 10 percent is used.
       uint num1 = (uint) (executionResult.IsSuccess ? (int) executionResult.Data : 10);
       // BatteryLifePercent is a 0 to 1 fraction; 0.095 gives 9, truncated toward zero. The

@@ -24,6 +24,11 @@ internal sealed class ObveniaAgentInstaller : IDisposable
     /// </summary>
     internal static readonly string installerStateFileName = "ObveniaAgentInstallerState.json";
 
+    /// <summary>
+    /// The downloaded installer's name, without its extension.
+    /// </summary>
+    internal static readonly string installerFileName = "ObveniaAgentInstaller";
+
     private const string InstallParameters = "/quiet /norestart";
 
     private const int RebootRequiredExitCode = 3010;
@@ -112,7 +117,7 @@ internal sealed class ObveniaAgentInstaller : IDisposable
 
     private void Install(AgentInstallTaskArguments arguments, CancellationToken token)
     {
-        string installerPath = Path.Combine(Path.GetTempPath(), "ObveniaAgentInstaller" + Path.GetExtension(new Uri(arguments.AgentDownloadUrl).AbsolutePath));
+        string installerPath = Path.Combine(Path.GetTempPath(), installerFileName + Path.GetExtension(new Uri(arguments.AgentDownloadUrl).AbsolutePath));
         try
         {
             reporter.ReportInstallStatus(ObveniaAgentInstallStatus.INF_AGENT_FILE_DOWNLOADING, null, null);

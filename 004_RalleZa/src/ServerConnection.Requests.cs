@@ -112,6 +112,23 @@ public sealed partial class ServerConnection
     }
 
     /// <summary>
+    /// Reaches the server once (its server info), so a server that cannot be reached throws here.
+    /// </summary>
+    internal void Connect()
+    {
+        GetServerInfo();
+    }
+
+    internal String GetRelayAddresses(string computerIdentifier)
+    {
+        if (_useSecureServer)
+        {
+            return ProcessMessageSecurityFailure(s => s.GetRelayAddresses(_accountUsername, this.GetAccountPassword(), computerIdentifier));
+        }
+        return GetServerProxy().GetRelayAddresses(_accountUsername, this.GetAccountPassword(), computerIdentifier);
+    }
+
+    /// <summary>
     /// The networks this agent monitors as a probe; none while the server has monitoring off.
     /// </summary>
     internal ICollection<NetworkDetailsForAgent> GetNetworksByProbe(string computerIdentifier)

@@ -425,6 +425,8 @@ namespace RalleZa.Service.Configuration.Communication
 
         ICollection<NetworkDetailsForAgent> GetNetworksByProbe();
 
+        String GetRelayAddresses();
+
         ServerModulesInfo GetServerModulesInfo();
 
         RebrandingSettings GetRebrandingSettings(RebrandingSettingsParameters parameters);
