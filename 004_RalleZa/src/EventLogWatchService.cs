@@ -329,13 +329,16 @@ public sealed class EventLogWatchService : IReloadable
 		try
 		{
 			var eventLogFilterWithMetadata = RuntimeSettings.GetEventLogFilters();
+			// Captured as an object: a closure field of an Eventing.Reader type would keep the
+			// agent's types from loading where that namespace is missing (Mono).
+			object eventRecord = e.EventRecord;
 
 			foreach (
 				var group in
 				eventLogFilterWithMetadata.GroupBy(filter => filter.ProfileId))
 			{
 				var eventLogFilter =
-					group.FirstOrDefault(e1 => e1.Settings.Matches(e.EventRecord));
+					group.FirstOrDefault(e1 => e1.Settings.Matches((EventRecord)eventRecord));
 
 				if (eventLogFilter == null)
 				{
