@@ -179,7 +179,7 @@ namespace RalleZa.Service.Configuration.Tests
             Assert.True(orchestrator.HasNetworks);
             Assert.Equal(new[] { "127.0.0.0/30" }, orchestrator.GetAllNetworksSubnets(false));
             Assert.Equal("127.0.0.2", orchestrator.GetDeviceConfigurationForMACAddress("001122334455").IPAddress);
-            SpinWait.SpinUntil(() => orchestrator.GetOnlineDevices().Count == 1, 5000);
+            orchestrator.UpdateDeviceStates();
             Assert.Same(orchestrator.GetDevice("up"), orchestrator.GetOnlineDevices().Single());
 
             orchestrator.UpdateIPAddressForDevice("up", IPAddress.Parse("127.0.0.3"));
