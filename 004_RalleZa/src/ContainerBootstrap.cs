@@ -12,6 +12,8 @@ public sealed class ContainerBootstrap
 
         builder.RegisterModule(new ServiceRegistrationModule(monitorService));
         builder.RegisterModule(new RalleZa.CommandHandlers.DependencyInjection());
+        // The loggers' names and scopes (INameProvider...), as the virtualization container has them.
+        builder.RegisterModule<ComponentRegistrationModule>();
         builder.RegisterModule<ComponentModule>();
         builder.RegisterModule<AddonsModule>();
 

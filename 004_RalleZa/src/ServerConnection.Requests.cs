@@ -41,9 +41,9 @@ public sealed partial class ServerConnection
     {
         if (_useSecureServer)
         {
-            return ProcessMessageSecurityFailure(s => s.CheckForUpdate((int)default(AgentOSType), currentVersion.ToString()));
+            return ProcessMessageSecurityFailure(s => s.CheckForUpdate((int)AgentOSType.Windows, currentVersion.ToString()));
         }
-        return GetServerProxy().CheckForUpdate((int)default(AgentOSType), currentVersion.ToString());
+        return GetServerProxy().CheckForUpdate((int)AgentOSType.Windows, currentVersion.ToString());
     }
 
     /// <summary>
@@ -97,9 +97,9 @@ public sealed partial class ServerConnection
     {
         if (_useSecureServer)
         {
-            return ProcessMessageSecurityFailure(s => s.GetServerModulesInfo(default(AgentOSType)));
+            return ProcessMessageSecurityFailure(s => s.GetServerModulesInfo(AgentOSType.Windows));
         }
-        return GetServerProxy().GetServerModulesInfo(default(AgentOSType));
+        return GetServerProxy().GetServerModulesInfo(AgentOSType.Windows);
     }
 
     internal AgentCommunicationData GetAgentCommunicationData(string computerIdentifier)

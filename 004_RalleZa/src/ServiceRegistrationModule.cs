@@ -1,5 +1,7 @@
 using Autofac;
 using RalleZa.CommandHandlers;
+using RalleZa.Common;
+using RalleZa.Service.Configuration;
 using RalleZa.Service.Configuration.Interfaces;
 using RalleZa.Service.Configuration.RemoteControl;
 
@@ -19,8 +21,9 @@ internal sealed class ServiceRegistrationModule : Module
     /// <inheritdoc />
     protected override void Load(ContainerBuilder builder)
     {
-        // The service owns its own lifetime; the container only hands it out.
-        builder.RegisterInstance(monitorService).ExternallyOwned();
+        // The service owns its own lifetime; the container only hands it out, as itself and as each
+        // of its interfaces (the notification filter, the command service...).
+        builder.RegisterInstance(monitorService).AsSelf().AsImplementedInterfaces().ExternallyOwned();
         builder.RegisterType<RuntimeSettingsAdapter>().As<IRuntimeSettings>().SingleInstance();
         builder.RegisterType<RemoteControlSessionRegistry>().As<IRemoteControlSessionsService>().SingleInstance();
         builder.RegisterType<ServerConfigurationResolver>().As<IServerConfigurationResolver>().SingleInstance();
@@ -36,5 +39,11 @@ internal sealed class ServiceRegistrationModule : Module
         builder.RegisterType<SystemProcessesService>().As<ISystemProcessesService>().SingleInstance();
         builder.RegisterType<SystemServicesService>().As<ISystemServicesService>().SingleInstance();
         builder.RegisterType<ComputerDetailsService>().As<IComputerDetailsService>().SingleInstance();
+        builder.RegisterType<FileIoAdapter>().As<IBinaryFileStore>().SingleInstance();
+        // The patch history is read from its file once, when it is first asked for.
+        builder.RegisterType<PatchHistoryManager>().As<IPatchManagementHistoryService>().SingleInstance()
+            .OnActivated(e => e.Instance.Initialize());
+        builder.RegisterType<WindowsUpdates>().As<IWindowsUpdates>().SingleInstance();
+        builder.RegisterType<WinUtilsWrapper>().As<IWinUtilsWrapper>().SingleInstance();
     }
 }

@@ -392,7 +392,7 @@ namespace RalleZa.Service.Configuration
         public static string AzureServiceUrl { get => GetString(nameof(AzureServiceUrl)); set => Set(nameof(AzureServiceUrl), value); }
         public static string ComputerConfigurationSerialNumber { get => GetString(nameof(ComputerConfigurationSerialNumber)); set => Set(nameof(ComputerConfigurationSerialNumber), value); }
         public static string ComputerName { get => GetString(nameof(ComputerName), Environment.MachineName); set => Set(nameof(ComputerName), value); }
-        public static string CurrentServiceVersion { get => GetString(nameof(CurrentServiceVersion)); set => Set(nameof(CurrentServiceVersion), value); }
+        public static string CurrentServiceVersion { get => GetString(nameof(CurrentServiceVersion), string.Empty); set => Set(nameof(CurrentServiceVersion), value); }
         /// <summary>The tray menu entries the server added for this computer, as it sent them; cleared when the server changes.</summary>
         public static string CustomTrayMenuEntries { get => GetString(nameof(CustomTrayMenuEntries)); set => Set(nameof(CustomTrayMenuEntries), value); }
         public static string ERADomain { get => GetString(nameof(ERADomain)); set => Set(nameof(ERADomain), value); }
