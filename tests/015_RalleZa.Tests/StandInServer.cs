@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Text.RegularExpressions;
 
 namespace RalleZa.Service.Configuration.Tests
 {
@@ -26,7 +27,8 @@ namespace RalleZa.Service.Configuration.Tests
             process.ErrorDataReceived += (sender, e) => { };
             process.BeginErrorReadLine();
             string line = process.StandardOutput.ReadLine() ?? throw new InvalidOperationException("the stand-in did not start");
-            Port = int.Parse(line.Substring("listening on ".Length));
+            // "listening on PORT", or "listening http://127.0.0.1:PORT/"
+            Port = int.Parse(Regex.Match(line, @"(\d+)/?$").Groups[1].Value);
         }
 
         public int Port { get; }
