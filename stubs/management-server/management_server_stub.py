@@ -18,11 +18,13 @@ Answers (DataContract XML, namespace http://schemas.datacontract.org/2004/07/Ral
 - GetServerInfo, GetServerInfoForAccount: "serverInfo" of the JSON file given with --data
   (a BuildNumber below 2 keeps the agent on the plain channel); GetServerSupportedFeatures: its
   Features; GetAgentCommunicationData: "agentCommunicationData" (no relay, no REST).
-- Nothing to report: HasFeatures, GetCurrentNotifications(ForComputer) answer an empty list,
-  GetServerModulesInfo no modules; update checks, configuration to reload, server modules and the
-  rest answer null. Where the result is a value type: true for what the server takes in
-  (notifications, acknowledgements, reports, settings), false for account, sign-in and removal
-  operations, 0 for GetCentralManagementVersion.
+- GetServerModulesInfo: the "serverModules" of the JSON file (each Id, Version, DownloadUrl;
+  none without).
+- Nothing to report: HasFeatures, GetCurrentNotifications(ForComputer) answer an empty list;
+  update checks, configuration to reload, server modules and the rest answer null. Where the
+  result is a value type: true for what the server takes in (notifications, acknowledgements,
+  reports, settings), false for account, sign-in and removal operations, 0 for
+  GetCentralManagementVersion.
 
 Admin interface on the same port (JSON):
 - POST /admin/commands {"command": "<RalleZa.Types.Command member>", "arguments": "...",
@@ -177,7 +179,7 @@ class ManagementServer:
         if operation in ("HasFeatures", "GetCurrentNotifications", "GetCurrentNotificationsForComputer"):
             return Items("", [])
         if operation == "GetServerModulesInfo":
-            return {"Modules": Items("ServerModuleInfo", [])}
+            return {"Modules": Items("ServerModuleInfo", self.data.get("serverModules", []))}
         if operation in ACCEPTED or operation in REFUSED:
             return operation in ACCEPTED
         if operation == "GetCentralManagementVersion":
