@@ -1,0 +1,215 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Threading;
+using RalleZa;
+using RalleZa.Service.Configuration;
+using RalleZa.Service.Configuration.Management.SecurityCenter;
+using RalleZa.Service.Configuration.Tests;
+using RalleZa.Types;
+using RalleZa.WSB;
+using Xunit;
+
+/// <summary>
+/// The integration jobs of the agent from its dispatch: a server command runs through
+/// MonitorService.DispatchRequest and the family's manager against the family's stand-in, and the
+/// reply reaches the management server's stand-in (stubs/management-server), as do the
+/// notifications the managers' events raise.
+/// </summary>
+public class IntegrationJobsTests : IDisposable
+{
+    private readonly Process server;
+    private readonly int port;
+    private readonly MonitorService service;
+
+    public IntegrationJobsTests()
+    {
+        if (Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH") == null)
+        {
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Path.GetTempPath(), "rz-registry-" + Guid.NewGuid().ToString("N")));
+        }
+        // The agent's configuration (its server endpoint) as this process's, read again at its next use.
+        object setup = typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(AppDomain.CurrentDomain);
+        ((AppDomainSetup)setup).ConfigurationFile = Path.Combine(Path.GetDirectoryName(typeof(MonitorService).Assembly.Location), "PCMonitorSrv.exe.config");
+        object configuration = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+        configuration.GetType().GetField("cfg", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(configuration, null);
+        try
+        {
+            // Mono's WCF finds the endpoint's contract by scanning the loaded assemblies, one of the
+            // test host's fails to list its types the first time.
+            new RalleZa.Service.ServerService.ServerClient().Abort();
+        }
+        catch (ReflectionTypeLoadException)
+        {
+        }
+        GlobalBrandConfig.AddBrandConfig(new TestBrand("RalleZaIntegrations" + Guid.NewGuid().ToString("N")), true);
+        string dir = Path.Combine(Path.GetDirectoryName(typeof(IntegrationJobsTests).Assembly.Location), "management-server");
+        server = Process.Start(new ProcessStartInfo("python3", $"\"{Path.Combine(dir, "management_server_stub.py")}\" --data \"{Path.Combine(dir, "data.json")}\"")
+        {
+            UseShellExecute = false,
+            RedirectStandardOutput = true
+        });
+        port = new Uri(server.StandardOutput.ReadLine().Substring("listening ".Length)).Port;
+
+        // The agent as its start leaves it: signed in with an account at the server, registered.
+        RuntimeSettings.AccountUsername = "tester";
+        RuntimeSettings.AccountPassword = "secret1";
+        RuntimeSettings.UseCustomServer = true;
+        RuntimeSettings.CustomServerAddress = "127.0.0.1:" + port;
+        RuntimeSettings.Secure = false;
+        service = (MonitorService)FormatterServices.GetUninitializedObject(typeof(MonitorService));
+        typeof(MonitorService).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, service);
+        Set("cancellationSource", new CancellationTokenSource());
+        Set("eventLog", new EventLogWriter());
+        Set("requestManager", new CommunicationRequestManager(new RuntimeSettingsAdapter(), null, CancellationToken.None));
+        Invoke("CreateNotificationManager", "integration-test");
+    }
+
+    public void Dispose()
+    {
+        server.Kill();
+        server.WaitForExit();
+    }
+
+    [Fact]
+    public void SecurityCenterReportAndItsEvents()
+    {
+        WindowsSecurityCenter.SetEntries(new[]
+        {
+            new SecurityCenterEntry { Kind = SecurityCenterEntryKind.Antivirus, DisplayName = "Test Antivirus", ProductState = 0x61110 },
+            new SecurityCenterEntry { Kind = SecurityCenterEntryKind.Firewall, DisplayName = "Test Firewall", ProductState = 0x40000 }
+        });
+        Dispatch(Command.Security);
+        Assert.Contains("Enabled; Outdated", Received("SetSecurity"));
+    }
+
+    [Fact]
+    public void WindowsServerBackupCommands()
+    {
+        WindowsServerBackup.Data = new WindowsServerBackupData
+        {
+            Installed = true,
+            Jobs = { new BackupJobRecord { JobType = "Backup", JobState = "Completed", StartTime = DateTime.Now.AddHours(-2), EndTime = DateTime.Now.AddHours(-1) } }
+        };
+        Dispatch(Command.WindowsBackupOverview);
+        Assert.Contains("\"BackupJobCount\": \"1\"", Received("SetWindowsBackupOverview"));
+        Dispatch(Command.WindowsBackupJobs);
+        Assert.Contains("Completed", Received("SetWindowsBackupJobs"));
+    }
+
+    [Fact]
+    public void AmazonCommandsAndAlarmNotification()
+    {
+        using (var amazon = new StandInServer("amazon", "amazon_stub.py"))
+        {
+            Environment.SetEnvironmentVariable("AWS_ENDPOINT_URL", "http://" + amazon.Address);
+            RuntimeSettings.AmazonAccessKeyID = "AKIDEXAMPLE";
+            RuntimeSettings.AmazonSecretAccessKey = "secret";
+            Installed(ServerModuleType.Amazon);
+            Dispatch(Command.AmazonVirtualMachineInstances, "eu-west-1");
+            Assert.Contains("\"Name\": \"web-01\", \"Status\": \"Running\"", Received("SetAmazonVirtualMachinesInstances"));
+
+            // The upkeep's alarm check: the alarm newly in alarm state becomes a notification.
+            RuntimeSettings.MonitorAmazon = true;
+            RuntimeSettings.SendNotificationOnAmazonAlarmsTriggered = true;
+            Invoke("ApplyAmazonSettings");
+            Assert.Contains("AMAZON_ALARMS_TRIGGERED", Received("SendNotification"));
+        }
+    }
+
+    [Fact]
+    public void StorageCraftJobsAndFailedBackupNotification()
+    {
+        StorageCraftService.BackupService.Load(new StorageCraftService.ServiceData
+        {
+            Version = "5.2.7",
+            License = new StorageCraftService.ProductLicense { ProductName = "ShadowProtect", Activated = true, ExpirationDate = DateTime.Today.AddYears(1) },
+            Jobs = { new StorageCraftService.BackupJob { Id = "job-1", Name = "System volume", RunSeconds = 0.5, FailWith = "The destination is not reachable." } }
+        });
+        RuntimeSettings.MonitorStorageCraft = true;
+        RuntimeSettings.SendNotificationOnStorageCraftFailedBackups = true;
+        Installed(ServerModuleType.StorageCraft);
+        Dispatch(Command.StorageCraftBackupJobs);
+        Assert.Contains("System volume", Received("SetStorageCraftBackupJobs"));
+        Dispatch(Command.StorageCraftTask, "job-1");
+        Thread.Sleep(1500);
+        // The manager's check (each minute) finds the failed run.
+        RunCheck("storageCraftManager", "Check");
+        Assert.Contains("STORAGECRAFT_FAILED_BACKUPS", Received("SendNotification"));
+    }
+
+    [Fact]
+    public void WsusSynchronizationAndItsNotification()
+    {
+        UpdateServices.UpdateServer.Load(new UpdateServices.UpdateServerData
+        {
+            Name = "WSUS1",
+            UpstreamUpdates = { new UpdateServices.Update { Id = "u-2", Title = "2026-12 Update", ReleaseDate = DateTime.Today } },
+            SynchronizationSeconds = 0.5
+        });
+        RuntimeSettings.MonitorWSUS = true;
+        RuntimeSettings.SendNotificationOnWSUSSynchronization = true;
+        Installed(ServerModuleType.WSUS);
+        Dispatch(Command.WsusSynchronize);
+        Assert.Contains("\"NewUpdates\": \"1\"", Received("SetWSUSSynchronizationFinished"));
+        RunCheck("wsusManager", "CheckSynchronizations");
+        Assert.Contains("WSUS_SYNCHRONIZATION_FINISHED", Received("SendNotification"));
+    }
+
+    /// <summary>Runs the check that a manager of the service runs on its timer.</summary>
+    private void RunCheck(string managerField, string check)
+    {
+        object manager = typeof(MonitorService).GetField(managerField, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(service);
+        manager.GetType().GetMethod(check, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(manager, new object[] { null });
+    }
+
+    /// <summary>The server module as the module downloader leaves it installed.</summary>
+    private void Installed(ServerModuleType type)
+    {
+        Directory.CreateDirectory(LegacyModuleChecks.GetServerModuleConfigurations().Find(module => module.Type == type).InstallationPath);
+        var installed = new List<InstalledServerModule>(RuntimeSettings.InstalledServerModules) { new InstalledServerModule { Name = type.Name, Version = 1 } };
+        RuntimeSettings.InstalledServerModules = installed;
+    }
+
+    private void Dispatch(Command command, string arguments = null)
+    {
+        Invoke("DispatchRequest", new Request(RuntimeSettings.ComputerIdentifier, "1", command, arguments));
+    }
+
+    /// <summary>The calls of one operation that the server's stand-in kept, as JSON; waits for the first.</summary>
+    private string Received(string operation)
+    {
+        using (var client = new WebClient())
+        {
+            DateTime end = DateTime.UtcNow.AddSeconds(30);
+            string calls;
+            while ((calls = client.DownloadString($"http://127.0.0.1:{port}/admin/received/{operation}")) == "[]" && DateTime.UtcNow < end)
+            {
+                Thread.Sleep(200);
+            }
+            return calls == "[]" ? "none; the calls: " + client.DownloadString($"http://127.0.0.1:{port}/admin/received") : calls;
+        }
+    }
+
+    private object Invoke(string method, params object[] arguments)
+    {
+        foreach (MethodInfo candidate in typeof(MonitorService).GetMethods(BindingFlags.Instance | BindingFlags.NonPublic))
+        {
+            if (candidate.Name == method && candidate.GetParameters().Length == arguments.Length
+                && (arguments.Length == 0 || candidate.GetParameters()[0].ParameterType.IsInstanceOfType(arguments[0])))
+            {
+                return candidate.Invoke(service, arguments);
+            }
+        }
+        throw new MissingMethodException(method);
+    }
+
+    private void Set(string field, object value)
+    {
+        typeof(MonitorService).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(service, value);
+    }
+}
