@@ -160,6 +160,40 @@ public class IntegrationJobsTests : IDisposable
         Assert.Contains("WSUS_SYNCHRONIZATION_FINISHED", Received("SendNotification"));
     }
 
+    [Theory]
+    [InlineData("exchange-shell", "exchange_shell_stub.py", Command.ExchangeServers, null, "SetExchangeServers", "EX2")]
+    [InlineData("operations-manager", "operations_manager_stub.py", Command.ScomOverview, null, "SetSCOMOverview", "\"MonitoredObjects\": \"3\"")]
+    [InlineData("antivirus-console", "antivirus_console_stub.py", Command.EraClients, "0|10", "SetERAClients", "PC-002")]
+    [InlineData("sql-server", "sql_server_stub.py", Command.SqlServerDatabases, null, "SetSqlServerDatabases", "Sales")]
+    public void ServerProductCommandsReachTheServer(string folder, string script, Command command, string arguments, string operation, string expected)
+    {
+        using (var host = new StandInServer(folder, script))
+        {
+            // The settings the manager saves for each product, with the stand-in's accounts.
+            RuntimeSettings.MonitorExchange = true;
+            RuntimeSettings.ExchangeServerVersion = ExchangeServerVersion.Ex2013;
+            RuntimeSettings.ExchangeServerName = host.Address;
+            RuntimeSettings.ExchangeServerUsername = @"CONTOSO\exadmin";
+            RuntimeSettings.ExchangeServerPassword = "Exchange-Test-1";
+            RuntimeSettings.SCOMServerName = host.Address;
+            RuntimeSettings.SCOMDomain = "CONTOSO";
+            RuntimeSettings.SCOMUsername = "scomadmin";
+            RuntimeSettings.SCOMPassword = "Scom-Test-1";
+            RuntimeSettings.MonitorERA = true;
+            RuntimeSettings.ERAServerName = "127.0.0.1";
+            RuntimeSettings.ERAPort = host.Port;
+            RuntimeSettings.ERAUsername = "eraadmin";
+            RuntimeSettings.ERAPassword = "Era-Test-1";
+            RuntimeSettings.SqlServerServerName = "127.0.0.1," + host.Port;
+            RuntimeSettings.SqlServerUsername = "monitor";
+            RuntimeSettings.SqlServerPassword = "Sql-Test-1";
+            Installed(ServerModuleType.ERA);
+            Installed(ServerModuleType.SQLServer);
+            Dispatch(command, arguments);
+            Assert.Contains(expected, Received(operation));
+        }
+    }
+
     /// <summary>Runs the check that a manager of the service runs on its timer.</summary>
     private void RunCheck(string managerField, string check)
     {
