@@ -55,7 +55,7 @@ public class IntegrationJobsTests : IDisposable
         });
         port = new Uri(server.StandardOutput.ReadLine().Substring("listening ".Length)).Port;
 
-        // The agent as its start leaves it: signed in with an account at the server, registered.
+        // The agent as its start leaves it: signed in with an account at the server (its stand-in).
         RuntimeSettings.AccountUsername = "tester";
         RuntimeSettings.AccountPassword = "secret1";
         RuntimeSettings.UseCustomServer = true;
@@ -76,7 +76,7 @@ public class IntegrationJobsTests : IDisposable
     }
 
     [Fact]
-    public void SecurityCenterReportAndItsEvents()
+    public void SecurityCenterReport()
     {
         WindowsSecurityCenter.SetEntries(new[]
         {
