@@ -23,6 +23,15 @@ Answers (DataContract XML, namespace http://schemas.datacontract.org/2004/07/Ral
   rest answer null. Where the result is a value type: true for what the server takes in
   (notifications, acknowledgements, reports, settings), false for account, sign-in and removal
   operations, 0 for GetCentralManagementVersion.
+- The add-on calls, as a server without the add-ons' licence answers them, from "addons" of the
+  data file: GetAddons lists its "statuses" (the add-ons the server has for the agent), GetAddon
+  gives one (an add-on not there: only its type id); SetAddonStatus(es)/SetAddonStatusDetails
+  answer the server's status of each add-on with the agent's status and installation id (never
+  over quota); GetAddonSettings/GetAddonGeneralSettings give "settings"/"generalSettings" by
+  type id (Settings in base64), null where none; GetAddonLicense gives no hash;
+  ProcessWindowsUpdatesV2 answers each available update with its "approvals" entry by KB
+  article (else NotApplicable); GetCVEInfoForKbArticles knows no CVE; GetSoftwareFeeds gives
+  "softwareFeeds"; BitdefenderGetDownloadLink gives no link (null).
 
 Admin interface on the same port (JSON):
 - POST /admin/commands {"command": "<RalleZa.Types.Command member>", "arguments": "...",
@@ -58,6 +67,11 @@ REGISTER_OPERATIONS = ("RegisterComputer", "RegisterWindowsComputer", "RegisterL
 ACCEPTED = ("AcknowledgeCommandRequest", "AddNotification", "AddNotificationWithTitle", "ReportUnexpectedEvent",
             "SendNotification", "SetAssociatedAccounts", "SetGroupPolicyBytes", "SetGroupPolicyXml", "SetIPRestrictions",
             "SetMobileDeviceAccessPolicy", "SetReportCollectionSettings", "UnregisterSystem")
+# The add-on calls' results are of RalleZa.Types.Addons (the OS patch ones of its namespaces).
+ADDON_NAMESPACES = {"ProcessWindowsUpdatesV2": ".Addons.OSPatch.WindowsUpdates", "GetCVEInfoForKbArticles": ".Addons.OSPatch",
+                    "GetSoftwareFeeds": ".Addons.OSPatch", "GetAddonLicense": ".Addons", "GetAddons": ".Addons",
+                    "GetAddon": ".Addons", "SetAddonStatus": ".Addons", "SetAddonStatuses": ".Addons",
+                    "SetAddonStatusDetails": ".Addons", "GetAddonSettings": ".Addons", "GetAddonGeneralSettings": ".Addons"}
 REFUSED = ("BlockUnblockMobileDevice", "ChangeAccountPassword", "ChangeEmailAddress", "CompletelyRemoveRegisteredComputer",
            "CreateAccount", "DeleteGroupPolicy", "DeleteMobileDevice", "EmailAddressIsAvailable", "IsValidAccount",
            "RemoveRegisteredComputer", "ResetAccountPassword", "ResetPassword", "SendPasswordResetCode",
@@ -101,6 +115,11 @@ def to_value(element):
     if len(children) > 1 and len(set(names)) == 1:
         return [to_value(child) for child in children]
     return {name: to_value(child) for name, child in zip(names, children)}
+
+
+def listed(value):
+    """The items of an array parameter (to_value reads one item as an object of its name, none as "")."""
+    return value if isinstance(value, list) else list(value.values()) if isinstance(value, dict) else []
 
 
 def parse_call(body):
@@ -182,7 +201,38 @@ class ManagementServer:
             return operation in ACCEPTED
         if operation == "GetCentralManagementVersion":
             return 0
+        if operation in ADDON_NAMESPACES:
+            return self.addon_answer(operation, parameters, self.data.get("addons", {}))
         return None
+
+    def addon_answer(self, operation, parameters, addons):
+        held = {int(s["AddonTypeId"]): s for s in addons.get("statuses", [])}
+        type_id = parameters.get("addonTypeId") or parameters.get("addonId")
+
+        def status(sent):
+            return dict(held.get(int(sent["AddonTypeId"]), {"AddonTypeId": sent["AddonTypeId"], "Active": False}),
+                        Status=sent.get("Status"), InstallationId=sent.get("InstallationId"), IsOverQuota=False)
+        if operation == "GetAddons":
+            return {"Addons": Items("AddonAgentStatus", list(held.values()))}
+        if operation == "GetAddon":
+            return held.get(int(type_id), {"AddonTypeId": type_id})
+        if operation in ("SetAddonStatus", "SetAddonStatusDetails"):
+            return status(parameters["status"])
+        if operation == "SetAddonStatuses":
+            sent = listed(parameters["statuses"].get("Statuses"))
+            return {"All": parameters["statuses"].get("All"), "Statuses": Items("AddonAgentStatus", [status(s) for s in sent])}
+        if operation in ("GetAddonSettings", "GetAddonGeneralSettings"):
+            return addons.get("settings" if operation == "GetAddonSettings" else "generalSettings", {}).get(str(type_id))
+        if operation == "GetAddonLicense":
+            return {"Hash": None}
+        if operation == "ProcessWindowsUpdatesV2":
+            return Items("UpdateEvaluationResult", [{
+                "UpdateId": u.get("UpdateId"), "RevisionNumber": u.get("RevisionNumber"), "ApprovalType": "Rule",
+                "ApprovalStatus": addons.get("approvals", {}).get(u.get("KbArticle"), "NotApplicable")}
+                for u in listed(parameters.get("availableUpdates"))])
+        if operation == "GetCVEInfoForKbArticles":
+            return Items("KbArticleCVEInfo", [])
+        return Items("OSPatchSoftwareFeed", addons.get("softwareFeeds", []))
 
 
 def make_handler(server):
@@ -239,7 +289,7 @@ def make_handler(server):
                 content = '<%sResponse xmlns="%s"/>' % (operation, OPERATION_NS)
             else:
                 content = '<%sResponse xmlns="%s">%s</%sResponse>' % (operation, OPERATION_NS, to_xml(
-                    operation + "Result", result, ' xmlns:a="%s" xmlns:i="%s"' % (TYPES_NS, XSI_NS)), operation)
+                    operation + "Result", result, ' xmlns:a="%s" xmlns:i="%s"' % (TYPES_NS + ADDON_NAMESPACES.get(operation, ""), XSI_NS)), operation)
             self.reply_soap(200, content)
 
     return Handler

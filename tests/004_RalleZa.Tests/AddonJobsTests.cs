@@ -7,16 +7,12 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
-using System.Runtime.Serialization;
 using System.ServiceModel;
 using System.Threading;
-using Autofac;
 using Google.Protobuf;
 using Microsoft.Win32;
-using RalleZa.CommandHandlers;
 using RalleZa.Service.Configuration;
 using RalleZa.Service.Configuration.Communication;
-using RalleZa.Service.Configuration.Interfaces;
 using RalleZa.Service.Configuration.Tests;
 using RalleZa.Types;
 using RalleZa.Types.Addons;
@@ -29,11 +25,10 @@ using IMessage = System.Runtime.Remoting.Messaging.IMessage;
 namespace RalleZa.Agent.Tests
 {
     /// <summary>
-    /// The add-on jobs through AddonManager as the agent joins it: the container holds the add-ons
-    /// (AddonsModule) and what they resolve, the service instance holds the module downloader,
-    /// the patch history and the Windows Update wrapper, and the server is a stand-in of the
-    /// request manager. AddonManager is one per process, so every test here shares the add-ons it
-    /// loaded at the start.
+    /// The add-on jobs through AddonManager as the agent joins it: the service and its container
+    /// as the agent's start builds them (ContainerBootstrap, then the service's own resolves), and
+    /// the server is a stand-in of the request manager. AddonManager is one per process, so every
+    /// test here shares the add-ons it loaded at the start.
     /// </summary>
     [Collection("registry")]
     public sealed class AddonJobsTests : IClassFixture<AddonJobsTests.Agent>
@@ -341,30 +336,10 @@ namespace RalleZa.Agent.Tests
                     File.Delete(StringResolver.GetString(-3804292) + id);
                 }
 
-                var builder = new ContainerBuilder();
-                builder.RegisterModule<AddonsModule>();
-                builder.RegisterType<FileIoAdapter>().As<IBinaryFileStore>().SingleInstance();
-                builder.RegisterType<ComputerDetailsService>().As<IComputerDetailsService>().SingleInstance();
-                builder.RegisterType<RuntimeSettingsAdapter>().As<IRuntimeSettings>().SingleInstance();
-                builder.RegisterType<ServerConfigurationResolver>().As<IServerConfigurationResolver>().SingleInstance();
-                builder.RegisterType<PatchHistoryManager>().As<IPatchManagementHistoryService>().SingleInstance()
-                    .OnActivated(e => e.Instance.Initialize());
-                builder.RegisterType<WindowsUpdates>().As<IWindowsUpdates>().SingleInstance();
-                IContainer container = builder.Build();
-                LifetimeScopeHolder.SetLifetimeScope(container);
-
-                // The service as far as the add-ons reach it: what its start would have set.
-                var service = (MonitorService)FormatterServices.GetUninitializedObject(typeof(MonitorService));
-                typeof(MonitorService).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, service);
-                Set(service, "lifetimeScope", container);
-                Set(service, "patchHistoryService", container.Resolve<IPatchManagementHistoryService>());
-                Set(service, "moduleDownloader", new ModuleDownloader(new ModuleDownloaderConfiguration
-                {
-                    ServerModuleConfigurations = LegacyModuleChecks.GetServerModuleConfigurations(),
-                    GetInstalledServerModules = () => RuntimeSettings.InstalledServerModules,
-                    SetInstalledServerModules = modules => RuntimeSettings.InstalledServerModules = modules,
-                    GetServerModulesInfoFunc = () => null
-                }));
+                // The service and its container as the agent's start builds them (OnStart).
+                var service = new MonitorService();
+                ContainerBootstrap.RegisterModules(service);
+                typeof(MonitorService).GetMethod("InitializeContainer", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(service, null);
                 service.SupportedFeatures = new ServerSupportedFeatures { SupportsPatchHistoryDetails = true };
 
                 Server = new AddonServer();
@@ -378,11 +353,6 @@ namespace RalleZa.Agent.Tests
             }
 
             public AddonServer Server { get; }
-
-            private static void Set(MonitorService service, string field, object value)
-            {
-                typeof(MonitorService).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(service, value);
-            }
         }
 
         /// <summary>
