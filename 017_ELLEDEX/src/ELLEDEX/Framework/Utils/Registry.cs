@@ -8,6 +8,12 @@ namespace ELLEDEX.Framework.Utils
     /// </summary>
     public class Registry
     {
+        /// <summary>
+        /// One key is open at a time: Mono's registry counts two open keys of one path as one, so
+        /// a thread closing its key made another thread's open key read no values.
+        /// </summary>
+        private static readonly object Sync = new object();
+
         private string rootName;
         private bool currentUser;
 
@@ -69,20 +75,23 @@ namespace ELLEDEX.Framework.Utils
             if (keyPathName == null || keyPathName.Trim().Length == 0) { return null; }
             string keyPath = GetRegistryKeyPath(keyPathName);
             string keyName = GetRegistryKeyName(keyPathName);
-            Microsoft.Win32.RegistryKey key = null;
-            if (currentUser)
+            lock (Sync)
             {
-                key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(keyPath);
-            }
-            else
-            {
-                key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(keyPath);
-            }
+                Microsoft.Win32.RegistryKey key = null;
+                if (currentUser)
+                {
+                    key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(keyPath);
+                }
+                else
+                {
+                    key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(keyPath);
+                }
 
-            if (key == null) { return null; }
-            using (key)
-            {
-                return key.GetValue(keyName);
+                if (key == null) { return null; }
+                using (key)
+                {
+                    return key.GetValue(keyName);
+                }
             }
         }
 
@@ -93,46 +102,49 @@ namespace ELLEDEX.Framework.Utils
         public bool Write(string keyPathName, object value)
         {
             if (keyPathName == null || keyPathName.Trim().Length == 0 || value == null) { return false; }
-            Microsoft.Win32.RegistryKey root = null;
-            string path = GetRegistryKeyPath(keyPathName);
-            string name = GetRegistryKeyName(keyPathName);
-            if (currentUser)
+            lock (Sync)
             {
-                root = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(path, true);
-
-            }
-            else
-            {
-                root = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(path, true);
-            }
-
-            if (root == null)
-            {
+                Microsoft.Win32.RegistryKey root = null;
+                string path = GetRegistryKeyPath(keyPathName);
+                string name = GetRegistryKeyName(keyPathName);
                 if (currentUser)
                 {
-                    // Opening and creating are separate steps, and a failure to open or create the
-                    // key throws here instead of returning false.
-                    root = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(path);
+                    root = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(path, true);
+
                 }
                 else
                 {
+                    root = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(path, true);
+                }
 
-                    root = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(path);
-                }
-                if (root == null) { return false; }
-            }
-            try
-            {
-                using (root)
+                if (root == null)
                 {
-                    root.SetValue(name, value.ToString());
+                    if (currentUser)
+                    {
+                        // Opening and creating are separate steps, and a failure to open or create the
+                        // key throws here instead of returning false.
+                        root = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(path);
+                    }
+                    else
+                    {
+
+                        root = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(path);
+                    }
+                    if (root == null) { return false; }
                 }
+                try
+                {
+                    using (root)
+                    {
+                        root.SetValue(name, value.ToString());
+                    }
+                }
+                catch
+                {
+                    return false;
+                }
+                return true;
             }
-            catch
-            {
-                return false;
-            }
-            return true;
         }
 
         /// <summary>
@@ -145,27 +157,30 @@ namespace ELLEDEX.Framework.Utils
             string path = GetRegistryKeyPath(keyPathName);
             string name = GetRegistryKeyName(keyPathName);
 
-            try
+            lock (Sync)
             {
-                Microsoft.Win32.RegistryKey root = null;
-                if (currentUser)
+                try
                 {
-                    root = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(path, true);
-                }
-                else
-                {
-                    root = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(path, true);
-                }
+                    Microsoft.Win32.RegistryKey root = null;
+                    if (currentUser)
+                    {
+                        root = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(path, true);
+                    }
+                    else
+                    {
+                        root = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(path, true);
+                    }
 
-                if (root == null) { return false; }
-                using (root)
-                {
-                    root.DeleteValue(name);
+                    if (root == null) { return false; }
+                    using (root)
+                    {
+                        root.DeleteValue(name);
+                    }
                 }
-            }
-            catch
-            {
-                return false;
+                catch
+                {
+                    return false;
+                }
             }
 
             return true;
@@ -181,21 +196,24 @@ namespace ELLEDEX.Framework.Utils
             if (keyPathName == null || keyPathName.Trim().Length == 0) { return false; }
             string path = GetRegistryKeyPath(keyPathName);
 
-            try
+            lock (Sync)
             {
-                if (currentUser)
+                try
                 {
-                    Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(path);
-                }
-                else
-                {
-                    Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(path);
-                }
+                    if (currentUser)
+                    {
+                        Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(path);
+                    }
+                    else
+                    {
+                        Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(path);
+                    }
 
-            }
-            catch
-            {
-                return false;
+                }
+                catch
+                {
+                    return false;
+                }
             }
 
             return true;
