@@ -171,6 +171,18 @@ namespace RalleZa.Agent.Tests
         }
 
         [Fact]
+        public void AnUnknownAddonTypeIsLoggedAndNothingIsAsked()
+        {
+            int calls = agent.Server.CallsOf(nameof(IRequestManager.GetAddon)).Count + agent.Server.StatusesSent(99).Count;
+
+            AddonManager.HandleUpdateCommand(Arguments(99, AddonCommandType.INSTALL.Id));
+            AddonManager.HandleStartCommand(Arguments(99));
+
+            Assert.Equal(2, Traces.Count(t => t.EndsWith(StringResolver.GetString(-3801731) + 99)));
+            Assert.Equal(calls, agent.Server.CallsOf(nameof(IRequestManager.GetAddon)).Count + agent.Server.StatusesSent(99).Count);
+        }
+
+        [Fact]
         public void WithoutALicenceTheServerGivesNoHashAndOverQuotaForgetsTheIdentity()
         {
             int osPatch = AddonType.OS_PATCH.Id;
