@@ -4,10 +4,14 @@
 // virtual machines) and the replication service that a test gives it, and carries out the two
 // methods the manager calls: RequestStateChange on a machine and RequestReplicationStateChange on
 // the replication service, changing the machine's EnabledState / ReplicationState. A change the
-// machine's state does not allow answers 32775 (invalid state), as Hyper-V does.
+// machine's state does not allow answers 32775 (invalid state), as Hyper-V does. Compiled into
+// 015: a program that finds hyperv-wmi.json beside it takes the machines listed there as this
+// computer's Hyper-V (HyperVManager's Local).
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using Newtonsoft.Json.Linq;
 using RalleZa.Service.Configuration.Management.VM;
 
 namespace HyperVWmi
@@ -15,6 +19,7 @@ namespace HyperVWmi
     public sealed class HyperVWmiStub : IWmiNamespace
     {
         private const uint InvalidState = 32775;
+        private static readonly Lazy<HyperVWmiStub> local = new Lazy<HyperVWmiStub>(FromFile);
         private readonly Dictionary<string, List<Dictionary<string, object>>> classes = new Dictionary<string, List<Dictionary<string, object>>>();
 
         public HyperVWmiStub(string hostName)
@@ -25,6 +30,32 @@ namespace HyperVWmi
                 { "EnabledState", 2 }, { "HealthState", 5 }
             });
             Add("Msvm_ReplicationService", "vmms", new Dictionary<string, object>());
+        }
+
+        /// <summary>
+        /// The stand-in of hyperv-wmi.json beside the program, one for the process: {"Host": NAME,
+        /// "Machines": [{"Name", "ElementName", "EnabledState", "HealthState", "ReplicationHealth",
+        /// "ReplicationState"}]}; null when there is no such file.
+        /// </summary>
+        public static HyperVWmiStub Local => local.Value;
+
+        private static HyperVWmiStub FromFile()
+        {
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "hyperv-wmi.json");
+            if (!File.Exists(path))
+            {
+                return null;
+            }
+
+            JObject data = JObject.Parse(File.ReadAllText(path));
+            var stub = new HyperVWmiStub((string)data["Host"]);
+            foreach (JToken machine in data["Machines"] ?? new JArray())
+            {
+                stub.AddMachine((string)machine["Name"], (string)machine["ElementName"], (int)machine["EnabledState"], (int?)machine["HealthState"] ?? 5,
+                    (int?)machine["ReplicationHealth"] ?? 0, (int?)machine["ReplicationState"] ?? 0);
+            }
+
+            return stub;
         }
 
         /// <summary>Adds a virtual machine with the given EnabledState, HealthState and replication values.</summary>

@@ -18,9 +18,17 @@ Answers (DataContract XML, namespace http://schemas.datacontract.org/2004/07/Ral
 - GetServerInfo, GetServerInfoForAccount: "serverInfo" of the JSON file given with --data
   (a BuildNumber below 2 keeps the agent on the plain channel); GetServerSupportedFeatures: its
   Features; GetAgentCommunicationData: "agentCommunicationData" (no relay, no REST).
-- Nothing to report: HasFeatures, GetCurrentNotifications(ForComputer) answer an empty list,
-  GetServerModulesInfo no modules; update checks, configuration to reload, server modules and the
-  rest answer null. Where the result is a value type: true for what the server takes in
+- GetVirtualizationData answers the agent's data packet with a packet of the same action key whose
+  Payload is the JSON answer: "connectors" of the data file (ConnectorDetails) for GET_CONNECTORS,
+  the one of the packet's ConnectorId for GET_CONNECTOR_DETAILS, the "virtualDevices" entry of
+  the packet's device identifier for GET_DEVICE_ENROLLMENT_DATA. GetServerModuleInfo answers the
+  "serverModules" entry (ServerModuleInfo) of the module's Id, GetServerModulesInfo lists them.
+- GetPCConfigurationXmlToReload (ReloadConfiguration) answers, where the data file has a
+  "configuration", the computer's configuration (PCConfiguration's DataContract XML): those
+  settings with the caller's account and this stand-in's address (the agent takes every setting
+  from it).
+- Nothing to report: HasFeatures, GetCurrentNotifications(ForComputer) answer an empty list;
+  update checks, configuration to reload, server modules and the rest answer null. Where the result is a value type: true for what the server takes in
   (notifications, acknowledgements, reports, settings), false for account, sign-in and removal
   operations, 0 for GetCentralManagementVersion.
 
@@ -51,6 +59,7 @@ SOAP_NS = "http://schemas.xmlsoap.org/soap/envelope/"
 XSI_NS = "http://www.w3.org/2001/XMLSchema-instance"
 OPERATION_NS = "http://tempuri.org/"
 TYPES_NS = "http://schemas.datacontract.org/2004/07/RalleZa.Types"
+ARRAYS_NS = "http://schemas.microsoft.com/2003/10/Serialization/Arrays"
 REGISTER_OPERATIONS = ("RegisterComputer", "RegisterWindowsComputer", "RegisterLinuxComputer", "RegisterMacComputer")
 # The operations whose result is a value type, which an empty reply leaves unreadable: what the
 # server takes in answers true, the account, sign-in and removal operations false (nothing is
@@ -62,6 +71,10 @@ REFUSED = ("BlockUnblockMobileDevice", "ChangeAccountPassword", "ChangeEmailAddr
            "CreateAccount", "DeleteGroupPolicy", "DeleteMobileDevice", "EmailAddressIsAvailable", "IsValidAccount",
            "RemoveRegisteredComputer", "ResetAccountPassword", "ResetPassword", "SendPasswordResetCode",
            "SendUsernameReminder", "UpdateAccountInfo", "UsernameIsAvailable", "ValidateTwoStepAuthentication")
+
+
+class Pairs(dict):
+    """A Dictionary<string, string> member: KeyValueOfstringstring items of the Arrays namespace."""
 
 
 class Items:
@@ -77,6 +90,10 @@ def to_xml(tag, value, attributes=""):
         return '<%s%s i:nil="true"/>' % (tag, attributes)
     if isinstance(value, bool):
         text = "true" if value else "false"
+    elif isinstance(value, Pairs):
+        attributes += ' xmlns:b="%s"' % ARRAYS_NS
+        text = "".join("<b:KeyValueOfstringstring><b:Key>%s</b:Key><b:Value>%s</b:Value></b:KeyValueOfstringstring>"
+                       % (escape(k), escape(str(v))) for k, v in value.items())
     elif isinstance(value, dict):
         # DataContract members without an Order are read in ordinal order of their names.
         text = "".join(to_xml("a:" + name, value[name]) for name in sorted(value))
@@ -177,12 +194,29 @@ class ManagementServer:
         if operation in ("HasFeatures", "GetCurrentNotifications", "GetCurrentNotificationsForComputer"):
             return Items("", [])
         if operation == "GetServerModulesInfo":
-            return {"Modules": Items("ServerModuleInfo", [])}
+            return {"Modules": Items("ServerModuleInfo", self.data.get("serverModules", []))}
+        if operation == "GetServerModuleInfo":
+            return next((m for m in self.data.get("serverModules", []) if str(m["Id"]) == parameters.get("serverModuleType")), None)
+        if operation == "GetPCConfigurationXmlToReload" and "configuration" in self.data:
+            settings = dict(self.data["configuration"], AccountUsername=parameters.get("username"), UseCustomServer="True",
+                            CustomServerAddress=self.address)
+            return to_xml("a:PCConfiguration", {"Settings": Pairs(settings), "Version": "1"},
+                          ' xmlns:a="%s" xmlns:i="%s"' % (TYPES_NS, XSI_NS))
+        if operation == "GetVirtualizationData":
+            return self.virtualization(parameters.get("dataPacket") or {})
         if operation in ACCEPTED or operation in REFUSED:
             return operation in ACCEPTED
         if operation == "GetCentralManagementVersion":
             return 0
         return None
+
+    def virtualization(self, packet):
+        request = json.loads(packet.get("Payload") or "null")
+        connectors = self.data.get("connectors", [])
+        answers = {"GET_CONNECTORS": connectors,
+                   "GET_CONNECTOR_DETAILS": next((c for c in connectors if isinstance(request, dict) and c["ConnectorId"] == request.get("ConnectorId")), None),
+                   "GET_DEVICE_ENROLLMENT_DATA": self.data.get("virtualDevices", {}).get(request) if isinstance(request, str) else None}
+        return dict(packet, Payload=json.dumps(answers.get(packet.get("ActionKey"))))
 
 
 def make_handler(server):
@@ -252,7 +286,9 @@ def main():
     args = parser.parse_args()
     with open(args.data, encoding="utf-8") as f:
         data = json.load(f)
-    server = ThreadingHTTPServer(("127.0.0.1", args.port), make_handler(ManagementServer(data)))
+    management_server = ManagementServer(data)
+    server = ThreadingHTTPServer(("127.0.0.1", args.port), make_handler(management_server))
+    management_server.address = "127.0.0.1:%d" % server.server_address[1]
     print("listening http://127.0.0.1:%d/" % server.server_address[1], flush=True)
     try:
         server.serve_forever()

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using HyperVWmi;
 using RalleZa.Types;
 
 namespace RalleZa.Service.Configuration.Management.VM
@@ -22,9 +23,9 @@ namespace RalleZa.Service.Configuration.Management.VM
 
         private readonly IWmiNamespace wmi;
 
-        /// <summary>Works on this computer's Hyper-V namespace.</summary>
+        /// <summary>Works on this computer's Hyper-V namespace (the stand-in where one is given).</summary>
         public HyperVManager()
-            : this(new WmiNamespace(IsV2() ? V2Namespace : V1Namespace))
+            : this(HyperVWmiStub.Local ?? (IWmiNamespace)new WmiNamespace(IsV2() ? V2Namespace : V1Namespace))
         {
         }
 
