@@ -5,7 +5,7 @@
 // methods the manager calls: RequestStateChange on a machine and RequestReplicationStateChange on
 // the replication service, changing the machine's EnabledState / ReplicationState. A change the
 // machine's state does not allow answers 32775 (invalid state), as Hyper-V does. Compiled into
-// 015: a program that finds hyperv-wmi.json beside it takes the machines listed there as this
+// 015: a program that finds hyperv-wmi.json beside 015 takes the machines listed there as this
 // computer's Hyper-V (HyperVManager's Local).
 using System;
 using System.Collections.Generic;
@@ -41,7 +41,7 @@ namespace HyperVWmi
 
         private static HyperVWmiStub FromFile()
         {
-            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "hyperv-wmi.json");
+            string path = Path.Combine(Path.GetDirectoryName(typeof(HyperVWmiStub).Assembly.Location), "hyperv-wmi.json");
             if (!File.Exists(path))
             {
                 return null;

@@ -25,8 +25,8 @@ Answers (DataContract XML, namespace http://schemas.datacontract.org/2004/07/Ral
   "serverModules" entry (ServerModuleInfo) of the module's Id, GetServerModulesInfo lists them.
 - GetPCConfigurationXmlToReload (ReloadConfiguration) answers, where the data file has a
   "configuration", the computer's configuration (PCConfiguration's DataContract XML): those
-  settings with the caller's account and this stand-in's address (the agent takes every setting
-  from it).
+  settings with the caller's account and this stand-in's plain (not secure) address (the agent
+  takes every setting from it).
 - GetServerModulesInfo: the "serverModules" of the JSON file (each Id, Version, DownloadUrl;
   none without).
 - Nothing to report: HasFeatures, GetCurrentNotifications(ForComputer) answer an empty list;
@@ -221,7 +221,7 @@ class ManagementServer:
             return next((m for m in self.data.get("serverModules", []) if str(m["Id"]) == parameters.get("serverModuleType")), None)
         if operation == "GetPCConfigurationXmlToReload" and "configuration" in self.data:
             settings = dict(self.data["configuration"], AccountUsername=parameters.get("username"), UseCustomServer="True",
-                            CustomServerAddress=self.address)
+                            CustomServerAddress=self.address, Secure="False")
             return to_xml("a:PCConfiguration", {"Settings": Pairs(settings), "Version": "1"},
                           ' xmlns:a="%s" xmlns:i="%s"' % (TYPES_NS, XSI_NS))
         if operation == "GetVirtualizationData":
