@@ -170,6 +170,29 @@ namespace PCMonitorSrv.Tests
             }
         }
 
+        [Fact]
+        public void TheKeptMonitorsNotifyVMwareAlarmsAndHyperVReplicationHealth()
+        {
+            Invoke("CreateNotificationManager", "virtualization-test");
+            RuntimeSettings.MonitorVMware = true;
+            RuntimeSettings.VMwareServerName = "http://" + vcenter.Address + "/sdk";
+            RuntimeSettings.VMwareServerUsername = VCenterUser;
+            RuntimeSettings.VMwareServerPassword = "vc-secret";
+            RuntimeSettings.SendNotificationOnVMwareAlerts = true;
+            Invoke("ApplyVMwareSettings");
+            Call("SendNotification", call => call.ToString().Contains("VMWARE_ALARMS_TRIGGERED"));
+            Invoke("DisposeVMwareConnection");
+
+            // The replication check that the manager's timer makes every five minutes.
+            RuntimeSettings.MonitorHyperV = true;
+            RuntimeSettings.SendNotificationOnHyperVReplicationCritical = true;
+            Invoke("UpdateHyperVMonitoring");
+            object manager = Invoke("GetHyperVManager", false);
+            manager.GetType().GetMethod("CheckReplicationHealth", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(manager, null);
+            Call("SendNotification", call => call.ToString().Contains("HYPERV_REPLICATION_CRITICAL"));
+            Invoke("StopHyperVMonitoring");
+        }
+
         /// <summary>
         /// Sends the server's packet to the agent and gives the payload of the packet under
         /// replyKey (the request's own action key unless given) that the agent sends back in the
@@ -180,20 +203,25 @@ namespace PCMonitorSrv.Tests
             string correlationId = "request-" + ++requests + "-" + actionKey;
             var packet = new DataPacketDto { ActionKey = actionKey, CorrelationId = correlationId, SystemIdentifier = "server", Payload = JsonConvert.SerializeObject(data) };
             Invoke("DispatchRequest", new Request(RuntimeSettings.ComputerIdentifier, "1", Command.ClientRequest, JsonConvert.SerializeObject(packet)));
+            JToken reply = Call("SendAgentData", call => (string)call["dataPacket"]["ActionKey"] == (replyKey ?? actionKey) && ((string)call["dataPacket"]["CorrelationId"]).StartsWith(correlationId));
+            return JsonConvert.DeserializeObject<T>((string)reply["dataPacket"]["Payload"]);
+        }
+
+        /// <summary>The parameters of the last call of the operation that the server's stand-in got and that matches; waits for it.</summary>
+        private JToken Call(string operation, Func<JToken, bool> matches)
+        {
             using (var client = new WebClient())
             {
                 for (DateTime end = DateTime.UtcNow.AddSeconds(30); DateTime.UtcNow < end; Thread.Sleep(100))
                 {
-                    JToken reply = JArray.Parse(client.DownloadString($"http://{server.Address}/admin/received/SendAgentData"))
-                        .Select(call => call["parameters"]["dataPacket"])
-                        .LastOrDefault(sent => (string)sent["ActionKey"] == (replyKey ?? actionKey) && ((string)sent["CorrelationId"]).StartsWith(correlationId));
-                    if (reply != null)
+                    JToken call = JArray.Parse(client.DownloadString($"http://{server.Address}/admin/received/{operation}")).Select(received => received["parameters"]).LastOrDefault(matches);
+                    if (call != null)
                     {
-                        return JsonConvert.DeserializeObject<T>((string)reply["Payload"]);
+                        return call;
                     }
                 }
             }
-            throw new TimeoutException("No " + (replyKey ?? actionKey) + " reply reached the server.");
+            throw new TimeoutException("No such " + operation + " call reached the server.");
         }
 
         /// <summary>The state of a monitored virtual device as the network monitoring polls it.</summary>
@@ -206,7 +234,7 @@ namespace PCMonitorSrv.Tests
 
         private object Invoke(string method, params object[] arguments)
         {
-            return typeof(MonitorService).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, arguments.Select(argument => argument.GetType()).ToArray(), null).Invoke(service, arguments);
+            return typeof(MonitorService).GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, arguments.Select(argument => argument.GetType()).ToArray(), null).Invoke(service, arguments);
         }
 
         private void Set(string field, object value)
