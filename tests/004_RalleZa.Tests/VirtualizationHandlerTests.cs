@@ -171,6 +171,23 @@ namespace PCMonitorSrv.Tests
         }
 
         [Fact]
+        public void TheServicesXenServerConnectionListsThePoolsMachines()
+        {
+            using (var master = new StandInServer("xenserver", "xenserver_stub.py"))
+            {
+                RuntimeSettings.MonitorXenServer = true;
+                RuntimeSettings.XenServerName = "127.0.0.1";
+                RuntimeSettings.XenServerUsername = "root";
+                RuntimeSettings.XenServerPassword = "xen-secret";
+                RuntimeSettings.XenServerPort = master.Port;
+                Invoke("ApplyXenServerSettings");
+                Invoke("DispatchRequest", new Request(RuntimeSettings.ComputerIdentifier, "1", Command.XenServerVMs, null));
+                Call("SetXenServerVMs", call => call.ToString().Contains("web-01"));
+                Invoke("DisposeXenServerConnection");
+            }
+        }
+
+        [Fact]
         public void TheKeptMonitorsNotifyVMwareAlarmsAndHyperVReplicationHealth()
         {
             Invoke("CreateNotificationManager", "virtualization-test");
