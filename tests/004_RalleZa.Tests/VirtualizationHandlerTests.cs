@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Runtime.Caching;
 using System.Runtime.Serialization;
 using System.Threading;
+using Microsoft.Win32;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using RalleZa;
@@ -34,6 +35,7 @@ namespace PCMonitorSrv.Tests
     public class VirtualizationHandlerTests : IDisposable
     {
         private const string VCenterUser = "administrator@vsphere.local";
+        private readonly string publisher = "RalleZaVirtualization" + Guid.NewGuid().ToString("N");
         private readonly StandInServer vcenter = new StandInServer("vsphere", "vsphere_stub.py");
         private readonly StandInServer server;
         private readonly MonitorService service;
@@ -41,7 +43,7 @@ namespace PCMonitorSrv.Tests
 
         public VirtualizationHandlerTests()
         {
-            GlobalBrandConfig.AddBrandConfig(new TestBrand("RalleZaVirtualization" + Guid.NewGuid().ToString("N")), true);
+            GlobalBrandConfig.AddBrandConfig(new TestBrand(publisher), true);
             // The configuration file of the agent (its server endpoint) as this process's.
             object setup = typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(AppDomain.CurrentDomain);
             ((AppDomainSetup)setup).ConfigurationFile = Path.Combine(Path.GetDirectoryName(typeof(MonitorService).Assembly.Location), "PCMonitorSrv.exe.config");
@@ -76,8 +78,7 @@ namespace PCMonitorSrv.Tests
             RuntimeSettings.UseCustomServer = true;
             RuntimeSettings.CustomServerAddress = server.Address;
             RuntimeSettings.Secure = false;
-            RuntimeSettings.InstalledServerModules = RuntimeSettings.InstalledServerModules.Where(module => module.Name != ServerModuleType.VMware.Name)
-                .Concat(new[] { new InstalledServerModule { Name = ServerModuleType.VMware.Name, Version = 1 } }).ToList();
+            RuntimeSettings.InstalledServerModules = new[] { new InstalledServerModule { Name = ServerModuleType.VMware.Name, Version = 1 } };
             Directory.CreateDirectory(Path.Combine(LegacyModuleChecks.MODULES_DIR, ServerModuleType.VMware.Name));
             foreach (string key in MemoryCache.Default.Select(entry => entry.Key).ToList())
             {
@@ -94,6 +95,7 @@ namespace PCMonitorSrv.Tests
         {
             vcenter.Dispose();
             server.Dispose();
+            Registry.LocalMachine.DeleteSubKeyTree(@"Software\" + publisher, false);
         }
 
         [Fact]
