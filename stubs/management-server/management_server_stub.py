@@ -18,10 +18,19 @@ Answers (DataContract XML, namespace http://schemas.datacontract.org/2004/07/Ral
 - GetServerInfo, GetServerInfoForAccount: "serverInfo" of the JSON file given with --data
   (a BuildNumber below 2 keeps the agent on the plain channel); GetServerSupportedFeatures: its
   Features; GetAgentCommunicationData: "agentCommunicationData" (no relay, no REST).
+- GetVirtualizationData answers the agent's data packet with a packet of the same action key whose
+  Payload is the JSON answer: "connectors" of the data file (ConnectorDetails) for GET_CONNECTORS,
+  the one of the packet's ConnectorId for GET_CONNECTOR_DETAILS, the "virtualDevices" entry of
+  the packet's device identifier for GET_DEVICE_ENROLLMENT_DATA. GetServerModuleInfo answers the
+  "serverModules" entry (ServerModuleInfo) of the module's Id, GetServerModulesInfo lists them.
+- GetPCConfigurationXmlToReload (ReloadConfiguration) answers, where the data file has a
+  "configuration", the computer's configuration (PCConfiguration's DataContract XML): those
+  settings with the caller's account and this stand-in's plain (not secure) address (the agent
+  takes every setting from it).
 - GetServerModulesInfo: the "serverModules" of the JSON file (each Id, Version, DownloadUrl;
   none without).
 - Nothing to report: HasFeatures, GetCurrentNotifications(ForComputer) answer an empty list;
-  update checks, configuration to reload, server modules and the
+  update checks, configuration to reload (without "configuration") and the
   rest answer null. Where the result is a value type: true for what the server takes in
   (notifications, acknowledgements, reports, settings), false for account, sign-in and removal
   operations, 0 for GetCentralManagementVersion.
@@ -62,6 +71,7 @@ SOAP_NS = "http://schemas.xmlsoap.org/soap/envelope/"
 XSI_NS = "http://www.w3.org/2001/XMLSchema-instance"
 OPERATION_NS = "http://tempuri.org/"
 TYPES_NS = "http://schemas.datacontract.org/2004/07/RalleZa.Types"
+ARRAYS_NS = "http://schemas.microsoft.com/2003/10/Serialization/Arrays"
 REGISTER_OPERATIONS = ("RegisterComputer", "RegisterWindowsComputer", "RegisterLinuxComputer", "RegisterMacComputer")
 # The operations whose result is a value type, which an empty reply leaves unreadable: what the
 # server takes in answers true, the account, sign-in and removal operations false (nothing is
@@ -80,6 +90,10 @@ REFUSED = ("BlockUnblockMobileDevice", "ChangeAccountPassword", "ChangeEmailAddr
            "SendUsernameReminder", "UpdateAccountInfo", "UsernameIsAvailable", "ValidateTwoStepAuthentication")
 
 
+class Pairs(dict):
+    """A Dictionary<string, string> member: KeyValueOfstringstring items of the Arrays namespace."""
+
+
 class Items:
     """An array member: its items are written as elements named after their type."""
 
@@ -93,6 +107,10 @@ def to_xml(tag, value, attributes=""):
         return '<%s%s i:nil="true"/>' % (tag, attributes)
     if isinstance(value, bool):
         text = "true" if value else "false"
+    elif isinstance(value, Pairs):
+        attributes += ' xmlns:b="%s"' % ARRAYS_NS
+        text = "".join("<b:KeyValueOfstringstring><b:Key>%s</b:Key><b:Value>%s</b:Value></b:KeyValueOfstringstring>"
+                       % (escape(k), escape(str(v))) for k, v in value.items())
     elif isinstance(value, dict):
         # DataContract members without an Order are read in ordinal order of their names.
         text = "".join(to_xml("a:" + name, value[name]) for name in sorted(value))
@@ -199,6 +217,15 @@ class ManagementServer:
             return Items("", [])
         if operation == "GetServerModulesInfo":
             return {"Modules": Items("ServerModuleInfo", self.data.get("serverModules", []))}
+        if operation == "GetServerModuleInfo":
+            return next((m for m in self.data.get("serverModules", []) if str(m["Id"]) == parameters.get("serverModuleType")), None)
+        if operation == "GetPCConfigurationXmlToReload" and "configuration" in self.data:
+            settings = dict(self.data["configuration"], AccountUsername=parameters.get("username"), UseCustomServer="True",
+                            CustomServerAddress=self.address, Secure="False")
+            return to_xml("a:PCConfiguration", {"Settings": Pairs(settings), "Version": "1"},
+                          ' xmlns:a="%s" xmlns:i="%s"' % (TYPES_NS, XSI_NS))
+        if operation == "GetVirtualizationData":
+            return self.virtualization(parameters.get("dataPacket") or {})
         if operation in ACCEPTED or operation in REFUSED:
             return operation in ACCEPTED
         if operation == "GetCentralManagementVersion":
@@ -206,6 +233,14 @@ class ManagementServer:
         if operation in ADDON_NAMESPACES:
             return self.addon_answer(operation, parameters, self.data.get("addons", {}))
         return None
+
+    def virtualization(self, packet):
+        request = json.loads(packet.get("Payload") or "null")
+        connectors = self.data.get("connectors", [])
+        answers = {"GET_CONNECTORS": connectors,
+                   "GET_CONNECTOR_DETAILS": next((c for c in connectors if isinstance(request, dict) and c["ConnectorId"] == request.get("ConnectorId")), None),
+                   "GET_DEVICE_ENROLLMENT_DATA": self.data.get("virtualDevices", {}).get(request) if isinstance(request, str) else None}
+        return dict(packet, Payload=json.dumps(answers.get(packet.get("ActionKey"))))
 
     def addon_answer(self, operation, parameters, addons):
         held = {int(s["AddonTypeId"]): s for s in addons.get("statuses", [])}
@@ -304,7 +339,9 @@ def main():
     args = parser.parse_args()
     with open(args.data, encoding="utf-8") as f:
         data = json.load(f)
-    server = ThreadingHTTPServer(("127.0.0.1", args.port), make_handler(ManagementServer(data)))
+    management_server = ManagementServer(data)
+    server = ThreadingHTTPServer(("127.0.0.1", args.port), make_handler(management_server))
+    management_server.address = "127.0.0.1:%d" % server.server_address[1]
     print("listening http://127.0.0.1:%d/" % server.server_address[1], flush=True)
     try:
         server.serve_forever()
