@@ -602,6 +602,34 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
                DeleteFileAsync(request);
             }
          }
+         else if (request.Command == Command.FileAction)
+         {
+            LogRequestDetails(request, null);
+            LazyPublisher.Value.Enqueue(request.Arguments);
+         }
+         else if (request.Command == Command.RegistryRead)
+         {
+            LazyChecker.Value.ReadKeyInBackground(request.Arguments);
+         }
+         else if (request.Command == Command.RegistryAction)
+         {
+            LogRequestDetails(request, null);
+            LazyNotifier.Value.RunInBackground(request.Arguments);
+         }
+         else if (request.Command == Command.RegistrySearch)
+         {
+            LazyCounter.Value.SearchInBackground(request.Arguments);
+         }
+         else if (request.Command == Command.RegistryImport)
+         {
+            LogRequestDetails(request, null);
+            LazyPoller.Value.BeginImport(request.Arguments);
+         }
+         else if (request.Command == Command.RegistryExport)
+         {
+            LogRequestDetails(request, null);
+            LazyClient.Value.ExportInBackground(request.Arguments);
+         }
          else if (request.Command == Command.ExchangeServers)
          {
             SendExchangeServers(request);

@@ -125,7 +125,7 @@ public static class RegistryFileImporter
 
 	private static void ImportBinary(string filePath, string domain)
 	{
-		RegistryExporter.ExportRegistry(filePath, domain);
+		RegistryExporter.ExportRegistry(domain, filePath);
 	}
 }
 

@@ -18,6 +18,11 @@ Answers (DataContract XML, namespace http://schemas.datacontract.org/2004/07/Ral
 - GetServerInfo, GetServerInfoForAccount: "serverInfo" of the JSON file given with --data
   (a BuildNumber below 2 keeps the agent on the plain channel); GetServerSupportedFeatures: its
   Features; GetAgentCommunicationData: "agentCommunicationData" (no relay, no REST).
+- The tools' answers, where the JSON file has them (else null): GetPCConfigurationXmlToReload its
+  "pcConfigurationXml" ({server} replaced by this server's address), CheckForUpdate its "update"
+  (a ServiceUpdateInfo), GetAutomationTaskData its "automationTasks" by the serial's TaskId,
+  GetAutomationAdHocScriptData its "adHocScripts" by scriptUUID. A JSON list is an array member's
+  items under one item name: {"Scripts": {"AutomationScriptData": [...]}}.
 - Nothing to report: HasFeatures, GetCurrentNotifications(ForComputer) answer an empty list,
   GetServerModulesInfo no modules; update checks, configuration to reload, server modules and the
   rest answer null. Where the result is a value type: true for what the server takes in
@@ -73,6 +78,9 @@ class Items:
 
 
 def to_xml(tag, value, attributes=""):
+    if isinstance(value, list):
+        # A JSON list is the items of an array member, each written under the one item name.
+        return "".join(to_xml(tag, item) for item in value)
     if value is None:
         return '<%s%s i:nil="true"/>' % (tag, attributes)
     if isinstance(value, bool):
@@ -174,10 +182,20 @@ class ManagementServer:
             return self.data["serverInfo"].get("Features") or ""
         if operation == "GetAgentCommunicationData":
             return self.data["agentCommunicationData"]
+        # The tools' answers, from data keys of their own (none: null): the configuration to reload
+        # ("{server}" is this server's address), update, automation task and ad-hoc script data.
+        if operation == "GetPCConfigurationXmlToReload" and "pcConfigurationXml" in self.data:
+            return self.data["pcConfigurationXml"].replace("{server}", self.address)
+        if operation == "CheckForUpdate":
+            return self.data.get("update")
+        if operation == "GetAutomationTaskData":
+            return self.data.get("automationTasks", {}).get((parameters.get("taskSerial") or {}).get("TaskId"))
+        if operation == "GetAutomationAdHocScriptData":
+            return self.data.get("adHocScripts", {}).get(parameters.get("scriptUUID"))
         if operation in ("HasFeatures", "GetCurrentNotifications", "GetCurrentNotificationsForComputer"):
             return Items("", [])
         if operation == "GetServerModulesInfo":
-            return {"Modules": Items("ServerModuleInfo", [])}
+            return {"Modules": Items("ServerModuleInfo", self.data.get("serverModules", []))}
         if operation in ACCEPTED or operation in REFUSED:
             return operation in ACCEPTED
         if operation == "GetCentralManagementVersion":
@@ -252,7 +270,9 @@ def main():
     args = parser.parse_args()
     with open(args.data, encoding="utf-8") as f:
         data = json.load(f)
-    server = ThreadingHTTPServer(("127.0.0.1", args.port), make_handler(ManagementServer(data)))
+    management_server = ManagementServer(data)
+    server = ThreadingHTTPServer(("127.0.0.1", args.port), make_handler(management_server))
+    management_server.address = "127.0.0.1:%d" % server.server_address[1]
     print("listening http://127.0.0.1:%d/" % server.server_address[1], flush=True)
     try:
         server.serve_forever()

@@ -376,6 +376,15 @@ namespace RalleZa.Types
         WIN_UPDATES_HIDE_UPDATE,
         WIN_UPDATES_INSTALL_UPDATES,
         WIN_UPDATES_SEND_STATUS,
-        WriteFile
+        WriteFile,
+        // The registry editor's and the cloud file actions' requests (each request's arguments
+        // are the handler's: the request id, then its fields or JSON), dispatched beside the file
+        // commands.
+        RegistryRead,
+        RegistryAction,
+        RegistrySearch,
+        RegistryImport,
+        RegistryExport,
+        FileAction
     }
 }

@@ -7,7 +7,7 @@ namespace RalleZa.Types
     public class PluginGroup
     {
         [DataMember]
-        public List<PluginItem> Items { get; set; }
+        public List<PluginItem> Items { get; set; } = new List<PluginItem>();
 
         [DataMember]
         public string Title { get; set; }

@@ -595,8 +595,8 @@ namespace RalleZa.Service.Configuration
         public static bool GetForceRestart() => ForceRestart;
         public static bool GetForceShutDown() => ForceShutDown;
         public static bool GetForceSuspend() => ForceSuspend;
-        public static bool GetIsEmailFilesEnabled() => GetBool("IsEmailFilesEnabled");
-        public static bool GetIsFileDeleteAllowed() => GetBool("IsFileDeleteAllowed");
+        public static bool GetIsEmailFilesEnabled() => EmailFilesEnabled;
+        public static bool GetIsFileDeleteAllowed() => FileDeleteEnabled;
         public static bool GetMaintenanceMode() => MaintenanceMode;
         public static bool GetRemoteControlAllowDisable() => RemoteControlAllowDisable;
         public static bool GetRemoteDesktopAskUserPermission() => RemoteDesktopAskUserPermission;
