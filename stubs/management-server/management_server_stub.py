@@ -27,6 +27,11 @@ Answers (DataContract XML, namespace http://schemas.datacontract.org/2004/07/Ral
   "configuration", the computer's configuration (PCConfiguration's DataContract XML): those
   settings with the caller's account and this stand-in's plain (not secure) address (the agent
   takes every setting from it).
+- The tools' answers, where the JSON file has them (else null): GetPCConfigurationXmlToReload its
+  "pcConfigurationXml" ({server} replaced by this server's address), CheckForUpdate its "update"
+  (a ServiceUpdateInfo), GetAutomationTaskData its "automationTasks" by the serial's TaskId,
+  GetAutomationAdHocScriptData its "adHocScripts" by scriptUUID. A JSON list is an array member's
+  items under one item name: {"Scripts": {"AutomationScriptData": [...]}}.
 - GetServerModulesInfo: the "serverModules" of the JSON file (each Id, Version, DownloadUrl;
   none without).
 - Nothing to report: HasFeatures, GetCurrentNotifications(ForComputer) answer an empty list;
@@ -103,6 +108,9 @@ class Items:
 
 
 def to_xml(tag, value, attributes=""):
+    if isinstance(value, list):
+        # A JSON list is the items of an array member, each written under the one item name.
+        return "".join(to_xml(tag, item) for item in value)
     if value is None:
         return '<%s%s i:nil="true"/>' % (tag, attributes)
     if isinstance(value, bool):
@@ -213,6 +221,16 @@ class ManagementServer:
             return self.data["serverInfo"].get("Features") or ""
         if operation == "GetAgentCommunicationData":
             return self.data["agentCommunicationData"]
+        # The tools' answers, from data keys of their own (none: null): the configuration to reload
+        # ("{server}" is this server's address), update, automation task and ad-hoc script data.
+        if operation == "GetPCConfigurationXmlToReload" and "pcConfigurationXml" in self.data:
+            return self.data["pcConfigurationXml"].replace("{server}", self.address)
+        if operation == "CheckForUpdate":
+            return self.data.get("update")
+        if operation == "GetAutomationTaskData":
+            return self.data.get("automationTasks", {}).get((parameters.get("taskSerial") or {}).get("TaskId"))
+        if operation == "GetAutomationAdHocScriptData":
+            return self.data.get("adHocScripts", {}).get(parameters.get("scriptUUID"))
         if operation in ("HasFeatures", "GetCurrentNotifications", "GetCurrentNotificationsForComputer"):
             return Items("", [])
         if operation == "GetServerModulesInfo":
