@@ -20,11 +20,12 @@ internal static partial class ReportStatisticsCache
         }
 
         /// <summary>
-        /// Takes a sample: every time for a module collected periodically, else only when forced.
+        /// Takes a sample of a module collected periodically; the others take theirs as their
+        /// report item is built (Serialize), so a pass, forced or not, leaves them as they are.
         /// </summary>
         bool IReportSource.Collect(bool force)
         {
-            if (!_module.ShouldCollectPeriodically() && !force)
+            if (!_module.ShouldCollectPeriodically())
             {
                 return true;
             }

@@ -18,6 +18,9 @@ Answers (DataContract XML, namespace http://schemas.datacontract.org/2004/07/Ral
 - GetServerInfo, GetServerInfoForAccount: "serverInfo" of the JSON file given with --data
   (a BuildNumber below 2 keeps the agent on the plain channel); GetServerSupportedFeatures: its
   Features; GetAgentCommunicationData: "agentCommunicationData" (no relay, no REST).
+- SetPCConfigurationXml(WithParameters) keeps the configuration a computer sends; GetPCConfigurationXmlToReload
+  hands it back with the settings of "pcConfigurationSettings" (the administrator's edits) put in, or null
+  without that key.
 - Nothing to report: HasFeatures, GetCurrentNotifications(ForComputer) answer an empty list,
   GetServerModulesInfo no modules; update checks, configuration to reload, server modules and the
   rest answer null. Where the result is a value type: true for what the server takes in
@@ -51,6 +54,7 @@ SOAP_NS = "http://schemas.xmlsoap.org/soap/envelope/"
 XSI_NS = "http://www.w3.org/2001/XMLSchema-instance"
 OPERATION_NS = "http://tempuri.org/"
 TYPES_NS = "http://schemas.datacontract.org/2004/07/RalleZa.Types"
+ARRAYS_NS = "http://schemas.microsoft.com/2003/10/Serialization/Arrays"
 REGISTER_OPERATIONS = ("RegisterComputer", "RegisterWindowsComputer", "RegisterLinuxComputer", "RegisterMacComputer")
 # The operations whose result is a value type, which an empty reply leaves unreadable: what the
 # server takes in answers true, the account, sign-in and removal operations false (nothing is
@@ -117,6 +121,26 @@ def parse_call(body):
     return soap_body[0]
 
 
+def edited_configuration(kept, settings):
+    """The PCConfiguration XML a computer sent (none: an empty one), each of the settings given set in its
+    Settings table (a Dictionary<string, string>: KeyValueOfstringstring entries)."""
+    root = ET.fromstring(re.sub(r"^<\?xml[^>]*\?>", "", kept or "").strip() or '<PCConfiguration xmlns="%s"/>' % TYPES_NS)
+    table = root.find("{%s}Settings" % TYPES_NS)
+    if table is None:
+        table = ET.Element("{%s}Settings" % TYPES_NS)
+        root.insert(0, table)
+    entries = {entry.findtext("{%s}Key" % ARRAYS_NS): entry for entry in table}
+    for name, value in settings.items():
+        entry = entries.get(name)
+        if entry is None:
+            entry = ET.SubElement(table, "{%s}KeyValueOfstringstring" % ARRAYS_NS)
+            ET.SubElement(entry, "{%s}Key" % ARRAYS_NS).text = name
+            ET.SubElement(entry, "{%s}Value" % ARRAYS_NS)
+        entry.find("{%s}Value" % ARRAYS_NS).attrib.pop("{%s}nil" % XSI_NS, None)
+        entry.find("{%s}Value" % ARRAYS_NS).text = value
+    return ET.tostring(root, encoding="unicode")
+
+
 class ManagementServer:
     def __init__(self, data):
         self.data = data
@@ -124,6 +148,7 @@ class ManagementServer:
         self.computers = {}
         self.queue = []
         self.received = {}
+        self.configurations = {}
         self.next_request = 1
 
     def queue_command(self, command, arguments, computer):
@@ -168,6 +193,10 @@ class ManagementServer:
                     self.register(registration.get("SystemIdentifier"), registration["System"].get("Name"))
                 return {"AgentRequestIdentifier": registration.get("AgentRequestIdentifier"),
                         "Commands": Items("Request", self.take_commands(registration.get("SystemIdentifier")))}
+            if operation in ("SetPCConfigurationXml", "SetPCConfigurationXmlWithParameters"):
+                self.configurations[parameters.get("computerIdentifier")] = parameters.get("pcConfigurationXml")
+            if operation == "GetPCConfigurationXmlToReload" and "pcConfigurationSettings" in self.data:
+                return edited_configuration(self.configurations.get(parameters.get("computerIdentifier")), self.data["pcConfigurationSettings"])
         if operation in ("GetServerInfo", "GetServerInfoForAccount"):
             return self.data["serverInfo"]
         if operation == "GetServerSupportedFeatures":

@@ -41,5 +41,11 @@ namespace RalleZa.Types
         {
             return Number ^ (int)ProtocolType;
         }
+
+        /// <summary>The port as its alert names it: name, number, protocol and computer, e.g. "web 80/Tcp local".</summary>
+        public override string ToString()
+        {
+            return Name + " " + Number + "/" + ProtocolType + " " + (LocalComputer ? "local" : RemoteComputer);
+        }
     }
 }
