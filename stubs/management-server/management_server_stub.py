@@ -21,6 +21,8 @@ Answers (DataContract XML, namespace http://schemas.datacontract.org/2004/07/Ral
 - SetPCConfigurationXml(WithParameters) keeps the configuration a computer sends; GetPCConfigurationXmlToReload
   hands it back with the settings of "pcConfigurationSettings" (the administrator's edits) put in, or null
   without that key.
+- GetGroupPolicyProfilesForComputer: the monitoring profiles of "groupPolicyProfiles" ({"SerialNumber", "Profiles":
+  [{"ProfileId", "Name", "Settings": {name: text}}]}), asked for where the Features name PolicyProfiles; null without.
 - Nothing to report: HasFeatures, GetCurrentNotifications(ForComputer) answer an empty list,
   GetServerModulesInfo no modules; update checks, configuration to reload, server modules and the
   rest answer null. Where the result is a value type: true for what the server takes in
@@ -76,6 +78,23 @@ class Items:
         self.values = values
 
 
+class Xml:
+    """A member written as the XML given (elements of other namespaces than RalleZa.Types)."""
+
+    def __init__(self, text):
+        self.text = text
+
+
+def profiles_xml(value):
+    """GroupPolicyProfilesValue's members: each AgentGroupProfile with its ProfileMetadata member first."""
+    pairs = '<b:KeyValueOfstringstring><b:Key>%s</b:Key><b:Value>%s</b:Value></b:KeyValueOfstringstring>'
+    profile = ('<g:AgentGroupProfile><p:ProfileId xmlns:p="%s.Profiles">%d</p:ProfileId><g:Name>%s</g:Name>'
+               '<g:Settings xmlns:b="%s">%s</g:Settings></g:AgentGroupProfile>')
+    return Xml('<g:Profiles xmlns:g="%s.GroupPolicies">%s</g:Profiles><g:SerialNumber xmlns:g="%s.GroupPolicies">%d</g:SerialNumber>' % (
+        TYPES_NS, "".join(profile % (TYPES_NS, p["ProfileId"], escape(p["Name"]), ARRAYS_NS, "".join(
+            pairs % (escape(k), escape(v)) for k, v in p["Settings"].items())) for p in value["Profiles"]), TYPES_NS, value["SerialNumber"]))
+
+
 def to_xml(tag, value, attributes=""):
     if value is None:
         return '<%s%s i:nil="true"/>' % (tag, attributes)
@@ -84,6 +103,8 @@ def to_xml(tag, value, attributes=""):
     elif isinstance(value, dict):
         # DataContract members without an Order are read in ordinal order of their names.
         text = "".join(to_xml("a:" + name, value[name]) for name in sorted(value))
+    elif isinstance(value, Xml):
+        text = value.text
     elif isinstance(value, Items):
         text = "".join(to_xml("a:" + value.item_name, item) for item in value.values)
     else:
@@ -201,6 +222,8 @@ class ManagementServer:
             return self.data["serverInfo"]
         if operation == "GetServerSupportedFeatures":
             return self.data["serverInfo"].get("Features") or ""
+        if operation == "GetGroupPolicyProfilesForComputer" and "groupPolicyProfiles" in self.data:
+            return profiles_xml(self.data["groupPolicyProfiles"])
         if operation == "GetAgentCommunicationData":
             return self.data["agentCommunicationData"]
         if operation in ("HasFeatures", "GetCurrentNotifications", "GetCurrentNotificationsForComputer"):
