@@ -20,7 +20,7 @@ Answers (DataContract XML, namespace http://schemas.datacontract.org/2004/07/Ral
   Features; GetAgentCommunicationData: "agentCommunicationData" (no relay, no REST).
 - SetPCConfigurationXml(WithParameters) keeps the configuration a computer sends; GetPCConfigurationXmlToReload
   hands it back with the settings of "pcConfigurationSettings" (the administrator's edits) put in, or null
-  without that key.
+  without that key or before the computer sent one (a configuration of the edits alone would clear the rest).
 - GetGroupPolicyProfilesForComputer: the monitoring profiles of "groupPolicyProfiles" ({"SerialNumber", "Profiles":
   [{"ProfileId", "Name", "Settings": {name: text}}]}), asked for where the Features name PolicyProfiles; null without.
 - GetServerModulesInfo: the "serverModules" of the JSON file (each Id, Version, DownloadUrl;
@@ -164,9 +164,9 @@ def parse_call(body):
 
 
 def edited_configuration(kept, settings):
-    """The PCConfiguration XML a computer sent (none: an empty one), each of the settings given set in its
-    Settings table (a Dictionary<string, string>: KeyValueOfstringstring entries)."""
-    root = ET.fromstring(re.sub(r"^<\?xml[^>]*\?>", "", kept or "").strip() or '<PCConfiguration xmlns="%s"/>' % TYPES_NS)
+    """The PCConfiguration XML a computer sent, each of the settings given set in its Settings table
+    (a Dictionary<string, string>: KeyValueOfstringstring entries)."""
+    root = ET.fromstring(re.sub(r"^<\?xml[^>]*\?>", "", kept).strip())
     table = root.find("{%s}Settings" % TYPES_NS)
     if table is None:
         table = ET.Element("{%s}Settings" % TYPES_NS)
@@ -237,8 +237,9 @@ class ManagementServer:
                         "Commands": Items("Request", self.take_commands(registration.get("SystemIdentifier")))}
             if operation in ("SetPCConfigurationXml", "SetPCConfigurationXmlWithParameters"):
                 self.configurations[parameters.get("computerIdentifier")] = parameters.get("pcConfigurationXml")
-            if operation == "GetPCConfigurationXmlToReload" and "pcConfigurationSettings" in self.data:
-                return edited_configuration(self.configurations.get(parameters.get("computerIdentifier")), self.data["pcConfigurationSettings"])
+            kept = self.configurations.get(parameters.get("computerIdentifier"))
+            if operation == "GetPCConfigurationXmlToReload" and "pcConfigurationSettings" in self.data and kept:
+                return edited_configuration(kept, self.data["pcConfigurationSettings"])
         if operation in ("GetServerInfo", "GetServerInfoForAccount"):
             return self.data["serverInfo"]
         if operation == "GetServerSupportedFeatures":
