@@ -32,6 +32,11 @@ Answers (DataContract XML, namespace http://schemas.datacontract.org/2004/07/Ral
   (a ServiceUpdateInfo), GetAutomationTaskData its "automationTasks" by the serial's TaskId,
   GetAutomationAdHocScriptData its "adHocScripts" by scriptUUID. A JSON list is an array member's
   items under one item name: {"Scripts": {"AutomationScriptData": [...]}}.
+- SetPCConfigurationXml(WithParameters) keeps the configuration a computer sends; GetPCConfigurationXmlToReload
+  hands it back with the settings of "pcConfigurationSettings" (the administrator's edits) put in, or null
+  without that key or before the computer sent one (a configuration of the edits alone would clear the rest).
+- GetGroupPolicyProfilesForComputer: the monitoring profiles of "groupPolicyProfiles" ({"SerialNumber", "Profiles":
+  [{"ProfileId", "Name", "Settings": {name: text}}]}), asked for where the Features name PolicyProfiles; null without.
 - GetServerModulesInfo: the "serverModules" of the JSON file (each Id, Version, DownloadUrl;
   none without).
 - Nothing to report: HasFeatures, GetCurrentNotifications(ForComputer) answer an empty list;
@@ -107,6 +112,23 @@ class Items:
         self.values = values
 
 
+class Xml:
+    """A member written as the XML given (elements of other namespaces than RalleZa.Types)."""
+
+    def __init__(self, text):
+        self.text = text
+
+
+def profiles_xml(value):
+    """GroupPolicyProfilesValue's members: each AgentGroupProfile with its ProfileMetadata member first."""
+    pairs = '<b:KeyValueOfstringstring><b:Key>%s</b:Key><b:Value>%s</b:Value></b:KeyValueOfstringstring>'
+    profile = ('<g:AgentGroupProfile><p:ProfileId xmlns:p="%s.Profiles">%d</p:ProfileId><g:Name>%s</g:Name>'
+               '<g:Settings xmlns:b="%s">%s</g:Settings></g:AgentGroupProfile>')
+    return Xml('<g:Profiles xmlns:g="%s.GroupPolicies">%s</g:Profiles><g:SerialNumber xmlns:g="%s.GroupPolicies">%d</g:SerialNumber>' % (
+        TYPES_NS, "".join(profile % (TYPES_NS, p["ProfileId"], escape(p["Name"]), ARRAYS_NS, "".join(
+            pairs % (escape(k), escape(v)) for k, v in p["Settings"].items())) for p in value["Profiles"]), TYPES_NS, value["SerialNumber"]))
+
+
 def to_xml(tag, value, attributes=""):
     if isinstance(value, list):
         # A JSON list is the items of an array member, each written under the one item name.
@@ -122,6 +144,8 @@ def to_xml(tag, value, attributes=""):
     elif isinstance(value, dict):
         # DataContract members without an Order are read in ordinal order of their names.
         text = "".join(to_xml("a:" + name, value[name]) for name in sorted(value))
+    elif isinstance(value, Xml):
+        text = value.text
     elif isinstance(value, Items):
         text = "".join(to_xml("a:" + value.item_name, item) for item in value.values)
     else:
@@ -164,6 +188,26 @@ def parse_call(body):
     return soap_body[0]
 
 
+def edited_configuration(kept, settings):
+    """The PCConfiguration XML a computer sent, each of the settings given set in its Settings table
+    (a Dictionary<string, string>: KeyValueOfstringstring entries)."""
+    root = ET.fromstring(re.sub(r"^<\?xml[^>]*\?>", "", kept).strip())
+    table = root.find("{%s}Settings" % TYPES_NS)
+    if table is None:
+        table = ET.Element("{%s}Settings" % TYPES_NS)
+        root.insert(0, table)
+    entries = {entry.findtext("{%s}Key" % ARRAYS_NS): entry for entry in table}
+    for name, value in settings.items():
+        entry = entries.get(name)
+        if entry is None:
+            entry = ET.SubElement(table, "{%s}KeyValueOfstringstring" % ARRAYS_NS)
+            ET.SubElement(entry, "{%s}Key" % ARRAYS_NS).text = name
+            ET.SubElement(entry, "{%s}Value" % ARRAYS_NS)
+        entry.find("{%s}Value" % ARRAYS_NS).attrib.pop("{%s}nil" % XSI_NS, None)
+        entry.find("{%s}Value" % ARRAYS_NS).text = value
+    return ET.tostring(root, encoding="unicode")
+
+
 class ManagementServer:
     def __init__(self, data):
         self.data = data
@@ -171,6 +215,7 @@ class ManagementServer:
         self.computers = {}
         self.queue = []
         self.received = {}
+        self.configurations = {}
         self.next_request = 1
 
     def queue_command(self, command, arguments, computer):
@@ -215,10 +260,17 @@ class ManagementServer:
                     self.register(registration.get("SystemIdentifier"), registration["System"].get("Name"))
                 return {"AgentRequestIdentifier": registration.get("AgentRequestIdentifier"),
                         "Commands": Items("Request", self.take_commands(registration.get("SystemIdentifier")))}
+            if operation in ("SetPCConfigurationXml", "SetPCConfigurationXmlWithParameters"):
+                self.configurations[parameters.get("computerIdentifier")] = parameters.get("pcConfigurationXml")
+            kept = self.configurations.get(parameters.get("computerIdentifier"))
+            if operation == "GetPCConfigurationXmlToReload" and "pcConfigurationSettings" in self.data and kept:
+                return edited_configuration(kept, self.data["pcConfigurationSettings"])
         if operation in ("GetServerInfo", "GetServerInfoForAccount"):
             return self.data["serverInfo"]
         if operation == "GetServerSupportedFeatures":
             return self.data["serverInfo"].get("Features") or ""
+        if operation == "GetGroupPolicyProfilesForComputer" and "groupPolicyProfiles" in self.data:
+            return profiles_xml(self.data["groupPolicyProfiles"])
         if operation == "GetAgentCommunicationData":
             return self.data["agentCommunicationData"]
         # The tools' answers, from data keys of their own (none: null): the configuration to reload
