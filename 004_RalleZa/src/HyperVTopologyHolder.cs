@@ -1,4 +1,6 @@
 using RalleZa.Service.Integrations.Virtualization.HyperV.Synchronization.States;
+using System.Collections.Generic;
+using System.Threading.Tasks;
 
 /// <summary>
 /// Holds the latest topology task; setting null clears it. Reads and writes are plain field

@@ -1,0 +1,82 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using HyperVWmi;
+using RalleZa.Service.Configuration.Management.VM;
+using RalleZa.Types;
+using RalleZa.Types.Integrations.Virtualization;
+using RalleZa.Types.Integrations.Virtualization.HyperV;
+using Xunit;
+using Task = System.Threading.Tasks.Task;
+
+namespace RalleZa.Service.Configuration.Tests
+{
+    /// <summary>The jobs that files once left out of 004's build join.</summary>
+    public class LeftOutFilesTests
+    {
+        [Fact]
+        public void HyperVDataCollectingSubmitsTheHostItsMachinesAndTheirDetails()
+        {
+            var wmi = new HyperVWmiStub("HV-HOST");
+            wmi.AddMachine("0001-web", "web", enabledState: 2);
+            wmi.AddMachine("0002-db", "db", enabledState: 3);
+            var server = new SyncClient();
+            var receiver = new DeviceReceiver();
+            // The updater the agent finds for ConnectorType.HyperV when the server asks for data collecting.
+            IAsyncDeviceUpdater updater = new HyperVDeviceSyncHandler(new LocalHyperV(wmi), server, new StateSetter(), new FormatterProxy(new JsonHelper()), receiver);
+
+            updater.UpdateDeviceAsync(8, "{}", CancellationToken.None).Wait();
+
+            Assert.Equal(8, receiver.ConnectorId);
+            Assert.Equal(new[] { "0001-web/HV-HOST", "0002-db/HV-HOST", "HV-HOST/" },
+                receiver.Devices.Select(device => device.Identifier + "/" + device.ParentIdentifier).OrderBy(text => text));
+            Assert.Equal(new[] { "0001-web", "0002-db" }, server.Synced.OrderBy(id => id));
+        }
+
+        private sealed class LocalHyperV : IHyperVClientFactory
+        {
+            private readonly HyperVWmiStub wmi;
+
+            public LocalHyperV(HyperVWmiStub wmi)
+            {
+                this.wmi = wmi;
+            }
+
+            public IVirtualMachineService CreateClient(ConnectionSettings settings) => new HyperVTasks(new HyperVManager(wmi));
+        }
+
+        private sealed class DeviceReceiver : IConnectorDeviceReceiver
+        {
+            public long ConnectorId;
+            public Device[] Devices;
+
+            public void SubmitDevices(long connectorId, ConnectorType connectorType, Device[] devices)
+            {
+                ConnectorId = connectorId;
+                Devices = devices;
+            }
+        }
+
+        private sealed class SyncClient : IVirtualizationSyncClient
+        {
+            public readonly List<string> Synced = new List<string>();
+
+            public Task SyncVirtualMachine(long connectorId, VirtualMachine virtualMachine, VirtualMachineDetails details, CancellationToken cancellationToken)
+            {
+                lock (Synced) Synced.Add(virtualMachine.Identifier);
+                return Task.FromResult(0);
+            }
+
+            public Task SyncVirtualServer(long connectorId, string serverId, VirtualServer virtualServer, CancellationToken cancellationToken) => Task.FromResult(0);
+            public Task SyncReplicationStatuses(long connectorId, VirtualMachine virtualMachine, VirtualMachineReplicationStatuses statuses, CancellationToken cancellationToken) => Task.FromResult(0);
+            public Task SyncTopology(long connectorId, HyperVTopology topology, CancellationToken cancellationToken) => Task.FromResult(0);
+            public Task SyncHyperVHosts(long connectorId, HyperVHosts hosts, CancellationToken cancellationToken) => Task.FromResult(0);
+        }
+
+        private sealed class StateSetter : IDeviceStateSetter
+        {
+            public Task SetDeviceEnabledAsync(long deviceId, bool enabled, CancellationToken cancellationToken) => Task.FromResult(0);
+        }
+    }
+}
