@@ -1,4 +1,6 @@
 using RalleZa.Common.Logging;
+using RalleZa.Service;
+using RalleZa.Service.Addons.OffSite.Rules;
 using System;
 
 internal sealed class ConfigurationFlagController : ISuspendable {
