@@ -41,6 +41,16 @@ public sealed class DictionaryAdapter<TKey, TValue> : IReadOnlyMap<TKey, TValue>
     return this._dictionary.Count;
   }
 
+  public ICollectionView<TKey> Keys()
+  {
+    return new ReadOnlyCollectionAdapter<TKey>(this._dictionary.Keys);
+  }
+
+  public ICollectionView<TValue> Values()
+  {
+    return new ReadOnlyCollectionAdapter<TValue>(this._dictionary.Values);
+  }
+
   public bool ContainsKey(TKey key)
   {
     return this._dictionary.ContainsKey(key);
