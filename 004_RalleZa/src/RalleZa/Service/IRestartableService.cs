@@ -1,6 +1,5 @@
 namespace RalleZa.Service
 {
-    using RalleZa.Utils.System;
 
     internal interface IRestartableService : IStartStoppable
     {
