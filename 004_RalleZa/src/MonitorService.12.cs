@@ -378,7 +378,7 @@ public sealed partial class MonitorService
         {
             int index = request.Arguments.IndexOf(";;");
             String category = request.Arguments.Substring(0, index);
-            String instance = request.Arguments.Substring(index + 14);
+            String instance = request.Arguments.Substring(index + 2);
 
             PerformanceCounters res =
                 DataFactory.GetPerformanceCounters(category, instance);
@@ -435,11 +435,11 @@ public sealed partial class MonitorService
         {
             int index = request.Arguments.IndexOf(";;");
             String category = request.Arguments.Substring(0, index);
-            String instanceAndName = request.Arguments.Substring(index + 14);
+            String instanceAndName = request.Arguments.Substring(index + 2);
 
             index = instanceAndName.IndexOf(";;");
             String instance = instanceAndName.Substring(0, index);
-            String name = instanceAndName.Substring(index + 14);
+            String name = instanceAndName.Substring(index + 2);
 
             CounterHistory res = new CounterHistory();
             res.CategoryName = category;

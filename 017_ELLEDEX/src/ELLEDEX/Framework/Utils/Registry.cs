@@ -8,6 +8,12 @@ namespace ELLEDEX.Framework.Utils
     /// </summary>
     public class Registry
     {
+        /// <summary>
+        /// One access at a time: Mono's file-backed registry is not safe across threads (a value
+        /// read while another thread writes the key can read as missing, and the write can fail).
+        /// </summary>
+        private static readonly object Sync = new object();
+
         private string rootName;
         private bool currentUser;
 
@@ -66,23 +72,26 @@ namespace ELLEDEX.Framework.Utils
         /// </summary>
         public object Read(string keyPathName)
         {
-            if (keyPathName == null || keyPathName.Trim().Length == 0) { return null; }
-            string keyPath = GetRegistryKeyPath(keyPathName);
-            string keyName = GetRegistryKeyName(keyPathName);
-            Microsoft.Win32.RegistryKey key = null;
-            if (currentUser)
+            lock (Sync)
             {
-                key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(keyPath);
-            }
-            else
-            {
-                key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(keyPath);
-            }
+                if (keyPathName == null || keyPathName.Trim().Length == 0) { return null; }
+                string keyPath = GetRegistryKeyPath(keyPathName);
+                string keyName = GetRegistryKeyName(keyPathName);
+                Microsoft.Win32.RegistryKey key = null;
+                if (currentUser)
+                {
+                    key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(keyPath);
+                }
+                else
+                {
+                    key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(keyPath);
+                }
 
-            if (key == null) { return null; }
-            using (key)
-            {
-                return key.GetValue(keyName);
+                if (key == null) { return null; }
+                using (key)
+                {
+                    return key.GetValue(keyName);
+                }
             }
         }
 
@@ -92,47 +101,50 @@ namespace ELLEDEX.Framework.Utils
         /// </summary>
         public bool Write(string keyPathName, object value)
         {
-            if (keyPathName == null || keyPathName.Trim().Length == 0 || value == null) { return false; }
-            Microsoft.Win32.RegistryKey root = null;
-            string path = GetRegistryKeyPath(keyPathName);
-            string name = GetRegistryKeyName(keyPathName);
-            if (currentUser)
+            lock (Sync)
             {
-                root = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(path, true);
-
-            }
-            else
-            {
-                root = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(path, true);
-            }
-
-            if (root == null)
-            {
+                if (keyPathName == null || keyPathName.Trim().Length == 0 || value == null) { return false; }
+                Microsoft.Win32.RegistryKey root = null;
+                string path = GetRegistryKeyPath(keyPathName);
+                string name = GetRegistryKeyName(keyPathName);
                 if (currentUser)
                 {
-                    // Opening and creating are separate steps, and a failure to open or create the
-                    // key throws here instead of returning false.
-                    root = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(path);
+                    root = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(path, true);
+
                 }
                 else
                 {
+                    root = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(path, true);
+                }
 
-                    root = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(path);
-                }
-                if (root == null) { return false; }
-            }
-            try
-            {
-                using (root)
+                if (root == null)
                 {
-                    root.SetValue(name, value.ToString());
+                    if (currentUser)
+                    {
+                        // Opening and creating are separate steps, and a failure to open or create the
+                        // key throws here instead of returning false.
+                        root = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(path);
+                    }
+                    else
+                    {
+
+                        root = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(path);
+                    }
+                    if (root == null) { return false; }
                 }
+                try
+                {
+                    using (root)
+                    {
+                        root.SetValue(name, value.ToString());
+                    }
+                }
+                catch
+                {
+                    return false;
+                }
+                return true;
             }
-            catch
-            {
-                return false;
-            }
-            return true;
         }
 
         /// <summary>
@@ -141,34 +153,37 @@ namespace ELLEDEX.Framework.Utils
         /// </summary>
         public bool DeleteValue(string keyPathName)
         {
-            if (keyPathName == null || keyPathName.Trim().Length == 0) { return false; }
-            string path = GetRegistryKeyPath(keyPathName);
-            string name = GetRegistryKeyName(keyPathName);
-
-            try
+            lock (Sync)
             {
-                Microsoft.Win32.RegistryKey root = null;
-                if (currentUser)
+                if (keyPathName == null || keyPathName.Trim().Length == 0) { return false; }
+                string path = GetRegistryKeyPath(keyPathName);
+                string name = GetRegistryKeyName(keyPathName);
+
+                try
                 {
-                    root = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(path, true);
+                    Microsoft.Win32.RegistryKey root = null;
+                    if (currentUser)
+                    {
+                        root = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(path, true);
+                    }
+                    else
+                    {
+                        root = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(path, true);
+                    }
+
+                    if (root == null) { return false; }
+                    using (root)
+                    {
+                        root.DeleteValue(name);
+                    }
                 }
-                else
+                catch
                 {
-                    root = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(path, true);
+                    return false;
                 }
 
-                if (root == null) { return false; }
-                using (root)
-                {
-                    root.DeleteValue(name);
-                }
+                return true;
             }
-            catch
-            {
-                return false;
-            }
-
-            return true;
         }
 
         /// <summary>
@@ -178,27 +193,30 @@ namespace ELLEDEX.Framework.Utils
         /// </summary>
         public bool DeleteSubKey(string keyPathName)
         {
-            if (keyPathName == null || keyPathName.Trim().Length == 0) { return false; }
-            string path = GetRegistryKeyPath(keyPathName);
-
-            try
+            lock (Sync)
             {
-                if (currentUser)
+                if (keyPathName == null || keyPathName.Trim().Length == 0) { return false; }
+                string path = GetRegistryKeyPath(keyPathName);
+
+                try
                 {
-                    Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(path);
+                    if (currentUser)
+                    {
+                        Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(path);
+                    }
+                    else
+                    {
+                        Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(path);
+                    }
+
                 }
-                else
+                catch
                 {
-                    Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(path);
+                    return false;
                 }
 
+                return true;
             }
-            catch
-            {
-                return false;
-            }
-
-            return true;
         }
 
     }
