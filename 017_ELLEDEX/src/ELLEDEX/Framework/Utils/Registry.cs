@@ -9,8 +9,8 @@ namespace ELLEDEX.Framework.Utils
     public class Registry
     {
         /// <summary>
-        /// One access at a time: Mono's file-backed registry is not safe across threads (a value
-        /// read while another thread writes the key can read as missing, and the write can fail).
+        /// One key is open at a time: Mono's registry counts two open keys of one path as one, so
+        /// a thread closing its key made another thread's open key read no values.
         /// </summary>
         private static readonly object Sync = new object();
 
@@ -72,11 +72,11 @@ namespace ELLEDEX.Framework.Utils
         /// </summary>
         public object Read(string keyPathName)
         {
+            if (keyPathName == null || keyPathName.Trim().Length == 0) { return null; }
+            string keyPath = GetRegistryKeyPath(keyPathName);
+            string keyName = GetRegistryKeyName(keyPathName);
             lock (Sync)
             {
-                if (keyPathName == null || keyPathName.Trim().Length == 0) { return null; }
-                string keyPath = GetRegistryKeyPath(keyPathName);
-                string keyName = GetRegistryKeyName(keyPathName);
                 Microsoft.Win32.RegistryKey key = null;
                 if (currentUser)
                 {
@@ -101,9 +101,9 @@ namespace ELLEDEX.Framework.Utils
         /// </summary>
         public bool Write(string keyPathName, object value)
         {
+            if (keyPathName == null || keyPathName.Trim().Length == 0 || value == null) { return false; }
             lock (Sync)
             {
-                if (keyPathName == null || keyPathName.Trim().Length == 0 || value == null) { return false; }
                 Microsoft.Win32.RegistryKey root = null;
                 string path = GetRegistryKeyPath(keyPathName);
                 string name = GetRegistryKeyName(keyPathName);
@@ -153,12 +153,12 @@ namespace ELLEDEX.Framework.Utils
         /// </summary>
         public bool DeleteValue(string keyPathName)
         {
+            if (keyPathName == null || keyPathName.Trim().Length == 0) { return false; }
+            string path = GetRegistryKeyPath(keyPathName);
+            string name = GetRegistryKeyName(keyPathName);
+
             lock (Sync)
             {
-                if (keyPathName == null || keyPathName.Trim().Length == 0) { return false; }
-                string path = GetRegistryKeyPath(keyPathName);
-                string name = GetRegistryKeyName(keyPathName);
-
                 try
                 {
                     Microsoft.Win32.RegistryKey root = null;
@@ -181,9 +181,9 @@ namespace ELLEDEX.Framework.Utils
                 {
                     return false;
                 }
-
-                return true;
             }
+
+            return true;
         }
 
         /// <summary>
@@ -193,11 +193,11 @@ namespace ELLEDEX.Framework.Utils
         /// </summary>
         public bool DeleteSubKey(string keyPathName)
         {
+            if (keyPathName == null || keyPathName.Trim().Length == 0) { return false; }
+            string path = GetRegistryKeyPath(keyPathName);
+
             lock (Sync)
             {
-                if (keyPathName == null || keyPathName.Trim().Length == 0) { return false; }
-                string path = GetRegistryKeyPath(keyPathName);
-
                 try
                 {
                     if (currentUser)
@@ -214,9 +214,9 @@ namespace ELLEDEX.Framework.Utils
                 {
                     return false;
                 }
-
-                return true;
             }
+
+            return true;
         }
 
     }
