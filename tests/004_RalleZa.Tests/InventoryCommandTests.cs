@@ -1,0 +1,112 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Threading;
+using Microsoft.Win32;
+using Newtonsoft.Json.Linq;
+using RalleZa.Service.Configuration;
+using RalleZa.Service.Configuration.Tests;
+using RalleZa.Types;
+using Xunit;
+
+namespace RalleZa.Agent.Tests
+{
+    /// <summary>
+    /// The server's inventory and control commands as the agent joins them: the agent as users
+    /// start it (mono-service) against the management-server stand-in, which queues the commands
+    /// and receives the answers; and ProcessRequests' restricted mode, which dispatches only the
+    /// commands of its list.
+    /// </summary>
+    [Collection("registry")]
+    public sealed class InventoryCommandTests : IDisposable
+    {
+        private static readonly string AgentFolder = Path.GetDirectoryName(typeof(MonitorService).Assembly.Location);
+        private readonly string settings = Path.Combine(Path.GetTempPath(), "rz-inventory-" + Guid.NewGuid().ToString("N"));
+        private readonly Process sleep = Process.Start("sleep", "120");
+        private StandInServer server;
+        private Process agent;
+
+        public void Dispose()
+        {
+            foreach (Process process in new[] { sleep, agent })
+            {
+                if (process != null && !process.HasExited)
+                {
+                    process.Kill();
+                }
+            }
+            server?.Dispose();
+        }
+
+        [Fact]
+        public void CommandsFromTheServerAreAnsweredAndAnUnknownProcessIsReportedAsAFailure()
+        {
+            server = new StandInServer("management-server", "management_server_stub.py");
+            string values = Path.Combine(settings, "registry", "LocalMachine", "software", StringResolver.GetString(-3808342), "pcmonitor");
+            Directory.CreateDirectory(values);
+            File.WriteAllText(Path.Combine(values, "values.xml"), "<values>\n<value name=\"ErrorReporting\"\ntype=\"string\">True</value>\n</values>\n");
+            var start = new ProcessStartInfo("mono-service", $"--no-daemon -l:{settings}/agent.lock -d:{AgentFolder} PCMonitorSrv.exe -username=tester -password=secret1 -server={server.Address}")
+            {
+                UseShellExecute = false
+            };
+            start.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(settings, "registry");
+            agent = Process.Start(start);
+            WaitFor(() => Admin("computers").HasValues);
+
+            foreach (string command in new[] { "ComputerDetails", "PerformanceCounters|Processor;;_Total", "KillProcess|" + sleep.Id, "KillProcess|999999" })
+            {
+                string[] parts = command.Split('|');
+                Admin("commands", new JObject { ["command"] = parts[0], ["arguments"] = parts.Length > 1 ? parts[1] : null }.ToString());
+            }
+
+            Assert.EndsWith(" MB", (string)Received("SetComputerDetails")["details"]["TotalMemory"]);
+            JToken counters = Received("SetPerformanceCounters");
+            Assert.Equal("_Total", (string)counters["instanceName"]);
+            Assert.Contains("% Processor Time", counters["counters"]["Counters"].Values<string>());
+            Assert.True(sleep.WaitForExit(30000));
+            JToken error = Received("ReportErrors")["error"];
+            Assert.Equal((int)ErrorCode.GeneralFailure, (int)error["EventId"]);
+            Assert.Contains("999999", (string)error["Description"]);
+        }
+
+        [Fact]
+        public void RestrictedModeDropsEveryCommandOutsideItsList()
+        {
+            string publisher = "RalleZaTests" + Guid.NewGuid().ToString("N");
+            GlobalBrandConfig.AddBrandConfig(new TestBrand(publisher), true);
+            var service = (MonitorService)FormatterServices.GetUninitializedObject(typeof(MonitorService));
+            MethodInfo processRequests = typeof(MonitorService).GetMethod("ProcessRequests", BindingFlags.Instance | BindingFlags.NonPublic);
+            var kill = new[] { new Request(RuntimeSettings.ComputerIdentifier, "1", Command.KillProcess, sleep.Id.ToString()) };
+
+            processRequests.Invoke(service, new object[] { kill, true });
+            Assert.False(sleep.WaitForExit(2000));
+            processRequests.Invoke(service, new object[] { kill, false });
+            Assert.True(sleep.WaitForExit(10000));
+            Registry.LocalMachine.DeleteSubKeyTree(@"Software\" + publisher, false);
+        }
+
+        /// <summary>The parameters of the first call of the operation the stand-in received, once it came.</summary>
+        private JToken Received(string operation)
+        {
+            WaitFor(() => Admin("received")[operation] != null);
+            return Admin("received/" + operation)[0]["parameters"];
+        }
+
+        private JToken Admin(string path, string body = null)
+        {
+            using (var client = new WebClient())
+            {
+                string url = "http://" + server.Address + "/admin/" + path;
+                return JToken.Parse(body == null ? client.DownloadString(url) : client.UploadString(url, body));
+            }
+        }
+
+        private static void WaitFor(Func<bool> condition)
+        {
+            Assert.True(SpinWait.SpinUntil(() => { Thread.Sleep(500); return condition(); }, 120000), "timed out");
+        }
+    }
+}
