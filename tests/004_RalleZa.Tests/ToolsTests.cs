@@ -71,6 +71,8 @@ public sealed class ToolsTests : IDisposable
         Set("LazyNotifier", new Lazy<RegistryActionHandler>(() => new RegistryActionHandler(utilities, forwarder, registryLock)));
         Set("LazyCounter", new Lazy<RegistrySearcher>(() => new RegistrySearcher(utilities, forwarder, registryLock, 100)));
         Set("LazyPublisher", new Lazy<FileActionHandler>(() => new FileActionHandler(new FileActionValidator(), new FileActionReporter())));
+        Set("requestManager", new CommunicationRequestManager(new RuntimeSettingsAdapter(), null, CancellationToken.None));
+        Set("LazyScanner", new Lazy<FileTransferManager>(() => new FileTransferManager(new FileTransferEventReporter())));
         Directory.CreateDirectory(folder);
     }
 
@@ -119,6 +121,38 @@ public sealed class ToolsTests : IDisposable
         }
         Assert.False(File.Exists(Path.Combine(folder, "a.txt")));
         Assert.True(File.Exists(Path.Combine(folder, "b.txt")));
+    }
+
+    [Fact]
+    public void FileTransfersGoThroughTheRelayAndAFailedOneIsReported()
+    {
+        string dir = Path.Combine(Path.GetDirectoryName(typeof(ToolsTests).Assembly.Location), "file-transfer-relay");
+        using (Process relay = Process.Start(new ProcessStartInfo("python3", $"\"{Path.Combine(dir, "relay_stub.py")}\" --port 0") { UseShellExecute = false, RedirectStandardOutput = true }))
+        using (var client = new WebClient())
+        {
+            try
+            {
+                string url = relay.StandardOutput.ReadLine().Substring("listening ".Length).TrimEnd('/');
+                client.UploadString(url + "/admin/t/in", "PUT", "from the browser");
+                File.WriteAllText(Path.Combine(folder, "a.txt"), "to the browser");
+                string tail = "|127.0.0.1|7|browser";
+                Dispatch(Command.FileTransfer, $"Download|{url}/t/in|key-in|1|{folder}/in/got.txt|{folder}" + tail);
+                Dispatch(Command.FileTransfer, $"Upload|{url}/t/out|key-out|1|{folder}/a.txt|" + tail);
+                Dispatch(Command.FileTransfer, $"Upload|{url}/t/none|key-none|1|{folder}/none.txt|" + tail);
+                Assert.Contains("\"EventType\": \"Failed\", \"OperationType\": \"Download\", \"Paths\": {\"string\": \"" + folder + "/none.txt\"}", Received("ReportFileTransferEvent", "Failed"));
+                string transfers = null;
+                for (int i = 0; i < 50 && !(transfers = client.DownloadString(url + "/admin/transfers")).Contains("/t/out\": {\"name\": \"a.txt\""); i++)
+                {
+                    Thread.Sleep(200);
+                }
+                Assert.Contains("\"/t/out\": {\"name\": \"a.txt\", \"size\": 14}", transfers);
+                Assert.Equal("from the browser", File.ReadAllText(Path.Combine(folder, "in", "got.txt")));
+            }
+            finally
+            {
+                relay.Kill();
+            }
+        }
     }
 
     private void Dispatch(Command command, string arguments)
