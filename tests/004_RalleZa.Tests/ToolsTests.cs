@@ -155,6 +155,44 @@ public sealed class ToolsTests : IDisposable
         }
     }
 
+    [Fact]
+    public void PluginPagesAndInputsReachTheLoadedPlugin()
+    {
+        var plugin = new PluginInfo { Name = "Tools", ClassName = typeof(ToolsPlugin).FullName, FileName = typeof(ToolsPlugin).Assembly.Location };
+        Assert.True((bool)Invoke("LoadPluginFromInfo", plugin));
+        // A plug-in file that is not there is not loaded.
+        Assert.False((bool)Invoke("LoadPluginFromInfo", new PluginInfo { Name = "None", ClassName = "None.Plugin", FileName = Path.Combine(folder, "none.dll") }));
+
+        // The hidden separator is 14 characters where the agent reads the arguments.
+        string separator = StringResolver.GetString(-3878514).PadRight(14, '.');
+        Dispatch(Command.PluginTextBoxInput, plugin.ClassName + separator + "text" + separator + "from the server");
+        Dispatch(Command.PluginPage, plugin.ClassName + separator + "1");
+        Assert.Contains("from the server", Received("SetPluginPageDetails", "1"));
+    }
+
+    /// <summary>A plug-in whose page shows the last text the server put in.</summary>
+    public sealed class ToolsPlugin : RalleZa.Client.ClientPlugin
+    {
+        private volatile string text = "";
+
+        public override void TextInputValueChanged(string inputId, string inputValue) => text = inputValue;
+
+        public override RalleZa.Client.Groups GetPageDetails(int pageId)
+        {
+            SpinWait.SpinUntil(() => text.Length > 0, 5000);
+            var group = new RalleZa.Client.Group("Page " + pageId);
+            group.Items.Add(new RalleZa.Client.TextInputItem("text", text, null, text));
+            var groups = new RalleZa.Client.Groups();
+            groups.Add(group);
+            return groups;
+        }
+    }
+
+    private object Invoke(string method, params object[] arguments)
+    {
+        return typeof(MonitorService).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(service, arguments);
+    }
+
     private void Dispatch(Command command, string arguments)
     {
         typeof(MonitorService).GetMethod("DispatchRequest", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(Request) }, null)
