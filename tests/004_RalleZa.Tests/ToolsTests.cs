@@ -170,6 +170,39 @@ public sealed class ToolsTests : IDisposable
         Assert.Contains("from the server", Received("SetPluginPageDetails", "1"));
     }
 
+    [Fact]
+    public void UpdateInstallsTheUpdaterOfAPackageWhoseChecksumMatches()
+    {
+        string package = Path.Combine(folder, "update.zip"), updater = Path.Combine(Path.GetDirectoryName(typeof(MonitorService).Assembly.Location), "AgentSelfUpdate.exe");
+        using (var zip = new Ionic.Zip.ZipFile())
+        {
+            zip.AddEntry("AgentSelfUpdate.exe", "the new updater");
+            zip.Save(package);
+        }
+        string md5 = BitConverter.ToString(System.Security.Cryptography.MD5.Create().ComputeHash(File.ReadAllBytes(package))).Replace("-", "").ToLowerInvariant();
+        try
+        {
+            // The server's update check answers the package and its checksum; a package that does
+            // not match its checksum is not installed.
+            foreach (string checksum in new[] { "0" + md5.Substring(1), md5 })
+            {
+                var data = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(ToolsTests).Assembly.Location), "management-server", "data.json")));
+                data["update"] = Newtonsoft.Json.Linq.JObject.FromObject(new { UpdateUrl = new Uri(package).AbsoluteUri, UpdateMD5 = checksum, UpdateVersion = 1 });
+                using (var updateServer = new StandInServer("management-server", "management_server_stub.py", data.ToString()))
+                {
+                    RuntimeSettings.CustomServerAddress = updateServer.Address;
+                    Dispatch(Command.Update, null);
+                }
+                Assert.Equal(checksum == md5, File.Exists(updater));
+            }
+            Assert.Equal("the new updater", File.ReadAllText(updater));
+        }
+        finally
+        {
+            File.Delete(updater);
+        }
+    }
+
     /// <summary>A plug-in whose page shows the last text the server put in.</summary>
     public sealed class ToolsPlugin : RalleZa.Client.ClientPlugin
     {
