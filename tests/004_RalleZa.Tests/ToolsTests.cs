@@ -203,6 +203,34 @@ public sealed class ToolsTests : IDisposable
         }
     }
 
+    [Fact]
+    public void AdHocScriptsRunTheServersScriptAndSendItsOutput()
+    {
+        var data = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(ToolsTests).Assembly.Location), "management-server", "data.json")));
+        data["adHocScripts"] = Newtonsoft.Json.Linq.JObject.Parse("{\"script-1\": {\"Contents\": {\"Text\": \"echo ad hoc $((6*7))\", \"Type\": {\"Id\": 1, \"Name\": \"Batch\"}}}}");
+        using (var scriptServer = new StandInServer("management-server", "management_server_stub.py", data.ToString()))
+        {
+            RuntimeSettings.CustomServerAddress = scriptServer.Address;
+            RuntimeSettings.DisplayScripts = true;
+            Set("runtimeSettings", new RuntimeSettingsAdapter());
+            // A script the server does not know is not run.
+            Dispatch(Command.StartAdHocScript, "{\"ScriptUUID\": \"script-2\", \"AccountId\": 7, \"ExecutionId\": \"run-2\"}");
+            Dispatch(Command.StartAdHocScript, "{\"ScriptUUID\": \"script-1\", \"AccountId\": 7, \"ExecutionId\": \"run-1\"}");
+            using (var client = new WebClient())
+            {
+                string results = "";
+                for (int i = 0; i < 100 && !results.Contains("ad hoc 42"); i++)
+                {
+                    Thread.Sleep(200);
+                    results = client.DownloadString($"http://{scriptServer.Address}/admin/received/SetAutomationAdHocExecutionResult");
+                }
+                Assert.Contains("\"ExecutionId\": \"run-1\"", results);
+                Assert.Contains("\"ScriptExitCode\": \"0\", \"ScriptOutput\": \"ad hoc 42\"", results);
+                Assert.DoesNotContain("run-2", results);
+            }
+        }
+    }
+
     /// <summary>A plug-in whose page shows the last text the server put in.</summary>
     public sealed class ToolsPlugin : RalleZa.Client.ClientPlugin
     {
