@@ -18,15 +18,29 @@ Answers (DataContract XML, namespace http://schemas.datacontract.org/2004/07/Ral
 - GetServerInfo, GetServerInfoForAccount: "serverInfo" of the JSON file given with --data
   (a BuildNumber below 2 keeps the agent on the plain channel); GetServerSupportedFeatures: its
   Features; GetAgentCommunicationData: "agentCommunicationData" (no relay, no REST).
+- GetVirtualizationData answers the agent's data packet with a packet of the same action key whose
+  Payload is the JSON answer: "connectors" of the data file (ConnectorDetails) for GET_CONNECTORS,
+  the one of the packet's ConnectorId for GET_CONNECTOR_DETAILS, the "virtualDevices" entry of
+  the packet's device identifier for GET_DEVICE_ENROLLMENT_DATA. GetServerModuleInfo answers the
+  "serverModules" entry (ServerModuleInfo) of the module's Id, GetServerModulesInfo lists them.
+- GetPCConfigurationXmlToReload (ReloadConfiguration) answers, where the data file has a
+  "configuration", the computer's configuration (PCConfiguration's DataContract XML): those
+  settings with the caller's account and this stand-in's plain (not secure) address (the agent
+  takes every setting from it).
 - The tools' answers, where the JSON file has them (else null): GetPCConfigurationXmlToReload its
   "pcConfigurationXml" ({server} replaced by this server's address), CheckForUpdate its "update"
   (a ServiceUpdateInfo), GetAutomationTaskData its "automationTasks" by the serial's TaskId,
   GetAutomationAdHocScriptData its "adHocScripts" by scriptUUID. A JSON list is an array member's
   items under one item name: {"Scripts": {"AutomationScriptData": [...]}}.
+- SetPCConfigurationXml(WithParameters) keeps the configuration a computer sends; GetPCConfigurationXmlToReload
+  hands it back with the settings of "pcConfigurationSettings" (the administrator's edits) put in, or null
+  without that key or before the computer sent one (a configuration of the edits alone would clear the rest).
+- GetGroupPolicyProfilesForComputer: the monitoring profiles of "groupPolicyProfiles" ({"SerialNumber", "Profiles":
+  [{"ProfileId", "Name", "Settings": {name: text}}]}), asked for where the Features name PolicyProfiles; null without.
 - GetServerModulesInfo: the "serverModules" of the JSON file (each Id, Version, DownloadUrl;
   none without).
 - Nothing to report: HasFeatures, GetCurrentNotifications(ForComputer) answer an empty list;
-  update checks, configuration to reload, server modules and the
+  update checks, configuration to reload (without "configuration") and the
   rest answer null. Where the result is a value type: true for what the server takes in
   (notifications, acknowledgements, reports, settings), false for account, sign-in and removal
   operations, 0 for GetCentralManagementVersion.
@@ -67,6 +81,7 @@ SOAP_NS = "http://schemas.xmlsoap.org/soap/envelope/"
 XSI_NS = "http://www.w3.org/2001/XMLSchema-instance"
 OPERATION_NS = "http://tempuri.org/"
 TYPES_NS = "http://schemas.datacontract.org/2004/07/RalleZa.Types"
+ARRAYS_NS = "http://schemas.microsoft.com/2003/10/Serialization/Arrays"
 REGISTER_OPERATIONS = ("RegisterComputer", "RegisterWindowsComputer", "RegisterLinuxComputer", "RegisterMacComputer")
 # The operations whose result is a value type, which an empty reply leaves unreadable: what the
 # server takes in answers true, the account, sign-in and removal operations false (nothing is
@@ -85,12 +100,33 @@ REFUSED = ("BlockUnblockMobileDevice", "ChangeAccountPassword", "ChangeEmailAddr
            "SendUsernameReminder", "UpdateAccountInfo", "UsernameIsAvailable", "ValidateTwoStepAuthentication")
 
 
+class Pairs(dict):
+    """A Dictionary<string, string> member: KeyValueOfstringstring items of the Arrays namespace."""
+
+
 class Items:
     """An array member: its items are written as elements named after their type."""
 
     def __init__(self, item_name, values):
         self.item_name = item_name
         self.values = values
+
+
+class Xml:
+    """A member written as the XML given (elements of other namespaces than RalleZa.Types)."""
+
+    def __init__(self, text):
+        self.text = text
+
+
+def profiles_xml(value):
+    """GroupPolicyProfilesValue's members: each AgentGroupProfile with its ProfileMetadata member first."""
+    pairs = '<b:KeyValueOfstringstring><b:Key>%s</b:Key><b:Value>%s</b:Value></b:KeyValueOfstringstring>'
+    profile = ('<g:AgentGroupProfile><p:ProfileId xmlns:p="%s.Profiles">%d</p:ProfileId><g:Name>%s</g:Name>'
+               '<g:Settings xmlns:b="%s">%s</g:Settings></g:AgentGroupProfile>')
+    return Xml('<g:Profiles xmlns:g="%s.GroupPolicies">%s</g:Profiles><g:SerialNumber xmlns:g="%s.GroupPolicies">%d</g:SerialNumber>' % (
+        TYPES_NS, "".join(profile % (TYPES_NS, p["ProfileId"], escape(p["Name"]), ARRAYS_NS, "".join(
+            pairs % (escape(k), escape(v)) for k, v in p["Settings"].items())) for p in value["Profiles"]), TYPES_NS, value["SerialNumber"]))
 
 
 def to_xml(tag, value, attributes=""):
@@ -101,9 +137,15 @@ def to_xml(tag, value, attributes=""):
         return '<%s%s i:nil="true"/>' % (tag, attributes)
     if isinstance(value, bool):
         text = "true" if value else "false"
+    elif isinstance(value, Pairs):
+        attributes += ' xmlns:b="%s"' % ARRAYS_NS
+        text = "".join("<b:KeyValueOfstringstring><b:Key>%s</b:Key><b:Value>%s</b:Value></b:KeyValueOfstringstring>"
+                       % (escape(k), escape(str(v))) for k, v in value.items())
     elif isinstance(value, dict):
         # DataContract members without an Order are read in ordinal order of their names.
         text = "".join(to_xml("a:" + name, value[name]) for name in sorted(value))
+    elif isinstance(value, Xml):
+        text = value.text
     elif isinstance(value, Items):
         text = "".join(to_xml("a:" + value.item_name, item) for item in value.values)
     else:
@@ -146,6 +188,26 @@ def parse_call(body):
     return soap_body[0]
 
 
+def edited_configuration(kept, settings):
+    """The PCConfiguration XML a computer sent, each of the settings given set in its Settings table
+    (a Dictionary<string, string>: KeyValueOfstringstring entries)."""
+    root = ET.fromstring(re.sub(r"^<\?xml[^>]*\?>", "", kept).strip())
+    table = root.find("{%s}Settings" % TYPES_NS)
+    if table is None:
+        table = ET.Element("{%s}Settings" % TYPES_NS)
+        root.insert(0, table)
+    entries = {entry.findtext("{%s}Key" % ARRAYS_NS): entry for entry in table}
+    for name, value in settings.items():
+        entry = entries.get(name)
+        if entry is None:
+            entry = ET.SubElement(table, "{%s}KeyValueOfstringstring" % ARRAYS_NS)
+            ET.SubElement(entry, "{%s}Key" % ARRAYS_NS).text = name
+            ET.SubElement(entry, "{%s}Value" % ARRAYS_NS)
+        entry.find("{%s}Value" % ARRAYS_NS).attrib.pop("{%s}nil" % XSI_NS, None)
+        entry.find("{%s}Value" % ARRAYS_NS).text = value
+    return ET.tostring(root, encoding="unicode")
+
+
 class ManagementServer:
     def __init__(self, data):
         self.data = data
@@ -153,6 +215,7 @@ class ManagementServer:
         self.computers = {}
         self.queue = []
         self.received = {}
+        self.configurations = {}
         self.next_request = 1
 
     def queue_command(self, command, arguments, computer):
@@ -197,10 +260,17 @@ class ManagementServer:
                     self.register(registration.get("SystemIdentifier"), registration["System"].get("Name"))
                 return {"AgentRequestIdentifier": registration.get("AgentRequestIdentifier"),
                         "Commands": Items("Request", self.take_commands(registration.get("SystemIdentifier")))}
+            if operation in ("SetPCConfigurationXml", "SetPCConfigurationXmlWithParameters"):
+                self.configurations[parameters.get("computerIdentifier")] = parameters.get("pcConfigurationXml")
+            kept = self.configurations.get(parameters.get("computerIdentifier"))
+            if operation == "GetPCConfigurationXmlToReload" and "pcConfigurationSettings" in self.data and kept:
+                return edited_configuration(kept, self.data["pcConfigurationSettings"])
         if operation in ("GetServerInfo", "GetServerInfoForAccount"):
             return self.data["serverInfo"]
         if operation == "GetServerSupportedFeatures":
             return self.data["serverInfo"].get("Features") or ""
+        if operation == "GetGroupPolicyProfilesForComputer" and "groupPolicyProfiles" in self.data:
+            return profiles_xml(self.data["groupPolicyProfiles"])
         if operation == "GetAgentCommunicationData":
             return self.data["agentCommunicationData"]
         # The tools' answers, from data keys of their own (none: null): the configuration to reload
@@ -217,6 +287,15 @@ class ManagementServer:
             return Items("", [])
         if operation == "GetServerModulesInfo":
             return {"Modules": Items("ServerModuleInfo", self.data.get("serverModules", []))}
+        if operation == "GetServerModuleInfo":
+            return next((m for m in self.data.get("serverModules", []) if str(m["Id"]) == parameters.get("serverModuleType")), None)
+        if operation == "GetPCConfigurationXmlToReload" and "configuration" in self.data:
+            settings = dict(self.data["configuration"], AccountUsername=parameters.get("username"), UseCustomServer="True",
+                            CustomServerAddress=self.address, Secure="False")
+            return to_xml("a:PCConfiguration", {"Settings": Pairs(settings), "Version": "1"},
+                          ' xmlns:a="%s" xmlns:i="%s"' % (TYPES_NS, XSI_NS))
+        if operation == "GetVirtualizationData":
+            return self.virtualization(parameters.get("dataPacket") or {})
         if operation in ACCEPTED or operation in REFUSED:
             return operation in ACCEPTED
         if operation == "GetCentralManagementVersion":
@@ -224,6 +303,14 @@ class ManagementServer:
         if operation in ADDON_NAMESPACES:
             return self.addon_answer(operation, parameters, self.data.get("addons", {}))
         return None
+
+    def virtualization(self, packet):
+        request = json.loads(packet.get("Payload") or "null")
+        connectors = self.data.get("connectors", [])
+        answers = {"GET_CONNECTORS": connectors,
+                   "GET_CONNECTOR_DETAILS": next((c for c in connectors if isinstance(request, dict) and c["ConnectorId"] == request.get("ConnectorId")), None),
+                   "GET_DEVICE_ENROLLMENT_DATA": self.data.get("virtualDevices", {}).get(request) if isinstance(request, str) else None}
+        return dict(packet, Payload=json.dumps(answers.get(packet.get("ActionKey"))))
 
     def addon_answer(self, operation, parameters, addons):
         held = {int(s["AddonTypeId"]): s for s in addons.get("statuses", [])}
