@@ -27,8 +27,7 @@ Answers (DataContract XML, namespace http://schemas.datacontract.org/2004/07/Ral
   "configuration", the computer's configuration (PCConfiguration's DataContract XML): those
   settings with the caller's account and this stand-in's plain (not secure) address (the agent
   takes every setting from it).
-- The tools' answers, where the JSON file has them (else null): GetPCConfigurationXmlToReload its
-  "pcConfigurationXml" ({server} replaced by this server's address), CheckForUpdate its "update"
+- The tools' answers, where the JSON file has them (else null): CheckForUpdate its "update"
   (a ServiceUpdateInfo), GetAutomationTaskData its "automationTasks" by the serial's TaskId,
   GetAutomationAdHocScriptData its "adHocScripts" by scriptUUID. A JSON list is an array member's
   items under one item name: {"Scripts": {"AutomationScriptData": [...]}}.
@@ -273,10 +272,8 @@ class ManagementServer:
             return profiles_xml(self.data["groupPolicyProfiles"])
         if operation == "GetAgentCommunicationData":
             return self.data["agentCommunicationData"]
-        # The tools' answers, from data keys of their own (none: null): the configuration to reload
-        # ("{server}" is this server's address), update, automation task and ad-hoc script data.
-        if operation == "GetPCConfigurationXmlToReload" and "pcConfigurationXml" in self.data:
-            return self.data["pcConfigurationXml"].replace("{server}", self.address)
+        # The tools' answers, from data keys of their own (none: null): update, automation task and
+        # ad-hoc script data.
         if operation == "CheckForUpdate":
             return self.data.get("update")
         if operation == "GetAutomationTaskData":
