@@ -71,6 +71,8 @@ public sealed class ToolsTests : IDisposable
         Set("LazyNotifier", new Lazy<RegistryActionHandler>(() => new RegistryActionHandler(utilities, forwarder, registryLock)));
         Set("LazyCounter", new Lazy<RegistrySearcher>(() => new RegistrySearcher(utilities, forwarder, registryLock, 100)));
         Set("LazyPublisher", new Lazy<FileActionHandler>(() => new FileActionHandler(new FileActionValidator(), new FileActionReporter())));
+        Set("requestManager", new CommunicationRequestManager(new RuntimeSettingsAdapter(), null, CancellationToken.None));
+        Set("LazyScanner", new Lazy<FileTransferManager>(() => new FileTransferManager(new FileTransferEventReporter())));
         Directory.CreateDirectory(folder);
     }
 
@@ -119,6 +121,137 @@ public sealed class ToolsTests : IDisposable
         }
         Assert.False(File.Exists(Path.Combine(folder, "a.txt")));
         Assert.True(File.Exists(Path.Combine(folder, "b.txt")));
+    }
+
+    [Fact]
+    public void FileTransfersGoThroughTheRelayAndAFailedOneIsReported()
+    {
+        string dir = Path.Combine(Path.GetDirectoryName(typeof(ToolsTests).Assembly.Location), "file-transfer-relay");
+        using (Process relay = Process.Start(new ProcessStartInfo("python3", $"\"{Path.Combine(dir, "relay_stub.py")}\" --port 0") { UseShellExecute = false, RedirectStandardOutput = true }))
+        using (var client = new WebClient())
+        {
+            try
+            {
+                string url = relay.StandardOutput.ReadLine().Substring("listening ".Length).TrimEnd('/');
+                client.UploadString(url + "/admin/t/in", "PUT", "from the browser");
+                File.WriteAllText(Path.Combine(folder, "a.txt"), "to the browser");
+                string tail = "|127.0.0.1|7|browser";
+                Dispatch(Command.FileTransfer, $"Download|{url}/t/in|key-in|1|{folder}/in/got.txt|{folder}" + tail);
+                Dispatch(Command.FileTransfer, $"Upload|{url}/t/out|key-out|1|{folder}/a.txt|" + tail);
+                Dispatch(Command.FileTransfer, $"Upload|{url}/t/none|key-none|1|{folder}/none.txt|" + tail);
+                Assert.Contains("\"EventType\": \"Failed\", \"OperationType\": \"Download\", \"Paths\": {\"string\": \"" + folder + "/none.txt\"}", Received("ReportFileTransferEvent", "Failed"));
+                string transfers = null;
+                for (int i = 0; i < 50 && !(transfers = client.DownloadString(url + "/admin/transfers")).Contains("/t/out\": {\"name\": \"a.txt\""); i++)
+                {
+                    Thread.Sleep(200);
+                }
+                Assert.Contains("\"/t/out\": {\"name\": \"a.txt\", \"size\": 14}", transfers);
+                Assert.Equal("from the browser", File.ReadAllText(Path.Combine(folder, "in", "got.txt")));
+            }
+            finally
+            {
+                relay.Kill();
+            }
+        }
+    }
+
+    [Fact]
+    public void PluginPagesAndInputsReachTheLoadedPlugin()
+    {
+        var plugin = new PluginInfo { Name = "Tools", ClassName = typeof(ToolsPlugin).FullName, FileName = typeof(ToolsPlugin).Assembly.Location };
+        Assert.True((bool)Invoke("LoadPluginFromInfo", plugin));
+        // A plug-in file that is not there is not loaded.
+        Assert.False((bool)Invoke("LoadPluginFromInfo", new PluginInfo { Name = "None", ClassName = "None.Plugin", FileName = Path.Combine(folder, "none.dll") }));
+
+        // The hidden separator is 14 characters where the agent reads the arguments.
+        string separator = StringResolver.GetString(-3878514).PadRight(14, '.');
+        Dispatch(Command.PluginTextBoxInput, plugin.ClassName + separator + "text" + separator + "from the server");
+        Dispatch(Command.PluginPage, plugin.ClassName + separator + "1");
+        Assert.Contains("from the server", Received("SetPluginPageDetails", "1"));
+    }
+
+    [Fact]
+    public void UpdateInstallsTheUpdaterOfAPackageWhoseChecksumMatches()
+    {
+        string package = Path.Combine(folder, "update.zip"), updater = Path.Combine(Path.GetDirectoryName(typeof(MonitorService).Assembly.Location), "AgentSelfUpdate.exe");
+        using (var zip = new Ionic.Zip.ZipFile())
+        {
+            zip.AddEntry("AgentSelfUpdate.exe", "the new updater");
+            zip.Save(package);
+        }
+        string md5 = BitConverter.ToString(System.Security.Cryptography.MD5.Create().ComputeHash(File.ReadAllBytes(package))).Replace("-", "").ToLowerInvariant();
+        try
+        {
+            // The server's update check answers the package and its checksum; a package that does
+            // not match its checksum is not installed.
+            foreach (string checksum in new[] { "0" + md5.Substring(1), md5 })
+            {
+                var data = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(ToolsTests).Assembly.Location), "management-server", "data.json")));
+                data["update"] = Newtonsoft.Json.Linq.JObject.FromObject(new { UpdateUrl = new Uri(package).AbsoluteUri, UpdateMD5 = checksum, UpdateVersion = 1 });
+                using (var updateServer = new StandInServer("management-server", "management_server_stub.py", data.ToString()))
+                {
+                    RuntimeSettings.CustomServerAddress = updateServer.Address;
+                    Dispatch(Command.Update, null);
+                }
+                Assert.Equal(checksum == md5, File.Exists(updater));
+            }
+            Assert.Equal("the new updater", File.ReadAllText(updater));
+        }
+        finally
+        {
+            File.Delete(updater);
+        }
+    }
+
+    [Fact]
+    public void AdHocScriptsRunTheServersScriptAndSendItsOutput()
+    {
+        var data = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(ToolsTests).Assembly.Location), "management-server", "data.json")));
+        data["adHocScripts"] = Newtonsoft.Json.Linq.JObject.Parse("{\"script-1\": {\"Contents\": {\"Text\": \"echo ad hoc $((6*7))\", \"Type\": {\"Id\": 1, \"Name\": \"Batch\"}}}}");
+        using (var scriptServer = new StandInServer("management-server", "management_server_stub.py", data.ToString()))
+        {
+            RuntimeSettings.CustomServerAddress = scriptServer.Address;
+            RuntimeSettings.DisplayScripts = true;
+            Set("runtimeSettings", new RuntimeSettingsAdapter());
+            // A script the server does not know is not run.
+            Dispatch(Command.StartAdHocScript, "{\"ScriptUUID\": \"script-2\", \"AccountId\": 7, \"ExecutionId\": \"run-2\"}");
+            Dispatch(Command.StartAdHocScript, "{\"ScriptUUID\": \"script-1\", \"AccountId\": 7, \"ExecutionId\": \"run-1\"}");
+            using (var client = new WebClient())
+            {
+                string results = "";
+                for (int i = 0; i < 100 && !results.Contains("ad hoc 42"); i++)
+                {
+                    Thread.Sleep(200);
+                    results = client.DownloadString($"http://{scriptServer.Address}/admin/received/SetAutomationAdHocExecutionResult");
+                }
+                Assert.Contains("\"ExecutionId\": \"run-1\"", results);
+                Assert.Contains("\"ScriptExitCode\": \"0\", \"ScriptOutput\": \"ad hoc 42\"", results);
+                Assert.DoesNotContain("run-2", results);
+            }
+        }
+    }
+
+    /// <summary>A plug-in whose page shows the last text the server put in.</summary>
+    public sealed class ToolsPlugin : RalleZa.Client.ClientPlugin
+    {
+        private volatile string text = "";
+
+        public override void TextInputValueChanged(string inputId, string inputValue) => text = inputValue;
+
+        public override RalleZa.Client.Groups GetPageDetails(int pageId)
+        {
+            SpinWait.SpinUntil(() => text.Length > 0, 5000);
+            var group = new RalleZa.Client.Group("Page " + pageId);
+            group.Items.Add(new RalleZa.Client.TextInputItem("text", text, null, text));
+            var groups = new RalleZa.Client.Groups();
+            groups.Add(group);
+            return groups;
+        }
+    }
+
+    private object Invoke(string method, params object[] arguments)
+    {
+        return typeof(MonitorService).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(service, arguments);
     }
 
     private void Dispatch(Command command, string arguments)
