@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -93,6 +94,41 @@ namespace RalleZa.Agent.Tests
             WaitFor(() => (sent = Sent(edr, () => AddonManager.HandleStartCommand(Arguments(edr)))).Status == (long)AddonStatus.Initialised);
             Assert.Null(sent.InstallationId);
             Assert.Equal(0, sent.SettingsId);
+        }
+
+        [Fact]
+        public void RepairSendsTheAddonActiveAndUnderRepair()
+        {
+            int edr = AddonType.EDR.Id;
+
+            AddonManager.HandleUpdateCommand(Arguments(edr, AddonCommandType.REPAIR.Id));
+
+            WaitFor(() => Sent(edr, () => AddonManager.HandleStartCommand(Arguments(edr))).Status == (long)(AddonStatus.Active | AddonStatus.Repair));
+        }
+
+        /// <summary>
+        /// The add-on manager beside the agent (here a program that only waits) is started once and
+        /// known as running, though Mono lists it as mono-sgen; a start while it runs starts none.
+        /// </summary>
+        [Fact]
+        public void TheAddonManagerIsStartedOnceAndKnownAsRunningUntilEnded()
+        {
+            string program = Path.Combine(RuntimeSettings.StartPath, "AddonManager.exe");
+            File.WriteAllText(program, "#!/bin/sh\nexec sleep 60\n");
+            Process.Start("chmod", "+x " + program).WaitForExit();
+            try
+            {
+                ActionFactory.StartAddonManagerInServiceSession(null, true);
+                Assert.True(ActionFactory.IsAddonManagerRunning());
+                Assert.False(ActionFactory.StartAddonManagerInServiceSession(null, true));
+
+                ActionFactory.KillAddonManager();
+                WaitFor(() => !ActionFactory.IsAddonManagerRunning());
+            }
+            finally
+            {
+                File.Delete(program);
+            }
         }
 
         [Fact]

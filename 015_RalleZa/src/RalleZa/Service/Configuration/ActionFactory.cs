@@ -88,18 +88,26 @@ namespace RalleZa.Service.Configuration
             }
         }
 
+        /// <summary>The add-on manager this agent started; under Mono it is listed as mono-sgen, not by its name.</summary>
+        private static Process startedAddonManager;
+
         public static bool IsAddonManagerRunning()
         {
-            return Process.GetProcessesByName(AddonManagerName).Any();
+            return Process.GetProcessesByName(AddonManagerName).Any() || (startedAddonManager != null && !startedAddonManager.HasExited);
         }
 
         /// <summary>
         /// Starts the add-on manager beside the agent, in the agent's own session, telling it the
         /// agent's process id (it ends when the agent is gone). With waitUntilRunning the call
-        /// returns only once the process is listed, for at most 10 seconds.
+        /// returns only once the process is listed, for at most 10 seconds. One that runs already is
+        /// left alone (false: nothing was started).
         /// </summary>
         public static bool StartAddonManagerInServiceSession(Action<string> trace, bool waitUntilRunning)
         {
+            if (IsAddonManagerRunning())
+            {
+                return false;
+            }
             string path = Path.Combine(RuntimeSettings.StartPath, AddonManagerName + ".exe");
             trace?.Invoke("Starting " + path);
             ProcessStartInfo startInfo = new ProcessStartInfo(path, "--pid=" + Process.GetCurrentProcess().Id)
@@ -108,12 +116,10 @@ namespace RalleZa.Service.Configuration
                 CreateNoWindow = true,
                 WorkingDirectory = RuntimeSettings.StartPath
             };
-            using (Process process = Process.Start(startInfo))
+            startedAddonManager = Process.Start(startInfo);
+            if (startedAddonManager == null)
             {
-                if (process == null)
-                {
-                    return false;
-                }
+                return false;
             }
 
             for (int i = 0; waitUntilRunning && i < 20 && !IsAddonManagerRunning(); i++)
@@ -132,6 +138,10 @@ namespace RalleZa.Service.Configuration
                 {
                     process.Kill();
                 }
+            }
+            if (startedAddonManager != null && !startedAddonManager.HasExited)
+            {
+                startedAddonManager.Kill();
             }
         }
 
