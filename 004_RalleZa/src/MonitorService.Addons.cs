@@ -12,11 +12,13 @@ using Task = System.Threading.Tasks.Task;
 public sealed partial class MonitorService
 {
     /// <summary>
-    /// The OS patch add-on's reboot prompt receives what the users choose in their tray helpers.
+    /// The OS patch add-on's reboot prompt receives what the users choose in their tray helpers,
+    /// and the tray helpers show, refresh or close the prompt as it changes.
     /// </summary>
     internal void BindRebootPromptSource(RebootPromptController source)
     {
         this.rebootPromptHandler = source;
+        source.AddSettingsChangedHandler(settings => communicationServer?.SetRebootPromptVisibility(settings));
     }
 
     /// <summary>

@@ -51,6 +51,9 @@ namespace RalleZa.CommandHandlers.Communication
 
         void ChangeAgentSettings(SystemTrayMenuSettings settings);
 
+        /// <summary>Shows, refreshes or closes the reboot prompt of every agent.</summary>
+        void SetRebootPromptVisibility(RebootPromptSettings settings);
+
         bool HasConsoleUserSession();
 
         void MoveMainFormToNewDesktop();

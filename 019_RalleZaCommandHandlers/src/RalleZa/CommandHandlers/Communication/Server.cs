@@ -97,6 +97,11 @@ namespace RalleZa.CommandHandlers.Communication
             localServer.ChangeAgentSettings(settings);
         }
 
+        public void SetRebootPromptVisibility(RebootPromptSettings settings)
+        {
+            localServer.SetRebootPromptVisibility(settings);
+        }
+
         public bool HasConsoleUserSession()
         {
             return localServer.HasConsoleUserSession();
