@@ -875,7 +875,7 @@ public sealed partial class MonitorService
             {
                 int index = request.Arguments.IndexOf(";;");
                 string identity = request.Arguments.Substring(0, index);
-                string protocolIndex = request.Arguments.Substring(index + 14);
+                string protocolIndex = request.Arguments.Substring(index + 2);
 
                 int protocol = int.Parse(protocolIndex);
                 ExchangeProtocol exProtocol = (ExchangeProtocol)protocol;
