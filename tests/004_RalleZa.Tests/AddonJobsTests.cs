@@ -19,6 +19,8 @@ using RalleZa.Types;
 using RalleZa.Types.Addons;
 using RalleZa.Types.Addons.OSPatch;
 using RalleZa.Types.Addons.OSPatch.WindowsUpdates;
+using RalleZa.Types.Integrations.BCDR;
+using RalleZa.Types.Integrations.Obvenia;
 using WUApiLib;
 using Xunit;
 using IMessage = System.Runtime.Remoting.Messaging.IMessage;
@@ -129,6 +131,26 @@ namespace RalleZa.Agent.Tests
             {
                 File.Delete(program);
             }
+        }
+
+        /// <summary>
+        /// The backup agent's install: the installer the command names is downloaded and run, each
+        /// step is reported; one that cannot run (here: not executable) ends the install in error.
+        /// </summary>
+        [Fact]
+        public void TheBackupAgentInstallDownloadsAndRunsTheInstallerAndReportsEachStep()
+        {
+            var reported = new ConcurrentQueue<AgentInstallTaskStatus>();
+            string installer = Path.GetTempFileName();
+            File.WriteAllText(installer, "#!/bin/sh\nexit 0\n");
+            MonitorService service = MonitorService.GetInstance();
+            typeof(MonitorService).GetField("ConfigStoreField", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(service, new AgentInstallTask(reported.Enqueue, false, null));
+
+            service.InstallObveniaBackupAgent(new Request { Command = Command.InstallObveniaBackupAgent, Arguments = "{\"AgentDownloadUrl\": \"" + new Uri(installer).AbsoluteUri + "\", \"PotentialBCDRDevices\": []}" });
+
+            WaitFor(() => reported.Any(s => s.Status == ObveniaAgentInstallStatus.ERR_AGENT_KEYTAG_ERROR));
+            Assert.Equal(new[] { ObveniaAgentInstallStatus.INF_AGENT_FILE_DOWNLOADING, ObveniaAgentInstallStatus.INF_AGENT_INSTALLING, ObveniaAgentInstallStatus.ERR_AGENT_KEYTAG_ERROR }, reported.Select(s => s.Status).ToArray());
+            File.Delete(installer);
         }
 
         [Fact]
