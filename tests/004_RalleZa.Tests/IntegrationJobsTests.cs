@@ -22,7 +22,7 @@ using Xunit;
 /// </summary>
 public class IntegrationJobsTests : IDisposable
 {
-    private readonly Process server;
+    private readonly StandInServer server;
     private readonly int port;
     private readonly MonitorService service;
 
@@ -32,35 +32,12 @@ public class IntegrationJobsTests : IDisposable
         {
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Path.GetTempPath(), "rz-registry-" + Guid.NewGuid().ToString("N")));
         }
-        // The agent's configuration (its server endpoint) as this process's, read again at its next use.
-        object setup = typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(AppDomain.CurrentDomain);
-        ((AppDomainSetup)setup).ConfigurationFile = Path.Combine(Path.GetDirectoryName(typeof(MonitorService).Assembly.Location), "PCMonitorSrv.exe.config");
-        object configuration = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-        configuration.GetType().GetField("cfg", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(configuration, null);
-        try
-        {
-            // Mono's WCF finds the endpoint's contract by scanning the loaded assemblies, one of the
-            // test host's fails to list its types the first time.
-            new RalleZa.Service.ServerService.ServerClient().Abort();
-        }
-        catch (ReflectionTypeLoadException)
-        {
-        }
         GlobalBrandConfig.AddBrandConfig(new TestBrand("RalleZaIntegrations" + Guid.NewGuid().ToString("N")), true);
-        string dir = Path.Combine(Path.GetDirectoryName(typeof(IntegrationJobsTests).Assembly.Location), "management-server");
-        server = Process.Start(new ProcessStartInfo("python3", $"\"{Path.Combine(dir, "management_server_stub.py")}\" --data \"{Path.Combine(dir, "data.json")}\"")
-        {
-            UseShellExecute = false,
-            RedirectStandardOutput = true
-        });
-        port = new Uri(server.StandardOutput.ReadLine().Substring("listening ".Length)).Port;
+        server = new StandInServer("management-server", "management_server_stub.py");
+        port = server.Port;
 
         // The agent as its start leaves it: signed in with an account at the server (its stand-in).
-        RuntimeSettings.AccountUsername = "tester";
-        RuntimeSettings.AccountPassword = "secret1";
-        RuntimeSettings.UseCustomServer = true;
-        RuntimeSettings.CustomServerAddress = "127.0.0.1:" + port;
-        RuntimeSettings.Secure = false;
+        AgentSignIn.At(server.Address);
         service = (MonitorService)FormatterServices.GetUninitializedObject(typeof(MonitorService));
         typeof(MonitorService).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, service);
         Set("cancellationSource", new CancellationTokenSource());
@@ -71,8 +48,7 @@ public class IntegrationJobsTests : IDisposable
 
     public void Dispose()
     {
-        server.Kill();
-        server.WaitForExit();
+        server.Dispose();
     }
 
     [Fact]

@@ -136,51 +136,27 @@ public sealed class MonitoringTests : IDisposable
     {
         // The agent's server endpoint (its configuration file) and the server's stand-in handing out the
         // monitoring profiles of monitoring.json: profile 7 wants a low system disk alert below 98 % free.
-        object setup = typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(AppDomain.CurrentDomain);
-        ((AppDomainSetup)setup).ConfigurationFile = Path.Combine(Path.GetDirectoryName(typeof(MonitorService).Assembly.Location), "PCMonitorSrv.exe.config");
-        object configuration = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-        configuration.GetType().GetField("cfg", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(configuration, null);
-        try
-        {
-            new RalleZa.Service.ServerService.ServerClient().Abort();
-        }
-        catch (ReflectionTypeLoadException)
-        {
-            // Mono's WCF scans the loaded assemblies for the contract; one of the test host's fails the first time.
-        }
         string dir = Path.Combine(Path.GetDirectoryName(typeof(MonitoringTests).Assembly.Location), "management-server");
-        using (Process process = Process.Start(new ProcessStartInfo("python3", $"\"{Path.Combine(dir, "management_server_stub.py")}\" --data \"{Path.Combine(dir, "monitoring.json")}\"") { UseShellExecute = false, RedirectStandardOutput = true }))
+        using (var server = new StandInServer("management-server", "management_server_stub.py", File.ReadAllText(Path.Combine(dir, "monitoring.json"))))
         {
-            try
-            {
-                RuntimeSettings.AccountUsername = "tester";
-                RuntimeSettings.AccountPassword = "secret1";
-                RuntimeSettings.UseCustomServer = true;
-                RuntimeSettings.CustomServerAddress = new Uri(process.StandardOutput.ReadLine().Substring("listening ".Length)).Authority;
-                RuntimeSettings.Secure = false;
-                var channel = new List<Notification>();
-                var service = (MonitorService)FormatterServices.GetUninitializedObject(typeof(MonitorService));
-                typeof(MonitorService).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, service);
-                Set(service, "requestManager", new CommunicationRequestManager(new RuntimeSettingsAdapter(), null, System.Threading.CancellationToken.None));
-                service.SupportedFeatures = ServerSupportedFeatures.Parse("PolicyProfiles");
-                Set(service, "notificationFilter", new NotificationManager(() => false, new NullEventLog(), (source, message) => { }, (code, e) => true,
-                    new List<INotificationChannel> { new RecordingChannel(channel) }, false));
+            AgentSignIn.At(server.Address);
+            var channel = new List<Notification>();
+            var service = (MonitorService)FormatterServices.GetUninitializedObject(typeof(MonitorService));
+            typeof(MonitorService).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, service);
+            Set(service, "requestManager", new CommunicationRequestManager(new RuntimeSettingsAdapter(), null, System.Threading.CancellationToken.None));
+            service.SupportedFeatures = ServerSupportedFeatures.Parse("PolicyProfiles");
+            Set(service, "notificationFilter", new NotificationManager(() => false, new NullEventLog(), (source, message) => { }, (code, e) => true,
+                new List<INotificationChannel> { new RecordingChannel(channel) }, false));
 
-                typeof(MonitorService).GetMethod("ApplyGroupPolicy", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(service, null);
-                ((System.Timers.Timer)typeof(MonitorService).GetField("startupTimer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(service)).Dispose();
-                // The first check of a breach only notes its time; the alert goes out 30 seconds on.
-                LowStorageNotifier.CheckLowStorage();
-                LowStorageNotifier.NotificationTimestamps["##LowStorageSystem##7"] = DateTime.Now.AddMinutes(-1);
-                LowStorageNotifier.CheckLowStorage();
+            typeof(MonitorService).GetMethod("ApplyGroupPolicy", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(service, null);
+            ((System.Timers.Timer)typeof(MonitorService).GetField("startupTimer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(service)).Dispose();
+            // The first check of a breach only notes its time; the alert goes out 30 seconds on.
+            LowStorageNotifier.CheckLowStorage();
+            LowStorageNotifier.NotificationTimestamps["##LowStorageSystem##7"] = DateTime.Now.AddMinutes(-1);
+            LowStorageNotifier.CheckLowStorage();
 
-                Assert.Equal("LOW_STORAGE_SPACE_SYSTEM_7", Assert.Single(channel).Identifier);
-                Assert.Equal(1, RuntimeSettings.GroupPolicySerialNumber);
-            }
-            finally
-            {
-                process.Kill();
-                process.WaitForExit();
-            }
+            Assert.Equal("LOW_STORAGE_SPACE_SYSTEM_7", Assert.Single(channel).Identifier);
+            Assert.Equal(1, RuntimeSettings.GroupPolicySerialNumber);
         }
     }
 

@@ -21,7 +21,7 @@ using Xunit;
 [Collection("registry")]
 public sealed class ToolsTests : IDisposable
 {
-    private readonly Process server;
+    private readonly StandInServer server;
     private readonly int port;
     private readonly MonitorService service;
     private readonly string folder = Path.Combine(Path.GetTempPath(), "rz-tools-" + Guid.NewGuid().ToString("N"));
@@ -29,31 +29,10 @@ public sealed class ToolsTests : IDisposable
     public ToolsTests()
     {
         RalleZa.Agent.Tests.RegistryEditorTests.UseTemporaryMachineStore();
-        // The agent's configuration (its server endpoint) as this process's.
-        object setup = typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(AppDomain.CurrentDomain);
-        ((AppDomainSetup)setup).ConfigurationFile = Path.Combine(Path.GetDirectoryName(typeof(MonitorService).Assembly.Location), "PCMonitorSrv.exe.config");
-        object configuration = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-        configuration.GetType().GetField("cfg", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(configuration, null);
-        try
-        {
-            new RalleZa.Service.ServerService.ServerClient().Abort();
-        }
-        catch (ReflectionTypeLoadException)
-        {
-        }
         GlobalBrandConfig.AddBrandConfig(new TestBrand("RalleZaTools" + Guid.NewGuid().ToString("N")), true);
-        string dir = Path.Combine(Path.GetDirectoryName(typeof(ToolsTests).Assembly.Location), "management-server");
-        server = Process.Start(new ProcessStartInfo("python3", $"\"{Path.Combine(dir, "management_server_stub.py")}\" --data \"{Path.Combine(dir, "data.json")}\"")
-        {
-            UseShellExecute = false,
-            RedirectStandardOutput = true
-        });
-        port = new Uri(server.StandardOutput.ReadLine().Substring("listening ".Length)).Port;
-        RuntimeSettings.AccountUsername = "tester";
-        RuntimeSettings.AccountPassword = "secret1";
-        RuntimeSettings.UseCustomServer = true;
-        RuntimeSettings.CustomServerAddress = "127.0.0.1:" + port;
-        RuntimeSettings.Secure = false;
+        server = new StandInServer("management-server", "management_server_stub.py");
+        port = server.Port;
+        AgentSignIn.At(server.Address);
 
         // The service with the handlers its constructor builds: one registry utilities, result
         // forwarder and lock for the registry editor, the file action handler with its checks.
@@ -78,8 +57,7 @@ public sealed class ToolsTests : IDisposable
 
     public void Dispose()
     {
-        server.Kill();
-        server.WaitForExit();
+        server.Dispose();
         Directory.Delete(folder, true);
     }
 
