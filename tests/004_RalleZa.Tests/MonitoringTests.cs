@@ -105,7 +105,7 @@ public sealed class MonitoringTests : IDisposable
     [Fact]
     public void UnansweredPingAlertsOnceUntilTheDeviceAnswersAgain()
     {
-        var channel = new List<Notification>();
+        var channel = new NotificationChannelsTests.RecordingChannel();
         var service = (MonitorService)FormatterServices.GetUninitializedObject(typeof(MonitorService));
         foreach (string field in new[] { "deviceLastSeen", "deviceLastReply", "deviceLastAlert" })
         {
@@ -114,8 +114,8 @@ public sealed class MonitoringTests : IDisposable
         Set(service, "deviceState", new ConcurrentList<string, object>());
         Set(service, "errorNotificationIds", new ConcurrentList<string, string>());
         Set(service, "recoveryNotificationIds", new ConcurrentList<string, string>());
-        var filter = new NotificationManager(() => false, new NullEventLog(), (source, message) => { }, (code, e) => true,
-            new List<INotificationChannel> { new RecordingChannel(channel) }, false);
+        var filter = new NotificationManager(() => false, new NotificationChannelsTests.NullEventLog(), (source, message) => { }, (code, e) => true,
+            new List<INotificationChannel> { channel }, false);
         Set(service, "notificationFilter", filter);
         MethodInfo record = typeof(MonitorService).GetMethod("RecordPingResult", BindingFlags.Instance | BindingFlags.NonPublic);
         var device = new PingResponse { Address = "127.0.0.1" };
@@ -123,7 +123,7 @@ public sealed class MonitoringTests : IDisposable
         // As SyncPingResponses' replies come in: -1 is no answer.
         record.Invoke(service, new object[] { -1L, device, null, "timed out" });
         record.Invoke(service, new object[] { -1L, device, null, "timed out" });
-        Notification alert = Assert.Single(channel);
+        Notification alert = Assert.Single(channel.Sent);
         Assert.Equal(NotificationType.PING_ERROR, alert.Type);
         Assert.True(filter.IsNotificationBlocked(alert.Identifier));
 
@@ -140,13 +140,13 @@ public sealed class MonitoringTests : IDisposable
         using (var server = new StandInServer("management-server", "management_server_stub.py", File.ReadAllText(Path.Combine(dir, "monitoring.json"))))
         {
             AgentSignIn.At(server.Address);
-            var channel = new List<Notification>();
+            var channel = new NotificationChannelsTests.RecordingChannel();
             var service = (MonitorService)FormatterServices.GetUninitializedObject(typeof(MonitorService));
             typeof(MonitorService).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, service);
             Set(service, "requestManager", new CommunicationRequestManager(new RuntimeSettingsAdapter(), null, System.Threading.CancellationToken.None));
             service.SupportedFeatures = ServerSupportedFeatures.Parse("PolicyProfiles");
-            Set(service, "notificationFilter", new NotificationManager(() => false, new NullEventLog(), (source, message) => { }, (code, e) => true,
-                new List<INotificationChannel> { new RecordingChannel(channel) }, false));
+            Set(service, "notificationFilter", new NotificationManager(() => false, new NotificationChannelsTests.NullEventLog(), (source, message) => { }, (code, e) => true,
+                new List<INotificationChannel> { channel }, false));
 
             typeof(MonitorService).GetMethod("ApplyGroupPolicy", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(service, null);
             ((System.Timers.Timer)typeof(MonitorService).GetField("startupTimer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(service)).Dispose();
@@ -155,7 +155,7 @@ public sealed class MonitoringTests : IDisposable
             LowStorageNotifier.NotificationTimestamps["##LowStorageSystem##7"] = DateTime.Now.AddMinutes(-1);
             LowStorageNotifier.CheckLowStorage();
 
-            Assert.Equal("LOW_STORAGE_SPACE_SYSTEM_7", Assert.Single(channel).Identifier);
+            Assert.Equal("LOW_STORAGE_SPACE_SYSTEM_7", Assert.Single(channel.Sent).Identifier);
             Assert.Equal(1, RuntimeSettings.GroupPolicySerialNumber);
         }
     }
@@ -228,37 +228,5 @@ public sealed class MonitoringTests : IDisposable
             object result = call.MethodName == nameof(IRequestManager.SendNotification) ? (object)!Refuse : null;
             return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
         }
-    }
-
-    private sealed class RecordingChannel : INotificationChannel
-    {
-        private readonly List<Notification> sent;
-
-        public RecordingChannel(List<Notification> sent) => this.sent = sent;
-
-        public bool IsAvailable() => true;
-
-        public bool Send(Notification notification)
-        {
-            sent.Add(notification);
-            return true;
-        }
-
-        public void Dispose()
-        {
-        }
-    }
-
-    private sealed class NullEventLog : IEventLogWriter
-    {
-        public void WriteEntry(string source, string message, EventLogEntryType entryType)
-        {
-        }
-
-        public void WriteAuditEntry(string source, string message, EventLogEntryType entryType)
-        {
-        }
-
-        public string GetSource() => "test";
     }
 }

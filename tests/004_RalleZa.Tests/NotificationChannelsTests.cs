@@ -96,7 +96,7 @@ public class NotificationChannelsTests
         return notification;
     }
 
-    private sealed class RecordingChannel : INotificationChannel
+    internal sealed class RecordingChannel : INotificationChannel
     {
         public List<Notification> Sent { get; } = new List<Notification>();
 
@@ -113,7 +113,7 @@ public class NotificationChannelsTests
         }
     }
 
-    private sealed class NullEventLog : IEventLogWriter
+    internal sealed class NullEventLog : IEventLogWriter
     {
         public void WriteEntry(string source, string message, EventLogEntryType entryType)
         {
