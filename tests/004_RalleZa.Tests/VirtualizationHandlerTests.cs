@@ -44,19 +44,6 @@ namespace PCMonitorSrv.Tests
         public VirtualizationHandlerTests()
         {
             GlobalBrandConfig.AddBrandConfig(new TestBrand(publisher), true);
-            // The configuration file of the agent (its server endpoint) as this process's.
-            object setup = typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(AppDomain.CurrentDomain);
-            ((AppDomainSetup)setup).ConfigurationFile = Path.Combine(Path.GetDirectoryName(typeof(MonitorService).Assembly.Location), "PCMonitorSrv.exe.config");
-            object configuration = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-            configuration.GetType().GetField("cfg", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(configuration, null);
-            try
-            {
-                new RalleZa.Service.ServerService.ServerClient().Abort();
-            }
-            catch (ReflectionTypeLoadException)
-            {
-                // Mono's WCF scans the loaded assemblies for the contract; one fails the first time.
-            }
 
             // The server knows a VMware connector (7) on the vCenter stand-in, a Hyper-V one (8)
             // and the virtual devices it has the agent monitor.
@@ -73,11 +60,7 @@ namespace PCMonitorSrv.Tests
 
             // The agent as its start leaves it: signed in at the server's stand-in, the server's
             // VMware module installed, no connector cached yet.
-            RuntimeSettings.AccountUsername = "tester";
-            RuntimeSettings.AccountPassword = "secret1";
-            RuntimeSettings.UseCustomServer = true;
-            RuntimeSettings.CustomServerAddress = server.Address;
-            RuntimeSettings.Secure = false;
+            AgentSignIn.At(server.Address);
             RuntimeSettings.InstalledServerModules = new[] { new InstalledServerModule { Name = ServerModuleType.VMware.Name, Version = 1 } };
             Directory.CreateDirectory(Path.Combine(LegacyModuleChecks.MODULES_DIR, ServerModuleType.VMware.Name));
             foreach (string key in MemoryCache.Default.Select(entry => entry.Key).ToList())
