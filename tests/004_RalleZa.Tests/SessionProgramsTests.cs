@@ -2,10 +2,9 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
+using System.Net.Sockets;
 using System.Text.RegularExpressions;
 using System.Threading;
-using Newtonsoft.Json.Linq;
 using RalleZa.Service.Configuration.Tests;
 using Xunit;
 
@@ -13,10 +12,8 @@ namespace PCMonitorSrv.Tests
 {
     /// <summary>
     /// The programs that talk to the running agent, started as users start them beside it: the
-    /// CLI (RalleZa.Service.CLI.exe) against the agent's CLI host, and the tray helper
-    /// (PCMonitorTask.exe, on the display xvfb-run gives the tests) against its local server,
-    /// driven with xdotool. The agent runs under mono-service against the management-server
-    /// stand-in, in settings of its own.
+    /// CLI (RalleZa.Service.CLI.exe) against the agent's CLI host. The agent runs under
+    /// mono-service against the management-server stand-in, in settings of its own.
     /// </summary>
     public sealed class SessionProgramsTests : IDisposable
     {
@@ -25,7 +22,6 @@ namespace PCMonitorSrv.Tests
         private readonly StandInServer server = new StandInServer("management-server", "management_server_stub.py");
         private readonly string values;
         private readonly Process agent;
-        private Process helper;
 
         public SessionProgramsTests()
         {
@@ -39,7 +35,7 @@ namespace PCMonitorSrv.Tests
 
         public void Dispose()
         {
-            foreach (Process process in new[] { helper, agent }.Where(p => p != null && !p.HasExited))
+            foreach (Process process in new[] { agent }.Where(p => !p.HasExited))
             {
                 process.Kill();
             }
@@ -65,41 +61,19 @@ namespace PCMonitorSrv.Tests
             return process;
         }
 
-        private static string Log()
+        private static string Listening(string port)
         {
-            string log = Path.Combine(AgentFolder, "PCMonitorSRV.log");
-            if (!File.Exists(log))
+            try
             {
-                return string.Empty;
+                using (new TcpClient("127.0.0.1", int.Parse(port)))
+                {
+                    return port;
+                }
             }
-            using (var reader = new StreamReader(new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+            catch (Exception)
             {
-                return reader.ReadToEnd();
+                return null;
             }
-        }
-
-        private string Admin(string path, string body = null)
-        {
-            using (var client = new WebClient())
-            {
-                string url = "http://" + server.Address + "/admin/" + path;
-                return body == null ? client.DownloadString(url) : client.UploadString(url, body);
-            }
-        }
-
-        /// <summary>The first window whose name is the text, or null.</summary>
-        private static string Window(string name)
-        {
-            Process xdotool = Process.Start(new ProcessStartInfo("xdotool", $"search --name \"^{name}$\"") { UseShellExecute = false, RedirectStandardOutput = true });
-            string found = xdotool.StandardOutput.ReadToEnd().Split('\n')[0].Trim();
-            xdotool.WaitForExit();
-            return found.Length == 0 ? null : found;
-        }
-
-        private static void Xdotool(string arguments)
-        {
-            Process.Start(new ProcessStartInfo("xdotool", arguments) { UseShellExecute = false }).WaitForExit();
-            Thread.Sleep(500);
         }
 
         private static string WaitFor(Func<string> found, string what)
@@ -112,7 +86,8 @@ namespace PCMonitorSrv.Tests
         [Fact]
         public void TheCliSetsAndGetsAVariableThroughTheAgentsHost()
         {
-            WaitFor(() => File.ReadAllText(values).Contains("CLIServerDynamicPort") ? "" : null, "the CLI host's port");
+            // The agent keeps the host's port in its settings just before it opens the host.
+            WaitFor(() => Listening(Regex.Match(File.ReadAllText(values), "CLIServerDynamicPort\"[^>]*>(\\d+)<").Groups[1].Value), "the CLI host");
             string cli = Path.Combine(AgentFolder, "RalleZa.Service.CLI.exe");
 
             Assert.Equal(0, Run("mono", $"\"{cli}\" setvar Foo \"bar baz\"", true).ExitCode);
