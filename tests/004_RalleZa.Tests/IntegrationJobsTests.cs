@@ -3,10 +3,13 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
+using System.Net.Security;
 using System.Reflection;
 using System.Runtime.Serialization;
+using System.Security.Cryptography.X509Certificates;
 using System.Threading;
 using RalleZa;
+using RalleZa.CloudManagement.Azure;
 using RalleZa.Service.Configuration;
 using RalleZa.Service.Configuration.Management.SecurityCenter;
 using RalleZa.Service.Configuration.Tests;
@@ -75,6 +78,29 @@ public class IntegrationJobsTests : IDisposable
         Assert.Contains("\"BackupJobCount\": \"1\"", Received("SetWindowsBackupOverview"));
         Dispatch(Command.WindowsBackupJobs);
         Assert.Contains("Completed", Received("SetWindowsBackupJobs"));
+    }
+
+    [Fact]
+    public void AzureCommands()
+    {
+        using (var azure = new StandInServer("azure-management", "azure_management_stub.py"))
+        {
+            // The stand-in's certificate is self-signed: trusted here as a machine running the agent
+            // against it trusts it (the agent trusts what the machine trusts).
+            string dir = Path.Combine(Path.GetDirectoryName(typeof(IntegrationJobsTests).Assembly.Location), "azure-management");
+            string stub = new X509Certificate2(Path.Combine(dir, "server.pem")).GetCertHashString();
+            ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, errors) =>
+                errors == SslPolicyErrors.None || (certificate != null && certificate.GetCertHashString() == stub);
+            var settings = new AzureSettings();
+            settings.SetClientCertificateFromBytes(File.ReadAllBytes(Path.Combine(dir, "client.pfx")), "test");
+            RuntimeSettings.AzureSubscriptions = new List<AzureSubscriptionSettings>
+            {
+                new AzureSubscriptionSettings { Name = "Production", SubscriptionId = "11111111-2222-3333-4444-555555555555", Certificate = settings.GetClientCertificateBytes("CERTIFICATE_PASSWORD") }
+            };
+            RuntimeSettings.AzureServiceUrl = "https://" + azure.Address;
+            Dispatch(Command.AzureVirtualMachineInstances, "11111111-2222-3333-4444-555555555555");
+            Assert.Contains("web-vm1", Received("SetAzureVirtualMachinesInstances"));
+        }
     }
 
     [Fact]
