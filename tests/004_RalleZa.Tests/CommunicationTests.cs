@@ -18,7 +18,6 @@ namespace PCMonitorSrv.Tests
     /// </summary>
     public sealed class CommunicationTests : IDisposable
     {
-        private static readonly string AgentFolder = Path.GetDirectoryName(typeof(MonitorService).Assembly.Location);
         private readonly string settings = Path.Combine(Path.GetTempPath(), "rz-agent-" + Guid.NewGuid().ToString("N"));
         private readonly StandInServer server = new StandInServer("management-server", "management_server_stub.py");
         private Process agent;
@@ -34,23 +33,7 @@ namespace PCMonitorSrv.Tests
 
         private void Start(string password, string serverAddress)
         {
-            string values = Path.Combine(settings, "registry", "LocalMachine", "software", StringResolver.GetString(-3808342), "pcmonitor");
-            Directory.CreateDirectory(values);
-            File.WriteAllText(Path.Combine(values, "values.xml"), "<values>\n<value name=\"DebugLog\"\ntype=\"string\">True</value>\n</values>\n");
-            File.Delete(Path.Combine(AgentFolder, "PCMonitorSRV.log"));
-            var start = new ProcessStartInfo("mono-service", $"--no-daemon -l:{settings}/agent.lock -d:{AgentFolder} PCMonitorSrv.exe -username=tester -password={password} -server={serverAddress}")
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true
-            };
-            start.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(settings, "registry");
-            start.EnvironmentVariables["MONO_EVENTLOG_TYPE"] = "local:" + Path.Combine(settings, "eventlog");
-            agent = Process.Start(start);
-            agent.OutputDataReceived += (sender, e) => { };
-            agent.ErrorDataReceived += (sender, e) => { };
-            agent.BeginOutputReadLine();
-            agent.BeginErrorReadLine();
+            agent = AgentProcess.Start(settings, "DebugLog", password, serverAddress);
         }
 
         private void Stop()
@@ -63,7 +46,7 @@ namespace PCMonitorSrv.Tests
         {
             try
             {
-                using (var reader = new StreamReader(new FileStream(Path.Combine(AgentFolder, "PCMonitorSRV.log"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+                using (var reader = new StreamReader(new FileStream(Path.Combine(AgentProcess.Folder, "PCMonitorSRV.log"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
                 {
                     return reader.ReadToEnd();
                 }

@@ -23,7 +23,6 @@ namespace RalleZa.Agent.Tests
     [Collection("registry")]
     public sealed class InventoryCommandTests : IDisposable
     {
-        private static readonly string AgentFolder = Path.GetDirectoryName(typeof(MonitorService).Assembly.Location);
         private readonly string settings = Path.Combine(Path.GetTempPath(), "rz-inventory-" + Guid.NewGuid().ToString("N"));
         private readonly Process sleep = Process.Start("sleep", "120");
         private StandInServer server;
@@ -45,15 +44,7 @@ namespace RalleZa.Agent.Tests
         public void CommandsFromTheServerAreAnsweredAndAnUnknownProcessIsReportedAsAFailure()
         {
             server = new StandInServer("management-server", "management_server_stub.py");
-            string values = Path.Combine(settings, "registry", "LocalMachine", "software", StringResolver.GetString(-3808342), "pcmonitor");
-            Directory.CreateDirectory(values);
-            File.WriteAllText(Path.Combine(values, "values.xml"), "<values>\n<value name=\"ErrorReporting\"\ntype=\"string\">True</value>\n</values>\n");
-            var start = new ProcessStartInfo("mono-service", $"--no-daemon -l:{settings}/agent.lock -d:{AgentFolder} PCMonitorSrv.exe -username=tester -password=secret1 -server={server.Address}")
-            {
-                UseShellExecute = false
-            };
-            start.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(settings, "registry");
-            agent = Process.Start(start);
+            agent = AgentProcess.Start(settings, "ErrorReporting", "secret1", server.Address);
             WaitFor(() => Admin("computers").HasValues);
 
             foreach (string command in new[] { "ComputerDetails", "PerformanceCounters|Processor;;_Total", "KillProcess|" + sleep.Id, "KillProcess|999999" })

@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Linq;
 using System.Net.Sockets;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -17,47 +16,33 @@ namespace PCMonitorSrv.Tests
     /// </summary>
     public sealed class SessionProgramsTests : IDisposable
     {
-        private static readonly string AgentFolder = Path.GetDirectoryName(typeof(MonitorService).Assembly.Location);
-        private readonly string registry = Path.Combine(Path.GetTempPath(), "rz-session-" + Guid.NewGuid().ToString("N"));
+        private readonly string settings = Path.Combine(Path.GetTempPath(), "rz-session-" + Guid.NewGuid().ToString("N"));
         private readonly StandInServer server = new StandInServer("management-server", "management_server_stub.py");
         private readonly string values;
         private readonly Process agent;
 
         public SessionProgramsTests()
         {
-            string key = Path.Combine(registry, "LocalMachine", "software", StringResolver.GetString(-3808342), "pcmonitor");
-            Directory.CreateDirectory(key);
-            values = Path.Combine(key, "values.xml");
-            File.WriteAllText(values, "<values>\n<value name=\"DebugLog\"\ntype=\"string\">True</value>\n</values>\n");
-            File.Delete(Path.Combine(AgentFolder, "PCMonitorSRV.log"));
-            agent = Run("mono-service", $"--no-daemon -l:{registry}/agent.lock -d:{AgentFolder} PCMonitorSrv.exe -username=tester -password=secret1 -server={server.Address}");
+            values = AgentProcess.Values(settings);
+            agent = AgentProcess.Start(settings, "DebugLog", "secret1", server.Address);
         }
 
         public void Dispose()
         {
-            foreach (Process process in new[] { agent }.Where(p => !p.HasExited))
+            if (!agent.HasExited)
             {
-                process.Kill();
+                agent.Kill();
             }
             server.Dispose();
         }
 
-        private Process Run(string program, string arguments, bool wait = false)
+        /// <summary>Runs the CLI in the agent's settings (as a task script would: MM_ENGINE_PIPENAME set) until it exits.</summary>
+        private Process RunCli(string arguments)
         {
-            var start = new ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true, WorkingDirectory = AgentFolder };
-            start.EnvironmentVariables["MONO_REGISTRY_PATH"] = registry;
-            start.EnvironmentVariables["MONO_EVENTLOG_TYPE"] = "local:" + registry + "/eventlog";
+            ProcessStartInfo start = AgentProcess.StartInfo(settings, "mono", $"\"{Path.Combine(AgentProcess.Folder, "RalleZa.Service.CLI.exe")}\" {arguments}");
             start.EnvironmentVariables["MM_ENGINE_PIPENAME"] = "engine";
             Process process = Process.Start(start);
-            if (wait)
-            {
-                Assert.True(process.WaitForExit(60000));
-                return process;
-            }
-            process.OutputDataReceived += (sender, e) => { };
-            process.ErrorDataReceived += (sender, e) => { };
-            process.BeginOutputReadLine();
-            process.BeginErrorReadLine();
+            Assert.True(process.WaitForExit(60000));
             return process;
         }
 
@@ -88,10 +73,10 @@ namespace PCMonitorSrv.Tests
         {
             // The agent keeps the host's port in its settings just before it opens the host.
             WaitFor(() => Listening(Regex.Match(File.ReadAllText(values), "CLIServerDynamicPort\"[^>]*>(\\d+)<").Groups[1].Value), "the CLI host");
-            string cli = Path.Combine(AgentFolder, "RalleZa.Service.CLI.exe");
 
-            Assert.Equal(0, Run("mono", $"\"{cli}\" setvar Foo \"bar baz\"", true).ExitCode);
-            Process getvar = Run("mono", $"\"{cli}\" getvar Foo", true);
+            Process setvar = RunCli("setvar Foo \"bar baz\"");
+            Assert.True(setvar.ExitCode == 0, "setvar: " + setvar.StandardOutput.ReadToEnd() + setvar.StandardError.ReadToEnd());
+            Process getvar = RunCli("getvar Foo");
             Assert.Equal(0, getvar.ExitCode);
             Assert.Equal("bar baz", getvar.StandardOutput.ReadToEnd());
         }

@@ -1,0 +1,40 @@
+using System.Diagnostics;
+using System.IO;
+
+/// <summary>
+/// The agent as users start it (mono-service with -username/-password/-server), in settings of its
+/// own under a folder (Mono's registry and the event log), with one value of its settings on from
+/// the start (DebugLog: its log file beside the program tells what it did).
+/// </summary>
+internal static class AgentProcess
+{
+    public static readonly string Folder = Path.GetDirectoryName(typeof(MonitorService).Assembly.Location);
+
+    /// <summary>The file that holds the agent's settings values.</summary>
+    public static string Values(string settings)
+    {
+        return Path.Combine(settings, "registry", "LocalMachine", "software", StringResolver.GetString(-3808342), "pcmonitor", "values.xml");
+    }
+
+    /// <summary>A program run from the agent's folder in the agent's settings.</summary>
+    public static ProcessStartInfo StartInfo(string settings, string program, string arguments)
+    {
+        var start = new ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true, WorkingDirectory = Folder };
+        start.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(settings, "registry");
+        start.EnvironmentVariables["MONO_EVENTLOG_TYPE"] = "local:" + Path.Combine(settings, "eventlog");
+        return start;
+    }
+
+    public static Process Start(string settings, string value, string password, string serverAddress)
+    {
+        Directory.CreateDirectory(Path.GetDirectoryName(Values(settings)));
+        File.WriteAllText(Values(settings), "<values>\n<value name=\"" + value + "\"\ntype=\"string\">True</value>\n</values>\n");
+        File.Delete(Path.Combine(Folder, "PCMonitorSRV.log"));
+        Process agent = Process.Start(StartInfo(settings, "mono-service", $"--no-daemon -l:{settings}/agent.lock -d:{Folder} PCMonitorSrv.exe -username=tester -password={password} -server={serverAddress}"));
+        agent.OutputDataReceived += (sender, e) => { };
+        agent.ErrorDataReceived += (sender, e) => { };
+        agent.BeginOutputReadLine();
+        agent.BeginErrorReadLine();
+        return agent;
+    }
+}
