@@ -1,5 +1,8 @@
 using System.Diagnostics;
 using System.IO;
+using System.Net;
+using Newtonsoft.Json.Linq;
+using RalleZa.Service.Configuration.Tests;
 
 /// <summary>
 /// The agent as users start it (mono-service with -username/-password/-server), in settings of its
@@ -36,5 +39,15 @@ internal static class AgentProcess
         agent.BeginOutputReadLine();
         agent.BeginErrorReadLine();
         return agent;
+    }
+
+    /// <summary>The management-server stand-in's admin interface: what it holds (GET), or a command queued (POST).</summary>
+    public static JToken Admin(StandInServer server, string path, string body = null)
+    {
+        using (var client = new WebClient())
+        {
+            string url = "http://" + server.Address + "/admin/" + path;
+            return JToken.Parse(body == null ? client.DownloadString(url) : client.UploadString(url, body));
+        }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Threading;
 using Newtonsoft.Json.Linq;
 using RalleZa.Service.Configuration.Tests;
@@ -57,14 +56,7 @@ namespace PCMonitorSrv.Tests
             }
         }
 
-        private JToken Admin(string path, string body = null)
-        {
-            using (var client = new WebClient())
-            {
-                string url = "http://" + server.Address + "/admin/" + path;
-                return JToken.Parse(body == null ? client.DownloadString(url) : client.UploadString(url, body));
-            }
-        }
+        private JToken Admin(string path, string body = null) => AgentProcess.Admin(server, path, body);
 
         private static void WaitFor(Func<bool> condition, string what)
         {

@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Net;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Threading;
@@ -86,14 +85,7 @@ namespace RalleZa.Agent.Tests
             return Admin("received/" + operation)[0]["parameters"];
         }
 
-        private JToken Admin(string path, string body = null)
-        {
-            using (var client = new WebClient())
-            {
-                string url = "http://" + server.Address + "/admin/" + path;
-                return JToken.Parse(body == null ? client.DownloadString(url) : client.UploadString(url, body));
-            }
-        }
+        private JToken Admin(string path, string body = null) => AgentProcess.Admin(server, path, body);
 
         private static void WaitFor(Func<bool> condition)
         {
