@@ -24,16 +24,14 @@ Answers (DataContract XML, namespace http://schemas.datacontract.org/2004/07/Ral
   the packet's device identifier for GET_DEVICE_ENROLLMENT_DATA. GetServerModuleInfo answers the
   "serverModules" entry (ServerModuleInfo) of the module's Id, GetServerModulesInfo lists them.
 - GetPCConfigurationXmlToReload (ReloadConfiguration) answers, where the data file has a
-  "configuration", the computer's configuration (PCConfiguration's DataContract XML): those
-  settings with the caller's account and this stand-in's plain (not secure) address (the agent
-  takes every setting from it).
+  "configuration" (the administrator's edits), the computer's configuration (PCConfiguration's
+  DataContract XML): the one the computer sent (SetPCConfigurationXml(WithParameters)) with those
+  settings put in, or, before it sent one, those settings with the caller's account and this
+  stand-in's plain (not secure) address (the agent takes every setting from it).
 - The tools' answers, where the JSON file has them (else null): CheckForUpdate its "update"
   (a ServiceUpdateInfo), GetAutomationTaskData its "automationTasks" by the serial's TaskId,
   GetAutomationAdHocScriptData its "adHocScripts" by scriptUUID. A JSON list is an array member's
   items under one item name: {"Scripts": {"AutomationScriptData": [...]}}.
-- SetPCConfigurationXml(WithParameters) keeps the configuration a computer sends; GetPCConfigurationXmlToReload
-  hands it back with the settings of "pcConfigurationSettings" (the administrator's edits) put in, or null
-  without that key or before the computer sent one (a configuration of the edits alone would clear the rest).
 - GetGroupPolicyProfilesForComputer: the monitoring profiles of "groupPolicyProfiles" ({"SerialNumber", "Profiles":
   [{"ProfileId", "Name", "Settings": {name: text}}]}), asked for where the Features name PolicyProfiles; null without.
 - GetServerModulesInfo: the "serverModules" of the JSON file (each Id, Version, DownloadUrl;
@@ -262,8 +260,8 @@ class ManagementServer:
             if operation in ("SetPCConfigurationXml", "SetPCConfigurationXmlWithParameters"):
                 self.configurations[parameters.get("computerIdentifier")] = parameters.get("pcConfigurationXml")
             kept = self.configurations.get(parameters.get("computerIdentifier"))
-            if operation == "GetPCConfigurationXmlToReload" and "pcConfigurationSettings" in self.data and kept:
-                return edited_configuration(kept, self.data["pcConfigurationSettings"])
+            if operation == "GetPCConfigurationXmlToReload" and "configuration" in self.data and kept:
+                return edited_configuration(kept, self.data["configuration"])
         if operation in ("GetServerInfo", "GetServerInfoForAccount"):
             return self.data["serverInfo"]
         if operation == "GetServerSupportedFeatures":
