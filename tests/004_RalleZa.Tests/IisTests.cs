@@ -1,0 +1,79 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Newtonsoft.Json.Linq;
+using RalleZa.Service.Configuration.Tests;
+using Xunit;
+
+namespace PCMonitorSrv.Tests
+{
+    /// <summary>
+    /// The agent as users start it on a computer where IIS is set up (IIS setup's values in the
+    /// agent's own Mono registry, windir holding applicationHost.config, IIS monitoring and the
+    /// stopped-pool alert on in its settings), against the management-server stand-in.
+    /// </summary>
+    public sealed class IisTests : IDisposable
+    {
+        private readonly string settings = Path.Combine(Path.GetTempPath(), "rz-iis-" + Guid.NewGuid().ToString("N"));
+        private readonly StandInServer server = new StandInServer("management-server", "management_server_stub.py");
+        private Process agent;
+
+        public void Dispose()
+        {
+            if (agent != null && !agent.HasExited)
+            {
+                agent.Kill();
+            }
+            server.Dispose();
+        }
+
+        [Fact]
+        public void ThePoolsAreAnsweredAndAPoolThatStopsIsAlerted()
+        {
+            string software = Path.Combine(settings, "registry", "LocalMachine", "software");
+            Directory.CreateDirectory(Path.Combine(software, "microsoft", "inetstp"));
+            File.WriteAllText(Path.Combine(software, "microsoft", "inetstp", "values.xml"), "<values>\n<value name=\"MajorVersion\"\ntype=\"int\">10</value>\n</values>\n");
+            Directory.CreateDirectory(Path.GetDirectoryName(AgentProcess.Values(settings)));
+            File.WriteAllText(AgentProcess.Values(settings), "<values>\n" + string.Concat(new[] { "MonitorIIS", "SendNotificationOnIISAppPoolStop" }.Select(name => "<value name=\"" + name + "\"\ntype=\"string\">True</value>\n")) + "</values>\n");
+            string config = Path.Combine(settings, "windir", "System32", "inetsrv", "config");
+            Directory.CreateDirectory(config);
+            File.WriteAllText(Path.Combine(config, "applicationHost.config"), "<configuration><system.applicationHost><applicationPools><add name=\"DefaultAppPool\" /></applicationPools><sites /></system.applicationHost></configuration>");
+
+            ProcessStartInfo start = AgentProcess.StartInfo(settings, "mono-service", $"--no-daemon -l:{settings}/agent.lock -d:{AgentProcess.Folder} PCMonitorSrv.exe -username=tester -password=secret1 -server={server.Address}");
+            start.EnvironmentVariables["windir"] = Path.Combine(settings, "windir");
+            agent = Process.Start(start);
+            agent.OutputDataReceived += (sender, e) => { };
+            agent.ErrorDataReceived += (sender, e) => { };
+            agent.BeginOutputReadLine();
+            agent.BeginErrorReadLine();
+            WaitFor(() => Admin("computers").HasValues);
+
+            Admin("commands", "{\"command\": \"IisApplicationPools\"}");
+            WaitFor(() => Admin("received")["SetIISApplicationPools"] != null);
+            JToken pool = Admin("received/SetIISApplicationPools")[0]["parameters"]["iisApplicationPools"]["ApplicationPools"]["IISApplicationPool"];
+            Assert.Equal("DefaultAppPool Started", (string)pool["Name"] + " " + (string)pool["Status"]);
+
+            // IIS stops the pool by itself; the monitoring cycle (each 15 s) alerts once it saw it running, so
+            // the pool's state is held 20 s each way until the alert comes.
+            WaitFor(() =>
+            {
+                foreach (string state in new[] { "Started", "Stopped" })
+                {
+                    File.WriteAllText(Path.Combine(config, "runstate.xml"), "<runState><applicationPool name=\"DefaultAppPool\" state=\"" + state + "\" /></runState>");
+                    Thread.Sleep(20000);
+                }
+                return Admin("received")["SendNotification"] != null
+                    && Admin("received/SendNotification").Any(call => (string)call["parameters"]["notification"]["Identifier"] == "IIS_APP_POOL_STOPPED>DefaultAppPool");
+            });
+        }
+
+        private JToken Admin(string path, string body = null) => AgentProcess.Admin(server, path, body);
+
+        private static void WaitFor(Func<bool> condition)
+        {
+            Assert.True(SpinWait.SpinUntil(() => { Thread.Sleep(500); return condition(); }, 150000), "timed out");
+        }
+    }
+}
