@@ -50,8 +50,10 @@ namespace PCMonitorSrv.Tests
             agent.BeginErrorReadLine();
             WaitFor(() => Admin("computers").HasValues);
 
+            Admin("commands", "{\"command\": \"SetPcConfiguration\"}");
             Admin("commands", "{\"command\": \"IisApplicationPools\"}");
-            WaitFor(() => Admin("received")["SetIISApplicationPools"] != null);
+            WaitFor(() => Admin("received")["SetIISApplicationPools"] != null && Admin("received")["SetPCConfigurationXml"] != null);
+            Assert.Contains("<IsIISModuleAvailable>true</IsIISModuleAvailable>", (string)Admin("received/SetPCConfigurationXml")[0]["parameters"]["pcConfigurationXml"]);
             JToken pool = Admin("received/SetIISApplicationPools")[0]["parameters"]["iisApplicationPools"]["ApplicationPools"]["IISApplicationPool"];
             Assert.Equal("DefaultAppPool Started", (string)pool["Name"] + " " + (string)pool["Status"]);
 

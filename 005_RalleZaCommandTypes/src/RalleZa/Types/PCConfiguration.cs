@@ -28,10 +28,10 @@ namespace RalleZa.Types
         public List<HardwareDevice> AvailableHardwareDevices { get; set; }
 
         [DataMember]
-        public List<IISApplicationPool> AvailableIISApplicationPools { get; set; }
+        public List<IISApplicationPool> AvailableIISApplicationPools { get; set; } = new List<IISApplicationPool>();
 
         [DataMember]
-        public List<IISWebSite> AvailableIISWebSites { get; set; }
+        public List<IISWebSite> AvailableIISWebSites { get; set; } = new List<IISWebSite>();
 
         [DataMember]
         public List<PCConfigurationNetworkInterface> AvailableNetworkInterfaces { get; set; }
