@@ -54,7 +54,9 @@ internal sealed partial class InstallerClient
 
         OperationResult2 result = File.Exists(resultFile) ? ReadJsonFile<OperationResult2>(resultFile) : new OperationResult2 { ExitCode = exitCode };
         File.Delete(resultFile);
-        return (ToExitCode(exitCode), result);
+        // The client's result holds its exit code in full: outside Windows a process's exit status
+        // keeps only the low eight bits (3010 would arrive as 194).
+        return (ToExitCode(result.ExitCode), result);
     }
 
     private string GetResultFile(ClientOperation operation)

@@ -23,6 +23,10 @@ Answers (DataContract XML, namespace http://schemas.datacontract.org/2004/07/Ral
   the one of the packet's ConnectorId for GET_CONNECTOR_DETAILS, the "virtualDevices" entry of
   the packet's device identifier for GET_DEVICE_ENROLLMENT_DATA. GetServerModuleInfo answers the
   "serverModules" entry (ServerModuleInfo) of the module's Id, GetServerModulesInfo lists them.
+- Files it serves itself: GET /packages/<name> a zip of "packages"[name] (entry name: file, a path
+  relative to the data file's folder), GET /feeds/<name> the JSON of "feeds"[name] (the package
+  installer client's software feeds). A DownloadUrl of "serverModules" or a feed's Url of
+  "softwareFeeds" that starts with "/" is answered on this stand-in's address.
 - GetPCConfigurationXmlToReload (ReloadConfiguration) answers, where the data file has a
   "configuration", the computer's configuration (PCConfiguration's DataContract XML): those
   settings with the caller's account and this stand-in's plain (not secure) address (the agent
@@ -68,10 +72,13 @@ Prints "listening URL" once it accepts connections.
 """
 import argparse
 import datetime
+import io
 import json
+import os
 import re
 import sys
 import threading
+import zipfile
 import xml.etree.ElementTree as ET
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from xml.sax.saxutils import escape
@@ -283,9 +290,9 @@ class ManagementServer:
         if operation in ("HasFeatures", "GetCurrentNotifications", "GetCurrentNotificationsForComputer"):
             return Items("", [])
         if operation == "GetServerModulesInfo":
-            return {"Modules": Items("ServerModuleInfo", self.data.get("serverModules", []))}
+            return {"Modules": Items("ServerModuleInfo", [self.located(m, "DownloadUrl") for m in self.data.get("serverModules", [])])}
         if operation == "GetServerModuleInfo":
-            return next((m for m in self.data.get("serverModules", []) if str(m["Id"]) == parameters.get("serverModuleType")), None)
+            return next((self.located(m, "DownloadUrl") for m in self.data.get("serverModules", []) if str(m["Id"]) == parameters.get("serverModuleType")), None)
         if operation == "GetPCConfigurationXmlToReload" and "configuration" in self.data:
             settings = dict(self.data["configuration"], AccountUsername=parameters.get("username"), UseCustomServer="True",
                             CustomServerAddress=self.address, Secure="False")
@@ -336,7 +343,19 @@ class ManagementServer:
                 for u in listed(parameters.get("availableUpdates"))])
         if operation == "GetCVEInfoForKbArticles":
             return Items("KbArticleCVEInfo", [])
-        return Items("OSPatchSoftwareFeed", addons.get("softwareFeeds", []))
+        return Items("OSPatchSoftwareFeed", [self.located(f, "Url") for f in addons.get("softwareFeeds", [])])
+
+    def located(self, entry, key):
+        """The entry with an address of this stand-in's files ("/...") made whole."""
+        return dict(entry, **{key: "http://" + self.address + entry[key]}) if (entry.get(key) or "").startswith("/") else entry
+
+    def package(self, name):
+        """The zip of "packages"[name], each entry from its file."""
+        buffer = io.BytesIO()
+        with zipfile.ZipFile(buffer, "w") as package:
+            for entry, path in self.data["packages"][name].items():
+                package.write(os.path.join(self.folder, path), entry)
+        return buffer.getvalue()
 
 
 def make_handler(server):
@@ -369,6 +388,11 @@ def make_handler(server):
                     return self.reply_json(200, {op: len(calls) for op, calls in server.received.items()})
                 if path.startswith("/admin/received/"):
                     return self.reply_json(200, server.received.get(path[len("/admin/received/"):], []))
+            name = path.rsplit("/", 1)[-1]
+            if path.startswith("/packages/") and name in server.data.get("packages", {}):
+                return self.reply(200, server.package(name), "application/zip")
+            if path.startswith("/feeds/") and name in server.data.get("feeds", {}):
+                return self.reply_json(200, server.data["feeds"][name])
             self.reply_json(404, {"error": "not found"})
 
         def do_POST(self):
@@ -407,6 +431,7 @@ def main():
     with open(args.data, encoding="utf-8") as f:
         data = json.load(f)
     management_server = ManagementServer(data)
+    management_server.folder = os.path.dirname(os.path.abspath(args.data))
     server = ThreadingHTTPServer(("127.0.0.1", args.port), make_handler(management_server))
     management_server.address = "127.0.0.1:%d" % server.server_address[1]
     print("listening http://127.0.0.1:%d/" % server.server_address[1], flush=True)

@@ -40,7 +40,9 @@ namespace RalleZa.Service.Configuration
                 Module(ServerModuleType.Bitdefender, 12, AV_INSTALLATION_DIR),
                 Module(ServerModuleType.BitdefenderRMM, 13, AV_INSTALLATION_DIR),
                 Module(ServerModuleType.RansomwareProtection, 14, AV_INSTALLATION_DIR),
-                Module(ServerModuleType.SMClient, 15, PATCH_INSTALLATION_DIR)
+                // The software patch installer's files stand in the folder itself, where
+                // SoftwarePatchInstaller starts the client.
+                new ServerModuleConfiguration { Type = ServerModuleType.SMClient, Id = 15, InstallationPath = PATCH_INSTALLATION_DIR }
             };
         }
 
