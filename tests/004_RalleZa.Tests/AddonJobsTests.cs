@@ -228,6 +228,36 @@ namespace RalleZa.Agent.Tests
             UpdateCatalogue.Reset();
         }
 
+        /// <summary>
+        /// The package installer client's exit code decides a software operation's outcome: a
+        /// restart it asks for is no failure, a resume it asks for fails where the policy leaves the
+        /// restart to the user or the operation was resumed once already.
+        /// </summary>
+        [Theory]
+        [InlineData(3010, false, false)]
+        [InlineData(4001, false, false)]
+        [InlineData(3011, false, true)]
+        [InlineData(3011, true, true)]
+        public void TheClientsExitCodeDecidesWhetherASoftwareOperationFailed(int exitCode, bool resumed, bool failed)
+        {
+            var osPatch = (OSPatchAddon)((Dictionary<AddonType, IAddon>)typeof(AddonManager).GetField("addons", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null))[AddonType.OS_PATCH];
+            var policy = new Policy { General = new General { RebootOption = General.Types.RebootOption.PromptForReboot } };
+            var installer = new SoftwarePatchInstaller(osPatch, policy, () => agent.Server.Manager);
+            var operation = SoftwarePatchInstaller.PendingOperation.CreateInstall(new PatchProductInfo { ProductId = "product" });
+            operation.Status = resumed ? SoftwarePatchInstaller.PendingOperation.OperationStatus.Started : operation.Status;
+            osPatch.UpdateCurrentEvent((addonEvent, events) => { events.SoftwareUpdates.Add(new SoftwareUpdate { Id = "product" }); return true; });
+
+            object reboot = typeof(SoftwarePatchInstaller).GetMethod("HandleExitCode", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(installer, new object[] { operation, (InstallerClient.SMClientExitCode)exitCode, new OperationResult2() });
+
+            Assert.False((bool)reboot);
+            Assert.Equal(SoftwarePatchInstaller.PendingOperation.OperationStatus.Done, operation.Status);
+            SoftwareUpdate update = null;
+            osPatch.UpdateCurrentEvent((addonEvent, events) => { update = events.SoftwareUpdates.Single(); return false; });
+            Assert.Equal(failed, update.Failed);
+            Assert.Equal((uint)exitCode, update.ErrorCode);
+        }
+
         [Fact]
         public void AnUnknownAddonTypeIsLoggedAndNothingIsAsked()
         {
