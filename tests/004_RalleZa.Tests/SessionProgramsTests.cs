@@ -1,9 +1,11 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net.Sockets;
 using System.Text.RegularExpressions;
 using System.Threading;
+using Newtonsoft.Json.Linq;
 using RalleZa.Service.Configuration.Tests;
 using Xunit;
 
@@ -11,15 +13,18 @@ namespace PCMonitorSrv.Tests
 {
     /// <summary>
     /// The programs that talk to the running agent, started as users start them beside it: the
-    /// CLI (RalleZa.Service.CLI.exe) against the agent's CLI host. The agent runs under
-    /// mono-service against the management-server stand-in, in settings of its own.
+    /// CLI (RalleZa.Service.CLI.exe) against the agent's CLI host, and the tray helper
+    /// (PCMonitorTask.exe, on the display xvfb-run gives the tests) against its local server,
+    /// driven with xdotool. The agent runs under mono-service against the management-server
+    /// stand-in, in settings of its own.
     /// </summary>
     public sealed class SessionProgramsTests : IDisposable
     {
         private readonly string settings = Path.Combine(Path.GetTempPath(), "rz-session-" + Guid.NewGuid().ToString("N"));
-        private readonly StandInServer server = new StandInServer("management-server", "management_server_stub.py");
+        private readonly StandInServer server = new StandInServer("management-server", "management_server_stub.py", ServerData());
         private readonly string values;
         private readonly Process agent;
+        private Process helper;
 
         public SessionProgramsTests()
         {
@@ -29,11 +34,66 @@ namespace PCMonitorSrv.Tests
 
         public void Dispose()
         {
-            if (!agent.HasExited)
+            foreach (Process process in new[] { helper, agent }.Where(p => p != null && !p.HasExited))
             {
-                agent.Kill();
+                process.Kill();
             }
             server.Dispose();
+        }
+
+        /// <summary>
+        /// The stand-in's data, with the configuration the server sends on ReloadConfiguration:
+        /// user chat on (the agent takes a user's chat message only then), the debug log kept.
+        /// </summary>
+        private static string ServerData()
+        {
+            JObject data = JObject.Parse(File.ReadAllText(Path.Combine(AgentProcess.Folder, "management-server", "data.json")));
+            data["configuration"] = new JObject { ["EnableUserChat"] = "True", ["DebugLog"] = "True" };
+            return data.ToString();
+        }
+
+        /// <summary>The tray helper in the agent's settings, as a user's session starts it.</summary>
+        private Process RunHelper(string arguments)
+        {
+            Process process = Process.Start(AgentProcess.StartInfo(settings, "mono", "PCMonitorTask.exe " + arguments));
+            process.OutputDataReceived += (sender, e) => { };
+            process.ErrorDataReceived += (sender, e) => { };
+            process.BeginOutputReadLine();
+            process.BeginErrorReadLine();
+            return process;
+        }
+
+        private static string Log()
+        {
+            string log = Path.Combine(AgentProcess.Folder, "PCMonitorSRV.log");
+            if (!File.Exists(log))
+            {
+                return string.Empty;
+            }
+            using (var reader = new StreamReader(new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+            {
+                return reader.ReadToEnd();
+            }
+        }
+
+        private string Admin(string path, string body = null)
+        {
+            return AgentProcess.Admin(server, path, body).ToString();
+        }
+
+        /// <summary>The first window whose name is the text, or null.</summary>
+        private static string Window(string name)
+        {
+            Process xdotool = Process.Start(new ProcessStartInfo("xdotool", $"search --name \"^{name}$\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            string found = xdotool.StandardOutput.ReadToEnd().Split('\n')[0].Trim();
+            xdotool.WaitForExit();
+            return found.Length == 0 ? null : found;
+        }
+
+        private static void Xdotool(string arguments)
+        {
+            Process.Start(new ProcessStartInfo("xdotool", arguments) { UseShellExecute = false }).WaitForExit();
+            Thread.Sleep(500);
         }
 
         /// <summary>Runs the CLI in the agent's settings (as a task script would: MM_ENGINE_PIPENAME set) until it exits.</summary>
@@ -79,6 +139,53 @@ namespace PCMonitorSrv.Tests
             Process getvar = RunCli("getvar Foo");
             Assert.Equal(0, getvar.ExitCode);
             Assert.Equal("bar baz", getvar.StandardOutput.ReadToEnd());
+        }
+
+        [Fact]
+        public void TheTrayHelperShowsTheServersChatMessageAndCarriesTheUsersAnswerToTheServer()
+        {
+            helper = RunHelper(string.Empty);
+            string identifier = WaitFor(() => Regex.Match(Log(), @"User agent (\S+) registered").Groups[1].Value is var id && id.Length > 0 ? id : null, "the helper's registration");
+            // The agent takes the commands of its first poll in its restricted mode, which drops chats.
+            WaitFor(() => Admin("received").Contains("RegisterOnline") ? "" : null, "the agent's second poll");
+            Admin("commands", "{\"command\": \"ReloadConfiguration\", \"arguments\": \"\"}");
+            WaitFor(() => Admin("received").Contains("GetPCConfigurationXmlToReload") ? "" : null, "the configuration with user chat on");
+
+            // The separator is a hidden string: its placeholder is 9 characters where the agent
+            // skips 14, so the 5 characters after it are not part of the message.
+            Admin("commands", "{\"command\": \"ChatMessage\", \"arguments\": \"" + identifier + "#-3878514-----Is the printer on?\"}");
+            string send = WaitFor(() => Window("Send"), "the chat window");
+            Xdotool($"mousemove --window {send} -- -100 10");
+            Xdotool("click 1");
+            Xdotool("type --delay 30 \"It is now\"");
+            Xdotool("key Return");
+            Thread.Sleep(2000);
+            Admin("commands", "{\"command\": \"UserChat\", \"arguments\": \"" + identifier + "\"}");
+            string chat = WaitFor(() => Admin("received").Contains("SetUserChatDetails") ? Admin("received/SetUserChatDetails") : null, "the chat sent to the server");
+            Assert.Contains("Is the printer on?", chat);
+            Assert.Contains("It is now", chat);
+        }
+
+        [Fact]
+        public void TheSupportFormRefusesEmptyFieldsAndSendsTheRequestToTheAgent()
+        {
+            // Before its first poll the agent has no notification manager to take the request.
+            WaitFor(() => Admin("received").Contains("RegisterOnline") ? "" : null, "the agent's second poll");
+            helper = RunHelper("#972454880");
+            string send = WaitFor(() => Window("#972455368"), "the support form");
+
+            Xdotool($"mousemove --window {send} 5 5 click 1");
+            WaitFor(() => Window("#972452824"), "the refusal");
+            Assert.DoesNotContain("LocalServer.UserRequestSupport", Log());
+            Xdotool("key Return");
+            // The e-mail check's pattern is a hidden string; its placeholder passes an address
+            // that contains it.
+            Xdotool($"mousemove --window {Window("#972455797")} 100 8 click 1");
+            Xdotool("type --delay 30 \"Ann\tLee\tann#972452531\t555 0100\tThe printer jams\"");
+            Xdotool($"mousemove --window {send} 5 5 click 1");
+            // The agent queues it as a notification; the queue's type names are hidden strings
+            // (NotificationParametersConverter), so it goes no further here.
+            WaitFor(() => Log().Contains("LocalServer.UserRequestSupport") ? "" : null, "the support request at the agent");
         }
     }
 }
