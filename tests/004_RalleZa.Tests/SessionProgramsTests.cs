@@ -5,8 +5,10 @@ using System.Linq;
 using System.Net.Sockets;
 using System.Text.RegularExpressions;
 using System.Threading;
+using Google.Protobuf;
 using Newtonsoft.Json.Linq;
 using RalleZa.Service.Configuration.Tests;
+using RalleZa.Types.Addons.OSPatch;
 using Xunit;
 
 namespace PCMonitorSrv.Tests
@@ -18,6 +20,7 @@ namespace PCMonitorSrv.Tests
     /// driven with xdotool. The agent runs under mono-service against the management-server
     /// stand-in, in settings of its own.
     /// </summary>
+    [Collection("session programs")]
     public sealed class SessionProgramsTests : IDisposable
     {
         private readonly string settings = Path.Combine(Path.GetTempPath(), "rz-session-" + Guid.NewGuid().ToString("N"));
@@ -53,7 +56,7 @@ namespace PCMonitorSrv.Tests
         }
 
         /// <summary>The tray helper in the agent's settings, as a user's session starts it.</summary>
-        private Process RunHelper(string arguments)
+        internal static Process RunHelper(string settings, string arguments)
         {
             Process process = Process.Start(AgentProcess.StartInfo(settings, "mono", "PCMonitorTask.exe " + arguments));
             process.OutputDataReceived += (sender, e) => { };
@@ -82,7 +85,7 @@ namespace PCMonitorSrv.Tests
         }
 
         /// <summary>The first window whose name is the text, or null.</summary>
-        private static string Window(string name)
+        internal static string Window(string name)
         {
             Process xdotool = Process.Start(new ProcessStartInfo("xdotool", $"search --name \"^{name}$\"") { UseShellExecute = false, RedirectStandardOutput = true });
             string found = xdotool.StandardOutput.ReadToEnd().Split('\n')[0].Trim();
@@ -121,7 +124,7 @@ namespace PCMonitorSrv.Tests
             }
         }
 
-        private static string WaitFor(Func<string> found, string what)
+        internal static string WaitFor(Func<string> found, string what)
         {
             string result = null;
             Assert.True(SpinWait.SpinUntil(() => { Thread.Sleep(500); return (result = found()) != null; }, 120000), "timed out waiting for " + what);
@@ -144,7 +147,7 @@ namespace PCMonitorSrv.Tests
         [Fact]
         public void TheTrayHelperShowsTheServersChatMessageAndCarriesTheUsersAnswerToTheServer()
         {
-            helper = RunHelper(string.Empty);
+            helper = RunHelper(settings, string.Empty);
             string identifier = WaitFor(() => Regex.Match(Log(), @"User agent (\S+) registered").Groups[1].Value is var id && id.Length > 0 ? id : null, "the helper's registration");
             // The agent takes the commands of its first poll in its restricted mode, which drops chats.
             WaitFor(() => Admin("received").Contains("RegisterOnline") ? "" : null, "the agent's second poll");
@@ -171,7 +174,7 @@ namespace PCMonitorSrv.Tests
         {
             // Before its first poll the agent has no notification manager to take the request.
             WaitFor(() => Admin("received").Contains("RegisterOnline") ? "" : null, "the agent's second poll");
-            helper = RunHelper("#972454880");
+            helper = RunHelper(settings, "#972454880");
             string send = WaitFor(() => Window("#972455368"), "the support form");
 
             Xdotool($"mousemove --window {send} 5 5 click 1");
@@ -186,6 +189,57 @@ namespace PCMonitorSrv.Tests
             // The agent queues it as a notification; the queue's type names are hidden strings
             // (NotificationParametersConverter), so it goes no further here.
             WaitFor(() => Log().Contains("LocalServer.UserRequestSupport") ? "" : null, "the support request at the agent");
+        }
+    }
+
+    /// <summary>
+    /// The agent's reboot prompt in the tray helper: the OS patch add-on's policy from the server
+    /// asks for it (prompt behaviour Force, a reboot 20 minutes from now, the prompt from an hour
+    /// before), on a machine whose last patch run left a reboot pending. In the collection of the
+    /// other tests beside the agent: one agent at a time (fixed local ports).
+    /// </summary>
+    [Collection("session programs")]
+    public sealed class RebootPromptFromTheAgentTests : IDisposable
+    {
+        private readonly string settings = Path.Combine(Path.GetTempPath(), "rz-reboot-" + Guid.NewGuid().ToString("N"));
+        private readonly StandInServer server = new StandInServer("management-server", "management_server_stub.py", ServerData());
+        private readonly Process agent;
+        private readonly Process helper;
+
+        public RebootPromptFromTheAgentTests()
+        {
+            Directory.CreateDirectory(Path.Combine(settings, "registry", "LocalMachine", "software", "microsoft", "windows", "currentversion", "component based servicing", "rebootpending"));
+            agent = AgentProcess.Start(settings, "PatchingCanRebootOnSchedule", "secret1", server.Address);
+            helper = SessionProgramsTests.RunHelper(settings, string.Empty);
+        }
+
+        public void Dispose()
+        {
+            foreach (Process process in new[] { helper, agent }.Where(p => !p.HasExited))
+            {
+                process.Kill();
+            }
+            server.Dispose();
+        }
+
+        private static string ServerData()
+        {
+            var general = new General
+            {
+                PromptBehavior = General.Types.PromptBehavior.Force,
+                RebootSchedule = new Schedule { Frequency = 1, StartDate = (long)(DateTime.Now.AddMinutes(20) - new DateTime(1970, 1, 1)).TotalSeconds },
+                RebootPromptHoursBeforeReboot = 1
+            };
+            JObject data = JObject.Parse(File.ReadAllText(Path.Combine(AgentProcess.Folder, "management-server", "data.json")));
+            data["addons"]["settings"]["2"]["Settings"] = Convert.ToBase64String(new Policy { General = general, Type = PatchPolicyType.ThirdpartytAgentOnly }.ToByteArray());
+            return data.ToString();
+        }
+
+        [Fact]
+        public void ThePolicysRebootPromptShowsInTheTrayHelper()
+        {
+            // The title is a resource label and the product name (a hidden string).
+            SessionProgramsTests.WaitFor(() => SessionProgramsTests.Window("AnErrorOccured - .*"), "the reboot prompt");
         }
     }
 }
