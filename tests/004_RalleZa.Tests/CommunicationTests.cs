@@ -15,6 +15,7 @@ namespace PCMonitorSrv.Tests
     /// poll and dispatch. Each test runs the program in its own settings (Mono's registry, the event
     /// log) with debug logging on, so its log file tells what it did.
     /// </summary>
+    [Collection("registry")]
     public sealed class CommunicationTests : IDisposable
     {
         private readonly string settings = Path.Combine(Path.GetTempPath(), "rz-agent-" + Guid.NewGuid().ToString("N"));

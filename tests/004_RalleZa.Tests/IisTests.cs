@@ -14,6 +14,7 @@ namespace PCMonitorSrv.Tests
     /// agent's own Mono registry, windir holding applicationHost.config, IIS monitoring and the
     /// stopped-pool alert on in its settings), against the management-server stand-in.
     /// </summary>
+    [Collection("registry")]
     public sealed class IisTests : IDisposable
     {
         private readonly string settings = Path.Combine(Path.GetTempPath(), "rz-iis-" + Guid.NewGuid().ToString("N"));

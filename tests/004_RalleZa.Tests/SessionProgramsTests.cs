@@ -20,7 +20,7 @@ namespace PCMonitorSrv.Tests
     /// driven with xdotool. The agent runs under mono-service against the management-server
     /// stand-in, in settings of its own.
     /// </summary>
-    [Collection("session programs")]
+    [Collection("registry")]
     public sealed class SessionProgramsTests : IDisposable
     {
         private readonly string settings = Path.Combine(Path.GetTempPath(), "rz-session-" + Guid.NewGuid().ToString("N"));
@@ -196,9 +196,9 @@ namespace PCMonitorSrv.Tests
     /// The agent's reboot prompt in the tray helper: the OS patch add-on's policy from the server
     /// asks for it (prompt behaviour Force, a reboot 20 minutes from now, the prompt from an hour
     /// before), on a machine whose last patch run left a reboot pending. In the collection of the
-    /// other tests beside the agent: one agent at a time (fixed local ports).
+    /// other tests that start the agent: one agent at a time (fixed local ports).
     /// </summary>
-    [Collection("session programs")]
+    [Collection("registry")]
     public sealed class RebootPromptFromTheAgentTests : IDisposable
     {
         private readonly string settings = Path.Combine(Path.GetTempPath(), "rz-reboot-" + Guid.NewGuid().ToString("N"));
