@@ -34,8 +34,10 @@ namespace AddonManager.Tests
             client.Authenticate();
 
             agent.Kill();
+            agent.WaitForExit();
 
-            Assert.True(manager.WaitForExit(15000));
+            // The manager looks for the agent each second; a loaded machine (CI runs the test projects side by side) may take longer.
+            Assert.True(manager.WaitForExit(60000));
             Assert.Contains("The agent process " + agent.Id + " is gone.", File.ReadAllText(Path.Combine(root, "manager", "webroot-wsa-manager.log")));
         }
 
