@@ -33,6 +33,8 @@ internal static class AgentProcess
         Directory.CreateDirectory(Path.GetDirectoryName(Values(settings)));
         File.WriteAllText(Values(settings), "<values>\n<value name=\"" + value + "\"\ntype=\"string\">True</value>\n</values>\n");
         File.Delete(Path.Combine(Folder, "PCMonitorSRV.log"));
+        // The OS patch add-on's settings that an earlier agent beside the tests saved (its policy) are not this start's.
+        File.Delete(Path.Combine(Folder, Path.GetFileName(new AddonPathResolver().GetAddonDisplayName(RalleZa.Types.Addons.AddonType.OS_PATCH))));
         Process agent = Process.Start(StartInfo(settings, "mono-service", $"--no-daemon -l:{settings}/agent.lock -d:{Folder} PCMonitorSrv.exe -username=tester -password={password} -server={serverAddress}"));
         agent.OutputDataReceived += (sender, e) => { };
         agent.ErrorDataReceived += (sender, e) => { };
