@@ -266,9 +266,14 @@ class ManagementServer:
                         "Commands": Items("Request", self.take_commands(registration.get("SystemIdentifier")))}
             if operation in ("SetPCConfigurationXml", "SetPCConfigurationXmlWithParameters"):
                 self.configurations[parameters.get("computerIdentifier")] = parameters.get("pcConfigurationXml")
-            kept = self.configurations.get(parameters.get("computerIdentifier"))
-            if operation == "GetPCConfigurationXmlToReload" and "configuration" in self.data and kept:
-                return edited_configuration(kept, self.data["configuration"])
+            if operation == "GetPCConfigurationXmlToReload" and "configuration" in self.data:
+                kept = self.configurations.get(parameters.get("computerIdentifier"))
+                if kept:
+                    return edited_configuration(kept, self.data["configuration"])
+                settings = dict(self.data["configuration"], AccountUsername=parameters.get("username"), UseCustomServer="True",
+                                CustomServerAddress=self.address, Secure="False")
+                return to_xml("a:PCConfiguration", {"Settings": Pairs(settings), "Version": "1"},
+                              ' xmlns:a="%s" xmlns:i="%s"' % (TYPES_NS, XSI_NS))
         if operation in ("GetServerInfo", "GetServerInfoForAccount"):
             return self.data["serverInfo"]
         if operation == "GetServerSupportedFeatures":
@@ -291,11 +296,6 @@ class ManagementServer:
             return {"Modules": Items("ServerModuleInfo", [self.located(m, "DownloadUrl") for m in self.data.get("serverModules", [])])}
         if operation == "GetServerModuleInfo":
             return next((self.located(m, "DownloadUrl") for m in self.data.get("serverModules", []) if str(m["Id"]) == parameters.get("serverModuleType")), None)
-        if operation == "GetPCConfigurationXmlToReload" and "configuration" in self.data:
-            settings = dict(self.data["configuration"], AccountUsername=parameters.get("username"), UseCustomServer="True",
-                            CustomServerAddress=self.address, Secure="False")
-            return to_xml("a:PCConfiguration", {"Settings": Pairs(settings), "Version": "1"},
-                          ' xmlns:a="%s" xmlns:i="%s"' % (TYPES_NS, XSI_NS))
         if operation == "GetVirtualizationData":
             return self.virtualization(parameters.get("dataPacket") or {})
         if operation in ACCEPTED or operation in REFUSED:
