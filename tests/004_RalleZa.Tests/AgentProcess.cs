@@ -1,5 +1,7 @@
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using Newtonsoft.Json.Linq;
 using RalleZa.Service.Configuration.Tests;
@@ -30,12 +32,23 @@ internal static class AgentProcess
 
     public static Process Start(string settings, string value, string password, string serverAddress)
     {
+        return Start(settings, new[] { value }, password, serverAddress, new Dictionary<string, string>());
+    }
+
+    /// <summary>The agent with these values of its settings on and these variables in its environment.</summary>
+    public static Process Start(string settings, string[] values, string password, string serverAddress, IDictionary<string, string> environment)
+    {
         Directory.CreateDirectory(Path.GetDirectoryName(Values(settings)));
-        File.WriteAllText(Values(settings), "<values>\n<value name=\"" + value + "\"\ntype=\"string\">True</value>\n</values>\n");
+        File.WriteAllText(Values(settings), "<values>\n" + string.Concat(values.Select(value => "<value name=\"" + value + "\"\ntype=\"string\">True</value>\n")) + "</values>\n");
         File.Delete(Path.Combine(Folder, "PCMonitorSRV.log"));
         // The OS patch add-on's settings that an earlier agent beside the tests saved (its policy) are not this start's.
         File.Delete(Path.Combine(Folder, Path.GetFileName(new AddonPathResolver().GetAddonDisplayName(RalleZa.Types.Addons.AddonType.OS_PATCH))));
-        Process agent = Process.Start(StartInfo(settings, "mono-service", $"--no-daemon -l:{settings}/agent.lock -d:{Folder} PCMonitorSrv.exe -username=tester -password={password} -server={serverAddress}"));
+        ProcessStartInfo start = StartInfo(settings, "mono-service", $"--no-daemon -l:{settings}/agent.lock -d:{Folder} PCMonitorSrv.exe -username=tester -password={password} -server={serverAddress}");
+        foreach (KeyValuePair<string, string> variable in environment)
+        {
+            start.EnvironmentVariables[variable.Key] = variable.Value;
+        }
+        Process agent = Process.Start(start);
         agent.OutputDataReceived += (sender, e) => { };
         agent.ErrorDataReceived += (sender, e) => { };
         agent.BeginOutputReadLine();

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -36,19 +37,11 @@ namespace PCMonitorSrv.Tests
             string software = Path.Combine(settings, "registry", "LocalMachine", "software");
             Directory.CreateDirectory(Path.Combine(software, "microsoft", "inetstp"));
             File.WriteAllText(Path.Combine(software, "microsoft", "inetstp", "values.xml"), "<values>\n<value name=\"MajorVersion\"\ntype=\"int\">10</value>\n</values>\n");
-            Directory.CreateDirectory(Path.GetDirectoryName(AgentProcess.Values(settings)));
-            File.WriteAllText(AgentProcess.Values(settings), "<values>\n" + string.Concat(new[] { "MonitorIIS", "SendNotificationOnIISAppPoolStop" }.Select(name => "<value name=\"" + name + "\"\ntype=\"string\">True</value>\n")) + "</values>\n");
             string config = Path.Combine(settings, "windir", "System32", "inetsrv", "config");
             Directory.CreateDirectory(config);
             File.WriteAllText(Path.Combine(config, "applicationHost.config"), "<configuration><system.applicationHost><applicationPools><add name=\"DefaultAppPool\" /></applicationPools><sites /></system.applicationHost></configuration>");
 
-            ProcessStartInfo start = AgentProcess.StartInfo(settings, "mono-service", $"--no-daemon -l:{settings}/agent.lock -d:{AgentProcess.Folder} PCMonitorSrv.exe -username=tester -password=secret1 -server={server.Address}");
-            start.EnvironmentVariables["windir"] = Path.Combine(settings, "windir");
-            agent = Process.Start(start);
-            agent.OutputDataReceived += (sender, e) => { };
-            agent.ErrorDataReceived += (sender, e) => { };
-            agent.BeginOutputReadLine();
-            agent.BeginErrorReadLine();
+            agent = AgentProcess.Start(settings, new[] { "MonitorIIS", "SendNotificationOnIISAppPoolStop" }, "secret1", server.Address, new Dictionary<string, string> { ["windir"] = Path.Combine(settings, "windir") });
             WaitFor(() => Admin("computers").HasValues);
 
             Admin("commands", "{\"command\": \"SetPcConfiguration\"}");
