@@ -69,8 +69,9 @@ namespace RalleZa.Service.Configuration.Tests
             Assert.Equal(DeploymentStatus.Failed, refused.Status);
             Assert.Equal("Access is denied", refused.Message);
             Assert.Equal("127.0.0.1 18", File.ReadAllText(Path.Combine(module, "deployments.log")).Trim());
-            Assert.Equal(DeploymentStatus.Failed, new DeploymentManager().GetDiscoveredSystems().Single(s => s.IPAddress == "127.0.0.2").DeploymentProgress.Status);
             Assert.True(SpinWait.SpinUntil(() => changes == 5, 5000));
+            // The systems are kept (for the next start) when the handlers are told, after the status is set.
+            Assert.Equal(DeploymentStatus.Failed, new DeploymentManager().GetDiscoveredSystems().Single(s => s.IPAddress == "127.0.0.2").DeploymentProgress.Status);
             Assert.NotNull(manager.GetLastUpdateTime());
 
             // A cancelled deployment leaves the waiting systems alone.
