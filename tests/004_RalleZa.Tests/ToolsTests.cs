@@ -119,7 +119,8 @@ public sealed class ToolsTests : IDisposable
                 Dispatch(Command.FileTransfer, $"Upload|{url}/t/none|key-none|1|{folder}/none.txt|" + tail);
                 Assert.Contains("\"EventType\": \"Failed\", \"OperationType\": \"Download\", \"Paths\": {\"string\": \"" + folder + "/none.txt\"}", Received("ReportFileTransferEvent", "Failed"));
                 string transfers = null;
-                for (int i = 0; i < 50 && !(transfers = client.DownloadString(url + "/admin/transfers")).Contains("/t/out\": {\"name\": \"a.txt\""); i++)
+                // The download and the upload run side by side: wait for both.
+                for (int i = 0; i < 50 && (!(transfers = client.DownloadString(url + "/admin/transfers")).Contains("/t/out\": {\"name\": \"a.txt\"") || !File.Exists(Path.Combine(folder, "in", "got.txt"))); i++)
                 {
                     Thread.Sleep(200);
                 }
