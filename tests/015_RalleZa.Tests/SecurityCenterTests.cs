@@ -59,11 +59,11 @@ namespace RalleZa.Service.Configuration.Tests
                 // Not before the delay; the Windows firewall being off is no alarm while another firewall is on.
                 Thread.Sleep(500);
                 Assert.Empty(raised);
-                Thread.Sleep(1500);
+                SpinWait.SpinUntil(() => { lock (raised) { return raised.Count >= 2; } }, 10000);
                 Assert.Equal(new[] { "disabled Disabled AV", "outdated Outdated AV" }, raised.OrderBy(r => r));
 
                 WindowsSecurityCenter.SetEntries(new[] { Outdated, WindowsFirewall, new SecurityCenterEntry { Kind = SecurityCenterEntryKind.Firewall, DisplayName = "Other Firewall", ProductState = 0 } });
-                Thread.Sleep(2000);
+                SpinWait.SpinUntil(() => { lock (raised) { return raised.Count >= 4; } }, 10000);
                 Assert.Equal(new[] { "firewall Other Firewall", "firewall Windows Firewall" }, raised.Skip(2).OrderBy(r => r));
             }
 
