@@ -125,12 +125,10 @@ class Xml:
 
 def profiles_xml(value):
     """GroupPolicyProfilesValue's members: each AgentGroupProfile with its ProfileMetadata member first."""
-    pairs = '<b:KeyValueOfstringstring><b:Key>%s</b:Key><b:Value>%s</b:Value></b:KeyValueOfstringstring>'
-    profile = ('<g:AgentGroupProfile><p:ProfileId xmlns:p="%s.Profiles">%d</p:ProfileId><g:Name>%s</g:Name>'
-               '<g:Settings xmlns:b="%s">%s</g:Settings></g:AgentGroupProfile>')
+    profile = '<g:AgentGroupProfile><p:ProfileId xmlns:p="%s.Profiles">%d</p:ProfileId><g:Name>%s</g:Name>%s</g:AgentGroupProfile>'
     return Xml('<g:Profiles xmlns:g="%s.GroupPolicies">%s</g:Profiles><g:SerialNumber xmlns:g="%s.GroupPolicies">%d</g:SerialNumber>' % (
-        TYPES_NS, "".join(profile % (TYPES_NS, p["ProfileId"], escape(p["Name"]), ARRAYS_NS, "".join(
-            pairs % (escape(k), escape(v)) for k, v in p["Settings"].items())) for p in value["Profiles"]), TYPES_NS, value["SerialNumber"]))
+        TYPES_NS, "".join(profile % (TYPES_NS, p["ProfileId"], escape(p["Name"]), to_xml("g:Settings", Pairs(p["Settings"])))
+                          for p in value["Profiles"]), TYPES_NS, value["SerialNumber"]))
 
 
 def to_xml(tag, value, attributes=""):

@@ -1,10 +1,13 @@
+using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Threading;
 using Newtonsoft.Json.Linq;
 using RalleZa.Service.Configuration.Tests;
+using Xunit;
 
 /// <summary>
 /// The agent as users start it (mono-service with -username/-password/-server), in settings of its
@@ -54,6 +57,28 @@ internal static class AgentProcess
         agent.BeginOutputReadLine();
         agent.BeginErrorReadLine();
         return agent;
+    }
+
+    /// <summary>The agent's log file beside the program; empty before the agent wrote one.</summary>
+    public static string Log()
+    {
+        try
+        {
+            using (var reader = new StreamReader(new FileStream(Path.Combine(Folder, "PCMonitorSRV.log"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+            {
+                return reader.ReadToEnd();
+            }
+        }
+        catch (FileNotFoundException)
+        {
+            return string.Empty;
+        }
+    }
+
+    /// <summary>Waits, looking each half second, until the condition holds; fails the test after the time given.</summary>
+    public static void WaitFor(Func<bool> condition, string what, int milliseconds = 120000)
+    {
+        Assert.True(SpinWait.SpinUntil(() => { Thread.Sleep(500); return condition(); }, milliseconds), "timed out waiting for " + what);
     }
 
     /// <summary>The management-server stand-in's admin interface: what it holds (GET), or a command queued (POST).</summary>

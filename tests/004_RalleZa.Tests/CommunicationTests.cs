@@ -42,44 +42,24 @@ namespace PCMonitorSrv.Tests
             Assert.True(agent.WaitForExit(30000), "the agent did not end on SIGTERM");
         }
 
-        private static string Log()
-        {
-            try
-            {
-                using (var reader = new StreamReader(new FileStream(Path.Combine(AgentProcess.Folder, "PCMonitorSRV.log"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
-                {
-                    return reader.ReadToEnd();
-                }
-            }
-            catch (FileNotFoundException)
-            {
-                return string.Empty;
-            }
-        }
-
         private JToken Admin(string path, string body = null) => AgentProcess.Admin(server, path, body);
-
-        private static void WaitFor(Func<bool> condition, string what)
-        {
-            Assert.True(SpinWait.SpinUntil(() => { Thread.Sleep(500); return condition(); }, 120000), "timed out waiting for " + what);
-        }
 
         [Fact]
         public void TheAgentRegistersTakesAQueuedCommandAnswersItAndStopsOnSigterm()
         {
             Start("secret1", server.Address);
-            WaitFor(() => Admin("computers").Children().Any(), "the agent's registration");
+            AgentProcess.WaitFor(() => Admin("computers").Children().Any(), "the agent's registration");
             string computer = ((JProperty)Admin("computers").First).Name;
 
             Admin("commands", "{\"command\": \"Processes\"}");
-            WaitFor(() => Admin("received")["SetProcesses"] != null, "the process list");
+            AgentProcess.WaitFor(() => Admin("received")["SetProcesses"] != null, "the process list");
             JToken sent = Admin("received/SetProcesses")[0]["parameters"];
             Assert.Equal(computer, (string)sent["computerIdentifier"]);
             Assert.NotEmpty(sent["processes"]["Processes"]);
             Assert.True((int)Admin("received")["RegisterOnline"] >= 1);
 
             Stop();
-            Assert.Contains("Stopping LocalServer", Log());
+            Assert.Contains("Stopping LocalServer", AgentProcess.Log());
         }
 
         [Fact]
@@ -87,9 +67,9 @@ namespace PCMonitorSrv.Tests
         {
             Start("abc", server.Address);
             string eventLog = Path.Combine(settings, "eventlog");
-            WaitFor(() => Directory.Exists(eventLog) && Directory.GetFiles(eventLog, "*.log", SearchOption.AllDirectories)
+            AgentProcess.WaitFor(() => Directory.Exists(eventLog) && Directory.GetFiles(eventLog, "*.log", SearchOption.AllDirectories)
                 .Any(f => File.ReadAllText(f).Contains("has not been properly installed")), "the installation message");
-            WaitFor(() => Log().Contains("Stopping service ..."), "the stop");
+            AgentProcess.WaitFor(() => AgentProcess.Log().Contains("Stopping service ..."), "the stop");
             Assert.Null(Admin("received")["RegisterComputer"]);
         }
 
@@ -97,9 +77,9 @@ namespace PCMonitorSrv.Tests
         public void WhenTheServerGoesDownThePollIntervalGrows()
         {
             Start("secret1", server.Address);
-            WaitFor(() => Admin("received")["RegisterOnline"] != null, "the first poll");
+            AgentProcess.WaitFor(() => Admin("received")["RegisterOnline"] != null, "the first poll");
             server.Dispose();
-            WaitFor(() => Log().Contains("Increased update interval to"), "the longer poll interval");
+            AgentProcess.WaitFor(() => AgentProcess.Log().Contains("Increased update interval to"), "the longer poll interval");
         }
     }
 }

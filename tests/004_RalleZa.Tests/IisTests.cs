@@ -42,18 +42,18 @@ namespace PCMonitorSrv.Tests
             File.WriteAllText(Path.Combine(config, "applicationHost.config"), "<configuration><system.applicationHost><applicationPools><add name=\"DefaultAppPool\" /></applicationPools><sites /></system.applicationHost></configuration>");
 
             agent = AgentProcess.Start(settings, new[] { "MonitorIIS", "SendNotificationOnIISAppPoolStop" }, "secret1", server.Address, new Dictionary<string, string> { ["windir"] = Path.Combine(settings, "windir") });
-            WaitFor(() => Admin("computers").HasValues);
+            AgentProcess.WaitFor(() => Admin("computers").HasValues, "the agent's registration", 150000);
 
             Admin("commands", "{\"command\": \"SetPcConfiguration\"}");
             Admin("commands", "{\"command\": \"IisApplicationPools\"}");
-            WaitFor(() => Admin("received")["SetIISApplicationPools"] != null && Admin("received")["SetPCConfigurationXml"] != null);
+            AgentProcess.WaitFor(() => Admin("received")["SetIISApplicationPools"] != null && Admin("received")["SetPCConfigurationXml"] != null, "the pools and the configuration", 150000);
             Assert.Contains("<IsIISModuleAvailable>true</IsIISModuleAvailable>", (string)Admin("received/SetPCConfigurationXml")[0]["parameters"]["pcConfigurationXml"]);
             JToken pool = Admin("received/SetIISApplicationPools")[0]["parameters"]["iisApplicationPools"]["ApplicationPools"]["IISApplicationPool"];
             Assert.Equal("DefaultAppPool Started", (string)pool["Name"] + " " + (string)pool["Status"]);
 
             // IIS stops the pool by itself; the monitoring cycle (each 15 s) alerts once it saw it running, so
             // the pool's state is held 20 s each way until the alert comes.
-            WaitFor(() =>
+            AgentProcess.WaitFor(() =>
             {
                 foreach (string state in new[] { "Started", "Stopped" })
                 {
@@ -62,14 +62,9 @@ namespace PCMonitorSrv.Tests
                 }
                 return Admin("received")["SendNotification"] != null
                     && Admin("received/SendNotification").Any(call => (string)call["parameters"]["notification"]["Identifier"] == "IIS_APP_POOL_STOPPED>DefaultAppPool");
-            });
+            }, "the stopped pool's alert", 150000);
         }
 
         private JToken Admin(string path, string body = null) => AgentProcess.Admin(server, path, body);
-
-        private static void WaitFor(Func<bool> condition)
-        {
-            Assert.True(SpinWait.SpinUntil(() => { Thread.Sleep(500); return condition(); }, 150000), "timed out");
-        }
     }
 }

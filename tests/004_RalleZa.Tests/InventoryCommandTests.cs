@@ -44,7 +44,7 @@ namespace RalleZa.Agent.Tests
         {
             server = new StandInServer("management-server", "management_server_stub.py");
             agent = AgentProcess.Start(settings, "ErrorReporting", "secret1", server.Address);
-            WaitFor(() => Admin("computers").HasValues);
+            AgentProcess.WaitFor(() => Admin("computers").HasValues, "the agent's registration");
 
             foreach (string command in new[] { "ComputerDetails", "PerformanceCounters|Processor;;_Total", "KillProcess|" + sleep.Id, "KillProcess|999999" })
             {
@@ -81,15 +81,10 @@ namespace RalleZa.Agent.Tests
         /// <summary>The parameters of the first call of the operation the stand-in received, once it came.</summary>
         private JToken Received(string operation)
         {
-            WaitFor(() => Admin("received")[operation] != null);
+            AgentProcess.WaitFor(() => Admin("received")[operation] != null, operation);
             return Admin("received/" + operation)[0]["parameters"];
         }
 
         private JToken Admin(string path, string body = null) => AgentProcess.Admin(server, path, body);
-
-        private static void WaitFor(Func<bool> condition)
-        {
-            Assert.True(SpinWait.SpinUntil(() => { Thread.Sleep(500); return condition(); }, 120000), "timed out");
-        }
     }
 }

@@ -66,19 +66,6 @@ namespace PCMonitorSrv.Tests
             return process;
         }
 
-        private static string Log()
-        {
-            string log = Path.Combine(AgentProcess.Folder, "PCMonitorSRV.log");
-            if (!File.Exists(log))
-            {
-                return string.Empty;
-            }
-            using (var reader = new StreamReader(new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
-            {
-                return reader.ReadToEnd();
-            }
-        }
-
         private string Admin(string path, string body = null)
         {
             return AgentProcess.Admin(server, path, body).ToString();
@@ -148,7 +135,7 @@ namespace PCMonitorSrv.Tests
         public void TheTrayHelperShowsTheServersChatMessageAndCarriesTheUsersAnswerToTheServer()
         {
             helper = RunHelper(settings, string.Empty);
-            string identifier = WaitFor(() => Regex.Match(Log(), @"User agent (\S+) registered").Groups[1].Value is var id && id.Length > 0 ? id : null, "the helper's registration");
+            string identifier = WaitFor(() => Regex.Match(AgentProcess.Log(), @"User agent (\S+) registered").Groups[1].Value is var id && id.Length > 0 ? id : null, "the helper's registration");
             // The agent takes the commands of its first poll in its restricted mode, which drops chats.
             WaitFor(() => Admin("received").Contains("RegisterOnline") ? "" : null, "the agent's second poll");
             Admin("commands", "{\"command\": \"ReloadConfiguration\", \"arguments\": \"\"}");
@@ -179,7 +166,7 @@ namespace PCMonitorSrv.Tests
 
             Xdotool($"mousemove --window {send} 5 5 click 1");
             WaitFor(() => Window("#972452824"), "the refusal");
-            Assert.DoesNotContain("LocalServer.UserRequestSupport", Log());
+            Assert.DoesNotContain("LocalServer.UserRequestSupport", AgentProcess.Log());
             Xdotool("key Return");
             // The e-mail check's pattern is a hidden string; its placeholder passes an address
             // that contains it.
@@ -188,7 +175,7 @@ namespace PCMonitorSrv.Tests
             Xdotool($"mousemove --window {send} 5 5 click 1");
             // The agent queues it as a notification; the queue's type names are hidden strings
             // (NotificationParametersConverter), so it goes no further here.
-            WaitFor(() => Log().Contains("LocalServer.UserRequestSupport") ? "" : null, "the support request at the agent");
+            WaitFor(() => AgentProcess.Log().Contains("LocalServer.UserRequestSupport") ? "" : null, "the support request at the agent");
         }
     }
 
