@@ -11,6 +11,7 @@ namespace RalleZa.CommandHandlers.Communication
     /// </summary>
     internal sealed class LocalServerHost : IDisposable
     {
+        private static readonly object StartLock = new object();
         private readonly LocalServer localServer;
         private readonly Func<string> address;
         private ServiceHost serviceHost;
@@ -30,9 +31,16 @@ namespace RalleZa.CommandHandlers.Communication
             {
                 return;
             }
-            var host = new ServiceHost(localServer);
-            host.AddServiceEndpoint(typeof(ILocalServer), LocalChannel.CreateBinding(), address());
-            host.Open();
+            ServiceHost host;
+            // The agent starts its two servers on two threads, and Mono's configuration system
+            // fails when two hosts read the service model's sections at once ("Collection was
+            // modified"): one host is made and opened at a time.
+            lock (StartLock)
+            {
+                host = new ServiceHost(localServer);
+                host.AddServiceEndpoint(typeof(ILocalServer), LocalChannel.CreateBinding(), address());
+                host.Open();
+            }
             serviceHost = host;
             cleanUpTimer = new Timer(5000);
             cleanUpTimer.Elapsed += OnCleanUp;
