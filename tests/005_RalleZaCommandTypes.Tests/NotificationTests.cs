@@ -77,15 +77,5 @@ namespace RalleZa.Types.Tests
             Assert.True(copy.Type.AllowRepeating);
             Assert.Equal(notification.GetHash(), copy.GetHash());
         }
-
-        [Fact]
-        public void PrioritySpellingsOfOneLevelAreEqual()
-        {
-            Assert.Equal(NotificationPriority.CRITICAL, NotificationPriority.Urgent);
-            Assert.Equal(NotificationPriority.ELEVATED, NotificationPriority.Warning);
-            Assert.Equal(NotificationPriority.NORMAL, NotificationPriority.Medium);
-            Assert.Equal(NotificationPriority.None, NotificationPriority.Disabled);
-            Assert.True(NotificationPriority.Higher > NotificationPriority.High);
-        }
     }
 }

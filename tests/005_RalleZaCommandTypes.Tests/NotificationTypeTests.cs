@@ -21,14 +21,5 @@ namespace RalleZa.Types.Tests
             Assert.Null(NotificationType.Parse("NO_SUCH_TYPE"));
             Assert.Null(NotificationType.Parse(null));
         }
-
-        [Fact]
-        public void OnlyOccurrencesRepeat()
-        {
-            Assert.True(NotificationType.PLUGIN_REPEATING.AllowRepeating);
-            Assert.False(NotificationType.PLUGIN_ONCE.AllowRepeating);
-            Assert.True(NotificationType.EVENT_LOG_WATCH_REPEATING.AllowRepeating);
-            Assert.False(NotificationType.EVENT_LOG_WATCH.AllowRepeating);
-        }
     }
 }

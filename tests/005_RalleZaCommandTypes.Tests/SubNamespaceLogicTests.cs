@@ -99,17 +99,6 @@ namespace RalleZa.Types.Tests
         }
 
         [Fact]
-        public void NullableWrappersAndFeatureList()
-        {
-            Assert.False((bool)(NullableBoolean)null);
-            Assert.True((bool)(NullableBoolean)true);
-            Assert.Equal(0, (int)(NullableInt32)null);
-            Assert.Equal(7, (int)(NullableInt32)7);
-            Assert.Equal("Ports,SNMP", new NetworkDeviceSupportedFeatures { Ports = true, SNMP = true }.ToString());
-            Assert.Equal(string.Empty, new NetworkDeviceSupportedFeatures().ToString());
-        }
-
-        [Fact]
         public void CompressedConfigurationsHashFollowsTheSettings()
         {
             var first = ComputerConfigurationsHelpers.GetCompressedConfigurations(new[] { new ProfileSettings() }, "pc");

@@ -12,11 +12,11 @@ using Task = System.Threading.Tasks.Task;
 
 namespace RalleZa.Service.Configuration.Tests
 {
-    /// <summary>The jobs that files once left out of 004's build join.</summary>
-    public class LeftOutFilesTests
+    /// <summary>The Hyper-V connector's data collecting, the updater the agent finds for <c>ConnectorType.HyperV</c>.</summary>
+    public class HyperVDataCollectingTests
     {
         [Fact]
-        public void HyperVDataCollectingSubmitsTheHostItsMachinesAndTheirDetails()
+        public void SubmitsTheHostAndItsMachinesAndSyncsEachMachine()
         {
             var wmi = new HyperVWmiStub("HV-HOST");
             wmi.AddMachine("0001-web", "web", enabledState: 2);
