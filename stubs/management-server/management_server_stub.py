@@ -40,11 +40,20 @@ Answers (DataContract XML, namespace http://schemas.datacontract.org/2004/07/Ral
   [{"ProfileId", "Name", "Settings": {name: text}}]}), asked for where the Features name PolicyProfiles; null without.
 - GetServerModulesInfo: the "serverModules" of the JSON file (each Id, Version, DownloadUrl;
   none without).
+- The account calls of the manager (008), from "accounts" of the data file (each "Username", an
+  e-mail, "Password" and "Groups": the account's organization, each group {"Id", "Name",
+  "Children"}): IsValidAccount and ValidateAccountWithErrorMessage (null, or why not) accept and
+  Authenticate (an AuthenticateResponse, with "serverInfo") signs in only a listed e-mail with its
+  password. The calls the manager makes once signed in name the account by its e-mail alone (its
+  plain client sends no password): GetOrganizationalTree gives the account's groups,
+  GetAgentGroup one group's registration (its path of names, and a token whose claims name this
+  stand-in's address and the account), UnregisterSystem removes the registered computer of the
+  identifier given (false where there is none or the account is not listed).
 - Nothing to report: HasFeatures, GetCurrentNotifications(ForComputer) answer an empty list;
   update checks, configuration to reload (without "configuration") and the
   rest answer null. Where the result is a value type: true for what the server takes in
-  (notifications, acknowledgements, reports, settings), false for account, sign-in and removal
-  operations, 0 for GetCentralManagementVersion.
+  (notifications, acknowledgements, reports, settings), false for the other account, sign-in and
+  removal operations, 0 for GetCentralManagementVersion.
 - The add-on calls, as a server without the add-ons' licence answers them, from "addons" of the
   data file: GetAddons lists its "statuses" (the add-ons the server has for the agent), GetAddon
   gives one (an add-on not there: only its type id); SetAddonStatus(es)/SetAddonStatusDetails
@@ -69,6 +78,7 @@ usage: management_server_stub.py --data data.json [--port 0]
 Prints "listening URL" once it accepts connections.
 """
 import argparse
+import base64
 import datetime
 import io
 import json
@@ -88,20 +98,20 @@ TYPES_NS = "http://schemas.datacontract.org/2004/07/RalleZa.Types"
 ARRAYS_NS = "http://schemas.microsoft.com/2003/10/Serialization/Arrays"
 REGISTER_OPERATIONS = ("RegisterComputer", "RegisterWindowsComputer", "RegisterLinuxComputer", "RegisterMacComputer")
 # The operations whose result is a value type, which an empty reply leaves unreadable: what the
-# server takes in answers true, the account, sign-in and removal operations false (nothing is
-# done), GetCentralManagementVersion 0.
+# server takes in answers true, the account, sign-in and removal operations that no account
+# answers false (nothing is done), GetCentralManagementVersion 0.
 ACCEPTED = ("AcknowledgeCommandRequest", "AddNotification", "AddNotificationWithTitle", "ReportUnexpectedEvent",
             "SendNotification", "SetAssociatedAccounts", "SetGroupPolicyBytes", "SetGroupPolicyXml", "SetIPRestrictions",
-            "SetMobileDeviceAccessPolicy", "SetReportCollectionSettings", "UnregisterSystem")
+            "SetMobileDeviceAccessPolicy", "SetReportCollectionSettings")
 # The add-on calls' results are of RalleZa.Types.Addons (the OS patch ones of its namespaces).
 ADDON_NAMESPACES = {"ProcessWindowsUpdatesV2": ".Addons.OSPatch.WindowsUpdates", "GetCVEInfoForKbArticles": ".Addons.OSPatch",
                     "GetSoftwareFeeds": ".Addons.OSPatch", "GetAddonLicense": ".Addons", "GetAddons": ".Addons",
                     "GetAddon": ".Addons", "SetAddonStatus": ".Addons", "SetAddonStatuses": ".Addons",
                     "SetAddonStatusDetails": ".Addons", "GetAddonSettings": ".Addons", "GetAddonGeneralSettings": ".Addons"}
 REFUSED = ("BlockUnblockMobileDevice", "ChangeAccountPassword", "ChangeEmailAddress", "CompletelyRemoveRegisteredComputer",
-           "CreateAccount", "DeleteGroupPolicy", "DeleteMobileDevice", "EmailAddressIsAvailable", "IsValidAccount",
-           "RemoveRegisteredComputer", "ResetAccountPassword", "ResetPassword", "SendPasswordResetCode",
-           "SendUsernameReminder", "UpdateAccountInfo", "UsernameIsAvailable", "ValidateTwoStepAuthentication")
+           "CreateAccount", "DeleteGroupPolicy", "DeleteMobileDevice", "EmailAddressIsAvailable", "RemoveRegisteredComputer",
+           "ResetAccountPassword", "ResetPassword", "SendPasswordResetCode", "SendUsernameReminder", "UpdateAccountInfo",
+           "UsernameIsAvailable", "ValidateTwoStepAuthentication")
 
 
 class Pairs(dict):
@@ -153,6 +163,28 @@ def to_xml(tag, value, attributes=""):
     else:
         text = escape(str(value))
     return "<%s%s>%s</%s>" % (tag, attributes, text, tag)
+
+
+def token(claims):
+    """An unsigned JWT of the claims: header, payload and an empty signature, URL-safe base64."""
+    part = lambda value: base64.urlsafe_b64encode(json.dumps(value).encode("utf-8")).decode("ascii").rstrip("=")
+    return "%s.%s." % (part({"alg": "none", "typ": "JWT"}), part(claims))
+
+
+def group_path(groups, group_id, names=()):
+    """The names from the top group down to the group of the id, or None where there is none."""
+    for group in groups:
+        path = names + (group["Name"],)
+        if str(group["Id"]) == str(group_id):
+            return path
+        found = group_path(group.get("Children") or [], group_id, path)
+        if found:
+            return found
+    return None
+
+
+def tree(group):
+    return {"Children": Items("OrganizationTree", [tree(g) for g in group.get("Children") or []]), "Id": group["Id"], "Name": group["Name"]}
 
 
 def local_name(tag):
@@ -219,6 +251,7 @@ class ManagementServer:
         self.received = {}
         self.configurations = {}
         self.next_request = 1
+        self.next_computer = 0
 
     def queue_command(self, command, arguments, computer):
         with self.lock:
@@ -235,7 +268,8 @@ class ManagementServer:
 
     def register(self, identifier, name):
         if identifier and identifier not in self.computers:
-            self.computers[identifier] = {"id": len(self.computers) + 1, "name": name}
+            self.next_computer += 1
+            self.computers[identifier] = {"id": self.next_computer, "name": name}
 
     def take_commands(self, identifier):
         if identifier not in self.computers:
@@ -244,6 +278,11 @@ class ManagementServer:
         taken = [r for r in self.queue if r["ComputerIdentifier"] in (None, identifier)]
         self.queue = [r for r in self.queue if r not in taken]
         return [dict(r, ComputerIdentifier=identifier) for r in taken]
+
+    def account(self, username, password=None):
+        """The listed account of the e-mail (with this password, where one is given), or None."""
+        return next((a for a in self.data.get("accounts", []) if a["Username"].lower() == (username or "").lower()
+                     and (password is None or a["Password"] == password)), None)
 
     def call(self, operation, parameters):
         """Keeps the call and returns the XML of its result, or None for an empty reply."""
@@ -262,6 +301,8 @@ class ManagementServer:
                     self.register(registration.get("SystemIdentifier"), registration["System"].get("Name"))
                 return {"AgentRequestIdentifier": registration.get("AgentRequestIdentifier"),
                         "Commands": Items("Request", self.take_commands(registration.get("SystemIdentifier")))}
+            if operation == "UnregisterSystem":
+                return self.account(parameters.get("username")) is not None and self.computers.pop(parameters.get("systemIdentifier"), None) is not None
             if operation in ("SetPCConfigurationXml", "SetPCConfigurationXmlWithParameters"):
                 self.configurations[parameters.get("computerIdentifier")] = parameters.get("pcConfigurationXml")
             if operation == "GetPCConfigurationXmlToReload" and "configuration" in self.data:
@@ -274,6 +315,25 @@ class ManagementServer:
                               ' xmlns:a="%s" xmlns:i="%s"' % (TYPES_NS, XSI_NS))
         if operation in ("GetServerInfo", "GetServerInfoForAccount"):
             return self.data["serverInfo"]
+        if operation == "IsValidAccount":
+            return self.account(parameters.get("username"), parameters.get("password") or "") is not None
+        if operation == "ValidateAccountWithErrorMessage":
+            return None if self.account(parameters.get("username"), parameters.get("password") or "") else "Invalid Username or Password."
+        if operation == "Authenticate":
+            request = parameters.get("request") or {}
+            valid = self.account(request.get("Username"), request.get("Password") or "") is not None
+            return {"ErrorMessage": None if valid else "Invalid Username or Password.", "IsError": not valid,
+                    "ServerInfo": self.data["serverInfo"] if valid else None, "ShouldStop": False}
+        if operation in ("GetOrganizationalTree", "GetAgentGroup"):
+            account = self.account(parameters.get("username"))
+            if account is None:
+                return None
+            if operation == "GetOrganizationalTree":
+                return Items("OrganizationTree", [tree(g) for g in account.get("Groups", [])])
+            path = group_path(account.get("Groups", []), parameters.get("agetGroupId"))
+            return path and {"FullName": " / ".join(path), "Token": token({
+                "Server": self.address, "Username": account["Username"], "iss": self.address, "sub": account["Username"],
+                "GroupId": parameters.get("agetGroupId")})}
         if operation == "GetServerSupportedFeatures":
             return self.data["serverInfo"].get("Features") or ""
         if operation == "GetGroupPolicyProfilesForComputer" and "groupPolicyProfiles" in self.data:
