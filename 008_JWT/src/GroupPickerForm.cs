@@ -2,6 +2,7 @@ using System;
 using System.Security;
 using System.Windows.Forms;
 using ELLEDEX.Framework.Utils.Net;
+using RalleZa.Configuration;
 using RalleZa.Types;
 
 /// <summary>
@@ -19,15 +20,20 @@ public sealed class GroupPickerForm : EditDialog
         createClient = () => MonitorClient.CreateClient(username, null, useProxy, proxySettings, customServer, serverAddress);
         Add("Groups", groups);
         AddButtons();
-        Load += (sender, e) => LoadGroups();
+        Load += (sender, e) => LoadGroups(username, password);
     }
 
-    private void LoadGroups()
+    /// <summary>The account's groups are listed once the server accepts its e-mail and password.</summary>
+    private void LoadGroups(string username, SecureString password)
     {
         try
         {
             using (MonitorClient client = createClient())
             {
+                if (!client.IsPasswordValid(username, SecureTextBox.GetSecureText(password)))
+                {
+                    throw new InvalidOperationException("The server does not accept this e-mail address and password.");
+                }
                 foreach (OrganizationTree group in client.GetGroups() ?? new OrganizationTree[0])
                 {
                     groups.Nodes.Add(ToNode(group));

@@ -192,6 +192,7 @@ public sealed partial class MonitorSettingsForm : Form
             string customAddress = RuntimeSettings.CustomServerAddress;
 
             PageHostTextBox.Text = Resources.HostSameAsAccount;
+            RadioButton_UseCustomServerForMonitorInstall.Checked = useCustomAddress;
 
             if (!string.IsNullOrWhiteSpace(customService) && !string.IsNullOrWhiteSpace(accountPassword))
             {
