@@ -74,6 +74,12 @@ public sealed class AzureSubscriptionForm : Form
         // The OK button's DialogResult still closes the form; HandleFormClosing cancels the close
         // while validation fails.
         this.canClose = this.ValidateSettings();
+        // Mono asks FormClosing when the button sets its result, before this handler; the result
+        // is set again once the flag allows the close.
+        if (this.canClose)
+        {
+            this.DialogResult = DialogResult.OK;
+        }
     }
 
     private bool ValidateSettings()
@@ -116,6 +122,7 @@ public sealed class AzureSubscriptionForm : Form
     private void OnCancelClick(object sender, EventArgs e)
     {
         this.canClose = true;
+        this.DialogResult = DialogResult.Cancel;
     }
 
     private void HandleFormClosing(object sender, FormClosingEventArgs e)

@@ -144,11 +144,17 @@ public sealed partial class DriveSelectionForm : Form {
     // OK carries DialogResult.OK, so the form tries to close after this click; the flag decides in
     // FormClosing whether it may.
     canClose = CheckIfCloseIsPossible();
+    // Mono asks FormClosing when the button sets its result, before this handler; the result is
+    // set again once the flag allows the close.
+    if (canClose) {
+      DialogResult = DialogResult.OK;
+    }
   }
 
   private void Btn_Cancel_Click(object sender, EventArgs e) {
     // Cancel always closes, even with no drive selected.
     canClose = true;
+    DialogResult = DialogResult.Cancel;
   }
 
   private void Form2_FormClosing(object sender, FormClosingEventArgs e) {

@@ -321,8 +321,10 @@ public sealed class MailboxPickerDialog : Form
         ////Shows a warning if necessary properties are bad
         if (this.ErrorFound())
         {
-            // ErrorFound returns true when every check passes.
+            // ErrorFound returns true when every check passes. Mono asks DialogClosing when the
+            // button sets its result, before this handler runs, so the result is set again here.
             this.dialogSubmitted = true;
+            this.DialogResult = DialogResult.OK;
             this.Close();
         }
 

@@ -229,7 +229,7 @@ public sealed partial class MonitorSettingsForm : Form
 
     private void OnAddHardDriveClicked(object sender, EventArgs e)
     {
-        DriveSelectionForm Form = new DriveSelectionForm(DataFactory.GetHardDrives().Drives);
+        using DriveSelectionForm Form = new DriveSelectionForm(DataFactory.GetHardDrives().Drives);
 
         // Update data:
         if (Form.ShowDialog() == DialogResult.OK)
@@ -309,16 +309,16 @@ public sealed partial class MonitorSettingsForm : Form
 
     private void UpdateHardDriveButtons()
     {
-        // Without physical drive monitoring the list and every button are off, whatever is
-        // selected.
+        // Without low disk space notifications the drive limit list and every button are off,
+        // whatever is selected.
         listViewHardware.Enabled =
-            _buttonAddLimit.Enabled = _enableMonitoringPhysicalDrives.Checked;
+            _buttonAddLimit.Enabled = checkBoxSendNotificationOnLowHDDSpace.Checked;
 
         _buttonRemoveLimit.Enabled =
-             _enableMonitoringPhysicalDrives.Checked && (listViewHardware.SelectedItems.Count > 0);
+             checkBoxSendNotificationOnLowHDDSpace.Checked && (listViewHardware.SelectedItems.Count > 0);
 
         _buttonEditLimit.Enabled =
-            _enableMonitoringPhysicalDrives.Checked && (listViewHardware.SelectedItems.Count == 1);
+            checkBoxSendNotificationOnLowHDDSpace.Checked && (listViewHardware.SelectedItems.Count == 1);
     }
 
     private void OnEditHardDriveClicked(object sender, EventArgs e)
@@ -338,7 +338,7 @@ public sealed partial class MonitorSettingsForm : Form
             ListViewItem IConfiguration = listViewHardware.SelectedItems[0];
             HDDLimit HDDLimit = (HDDLimit)IConfiguration.Tag;
 
-            DriveSelectionForm Form = new DriveSelectionForm(
+            using DriveSelectionForm Form = new DriveSelectionForm(
                 DataFactory.GetHardDrives().Drives, HDDLimit.Id,
                 HDDLimit.UsePercentage ? HDDLimit.Percentage : HDDLimit.SizeMB,
                 HDDLimit.UsePercentage, HDDLimit.Priority);
@@ -402,7 +402,7 @@ public sealed partial class MonitorSettingsForm : Form
 
     private void OnAddPortClicked(object sender, EventArgs e)
     {
-        PortDialog Form = new PortDialog();
+        using PortDialog Form = new PortDialog();
 
         if (Form.ShowDialog() == DialogResult.OK)
         {
@@ -455,7 +455,7 @@ public sealed partial class MonitorSettingsForm : Form
 
         ListViewItem IConfiguration = listViewCertificates.SelectedItems[0];
 
-        PortDialog Form = new PortDialog((PortStatus)IConfiguration.Tag);
+        using PortDialog Form = new PortDialog((PortStatus)IConfiguration.Tag);
         if (Form.ShowDialog() == DialogResult.OK)
         {
             IConfiguration.Text = Form.GetPort().Name;
@@ -498,9 +498,9 @@ public sealed partial class MonitorSettingsForm : Form
     {
         // The event log list and details button follow the monitoring option; remove needs a
         // selection, edit exactly one.
-        listViewServices.Enabled = _buttonEventLogDetails.Enabled = _checkEventLogMonitoring.Checked;
-        _btnEvLogRemove.Enabled = _checkEventLogMonitoring.Checked && (listViewServices.SelectedItems.Count != 0);
-        _btnEventFilterEdit.Enabled = _checkEventLogMonitoring.Checked && (listViewServices.SelectedItems.Count == 1);
+        listViewServices.Enabled = _buttonEventLogDetails.Enabled = checkBoxSendNotificationOnEventLogFilters.Checked;
+        _btnEvLogRemove.Enabled = checkBoxSendNotificationOnEventLogFilters.Checked && (listViewServices.SelectedItems.Count != 0);
+        _btnEventFilterEdit.Enabled = checkBoxSendNotificationOnEventLogFilters.Checked && (listViewServices.SelectedItems.Count == 1);
     }
 
     private void OnEventLogSelectionChanged(object sender, EventArgs e)
@@ -512,7 +512,7 @@ public sealed partial class MonitorSettingsForm : Form
     {
         EventLogFilter NewFilter;
 
-        EventLogFilterDialog Dialog = new EventLogFilterDialog(eventLogSources, IsUsingDefaultServer());
+        using EventLogFilterDialog Dialog = new EventLogFilterDialog(eventLogSources, IsUsingDefaultServer());
         if (Dialog.ShowDialog() == DialogResult.OK)
         {
             NewFilter = Dialog.GetFilter();
@@ -527,7 +527,7 @@ public sealed partial class MonitorSettingsForm : Form
         {
             ListViewItem IConfiguration = listViewServices.SelectedItems[0];
 
-            EventLogFilterDialog Dialog = new EventLogFilterDialog(eventLogSources,
+            using EventLogFilterDialog Dialog = new EventLogFilterDialog(eventLogSources,
                 (EventLogFilter)IConfiguration.Tag, IsUsingDefaultServer());
             if (Dialog.ShowDialog() == DialogResult.OK)
             {
@@ -588,7 +588,7 @@ public sealed partial class MonitorSettingsForm : Form
                         new RalleZa.Configuration.ImportExport.Item(filter, filter.Name));
                 }
 
-                var ie = new RalleZa.Configuration.ImportExport(Strings.WindowTitleImportEventFilters, true, NewItems);
+                using var ie = new RalleZa.Configuration.ImportExport(Strings.WindowTitleImportEventFilters, true, NewItems);
                 if (ie.ShowDialog() == DialogResult.OK)
                 {
                     Int32 Count = 0;
@@ -636,7 +636,7 @@ public sealed partial class MonitorSettingsForm : Form
             NewItems.Add(new RalleZa.Configuration.ImportExport.Item(filter, filter.Name));
         }
 
-        var Ie = new RalleZa.Configuration.ImportExport(Strings.WindowTitleExportEventFilters, false, NewItems);
+        using var Ie = new RalleZa.Configuration.ImportExport(Strings.WindowTitleExportEventFilters, false, NewItems);
         if (Ie.ShowDialog() == DialogResult.OK)
         {
             // Only filters ticked in the export dialog are written; an empty selection still
@@ -789,7 +789,7 @@ public sealed partial class MonitorSettingsForm : Form
 
     private void OnAddHardwareParameterClicked(object sender, EventArgs e)
     {
-        var Form = new HardwareParameterForm(LoadHardwareInfo(), GetSelectedUnit());
+        using var Form = new HardwareParameterForm(LoadHardwareInfo(), GetSelectedUnit());
 
         if (Form.ShowDialog() == DialogResult.OK)
         {
@@ -825,7 +825,7 @@ public sealed partial class MonitorSettingsForm : Form
         {
             ListViewItem item = listViewNetwork.SelectedItems[0];
 
-            var Form = new HardwareParameterForm((HardwareParameter)item.Tag,
+            using var Form = new HardwareParameterForm((HardwareParameter)item.Tag,
                 LoadHardwareInfo(), GetSelectedUnit());
 
             if (Form.ShowDialog() == DialogResult.OK)

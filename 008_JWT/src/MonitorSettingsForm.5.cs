@@ -36,7 +36,7 @@ public sealed partial class MonitorSettingsForm : Form
             importSettings.IncludeAgentSettingsProtectionPassword = pCConfiguration.IncludeAgentSettingsProtectionPassword;
             if (pCConfiguration.HasExtraOptionsExported())
             {
-                RalleZa.Configuration.ImportSettings importSettingsDialog = new RalleZa.Configuration.ImportSettings(pCConfiguration);
+                using RalleZa.Configuration.ImportSettings importSettingsDialog = new RalleZa.Configuration.ImportSettings(pCConfiguration);
                 if (importSettingsDialog.ShowDialog() != DialogResult.OK)
                 {
                     // Returning here still runs the finally block, which enables the form and
@@ -73,7 +73,7 @@ public sealed partial class MonitorSettingsForm : Form
         {
             this.SaveSettings();
         }
-        RalleZa.Configuration.ExportSettings exportSettings = new RalleZa.Configuration.ExportSettings();
+        using RalleZa.Configuration.ExportSettings exportSettings = new RalleZa.Configuration.ExportSettings();
         if (!(exportSettings.ShowDialog() == DialogResult.OK))
         {
             return;
@@ -363,7 +363,7 @@ public sealed partial class MonitorSettingsForm : Form
         {
             // The picker gets the cached mailboxes, the ones already monitored, and a callback for
             // a full reload. Null means a new mailbox is being added.
-            MailboxPickerDialog editExchangeMonitoringMailbox = new MailboxPickerDialog(this.GetCachedMailboxes(false), this.GetMonitoredMailboxes(), new Func<List<ExchangeMonitoredMailbox>>(this.ListExchangeMailboxes), null);
+            using MailboxPickerDialog editExchangeMonitoringMailbox = new MailboxPickerDialog(this.GetCachedMailboxes(false), this.GetMonitoredMailboxes(), new Func<List<ExchangeMonitoredMailbox>>(this.ListExchangeMailboxes), null);
             if (editExchangeMonitoringMailbox.ShowDialog() == DialogResult.OK && this.AddMailboxItem(editExchangeMonitoringMailbox.BuildMailbox()))
             {
                 this.UpdateSetupPanel();
@@ -467,7 +467,7 @@ public sealed partial class MonitorSettingsForm : Form
                 return;
             }
             // Passing the current mailbox opens the picker in edit mode for that entry.
-            MailboxPickerDialog editExchangeMonitoringMailbox = new MailboxPickerDialog(this.GetCachedMailboxes(false), this.GetMonitoredMailboxes(), new Func<List<ExchangeMonitoredMailbox>>(this.ListExchangeMailboxes), exchangeMonitoredMailbox);
+            using MailboxPickerDialog editExchangeMonitoringMailbox = new MailboxPickerDialog(this.GetCachedMailboxes(false), this.GetMonitoredMailboxes(), new Func<List<ExchangeMonitoredMailbox>>(this.ListExchangeMailboxes), exchangeMonitoredMailbox);
             if (editExchangeMonitoringMailbox.ShowDialog() == DialogResult.OK)
             {
                 // The Tag is replaced with the mailbox the dialog returns, and the row text is
@@ -524,7 +524,7 @@ public sealed partial class MonitorSettingsForm : Form
                 ImportExport.Item item = new ImportExport.Item(item2, item2.DisplayName);
                 list.Add(item);
             }
-            ImportExport importExport = new ImportExport("Monitored Mailboxes", true, list);
+            using ImportExport importExport = new ImportExport("Monitored Mailboxes", true, list);
             if (!(importExport.ShowDialog() == DialogResult.OK))
             {
                 return;
@@ -563,7 +563,7 @@ public sealed partial class MonitorSettingsForm : Form
             ImportExport.Item item2 = new ImportExport.Item(exchangeMonitoredMailbox, exchangeMonitoredMailbox.DisplayName);
             list.Add(item2);
         }
-        ImportExport importExport = new ImportExport("Monitored Mailboxes", false, list);
+        using ImportExport importExport = new ImportExport("Monitored Mailboxes", false, list);
         if (!(importExport.ShowDialog() == DialogResult.OK))
         {
             return;
@@ -651,7 +651,7 @@ public sealed partial class MonitorSettingsForm : Form
     }
     private void AddPerformanceCounter(object sender, EventArgs e)
     {
-        EditPerformanceCounter editPerformanceCounter = new EditPerformanceCounter();
+        using EditPerformanceCounter editPerformanceCounter = new EditPerformanceCounter();
         if (editPerformanceCounter.ShowDialog() == DialogResult.OK && this.AddPerformanceCounters(editPerformanceCounter.Counters))
         {
             this.UpdateSetupPanel();
@@ -772,7 +772,7 @@ public sealed partial class MonitorSettingsForm : Form
     }
     private void AddCounterCondition(object sender, EventArgs e)
     {
-        EditPerformanceCounterCondition editPerformanceCounterCondition = new EditPerformanceCounterCondition();
+        using EditPerformanceCounterCondition editPerformanceCounterCondition = new EditPerformanceCounterCondition();
         if (editPerformanceCounterCondition.ShowDialog() == DialogResult.OK)
         {
             this.AddCounterConditionItem(editPerformanceCounterCondition.CounterCondition);
@@ -835,7 +835,7 @@ public sealed partial class MonitorSettingsForm : Form
     {
         // The existing condition is handed to the dialog, and on OK the row's Tag is replaced with
         // the dialog's result.
-        EditPerformanceCounterCondition editPerformanceCounterCondition = new EditPerformanceCounterCondition((CounterCondition)aoListViewItem.Tag);
+        using EditPerformanceCounterCondition editPerformanceCounterCondition = new EditPerformanceCounterCondition((CounterCondition)aoListViewItem.Tag);
         if (editPerformanceCounterCondition.ShowDialog() == DialogResult.OK)
         {
             aoListViewItem.Text = ((object)editPerformanceCounterCondition.CounterCondition).ToString();
@@ -883,7 +883,7 @@ public sealed partial class MonitorSettingsForm : Form
     }
     private void AddProcessCondition(object sender, EventArgs e)
     {
-        EditProcessCondition editProcessCondition = new EditProcessCondition(false);
+        using EditProcessCondition editProcessCondition = new EditProcessCondition(false);
         if (editProcessCondition.ShowDialog() == DialogResult.OK)
         {
             this.AddProcessConditionItem(editProcessCondition.Condition);

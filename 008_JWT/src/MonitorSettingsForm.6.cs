@@ -30,7 +30,7 @@ public sealed partial class MonitorSettingsForm : System.Windows.Forms.Form
                         System.Windows.Forms.ListViewItem process = listViewPerformance.SelectedItems[0];
                         // The stored condition and a false flag are passed; only on OK are the
                         // item's Tag and text replaced with the edited condition.
-                        EditProcessCondition editProcess = new EditProcessCondition((ProcessCondition)process.Tag, false);
+                        using EditProcessCondition editProcess = new EditProcessCondition((ProcessCondition)process.Tag, false);
                         if (editProcess.ShowDialog() == DialogResult.OK)
                         {
                                 // Update the tag
@@ -156,7 +156,7 @@ public sealed partial class MonitorSettingsForm : System.Windows.Forms.Form
 
                 // The false flag opens the dialog in export mode; only the ticked items come back
                 // in SelectedTags.
-                ImportExport form = new ImportExport(ConfigurationStrings.RULES, false, items);
+                using ImportExport form = new ImportExport(ConfigurationStrings.RULES, false, items);
                 if (form.ShowDialog() == DialogResult.OK)
                 {
                         // Start the export
@@ -216,7 +216,7 @@ public sealed partial class MonitorSettingsForm : System.Windows.Forms.Form
                                 }
 
                                 // Now open our dialog
-                                ImportExport form = new ImportExport(ConfigurationStrings.RULES, true, items);
+                                using ImportExport form = new ImportExport(ConfigurationStrings.RULES, true, items);
                                 if (form.ShowDialog() == DialogResult.OK)
                                 {
                                         int imported = 0;
@@ -317,7 +317,7 @@ public sealed partial class MonitorSettingsForm : System.Windows.Forms.Form
                                 }
 
                                 // Now open our dialog
-                                ImportExport form = new ImportExport(ConfigurationStrings.COUNTERS, true, items);
+                                using ImportExport form = new ImportExport(ConfigurationStrings.COUNTERS, true, items);
                                 if (form.ShowDialog() == DialogResult.OK)
                                 {
                                         int imported = 0;
@@ -364,7 +364,7 @@ public sealed partial class MonitorSettingsForm : System.Windows.Forms.Form
                 }
 
                 // Now open our dialog
-                ImportExport form = new ImportExport(ConfigurationStrings.COUNTERS, false, items);
+                using ImportExport form = new ImportExport(ConfigurationStrings.COUNTERS, false, items);
                 if (form.ShowDialog() == DialogResult.OK)
                 {
                         // Start the export
@@ -523,7 +523,7 @@ public sealed partial class MonitorSettingsForm : System.Windows.Forms.Form
                         try
                         {
                                 // Let the user pick the plugins of the file
-                                PluginSelectionForm selection = new PluginSelectionForm(openFileDialogSettings.FileName, PluginLoader.LoadFromFile(openFileDialogSettings.FileName));
+                                using PluginSelectionForm selection = new PluginSelectionForm(openFileDialogSettings.FileName, PluginLoader.LoadFromFile(openFileDialogSettings.FileName));
                                 if (selection.ShowDialog() == DialogResult.OK)
                                 {
                                         bool added = false;
@@ -1140,7 +1140,7 @@ public sealed partial class MonitorSettingsForm : System.Windows.Forms.Form
                         DbSQLServerConnection connection = new DbSQLServerConnection(BuildConnectionString(15));
 
                         // Prepare the form
-                        QueryFilterDialog form = new QueryFilterDialog(GetSqlQueryFilters(), delegate(String connectionString, String queryString)
+                        using QueryFilterDialog form = new QueryFilterDialog(GetSqlQueryFilters(), delegate(String connectionString, String queryString)
                         {
                                 return connection.TestConnectionString(queryString);
                         }, ShowWaitDialog, HideWaitDialog, null);

@@ -153,11 +153,11 @@ public sealed partial class MonitorSettingsForm : Form
     /// </summary>
     private void UpdateButtons()
     {
-        // The list and the exclude option follow the services checkbox; remove needs at least one
-        // selected row and update needs exactly one.
-        listViewProcesses.Enabled = _excludeServicesCheckBox.Enabled = _monitorWindowsServicesCheckBox.Checked;
-        _removeServicesButton.Enabled = _monitorWindowsServicesCheckBox.Checked && listViewProcesses.SelectedItems.Count > 0;
-        _updateServicesButton.Enabled = _monitorWindowsServicesCheckBox.Checked && listViewProcesses.SelectedItems.Count == 1;
+        // The list and the exclude option follow the file watch notifications checkbox; remove
+        // needs at least one selected row and update needs exactly one.
+        listViewProcesses.Enabled = _excludeServicesCheckBox.Enabled = chbSendFileWatchNotifications.Checked;
+        _removeServicesButton.Enabled = chbSendFileWatchNotifications.Checked && listViewProcesses.SelectedItems.Count > 0;
+        _updateServicesButton.Enabled = chbSendFileWatchNotifications.Checked && listViewProcesses.SelectedItems.Count == 1;
     }
 
     /// <summary>
@@ -168,7 +168,7 @@ public sealed partial class MonitorSettingsForm : Form
     private void OnCreateFileWatchClick(object sender, EventArgs e)
     {
         //Create the form in add mode
-        EditFileWatch newFileWatch = new EditFileWatch(false);
+        using EditFileWatch newFileWatch = new EditFileWatch(false);
         // The item is added only when the dialog returns OK; a cancelled dialog leaves the list
         // and the unsaved state untouched.
         if (newFileWatch.ShowDialog() == DialogResult.OK)
@@ -231,7 +231,7 @@ public sealed partial class MonitorSettingsForm : Form
         if (listViewProcesses.SelectedItems.Count == 1)
         {
             // The dialog receives the existing FileWatch so it can open with its current values.
-            EditFileWatch editServiceForm = new EditFileWatch((FileWatch)listViewProcesses.SelectedItems[0].Tag, false);
+            using EditFileWatch editServiceForm = new EditFileWatch((FileWatch)listViewProcesses.SelectedItems[0].Tag, false);
             if (editServiceForm.ShowDialog() == DialogResult.OK)
             {
                 //Update the selected item
@@ -316,7 +316,7 @@ public sealed partial class MonitorSettingsForm : Form
     /// <param name="e">Event arguments</param>
     private void OnManageSNMPAgentsClick(object sender, EventArgs e)
     {
-        SnmpAgentsForm agentsForm = new SnmpAgentsForm();
+        using SnmpAgentsForm agentsForm = new SnmpAgentsForm();
         agentsForm.ShowDialog();
     }
 
@@ -562,7 +562,7 @@ public sealed partial class MonitorSettingsForm : Form
     /// <param name="e">Event arguments</param>
     private void OnAddSNMPNotificationClick(object sender, EventArgs e)
     {
-        SnmpNotificationDialog notificationDialog = new SnmpNotificationDialog();
+        using SnmpNotificationDialog notificationDialog = new SnmpNotificationDialog();
         // The new notification is added only when the dialog returns OK.
         if (notificationDialog.ShowDialog() == DialogResult.OK)
         {
@@ -711,7 +711,7 @@ public sealed partial class MonitorSettingsForm : Form
         {
             // The Tag is passed with as, so a row without an SNMPNotification opens the dialog
             // with null.
-            SnmpNotificationDialog notificationDialog = new SnmpNotificationDialog(listViewSoftware.SelectedItems[0].Tag as SNMPNotification);
+            using SnmpNotificationDialog notificationDialog = new SnmpNotificationDialog(listViewSoftware.SelectedItems[0].Tag as SNMPNotification);
             if (notificationDialog.ShowDialog() == DialogResult.OK)
             {
                 EditSNMPNotification(notificationDialog.GetNotification());

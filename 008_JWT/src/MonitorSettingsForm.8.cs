@@ -374,7 +374,10 @@ public sealed partial class MonitorSettingsForm : Form
         return false;
       }
       //File not found--ask to go get it
-      new ProgressForm(module, server, true).ShowDialog();
+      using (ProgressForm progressForm = new ProgressForm(module, server, true))
+      {
+        progressForm.ShowDialog();
+      }
       // The state is checked again after the progress dialog, because the user may cancel it or
       // the install may fail.
       return server.IsModuleInstalled(module, true, false);

@@ -99,7 +99,6 @@ public sealed partial class MonitorSettingsForm
     private System.Windows.Forms.Button _buttonPortMoveUp;
     private System.Windows.Forms.Button _buttonRemoveLimit;
     private System.Windows.Forms.Button _buttonRemovePort;
-    private System.Windows.Forms.CheckBox _checkEventLogMonitoring;
     private System.Windows.Forms.Label _checkMonitorIISServices;
     private System.Windows.Forms.CheckBox _checkboxFullAccessMode;
     private System.Windows.Forms.CheckBox _chkBoxRequireChangePwd;
@@ -114,7 +113,6 @@ public sealed partial class MonitorSettingsForm
     private System.Windows.Forms.Button _editSNMPNotificationButton;
     private System.Windows.Forms.CheckBox _enableMonitorAD;
     private System.Windows.Forms.CheckBox _enableMonitorHardStats;
-    private System.Windows.Forms.CheckBox _enableMonitoringPhysicalDrives;
     private System.Windows.Forms.CheckBox _excludeServicesCheckBox;
     private System.Windows.Forms.Label _explicationInfoLabel;
     private System.Windows.Forms.Panel _gridAdLockAtt;
@@ -153,7 +151,6 @@ public sealed partial class MonitorSettingsForm
     private System.Windows.Forms.CheckBox _monitorSCOMCheckBox;
     private System.Windows.Forms.CheckBox _monitorSNMPCheckBox;
     private System.Windows.Forms.CheckBox _monitorWindowsServerBackupCheckBox;
-    private System.Windows.Forms.CheckBox _monitorWindowsServicesCheckBox;
     private System.Windows.Forms.TextBox _nameTextBox;
     private System.Windows.Forms.CheckBox _notifyWhenServicesChangeCheckBox;
     private System.Windows.Forms.Panel _outerPanelAlert;
@@ -750,7 +747,6 @@ public sealed partial class MonitorSettingsForm
         this._buttonPortMoveUp = new System.Windows.Forms.Button();
         this._buttonRemoveLimit = new System.Windows.Forms.Button();
         this._buttonRemovePort = new System.Windows.Forms.Button();
-        this._checkEventLogMonitoring = new System.Windows.Forms.CheckBox();
         this._checkMonitorIISServices = new System.Windows.Forms.Label();
         this._checkboxFullAccessMode = new System.Windows.Forms.CheckBox();
         this._chkBoxRequireChangePwd = new System.Windows.Forms.CheckBox();
@@ -765,7 +761,6 @@ public sealed partial class MonitorSettingsForm
         this._editSNMPNotificationButton = new System.Windows.Forms.Button();
         this._enableMonitorAD = new System.Windows.Forms.CheckBox();
         this._enableMonitorHardStats = new System.Windows.Forms.CheckBox();
-        this._enableMonitoringPhysicalDrives = new System.Windows.Forms.CheckBox();
         this._excludeServicesCheckBox = new System.Windows.Forms.CheckBox();
         this._explicationInfoLabel = new System.Windows.Forms.Label();
         this._gridAdLockAtt = new System.Windows.Forms.Panel();
@@ -804,7 +799,6 @@ public sealed partial class MonitorSettingsForm
         this._monitorSCOMCheckBox = new System.Windows.Forms.CheckBox();
         this._monitorSNMPCheckBox = new System.Windows.Forms.CheckBox();
         this._monitorWindowsServerBackupCheckBox = new System.Windows.Forms.CheckBox();
-        this._monitorWindowsServicesCheckBox = new System.Windows.Forms.CheckBox();
         this._nameTextBox = new System.Windows.Forms.TextBox();
         this._notifyWhenServicesChangeCheckBox = new System.Windows.Forms.CheckBox();
         this._outerPanelAlert = new System.Windows.Forms.Panel();
@@ -1363,9 +1357,6 @@ public sealed partial class MonitorSettingsForm
         this._buttonRemovePort.Name = "_buttonRemovePort";
         this._buttonRemovePort.AutoSize = true;
         this._buttonRemovePort.Text = "Remove Port";
-        this._checkEventLogMonitoring.Name = "_checkEventLogMonitoring";
-        this._checkEventLogMonitoring.AutoSize = true;
-        this._checkEventLogMonitoring.Text = "Check Event Log Monitoring";
         this._checkMonitorIISServices.Name = "_checkMonitorIISServices";
         this._checkMonitorIISServices.AutoSize = true;
         this._checkMonitorIISServices.Text = "Check Monitor IIS Services";
@@ -1404,9 +1395,6 @@ public sealed partial class MonitorSettingsForm
         this._enableMonitorHardStats.Name = "_enableMonitorHardStats";
         this._enableMonitorHardStats.AutoSize = true;
         this._enableMonitorHardStats.Text = "Enable Monitor Hard Stats";
-        this._enableMonitoringPhysicalDrives.Name = "_enableMonitoringPhysicalDrives";
-        this._enableMonitoringPhysicalDrives.AutoSize = true;
-        this._enableMonitoringPhysicalDrives.Text = "Enable Monitoring Physical Drives";
         this._excludeServicesCheckBox.Name = "_excludeServicesCheckBox";
         this._excludeServicesCheckBox.AutoSize = true;
         this._excludeServicesCheckBox.Text = "Exclude Services Check Box";
@@ -1505,9 +1493,6 @@ public sealed partial class MonitorSettingsForm
         this._monitorWindowsServerBackupCheckBox.Name = "_monitorWindowsServerBackupCheckBox";
         this._monitorWindowsServerBackupCheckBox.AutoSize = true;
         this._monitorWindowsServerBackupCheckBox.Text = "Monitor Windows Server Backup Check Box";
-        this._monitorWindowsServicesCheckBox.Name = "_monitorWindowsServicesCheckBox";
-        this._monitorWindowsServicesCheckBox.AutoSize = true;
-        this._monitorWindowsServicesCheckBox.Text = "Monitor Windows Services Check Box";
         this._nameTextBox.Name = "_nameTextBox";
         this._nameTextBox.Width = 320;
         this._notifyWhenServicesChangeCheckBox.Name = "_notifyWhenServicesChangeCheckBox";
@@ -2126,8 +2111,7 @@ public sealed partial class MonitorSettingsForm
         this.counterConditionList.FullRowSelect = true;
         this.counterConditionList.HideSelection = false;
         this.counterConditionList.Size = new System.Drawing.Size(720, 170);
-        this.counterConditionList.Columns.Add("Name", 360);
-        this.counterConditionList.Columns.Add("", 340);
+        this.counterConditionList.Columns.Add("Condition", 700);
         this.dateTimePickerMaintenanceSchedule.Name = "dateTimePickerMaintenanceSchedule";
         this.editPluginButton.Name = "editPluginButton";
         this.editPluginButton.AutoSize = true;
@@ -2346,8 +2330,10 @@ public sealed partial class MonitorSettingsForm
         this.listViewCertificates.FullRowSelect = true;
         this.listViewCertificates.HideSelection = false;
         this.listViewCertificates.Size = new System.Drawing.Size(720, 170);
-        this.listViewCertificates.Columns.Add("Name", 360);
-        this.listViewCertificates.Columns.Add("", 340);
+        this.listViewCertificates.Columns.Add("Name", 240);
+        this.listViewCertificates.Columns.Add("Port", 100);
+        this.listViewCertificates.Columns.Add("Protocol", 100);
+        this.listViewCertificates.Columns.Add("Computer", 260);
         this.listViewDisks.Name = "listViewDisks";
         this.listViewDisks.View = System.Windows.Forms.View.Details;
         this.listViewDisks.FullRowSelect = true;
@@ -2360,8 +2346,9 @@ public sealed partial class MonitorSettingsForm
         this.listViewHardware.FullRowSelect = true;
         this.listViewHardware.HideSelection = false;
         this.listViewHardware.Size = new System.Drawing.Size(720, 170);
-        this.listViewHardware.Columns.Add("Name", 360);
-        this.listViewHardware.Columns.Add("", 340);
+        this.listViewHardware.Columns.Add("Drive", 300);
+        this.listViewHardware.Columns.Add("Condition", 260);
+        this.listViewHardware.Columns.Add("Priority", 140);
         this.listViewMain.Name = "listViewMain";
         this.listViewMain.View = System.Windows.Forms.View.Details;
         this.listViewMain.FullRowSelect = true;
@@ -2376,36 +2363,35 @@ public sealed partial class MonitorSettingsForm
         this.listViewNetwork.FullRowSelect = true;
         this.listViewNetwork.HideSelection = false;
         this.listViewNetwork.Size = new System.Drawing.Size(720, 170);
-        this.listViewNetwork.Columns.Add("Name", 360);
-        this.listViewNetwork.Columns.Add("", 340);
+        this.listViewNetwork.Columns.Add("Parameter", 360);
+        this.listViewNetwork.Columns.Add("Condition", 340);
         this.listViewPerformance.Name = "listViewPerformance";
         this.listViewPerformance.View = System.Windows.Forms.View.Details;
         this.listViewPerformance.FullRowSelect = true;
         this.listViewPerformance.HideSelection = false;
         this.listViewPerformance.Size = new System.Drawing.Size(720, 170);
-        this.listViewPerformance.Columns.Add("Name", 360);
-        this.listViewPerformance.Columns.Add("", 340);
+        this.listViewPerformance.Columns.Add("Process", 700);
         this.listViewPorts.Name = "listViewPorts";
         this.listViewPorts.View = System.Windows.Forms.View.Details;
         this.listViewPorts.FullRowSelect = true;
         this.listViewPorts.HideSelection = false;
         this.listViewPorts.Size = new System.Drawing.Size(720, 170);
-        this.listViewPorts.Columns.Add("Name", 360);
-        this.listViewPorts.Columns.Add("", 340);
+        this.listViewPorts.Columns.Add("Address", 240);
+        this.listViewPorts.Columns.Add("Alias", 200);
+        this.listViewPorts.Columns.Add("Rule", 260);
         this.listViewPrinters.Name = "listViewPrinters";
         this.listViewPrinters.View = System.Windows.Forms.View.Details;
         this.listViewPrinters.FullRowSelect = true;
         this.listViewPrinters.HideSelection = false;
         this.listViewPrinters.Size = new System.Drawing.Size(720, 170);
         this.listViewPrinters.Columns.Add("Name", 360);
-        this.listViewPrinters.Columns.Add("", 340);
+        this.listViewPrinters.Columns.Add("Subscription", 340);
         this.listViewProcesses.Name = "listViewProcesses";
         this.listViewProcesses.View = System.Windows.Forms.View.Details;
         this.listViewProcesses.FullRowSelect = true;
         this.listViewProcesses.HideSelection = false;
         this.listViewProcesses.Size = new System.Drawing.Size(720, 170);
-        this.listViewProcesses.Columns.Add("Name", 360);
-        this.listViewProcesses.Columns.Add("", 340);
+        this.listViewProcesses.Columns.Add("Path", 700);
         this.listViewScheduledTasks.Name = "listViewScheduledTasks";
         this.listViewScheduledTasks.View = System.Windows.Forms.View.Details;
         this.listViewScheduledTasks.FullRowSelect = true;
@@ -2419,29 +2405,30 @@ public sealed partial class MonitorSettingsForm
         this.listViewSecurity.FullRowSelect = true;
         this.listViewSecurity.HideSelection = false;
         this.listViewSecurity.Size = new System.Drawing.Size(720, 170);
-        this.listViewSecurity.Columns.Add("Name", 360);
-        this.listViewSecurity.Columns.Add("", 340);
+        this.listViewSecurity.Columns.Add("Name", 240);
+        this.listViewSecurity.Columns.Add("Address", 460);
         this.listViewServices.Name = "listViewServices";
         this.listViewServices.View = System.Windows.Forms.View.Details;
         this.listViewServices.FullRowSelect = true;
         this.listViewServices.HideSelection = false;
         this.listViewServices.Size = new System.Drawing.Size(720, 170);
-        this.listViewServices.Columns.Add("Name", 360);
-        this.listViewServices.Columns.Add("", 340);
+        this.listViewServices.Columns.Add("Name", 200);
+        this.listViewServices.Columns.Add("Sources", 200);
+        this.listViewServices.Columns.Add("Event types", 140);
+        this.listViewServices.Columns.Add("Keywords", 160);
         this.listViewSoftware.Name = "listViewSoftware";
         this.listViewSoftware.View = System.Windows.Forms.View.Details;
         this.listViewSoftware.FullRowSelect = true;
         this.listViewSoftware.HideSelection = false;
         this.listViewSoftware.Size = new System.Drawing.Size(720, 170);
-        this.listViewSoftware.Columns.Add("Name", 360);
-        this.listViewSoftware.Columns.Add("", 340);
+        this.listViewSoftware.Columns.Add("Notification", 700);
         this.listViewUpdates.Name = "listViewUpdates";
         this.listViewUpdates.View = System.Windows.Forms.View.Details;
         this.listViewUpdates.FullRowSelect = true;
         this.listViewUpdates.HideSelection = false;
         this.listViewUpdates.Size = new System.Drawing.Size(720, 170);
-        this.listViewUpdates.Columns.Add("Name", 360);
-        this.listViewUpdates.Columns.Add("", 340);
+        this.listViewUpdates.Columns.Add("Server", 500);
+        this.listViewUpdates.Columns.Add("Port", 200);
         this.listViewUsers.Name = "listViewUsers";
         this.listViewUsers.View = System.Windows.Forms.View.Details;
         this.listViewUsers.FullRowSelect = true;
@@ -2482,8 +2469,9 @@ public sealed partial class MonitorSettingsForm
         this.lvMailboxes.FullRowSelect = true;
         this.lvMailboxes.HideSelection = false;
         this.lvMailboxes.Size = new System.Drawing.Size(720, 170);
-        this.lvMailboxes.Columns.Add("Name", 360);
-        this.lvMailboxes.Columns.Add("", 340);
+        this.lvMailboxes.Columns.Add("Name", 240);
+        this.lvMailboxes.Columns.Add("Address", 300);
+        this.lvMailboxes.Columns.Add("Size threshold", 160);
         this.monitorSqlServer.Name = "monitorSqlServer";
         this.monitorSqlServer.AutoSize = true;
         this.monitorSqlServer.Text = "Monitor Sql Server";
@@ -2671,8 +2659,9 @@ public sealed partial class MonitorSettingsForm
         this.queryFilterList.FullRowSelect = true;
         this.queryFilterList.HideSelection = false;
         this.queryFilterList.Size = new System.Drawing.Size(720, 170);
-        this.queryFilterList.Columns.Add("Name", 360);
-        this.queryFilterList.Columns.Add("", 340);
+        this.queryFilterList.Columns.Add("Name", 200);
+        this.queryFilterList.Columns.Add("Query", 400);
+        this.queryFilterList.Columns.Add("Conditions", 100);
         this.radioButtonCustomProxy.Name = "radioButtonCustomProxy";
         this.radioButtonCustomProxy.AutoSize = true;
         this.radioButtonCustomProxy.Text = "Custom Proxy";
@@ -3355,8 +3344,9 @@ public sealed partial class MonitorSettingsForm
             this.networkLimitTextBox2,
             NewCaption("Network Limit Selector"),
             this.networkLimitSelector,
+            NewCaption("Disks"),
+            this.listViewHardware,
             this._buttonAddLimit,
-            this._enableMonitoringPhysicalDrives,
             this._buttonRemoveLimit,
             this._buttonEditLimit,
             NewCaption("Service Limit Text Box"),
@@ -3389,6 +3379,8 @@ public sealed partial class MonitorSettingsForm
             this.priorityControlNotificationOnPortNotAccessible,
             NewCaption("Port Interval"),
             this.numericUpDownPortInterval,
+            NewCaption("Ports"),
+            this.listViewCertificates,
             this._buttonEditPort,
             this._buttonRemovePort,
             this._buttonPortMoveUp,
@@ -3403,7 +3395,7 @@ public sealed partial class MonitorSettingsForm
         }));
         this.tabPage08.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
             this.checkBoxSendNotificationOnDevicesPingResponses,
-            NewCaption("Ports"),
+            NewCaption("Ping devices"),
             this.listViewPorts,
             this.pingAdvancedControl1,
             this.pingAdvancedControl2,
@@ -3420,10 +3412,9 @@ public sealed partial class MonitorSettingsForm
         }));
         this.tabPage11.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
             this.checkBoxSendNotificationOnEventLogFilters,
-            NewCaption("Services"),
+            NewCaption("Event log"),
             this.listViewServices,
             this._buttonEventLogDetails,
-            this._checkEventLogMonitoring,
             this._btnEvLogRemove,
             this._btnEventFilterEdit,
             this.buttonExportEventLogFilters,
@@ -3435,8 +3426,6 @@ public sealed partial class MonitorSettingsForm
             this.checkBoxHardwareHistory,
             this.checkBoxSendNotificationOnUnauthorizedHardware,
             NewCaption("Hardware"),
-            this.listViewHardware,
-            NewCaption("Network"),
             this.listViewNetwork,
             this._temperatureCheckBox,
             this._buttonHardAdd,
@@ -3450,16 +3439,14 @@ public sealed partial class MonitorSettingsForm
             this.priorityControlNotificationOnSSLCertificateExpiration,
             NewCaption("Notification On SSL Certificate Expiration Days"),
             this.numericUpDownNotificationOnSSLCertificateExpirationDays,
-            NewCaption("Certificates"),
-            this.listViewCertificates,
-            NewCaption("Updates"),
+            NewCaption("SSL certificates"),
             this.listViewUpdates,
             this.btnEditService,
             this.btnDeleteService,
             this.buttonAddSslCertificate,
         }));
         this.tabPage35.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
-            NewCaption("Security"),
+            NewCaption("Web sites"),
             this.listViewSecurity,
             this.btnConfigureWebUrlEdit,
             this.btnConfigureWebUrlDelete,
@@ -3501,8 +3488,6 @@ public sealed partial class MonitorSettingsForm
             this.priorityControlNotificationOnExchangeDatabaseMounted,
             this.priorityControlNotificationOnExchangeDatabaseDismounted,
             this.priorityControlNotificationOnExchangeHighQueueSize,
-            NewCaption("Tvw Web Manual Counters"),
-            this.tvwWebManual_Counters,
             this.chkbxExchangeMonitor,
             NewCaption("Email Alert SMTP Port"),
             this.tboxEmailAlert_SMTPPort,
@@ -3557,9 +3542,6 @@ public sealed partial class MonitorSettingsForm
             NewCaption("Alerts Web Page Not Authenticated Username"),
             this.tboxAlertsWebPageNotAuthenticated_Username,
             this.rbtnManualSourceWebBrowser,
-            this.lblWebManual_PerfConditions,
-            this.lblWebManual_PerfCounters,
-            this.btnWebManual_RemoveCounterCond,
             this.buttonAddMonitoredMailbox,
             this.buttonExportMailboxes,
             this.buttonImportMailboxes,
@@ -3568,11 +3550,14 @@ public sealed partial class MonitorSettingsForm
         }));
         this.tabPage34.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
             this.chbKeepPerformanceCountersHistory,
+            NewCaption("Performance counters"),
+            this.tvwWebManual_Counters,
             NewCaption("Counter Condition List"),
             this.counterConditionList,
-            NewCaption("Performance"),
-            this.listViewPerformance,
             this.chkbxCounterConditions,
+            this.lblWebManual_PerfConditions,
+            this.lblWebManual_PerfCounters,
+            this.btnWebManual_RemoveCounterCond,
             this.buttonAddCounterCondition,
             this.buttonAddPerformanceCounter,
             this.buttonDeselectAllCounters,
@@ -3586,7 +3571,7 @@ public sealed partial class MonitorSettingsForm
             this.notifyOnMatch,
             this.notifyOnRecovery,
             NewCaption("Processes"),
-            this.listViewProcesses,
+            this.listViewPerformance,
             this.sendProcessNotifications,
             this.btnProcessMonitoringConditionAdd,
             this.btnProcessMonitoringConditionEdit,
@@ -3631,10 +3616,14 @@ public sealed partial class MonitorSettingsForm
         }));
         this.tabPage57.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
             this.chbSendFileWatchNotifications,
+            NewCaption("File watch"),
+            this.listViewProcesses,
             this.buttonCreateFileWatch,
+            this._updateServicesButton,
+            this._removeServicesButton,
         }));
         this.tabPage60.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
-            NewCaption("Software"),
+            NewCaption("SNMP"),
             this.listViewSoftware,
             NewCaption("Components"),
             this.treeViewComponents,
@@ -3651,9 +3640,6 @@ public sealed partial class MonitorSettingsForm
             NewCaption("Scheduled Tasks"),
             this.listViewScheduledTasks,
             this._excludeServicesCheckBox,
-            this._monitorWindowsServicesCheckBox,
-            this._removeServicesButton,
-            this._updateServicesButton,
             NewCaption("Services Description Text Box"),
             this._servicesDescriptionTextBox,
         }));
@@ -3817,7 +3803,7 @@ public sealed partial class MonitorSettingsForm
             this.buttonTestVMwareConnection,
         }));
         this.tabPageAzureMonitor.Controls.Add(NewPageLayout(new System.Windows.Forms.Control[] {
-            NewCaption("Printers"),
+            NewCaption("Azure"),
             this.listViewPrinters,
             this.checkBoxAzure,
             this.groupBoxAzureAppSettings,
@@ -4038,6 +4024,7 @@ public sealed partial class MonitorSettingsForm
         this._buttonRemoveLimit.Click += new System.EventHandler(this.OnRemoveHardDriveClicked);
         this._buttonAddLimit.Click += new System.EventHandler(this.OnAddHardDriveClicked);
         this.listViewHardware.SelectedIndexChanged += new System.EventHandler(this.OnHardDriveSelectionChanged);
+        this.checkBoxSendNotificationOnLowHDDSpace.CheckedChanged += new System.EventHandler(this.OnHardDriveSelectionChanged);
         this.listViewHardware.SelectedIndexChanged += new System.EventHandler(this.OnHardDriveSelectionUpdated);
         this._buttonEditLimit.Click += new System.EventHandler(this.OnEditHardDriveClicked);
         this.listViewHardware.DoubleClick += new System.EventHandler(this.OnHardDriveDoubleClicked);
@@ -4047,7 +4034,7 @@ public sealed partial class MonitorSettingsForm
         this.listViewCertificates.DoubleClick += new System.EventHandler(this.OnPortDoubleClicked);
         this.listViewCertificates.SelectedIndexChanged += new System.EventHandler(this.OnPortSelectionChanged);
         this.checkBoxServiceLimit.CheckedChanged += new System.EventHandler(this.OnServiceLimitToggled);
-        this._checkEventLogMonitoring.CheckedChanged += new System.EventHandler(this.OnEventLogChanged);
+        this.checkBoxSendNotificationOnEventLogFilters.CheckedChanged += new System.EventHandler(this.OnEventLogChanged);
         this.listViewServices.SelectedIndexChanged += new System.EventHandler(this.OnEventLogSelectionChanged);
         this._buttonEventLogDetails.Click += new System.EventHandler(this.OnAddEventLogFilterClicked);
         this._btnEvLogRemove.Click += new System.EventHandler(this.OnRemoveEventLogFilterClicked);
@@ -4089,6 +4076,7 @@ public sealed partial class MonitorSettingsForm
         this.buttonRemoveCounterNode.Click += new System.EventHandler(this.RemoveCounterNode);
         this.buttonAddCounterCondition.Click += new System.EventHandler(this.AddCounterCondition);
         this.counterConditionList.SelectedIndexChanged += new System.EventHandler(this.OnConditionSelectionChanged);
+        this.chkbxCounterConditions.CheckedChanged += new System.EventHandler(this.OnConditionSelectionChanged);
         this.counterConditionList.SelectedIndexChanged += new System.EventHandler(this.OnConditionsListChanged);
         this.buttonEditCondition.Click += new System.EventHandler(this.OnEditConditionClicked);
         this.counterConditionList.DoubleClick += new System.EventHandler(this.OnConditionItemDoubleClick);
@@ -4100,6 +4088,7 @@ public sealed partial class MonitorSettingsForm
         this.btnProcessMonitoringConditionRemove.Click += new System.EventHandler(this.RemoveSelectedProcesses);
         this.listViewPerformance.DoubleClick += new System.EventHandler(this.OnProcessItemDoubleClick);
         this.sendProcessNotifications.CheckedChanged += new System.EventHandler(this.OnSettingChanged);
+        this.listViewPerformance.SelectedIndexChanged += new System.EventHandler(this.OnSettingChanged);
         this.buttonAddRule.Click += new System.EventHandler(this.OnAddRuleClick);
         this.buttonEditRule.Click += new System.EventHandler(this.OnEditRuleClick);
         this.buttonDeleteRule.Click += new System.EventHandler(this.OnDeleteRuleClick);
@@ -4137,8 +4126,10 @@ public sealed partial class MonitorSettingsForm
         this.buttonObtainCollectorId.Click += new System.EventHandler(this.OnObtainCollectorIdClick);
         this.linkObtainKeyLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnObtainKeyLinkClicked);
         this._excludeServicesCheckBox.CheckedChanged += new System.EventHandler(this.OnMonitorFilesCheckedChanged);
+        this.chbSendFileWatchNotifications.CheckedChanged += new System.EventHandler(this.OnMonitorFilesCheckedChanged);
         this.buttonCreateFileWatch.Click += new System.EventHandler(this.OnCreateFileWatchClick);
         this._excludeServicesCheckBox.CheckedChanged += new System.EventHandler(this.OnExcludeServicesCheckedChanged);
+        this.listViewProcesses.SelectedIndexChanged += new System.EventHandler(this.OnExcludeServicesCheckedChanged);
         this._updateServicesButton.Click += new System.EventHandler(this.OnEditFileWatchClick);
         this.listViewProcesses.DoubleClick += new System.EventHandler(this.OnFileMonitoringListViewDoubleClick);
         this._removeServicesButton.Click += new System.EventHandler(this.OnRemoveFileWatchClick);

@@ -48,7 +48,7 @@ public sealed partial class MonitorSettingsForm : Form
       Action<string> activateConnection = (query) => { this.ShowWaitDialog(query); };
       Action deactivateConnection = () => { this.HideWaitDialog(); };
 
-      QueryFilterDialog form = new QueryFilterDialog(GetSqlQueryFilters(), getSQLDataTable, activateConnection, deactivateConnection, filter);
+      using QueryFilterDialog form = new QueryFilterDialog(GetSqlQueryFilters(), getSQLDataTable, activateConnection, deactivateConnection, filter);
       if (form.ShowDialog() == DialogResult.OK)
       {
         // The Tag is replaced with the edited filter, so later saves and exports read the new
@@ -110,7 +110,7 @@ public sealed partial class MonitorSettingsForm : Form
         foreach (SqlServerQueryFilter f in filters.Items)
           sourceItems.Add(new RalleZa.Configuration.ImportExport.Item(f, f.DisplayName));
 
-        RalleZa.Configuration.ImportExport importExport = new RalleZa.Configuration.ImportExport(RalleZa.Resources.FormCaptionSelectedSQLServerQueriesForImport,
+        using RalleZa.Configuration.ImportExport importExport = new RalleZa.Configuration.ImportExport(RalleZa.Resources.FormCaptionSelectedSQLServerQueriesForImport,
           true, sourceItems);
         if (importExport.ShowDialog() == DialogResult.OK)
         {
@@ -155,7 +155,7 @@ public sealed partial class MonitorSettingsForm : Form
       sourceItems.Add(new RalleZa.Configuration.ImportExport.Item(filter, filter.DisplayName));
     }
 
-    RalleZa.Configuration.ImportExport importExport = new RalleZa.Configuration.ImportExport(RalleZa.Resources.FormCaptionSelectedSQLServerQueriesForImport,
+    using RalleZa.Configuration.ImportExport importExport = new RalleZa.Configuration.ImportExport(RalleZa.Resources.FormCaptionSelectedSQLServerQueriesForImport,
       false, sourceItems);
     if (importExport.ShowDialog() == DialogResult.OK)
     {
@@ -326,7 +326,7 @@ public sealed partial class MonitorSettingsForm : Form
 
   private void AddPingResponse(object sender, EventArgs e)
   {
-    PingSettingsForm configForm = new PingSettingsForm();
+    using PingSettingsForm configForm = new PingSettingsForm();
     if (configForm.ShowDialog() == DialogResult.OK)
       AddPingResponseItem(configForm.ReadSettings(), true);
   }
@@ -430,7 +430,7 @@ public sealed partial class MonitorSettingsForm : Form
 
       // The editor opens on the stored response. The row is changed only when the dialog returns
       // OK.
-      PingSettingsForm configForm = new PingSettingsForm((PingResponse)lvi.Tag);
+      using PingSettingsForm configForm = new PingSettingsForm((PingResponse)lvi.Tag);
       if (configForm.ShowDialog() == DialogResult.OK)
       {
         lvi.Text = configForm.ReadSettings().Address;
@@ -483,7 +483,7 @@ public sealed partial class MonitorSettingsForm : Form
           sourceItems.Add(new RalleZa.Configuration.ImportExport.Item(pr,
             pr.Address + (string.IsNullOrWhiteSpace(pr.AliasName) ? string.Empty : RalleZa.Resources.PingDeviceAlias + pr.AliasName + RalleZa.Resources.PingDeviceAlias2)));
 
-        RalleZa.Configuration.ImportExport importExport =
+        using RalleZa.Configuration.ImportExport importExport =
           new RalleZa.Configuration.ImportExport(RalleZa.Resources.FormCaptionSelectedPingedDevicesOpen, true, sourceItems);
         if (importExport.ShowDialog() == DialogResult.OK)
         {
@@ -526,7 +526,7 @@ public sealed partial class MonitorSettingsForm : Form
         pr.Address + (string.IsNullOrWhiteSpace(pr.AliasName) ? string.Empty : RalleZa.Resources.PingDeviceAlias + pr.AliasName + RalleZa.Resources.PingDeviceAlias2)));
     }
 
-    RalleZa.Configuration.ImportExport importExport =
+    using RalleZa.Configuration.ImportExport importExport =
       new RalleZa.Configuration.ImportExport(RalleZa.Resources.FormCaptionSelectedPingedDevicesOpen, false, sourceItems);
     if (importExport.ShowDialog() == DialogResult.OK)
     {
@@ -636,7 +636,7 @@ public sealed partial class MonitorSettingsForm : Form
 
   private void AddSslCertificate(object sender, EventArgs e)
   {
-    EditSSLCertificate sslEditor = new EditSSLCertificate();
+    using EditSSLCertificate sslEditor = new EditSSLCertificate();
     if (sslEditor.ShowDialog() == DialogResult.OK)
     {
       // AddSslCertificateItem returns null for a null certificate. In that case nothing is
@@ -692,7 +692,7 @@ public sealed partial class MonitorSettingsForm : Form
   {
     if (this.listViewUpdates.SelectedItems.Count == 1)
     {
-      EditSSLCertificate sslEditor = new EditSSLCertificate((SSLCertificate)(this.listViewUpdates.SelectedItems[0].Tag));
+      using EditSSLCertificate sslEditor = new EditSSLCertificate((SSLCertificate)(this.listViewUpdates.SelectedItems[0].Tag));
       if (sslEditor.ShowDialog() == DialogResult.OK)
       {
         this.listViewUpdates.SelectedItems[0].Text = sslEditor.Certificate.ServerName;
@@ -800,7 +800,7 @@ public sealed partial class MonitorSettingsForm : Form
   #region Website Tab
   private void AddUrl(object sender, EventArgs e)
   {
-    EditUrl urlConfigurator = new EditUrl();
+    using EditUrl urlConfigurator = new EditUrl();
     if (urlConfigurator.ShowDialog() == DialogResult.OK)
     {
       // AddUrlItem returns null for a null URL. The selection is moved only when a row was
@@ -852,7 +852,7 @@ public sealed partial class MonitorSettingsForm : Form
   {
     if (this.listViewSecurity.SelectedItems.Count == 1)
     {
-      EditUrl urlConfigurator = new EditUrl((WebUrl)(this.listViewSecurity.SelectedItems[0].Tag));
+      using EditUrl urlConfigurator = new EditUrl((WebUrl)(this.listViewSecurity.SelectedItems[0].Tag));
       if (urlConfigurator.ShowDialog() == DialogResult.OK)
       {
         this.listViewSecurity.SelectedItems[0].Text = urlConfigurator.Url.Name;
@@ -959,7 +959,7 @@ public sealed partial class MonitorSettingsForm : Form
 
   private void AddAzureSubscription(object sender, EventArgs e)
   {
-    AzureSubscriptionForm addSubscription = new AzureSubscriptionForm();
+    using AzureSubscriptionForm addSubscription = new AzureSubscriptionForm();
     if (addSubscription.ShowDialog() == DialogResult.OK)
     {
       AddAzureSubscriptionItem(addSubscription.ReadSettings(), true);
@@ -1010,7 +1010,7 @@ public sealed partial class MonitorSettingsForm : Form
   {
     if (this.listViewPrinters.SelectedItems.Count == 1)
     {
-      AzureSubscriptionForm addSubscription = new AzureSubscriptionForm(this.listViewPrinters.SelectedItems[0].Tag as AzureSubscriptionSettings);
+      using AzureSubscriptionForm addSubscription = new AzureSubscriptionForm(this.listViewPrinters.SelectedItems[0].Tag as AzureSubscriptionSettings);
 
       if (addSubscription.ShowDialog() == DialogResult.OK)
       {

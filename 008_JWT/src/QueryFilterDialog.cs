@@ -133,6 +133,9 @@ public sealed class QueryFilterDialog : Form
 					// the flag must be set before Close.
 					this.canClose = true;
 
+					// Mono asked FormClosing when the button set its result, before this handler,
+					// so the result is set again here.
+					this.DialogResult = DialogResult.OK;
 					this.Close();
 				}
 			}
@@ -503,7 +506,7 @@ public sealed class QueryFilterDialog : Form
 				columnLookup[colName] = dataCol;
 			}
 
-			var editForm = new QueryFilterForm(columnLookup.Values);
+			using var editForm = new QueryFilterForm(columnLookup.Values);
 
 			if (editForm.ShowDialog() == DialogResult.OK)
 			{
@@ -738,7 +741,7 @@ public sealed class QueryFilterDialog : Form
 				afterQueryPending = false;
 			}
 
-			var editForm = new QueryFilterForm(newFromAdd ? null : columnLookup.Values, newFromAdd, condition);
+			using var editForm = new QueryFilterForm(newFromAdd ? null : columnLookup.Values, newFromAdd, condition);
 
 			if (editForm.ShowDialog() == DialogResult.OK)
 			{

@@ -129,6 +129,9 @@ public sealed class QueryFilterForm : Form
 		MonitoredInstanceSetupForm_OKButton(_isManual);
 
         _isClosed = true;
+		// Mono asked FormClosing when the button set its result, before this handler, so the
+		// result is set again here.
+		DialogResult = DialogResult.OK;
 		Close();
 	}
 

@@ -150,7 +150,7 @@ public sealed class RulesControl : UserControl
             Button add = new Button { Text = "Add condition", AutoSize = true };
             add.Click += (sender, e) =>
             {
-                EditPerformanceCounterCondition dialog = new EditPerformanceCounterCondition();
+                using EditPerformanceCounterCondition dialog = new EditPerformanceCounterCondition();
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
                     conditions.Items.Add(dialog.CounterCondition);

@@ -264,11 +264,18 @@ public sealed class SnmpAgentEditForm : Form
 	private void buttonCancel_Click(object sender, EventArgs e)
 	{
 		this._allowClose = true;
+		// Mono raises FormClosing when the button sets its result, before this handler; the
+		// result is set again once the flag allows the close.
+		this.DialogResult = DialogResult.Cancel;
 	}
 
 	private void buttonOK_Click(object sender, EventArgs e)
 	{
 		this._allowClose = this.ValidateFormValues();
+		if (this._allowClose)
+		{
+			this.DialogResult = DialogResult.OK;
+		}
 	}
 
 	private bool ValidateFormValues()
@@ -342,7 +349,7 @@ public sealed class SnmpAgentEditForm : Form
 
 	private void buttonQuery_Click(object sender, EventArgs e)
 	{
-		SnmpVariableEditor variableEditor = new SnmpVariableEditor(this.GetCrawlerInstance(), this._entityCurrent);
+		using SnmpVariableEditor variableEditor = new SnmpVariableEditor(this.GetCrawlerInstance(), this._entityCurrent);
 		if (variableEditor.ShowDialog() != DialogResult.OK)
 		{
 			return;
@@ -380,7 +387,7 @@ public sealed class SnmpAgentEditForm : Form
 		{
 			return;
 		}
-		SnmpVariableEditor variableEditor = new SnmpVariableEditor(this.GetCrawlerInstance(), this._entityCurrent, this.listVariables.SelectedItems[0].Tag as SNMPConfigAgentVariable);
+		using SnmpVariableEditor variableEditor = new SnmpVariableEditor(this.GetCrawlerInstance(), this._entityCurrent, this.listVariables.SelectedItems[0].Tag as SNMPConfigAgentVariable);
 		if (variableEditor.ShowDialog() != DialogResult.OK)
 		{
 			return;

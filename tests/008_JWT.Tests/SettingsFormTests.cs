@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -34,6 +35,74 @@ namespace PCMonitorManager.Tests
         private static void Call(MonitorSettingsForm form, string method, params object[] arguments)
         {
             typeof(MonitorSettingsForm).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, arguments);
+        }
+
+        private static string PageOf(Control control)
+        {
+            while (!(control is TabPage))
+            {
+                control = control.Parent;
+            }
+            return control.Text;
+        }
+
+        [Fact]
+        public void Form_PutsEachListOnItsPageAndOneControlPerSettingSwitchesIt()
+        {
+            RuntimeSettings.SendNotificationOnEventLogFilters = true;
+            RuntimeSettings.SendNotificationOnLowHDDSpace = true;
+
+            using (MonitorSettingsForm form = new MonitorSettingsForm(new string[0]))
+            {
+                Assert.Equal("Ports", PageOf(Control<ListView>(form, "listViewCertificates")));
+                Assert.Equal(4, Control<ListView>(form, "listViewCertificates").Columns.Count);
+                Assert.Equal("SSL certificates", PageOf(Control<ListView>(form, "listViewUpdates")));
+                Assert.Equal("Performance counters", PageOf(Control<TreeView>(form, "tvwWebManual_Counters")));
+                Assert.Equal("Processes", PageOf(Control<ListView>(form, "listViewPerformance")));
+                Assert.Equal("File watch", PageOf(Control<ListView>(form, "listViewProcesses")));
+                Assert.Equal("Disks", PageOf(Control<ListView>(form, "listViewHardware")));
+
+                // The boxes that load and save the settings switch the lists' buttons, at once.
+                Assert.True(Control<Button>(form, "_buttonEventLogDetails").Enabled);
+                Assert.True(Control<Button>(form, "_buttonAddLimit").Enabled);
+                Control<CheckBox>(form, "checkBoxSendNotificationOnEventLogFilters").Checked = false;
+                Control<CheckBox>(form, "checkBoxSendNotificationOnLowHDDSpace").Checked = false;
+                Assert.False(Control<Button>(form, "_buttonEventLogDetails").Enabled);
+                Assert.False(Control<Button>(form, "_buttonAddLimit").Enabled);
+            }
+        }
+
+        [Fact]
+        public void Form_ListsConditionsAndDrivesByName()
+        {
+            HardDrive drive = ComputerDetails.GetHardDrives(null)[0];
+            RuntimeSettings.PerformanceCounterConditions = new List<CounterCondition> { new CounterCondition { Name = "heap too big", Counter = new Counter { CategoryName = ".NET CLR Memory", Name = "# Bytes in all Heaps" }, Comparator = ValueComparator.GREATER_THAN, Value = 500000000, Minutes = 5 } };
+            RuntimeSettings.ProcessConditions = new List<ProcessCondition> { new ProcessCondition { ProcessName = "nginx", SendNotificationWhenStopped = true } };
+            RuntimeSettings.HDDList = new List<HDDLimit> { new HDDLimit { Id = drive.Id, UsePercentage = true, Percentage = 20 } };
+
+            using (MonitorSettingsForm form = new MonitorSettingsForm(new string[0]))
+            {
+                Assert.Equal("heap too big", Control<ListView>(form, "counterConditionList").Items[0].Text);
+                Assert.Equal("nginx", Control<ListView>(form, "listViewPerformance").Items[0].Text);
+                Assert.Equal(drive.GetDisplayString(), Control<ListView>(form, "listViewHardware").Items[0].Text);
+            }
+        }
+
+        [Fact]
+        public void MailboxPicker_ReturnsOkWithAValidMailbox()
+        {
+            ExchangeMonitoredMailbox offered = new ExchangeMonitoredMailbox { Identifier = "jdoe", DisplayName = "John Doe", UserPrincipalName = "jdoe@example.com", SizeThreshold = 2 };
+            using (MailboxPickerDialog dialog = new MailboxPickerDialog(new List<ExchangeMonitoredMailbox> { offered }, new List<ExchangeMonitoredMailbox>()))
+            {
+                dialog.Shown += (sender, e) =>
+                {
+                    ((ComboBox)typeof(MailboxPickerDialog).GetField("mailboxList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).SelectedIndex = 0;
+                    ((Button)typeof(MailboxPickerDialog).GetField("okayButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+                };
+
+                Assert.Equal(DialogResult.OK, dialog.ShowDialog());
+                Assert.Equal("jdoe@example.com", dialog.BuildMailbox().UserPrincipalName);
+            }
         }
 
         [Fact]

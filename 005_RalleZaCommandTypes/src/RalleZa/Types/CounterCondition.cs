@@ -36,5 +36,11 @@ namespace RalleZa.Types
                 return BitConverter.ToString(md5.ComputeHash(Encoding.UTF8.GetBytes(Counter?.CategoryName + "|" + Counter?.InstanceName + "|" + Counter?.Name + "|" + Comparator?.Id + "|" + Value + "|" + Minutes))).Replace("-", string.Empty);
             }
         }
+
+        /// <summary>The condition as its alert names it: its name.</summary>
+        public override string ToString()
+        {
+            return Name;
+        }
     }
 }

@@ -47,5 +47,11 @@ namespace RalleZa.Types
         {
             return string.IsNullOrEmpty(Path) || Path == GetName() ? GetName() : GetName() + " (" + Path + ")";
         }
+
+        /// <summary>The drive as lists show it: name and path, as GetDisplayString.</summary>
+        public override string ToString()
+        {
+            return GetDisplayString();
+        }
     }
 }

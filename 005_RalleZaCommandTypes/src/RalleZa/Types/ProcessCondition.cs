@@ -64,5 +64,11 @@ namespace RalleZa.Types
                 return BitConverter.ToString(hash).Replace("-", string.Empty);
             }
         }
+
+        /// <summary>The condition as its list shows it: the process's name.</summary>
+        public override string ToString()
+        {
+            return ProcessName;
+        }
     }
 }
