@@ -57,8 +57,9 @@ Answers (DataContract XML, namespace http://schemas.datacontract.org/2004/07/Ral
 - The add-on calls, as a server without the add-ons' licence answers them, from "addons" of the
   data file: GetAddons lists its "statuses" (the add-ons the server has for the agent), GetAddon
   gives one (an add-on not there: only its type id); SetAddonStatus(es)/SetAddonStatusDetails
-  answer the server's status of each add-on with the agent's status and installation id (never
-  over quota); GetAddonSettings/GetAddonGeneralSettings give "settings"/"generalSettings" by
+  answer the server's status of each add-on with the agent's status and installation id. Every
+  status it answers is over quota (IsOverQuota), whatever the data file says, but for the add-on
+  types a caller granted at POST /admin/quota (kept in memory only); GetAddonSettings/GetAddonGeneralSettings give "settings"/"generalSettings" by
   type id (Settings in base64), null where none; GetAddonLicense gives no hash;
   ProcessWindowsUpdatesV2 answers each available update with its "approvals" entry by KB
   article (else NotApplicable); GetCVEInfoForKbArticles knows no CVE; GetSoftwareFeeds gives
@@ -69,6 +70,8 @@ Admin interface on the same port (JSON):
   "computer": "<computer identifier>"} queues a command (without "computer": for the next
   computer that checks in) and answers it with its Identifier; GET /admin/commands lists the
   commands not handed out yet.
+- POST /admin/quota {"addonTypeId": N}: the statuses of that add-on type are answered within its
+  quota from then on (a test's grant); answers the granted type ids.
 - GET /admin/computers: the registered computers by identifier, with their ids.
 - GET /admin/received: how many calls each operation got; GET /admin/received/<Op>: the calls
   of <Op> in order, each {"time", "parameters"}. A parameter reads as a string, null (nil), or
@@ -252,6 +255,7 @@ class ManagementServer:
         self.configurations = {}
         self.next_request = 1
         self.next_computer = 0
+        self.quota = set()
 
     def queue_command(self, command, arguments, computer):
         with self.lock:
@@ -376,13 +380,16 @@ class ManagementServer:
         held = {int(s["AddonTypeId"]): s for s in addons.get("statuses", [])}
         type_id = parameters.get("addonTypeId") or parameters.get("addonId")
 
+        def quota(answer):
+            return dict(answer, IsOverQuota=int(answer["AddonTypeId"]) not in self.quota)
+
         def status(sent):
-            return dict(held.get(int(sent["AddonTypeId"]), {"AddonTypeId": sent["AddonTypeId"], "Active": False}),
-                        Status=sent.get("Status"), InstallationId=sent.get("InstallationId"), IsOverQuota=False)
+            return quota(dict(held.get(int(sent["AddonTypeId"]), {"AddonTypeId": sent["AddonTypeId"], "Active": False}),
+                              Status=sent.get("Status"), InstallationId=sent.get("InstallationId")))
         if operation == "GetAddons":
-            return {"Addons": Items("AddonAgentStatus", list(held.values()))}
+            return {"Addons": Items("AddonAgentStatus", [quota(s) for s in held.values()])}
         if operation == "GetAddon":
-            return held.get(int(type_id), {"AddonTypeId": type_id})
+            return quota(held.get(int(type_id), {"AddonTypeId": type_id}))
         if operation in ("SetAddonStatus", "SetAddonStatusDetails"):
             return status(parameters["status"])
         if operation == "SetAddonStatuses":
@@ -454,6 +461,14 @@ def make_handler(server):
         def do_POST(self):
             length = int(self.headers.get("Content-Length", "0"))
             body = self.rfile.read(length)
+            if self.path.split("?")[0].rstrip("/") == "/admin/quota":
+                try:
+                    granted = int(json.loads(body.decode("utf-8"))["addonTypeId"])
+                except (ValueError, KeyError, TypeError):
+                    return self.reply_json(400, {"error": 'expected {"addonTypeId": ID}'})
+                with server.lock:
+                    server.quota.add(granted)
+                    return self.reply_json(200, sorted(server.quota))
             if self.path.split("?")[0].rstrip("/") == "/admin/commands":
                 try:
                     command = json.loads(body.decode("utf-8"))

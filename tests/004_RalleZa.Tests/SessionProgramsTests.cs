@@ -196,6 +196,8 @@ namespace PCMonitorSrv.Tests
         public RebootPromptFromTheAgentTests()
         {
             Directory.CreateDirectory(Path.Combine(settings, "registry", "LocalMachine", "software", "microsoft", "windows", "currentversion", "component based servicing", "rebootpending"));
+            // The server grants the OS patch add-on its quota (the stand-in answers every add-on over it).
+            AgentProcess.Admin(server, "quota", new JObject { ["addonTypeId"] = 2 }.ToString());
             agent = AgentProcess.Start(settings, "PatchingCanRebootOnSchedule", "secret1", server.Address);
             helper = SessionProgramsTests.RunHelper(settings, string.Empty);
         }

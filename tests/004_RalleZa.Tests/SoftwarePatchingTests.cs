@@ -62,6 +62,8 @@ namespace RalleZa.Agent.Tests
             };
             data["feeds"] = JObject.FromObject(new { main = new { Products = new[] { new { Id = product, Name = "Test product", Version = "1.2.0", Package = "/packages/product.zip" } } } });
             server = new StandInServer("management-server", "management_server_stub.py", data.ToString());
+            // The server grants the OS patch add-on its quota (the stand-in answers every add-on over it).
+            Admin("quota", new JObject { ["addonTypeId"] = 2 }.ToString());
             agent = AgentProcess.Start(settings, "DebugLog", "secret1", server.Address);
             WaitFor(() => Admin("received")["GetAddonSettings"] != null);
 
@@ -76,6 +78,21 @@ namespace RalleZa.Agent.Tests
             SoftwareUpdate unknown = Updates().First(u => u.Id == "unknown-product");
             Assert.True(unknown.Failed);
             Assert.Equal((uint)InstallerClient.SMClientExitCode.ProductDoesNotExist, unknown.ErrorCode);
+        }
+
+        /// <summary>
+        /// Without the quota the server answers the OS patch add-on over it: the agent marks the
+        /// add-on for removal (its next status has no settings and no installation) and does not ask
+        /// for the policy the server holds for it.
+        /// </summary>
+        [Fact]
+        public void WithoutItsQuotaTheAddonIsMarkedForRemovalAndItsPolicyIsNotAsked()
+        {
+            server = new StandInServer("management-server", "management_server_stub.py");
+            agent = AgentProcess.Start(settings, "DebugLog", "secret1", server.Address);
+
+            WaitFor(() => Admin("received/SetAddonStatus").Any(call => (string)call["parameters"]["status"]["AddonTypeId"] == "2" && (string)call["parameters"]["status"]["SettingsId"] == "-1"));
+            Assert.Null(Admin("received")["GetAddonSettings"]);
         }
 
         /// <summary>The software updates of the OS patch events the agent reported, in order.</summary>
