@@ -59,8 +59,9 @@ Answers (DataContract XML, namespace http://schemas.datacontract.org/2004/07/Ral
   gives one (an add-on not there: only its type id); SetAddonStatus(es)/SetAddonStatusDetails
   answer the server's status of each add-on with the agent's status and installation id. Every
   status it answers is over quota (IsOverQuota), whatever the data file says, but for the add-on
-  types a caller granted at POST /admin/quota (kept in memory only); GetAddonSettings/GetAddonGeneralSettings give "settings"/"generalSettings" by
-  type id (Settings in base64), null where none; GetAddonLicense gives no hash;
+  types a caller granted at POST /admin/quota (kept in memory only); GetAddonSettings and
+  GetAddonGeneralSettings give "settings"/"generalSettings" by type id (Settings in base64), null
+  where none; GetAddonLicense gives no hash;
   ProcessWindowsUpdatesV2 answers each available update with its "approvals" entry by KB
   article (else NotApplicable); GetCVEInfoForKbArticles knows no CVE; GetSoftwareFeeds gives
   "softwareFeeds"; BitdefenderGetDownloadLink gives no link (null).
