@@ -282,7 +282,7 @@ namespace RalleZa.Agent.Tests
             Assert.Null(Sent(osPatch, () => AddonManager.HandleStartCommand(Arguments(osPatch))).LicenseHash);
 
             // The server answers the next status with the add-on over its quota.
-            agent.Server.OverQuota = osPatch;
+            agent.Server.Granted = new[] { AddonType.EDR.Id };
             try
             {
                 Sent(osPatch, () => AddonManager.HandleStartCommand(Arguments(osPatch)));
@@ -293,7 +293,7 @@ namespace RalleZa.Agent.Tests
             }
             finally
             {
-                agent.Server.OverQuota = 0;
+                agent.Server.Granted = new[] { osPatch, AddonType.EDR.Id };
             }
         }
 
@@ -443,6 +443,8 @@ namespace RalleZa.Agent.Tests
                 service.SupportedFeatures = new ServerSupportedFeatures { SupportsPatchHistoryDetails = true };
 
                 Server = new AddonServer();
+                // The add-ons these tests run are within their quota.
+                Server.Granted = new[] { AddonType.OS_PATCH.Id, AddonType.EDR.Id };
                 Server.SettingsOfOsPatch = Settings(40, 1, new Policy
                 {
                     Type = PatchPolicyType.WindowsUpdates,
@@ -474,8 +476,8 @@ namespace RalleZa.Agent.Tests
 
             public volatile Func<AvailableUpdate[], UpdateEvaluationResult[]> Evaluate = available => new UpdateEvaluationResult[0];
 
-            /// <summary>The add-on type whose status the server answers as over its quota.</summary>
-            public volatile int OverQuota;
+            /// <summary>The add-on types the test grants a quota; the server answers every other one over its quota.</summary>
+            public volatile int[] Granted = new int[0];
 
             /// <summary>Whether the batch status call is missing on the server.</summary>
             public volatile bool NoBatch;
@@ -516,7 +518,7 @@ namespace RalleZa.Agent.Tests
                         return new AgentAddons { Addons = new[] { Installed(AddonType.OS_PATCH.Id), Installed(AddonType.EDR.Id) } };
                     case nameof(IRequestManager.GetAddon):
                         int id = (int)args[0];
-                        return id == AddonType.OS_PATCH.Id || id == AddonType.EDR.Id ? Installed(id) : new AddonAgentStatus { AddonTypeId = id };
+                        return id == AddonType.OS_PATCH.Id || id == AddonType.EDR.Id ? Installed(id) : new AddonAgentStatus { AddonTypeId = id, IsOverQuota = true };
                     case nameof(IRequestManager.SetAddonStatus):
                         return Echo((AddonAgentStatus)args[0]);
                     case nameof(IRequestManager.SetAddonStatuses):
@@ -554,20 +556,20 @@ namespace RalleZa.Agent.Tests
                     Status = (long)(AddonStatus.Active | AddonStatus.Installed),
                     SettingsId = osPatch ? settings.Id : 0,
                     SettingsVersion = osPatch ? settings.Version : 0,
-                    LicenseStatus = 1
+                    LicenseStatus = 1,
+                    IsOverQuota = !Granted.Contains(addonTypeId)
                 };
             }
 
             /// <summary>
             /// The server's answer to a status: its own view of the add-on's settings, with the
-            /// agent's identity, over quota when the test says so.
+            /// agent's identity, over quota unless the test granted its type.
             /// </summary>
             private AddonAgentStatus Echo(AddonAgentStatus status)
             {
                 AddonAgentStatus answer = Installed(status.AddonTypeId);
                 answer.Status = status.Status;
                 answer.InstallationId = status.InstallationId;
-                answer.IsOverQuota = OverQuota == status.AddonTypeId;
                 if (status.AddonTypeId != AddonType.OS_PATCH.Id && status.AddonTypeId != AddonType.EDR.Id)
                 {
                     answer.Active = false;
