@@ -113,7 +113,10 @@ public sealed partial class MonitorClient
         string serverUrl
     )
     {
-        if ( RuntimeSettings.SyncRequired == true )
+        // As on the agent's secure path, a sync is also needed while no agent token is stored: an
+        // agent the server keeps on its plain channel never syncs, and its keys are what the secure
+        // channel is opened with.
+        if ( RuntimeSettings.SyncRequired == true || RuntimeSettings.AgentToken == null )
         {
             // Sync2 runs over the plain channel, since Sync2 throws on a secure client.
             using ( var monitorClient = MonitorClient.Create( serverAddress, password.Copy(), useProxySetting, proxySettings, isUrl, serverUrl, null ) )

@@ -572,42 +572,48 @@ public sealed partial class MonitorSettingsForm : Form
   void ShowConnectDialog()
   {
     var connected = false;
-    var connectDialog = new ServerConnectDialog(this.useDefaultProxyRadio.Checked, this.BuildProxySettings());
-    if(connectDialog.ShowDialog() != DialogResult.OK)
-      return;
-    // Token sign-in only clears the account fields. The token itself is not set here.
-    if(connectDialog.IsTokenAuthentication())
+    using(var connectDialog = new ServerConnectDialog(this.useDefaultProxyRadio.Checked, this.BuildProxySettings()))
     {
-      this.ResetAccountState();
-      connected = true;
-    }
-    else if(connectDialog.RequiresGroupSelection())
-    {
-      var groupPicker = new GroupPickerForm(connectDialog.GetUsername(), connectDialog.GetPassword(), this.useDefaultProxyRadio.Checked, this.BuildProxySettings(), connectDialog.IsCustomServer(), connectDialog.GetServerAddress());
-      // A group choice is accepted only when both the token and the full name are non-blank.
-      // Otherwise nothing changes and connected stays false.
-      if(groupPicker.ShowDialog() == DialogResult.OK && !string.IsNullOrWhiteSpace(groupPicker.GetJwt()) && !string.IsNullOrWhiteSpace(groupPicker.GetFullName()))
+      if(connectDialog.ShowDialog() != DialogResult.OK)
+        return;
+      // Token sign-in only clears the account fields. The token itself is not set here.
+      if(connectDialog.IsTokenAuthentication())
       {
         this.ResetAccountState();
-        RuntimeSettings.AuthenticationToken = groupPicker.GetJwt();
-        RuntimeSettings.GroupName = groupPicker.GetFullName();
         connected = true;
       }
-    }
-    else
-    {
-      var accountDialog = new AccountConnectDialog(connectDialog.GetUsername(), connectDialog.GetPassword(), this.useDefaultProxyRadio.Checked, this.BuildProxySettings(), connectDialog.IsCustomServer(), connectDialog.GetServerAddress());
-      if(accountDialog.ShowDialog() == DialogResult.OK)
+      else if(connectDialog.RequiresGroupSelection())
       {
-        this.ResetTokenState();
-        RuntimeSettings.AccountUsername = connectDialog.GetUsername();
-        RuntimeSettings.AccountPassword = SecureTextBox.GetSecureText(connectDialog.GetPassword());
-        RuntimeSettings.UseCustomServer = connectDialog.IsCustomServer();
-        RuntimeSettings.CustomServerAddress = connectDialog.GetServerAddress();
-        // A blank group name from the dialog is replaced with a fixed looked-up default.
-        RuntimeSettings.GroupName = string.IsNullOrWhiteSpace(accountDialog.GetGroupName()) ? StringLookup.GetString(-1110275524) : accountDialog.GetGroupName();
-        this.groupNameTextBox.Text = RuntimeSettings.GroupName;
-        connected = true;
+        using(var groupPicker = new GroupPickerForm(connectDialog.GetUsername(), connectDialog.GetPassword(), this.useDefaultProxyRadio.Checked, this.BuildProxySettings(), connectDialog.IsCustomServer(), connectDialog.GetServerAddress()))
+        {
+          // A group choice is accepted only when both the token and the full name are non-blank.
+          // Otherwise nothing changes and connected stays false.
+          if(groupPicker.ShowDialog() == DialogResult.OK && !string.IsNullOrWhiteSpace(groupPicker.GetJwt()) && !string.IsNullOrWhiteSpace(groupPicker.GetFullName()))
+          {
+            this.ResetAccountState();
+            RuntimeSettings.AuthenticationToken = groupPicker.GetJwt();
+            RuntimeSettings.GroupName = groupPicker.GetFullName();
+            connected = true;
+          }
+        }
+      }
+      else
+      {
+        using(var accountDialog = new AccountConnectDialog(connectDialog.GetUsername(), connectDialog.GetPassword(), this.useDefaultProxyRadio.Checked, this.BuildProxySettings(), connectDialog.IsCustomServer(), connectDialog.GetServerAddress()))
+        {
+          if(accountDialog.ShowDialog() == DialogResult.OK)
+          {
+            this.ResetTokenState();
+            RuntimeSettings.AccountUsername = connectDialog.GetUsername();
+            RuntimeSettings.AccountPassword = SecureTextBox.GetSecureText(connectDialog.GetPassword());
+            RuntimeSettings.UseCustomServer = connectDialog.IsCustomServer();
+            RuntimeSettings.CustomServerAddress = connectDialog.GetServerAddress();
+            // A blank group name from the dialog is replaced with a fixed looked-up default.
+            RuntimeSettings.GroupName = string.IsNullOrWhiteSpace(accountDialog.GetGroupName()) ? StringLookup.GetString(-1110275524) : accountDialog.GetGroupName();
+            this.groupNameTextBox.Text = RuntimeSettings.GroupName;
+            connected = true;
+          }
+        }
       }
     }
     // The status and control states are refreshed even when nothing connected, because a cancelled

@@ -238,8 +238,10 @@ public sealed partial class MonitorSettingsForm
         }
     }
 
+    /// <summary>The end of a reset: its wait dialog closes, and the page shows the account gone.</summary>
     private void RefreshAndNotify()
     {
+        HideWaitDialog();
         RefreshAccountInfo();
         UpdateServiceStatusDisplay();
         UpdateControlStates();

@@ -2,12 +2,24 @@
 """Stand-in for the management server that the agent (004) checks in with and that the manager UI
 (008) talks to: the server's IServer/ISecureServer SOAP service.
 
-It listens on 127.0.0.1 only, plain HTTP (the agent's channel with its secure channel off). Every
-POST with a SOAPAction "http://tempuri.org/IServer/<Op>" (or ISecureServer), to any path, is one
-SOAP 1.1 call of operation <Op>: the parameters the caller sends are kept by operation, and the
+It listens on 127.0.0.1 only, plain HTTP (the agent's channel with its secure channel off) and, on
+the same port, HTTPS with server.pem beside it (a self-signed certificate for 127.0.0.1, made with
+openssl for this stand-in): a connection whose first byte opens a TLS handshake is served over TLS.
+Every POST with a SOAPAction "http://tempuri.org/IServer/<Op>" (or ISecureServer), to any path, is
+one SOAP 1.1 call of operation <Op>: the parameters the caller sends are kept by operation, and the
 reply is <OpResponse xmlns="http://tempuri.org/"> with an <OpResult> where the operation has an
 answer here, empty otherwise (a void operation's reply; a caller of any other operation reads
-null or its type's default).
+null or its type's default). CreateInternalRequest (the sign-up in the browser) is answered with
+the ActionNotSupported fault of a server without it.
+
+The secure channel's message security (version 2, AES-256): Sync takes the caller's RSA public key
+(K: base64 of its XML) and answers a new client token (CT) with a new AES key and IV, encrypted
+with that key (AK: RSA-OAEP with SHA-1 of the key bytes followed by the 16 IV bytes; SV 2, no
+server key). A request whose body is <Z> (base64 of a SecureMessage XML, whose D is the AES-CBC,
+zero-padded, of the base64 of the operation element) is decrypted with the key of the token in its
+X-Jalnelin-CToken header, answered as the plain call of its operation is, and the reply encrypted
+the same way; a token it does not know is answered with the ResyncMessageSecurityFault that makes
+the caller sync again (keys are kept in memory only).
 
 Answers (DataContract XML, namespace http://schemas.datacontract.org/2004/07/RalleZa.Types):
 - RegisterComputer (and its Windows/Linux/Mac forms) and RegisterSystem with System information
@@ -88,12 +100,19 @@ import io
 import json
 import os
 import re
+import socket
+import ssl
 import sys
 import threading
+import uuid
 import zipfile
 import xml.etree.ElementTree as ET
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from xml.sax.saxutils import escape
+
+from cryptography.hazmat.primitives import hashes
+from cryptography.hazmat.primitives.asymmetric import padding, rsa
+from cryptography.hazmat.primitives.ciphers import Cipher, algorithms, modes
 
 SOAP_NS = "http://schemas.xmlsoap.org/soap/envelope/"
 XSI_NS = "http://www.w3.org/2001/XMLSchema-instance"
@@ -116,6 +135,13 @@ REFUSED = ("BlockUnblockMobileDevice", "ChangeAccountPassword", "ChangeEmailAddr
            "CreateAccount", "DeleteGroupPolicy", "DeleteMobileDevice", "EmailAddressIsAvailable", "RemoveRegisteredComputer",
            "ResetAccountPassword", "ResetPassword", "SendPasswordResetCode", "SendUsernameReminder", "UpdateAccountInfo",
            "UsernameIsAvailable", "ValidateTwoStepAuthentication")
+# What WCF answers an operation the service does not have (SOAP 1.1, no addressing).
+NOT_SUPPORTED = ('<s:Fault><faultcode xmlns:a="http://schemas.microsoft.com/ws/2005/05/addressing/none">a:ActionNotSupported'
+                 '</faultcode><faultstring xml:lang="en-US">The message with Action \'%s\' cannot be processed at the receiver, '
+                 'due to a ContractFilter mismatch at the EndpointDispatcher.</faultstring></s:Fault>')
+RESYNC = ('<s:Fault><faultcode>s:Client</faultcode><faultstring xml:lang="en-US">%s</faultstring><detail><ResyncMessageSecurityFault '
+          'xmlns="http://schemas.datacontract.org/2004/07/ELLEDEX.Framework.Utils.Security"><Reason>%s</Reason>'
+          '</ResyncMessageSecurityFault></detail></s:Fault>')
 
 
 class Pairs(dict):
@@ -246,6 +272,32 @@ def edited_configuration(kept, settings):
     return ET.tostring(root, encoding="unicode")
 
 
+def aes(keys):
+    return Cipher(algorithms.AES(keys[0]), modes.CBC(keys[1]))
+
+
+def decrypt(keys, text):
+    """The operation element a secure request's <Z> carries."""
+    data = base64.b64decode(ET.fromstring(base64.b64decode(text)).findtext("D"))
+    decryptor = aes(keys).decryptor()
+    return ET.fromstring(base64.b64decode((decryptor.update(data) + decryptor.finalize()).rstrip(b"\0")))
+
+
+def encrypt(keys, xml):
+    """The <Z> text of a secure reply: the reply element's XML as the caller decrypts it."""
+    data = base64.b64encode(xml.encode("utf-8"))
+    encryptor = aes(keys).encryptor()
+    data = encryptor.update(data + b"\0" * (-len(data) % 16)) + encryptor.finalize()
+    return base64.b64encode(("<SecureMessage><D>%s</D></SecureMessage>" % base64.b64encode(data).decode("ascii")).encode("utf-8")).decode("ascii")
+
+
+def public_key(text):
+    """The RSA public key of a sync request's K (base64 of <RSAKeyValue> XML)."""
+    key = ET.fromstring(base64.b64decode(text))
+    number = lambda name: int.from_bytes(base64.b64decode(key.findtext(name)), "big")
+    return rsa.RSAPublicNumbers(number("Exponent"), number("Modulus")).public_key()
+
+
 class ManagementServer:
     def __init__(self, data):
         self.data = data
@@ -257,6 +309,8 @@ class ManagementServer:
         self.next_request = 1
         self.next_computer = 0
         self.quota = set()
+        self.sessions = {}
+        self.token = str(uuid.uuid4())
 
     def queue_command(self, command, arguments, computer):
         with self.lock:
@@ -306,6 +360,15 @@ class ManagementServer:
                     self.register(registration.get("SystemIdentifier"), registration["System"].get("Name"))
                 return {"AgentRequestIdentifier": registration.get("AgentRequestIdentifier"),
                         "Commands": Items("Request", self.take_commands(registration.get("SystemIdentifier")))}
+            if operation == "Sync":
+                request = parameters.get("request") or {}
+                keys = (os.urandom(32), os.urandom(16))
+                token = str(uuid.uuid4())
+                self.sessions[token] = keys
+                sealed = public_key(request.get("K")).encrypt(keys[0] + keys[1], padding.OAEP(
+                    mgf=padding.MGF1(hashes.SHA1()), algorithm=hashes.SHA1(), label=None))
+                return {"AK": base64.b64encode(sealed).decode("ascii"), "CT": token, "E": False, "K": None, "R": None,
+                        "ST": self.token, "SV": 2}
             if operation == "UnregisterSystem":
                 return self.account(parameters.get("username")) is not None and self.computers.pop(parameters.get("systemIdentifier"), None) is not None
             if operation in ("SetPCConfigurationXml", "SetPCConfigurationXmlWithParameters"):
@@ -483,16 +546,37 @@ def make_handler(server):
                 fault = "<s:Fault><faultcode>s:Client</faultcode><faultstring>%s</faultstring></s:Fault>" % escape(str(error))
                 return self.reply_soap(500, fault)
             action = self.headers.get("SOAPAction", "").strip('"')
+            keys = None
+            if local_name(element.tag) == "Z":
+                with server.lock:
+                    keys = server.sessions.get(self.headers.get("X-Jalnelin-CToken"))
+                try:
+                    element = decrypt(keys, element.text)
+                except (TypeError, ValueError, ET.ParseError):
+                    reason = "The message does not decrypt with the keys of its client token; synchronize again."
+                    return self.reply_soap(500, RESYNC % (reason, reason))
             operation = action.rsplit("/", 1)[-1] if action else local_name(element.tag)
             result = server.call(operation, {local_name(child.tag): to_value(child) for child in element})
+            if operation == "CreateInternalRequest":
+                return self.reply_soap(500, NOT_SUPPORTED % escape(action))
             if result is None:
                 content = '<%sResponse xmlns="%s"/>' % (operation, OPERATION_NS)
             else:
                 content = '<%sResponse xmlns="%s">%s</%sResponse>' % (operation, OPERATION_NS, to_xml(
                     operation + "Result", result, ' xmlns:a="%s" xmlns:i="%s"' % (TYPES_NS + ADDON_NAMESPACES.get(operation, ""), XSI_NS)), operation)
-            self.reply_soap(200, content)
+            self.reply_soap(200, content if keys is None else "<Z>%s</Z>" % encrypt(keys, content))
 
     return Handler
+
+
+class Server(ThreadingHTTPServer):
+    """Plain HTTP, and HTTPS on the same port for a connection that opens with a TLS handshake."""
+
+    def finish_request(self, request, client_address):
+        if request.recv(1, socket.MSG_PEEK) == b"\x16":
+            with self.tls.wrap_socket(request, server_side=True) as secure:
+                return super().finish_request(secure, client_address)
+        super().finish_request(request, client_address)
 
 
 def main():
@@ -504,7 +588,9 @@ def main():
         data = json.load(f)
     management_server = ManagementServer(data)
     management_server.folder = os.path.dirname(os.path.abspath(args.data))
-    server = ThreadingHTTPServer(("127.0.0.1", args.port), make_handler(management_server))
+    server = Server(("127.0.0.1", args.port), make_handler(management_server))
+    server.tls = ssl.SSLContext(ssl.PROTOCOL_TLS_SERVER)
+    server.tls.load_cert_chain(os.path.join(os.path.dirname(os.path.abspath(__file__)), "server.pem"))
     management_server.address = "127.0.0.1:%d" % server.server_address[1]
     print("listening http://127.0.0.1:%d/" % server.server_address[1], flush=True)
     try:

@@ -1,8 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Net;
+using System.Net.Security;
 using System.Reflection;
+using System.Security.Cryptography.X509Certificates;
 using System.ServiceModel;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using RalleZa;
@@ -168,22 +172,42 @@ namespace PCMonitorManager.Tests
             }
         }
 
-        // Reset's unregister (RunAccountSetup), on the client without a password: the stand-in has
-        // no secure channel, which the client signed in with the typed password takes.
+        // Reset (RunAccountSetup) signs in with the typed password over the server's secure channel
+        // (HTTPS, the message keys of Sync) and unregisters this computer there; the stored account
+        // is cleared either way.
         [Fact]
-        public void Reset_UnregistersThisComputerAtTheServer()
+        public void Reset_UnregistersThisComputerWithTheAccountsPasswordOnly()
         {
+            string stub = new X509Certificate2(Path.Combine(Path.GetDirectoryName(typeof(SettingsFormTests).Assembly.Location), "management-server", "server.pem")).GetCertHashString();
+            ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, errors) =>
+                errors == SslPolicyErrors.None || (certificate != null && certificate.GetCertHashString() == stub);
             using (StandInServer server = new StandInServer("management-server", "management_server_stub.py"))
-            using (MonitorClient client = MonitorClient.CreateClient("tester@example.com", null, false, null, true, server.Address))
             using (WebClient admin = new WebClient())
             {
-                // The agent registered this computer.
-                new ChannelFactory<IServer>(new BasicHttpBinding(), "http://" + server.Address + "/").CreateChannel()
-                    .RegisterComputer("tester@example.com", "secret1", new ComputerInformation { Identifier = RuntimeSettings.ComputerIdentifier, Name = "manager-test" });
-                Assert.Contains(RuntimeSettings.ComputerIdentifier, admin.DownloadString("http://" + server.Address + "/admin/computers"));
+                Func<string, string> reset = password =>
+                {
+                    // The agent registered this computer with the account the manager stored.
+                    string computer = RuntimeSettings.ComputerIdentifier;
+                    RuntimeSettings.AccountUsername = "tester@example.com";
+                    new ChannelFactory<IServer>(new BasicHttpBinding(), "http://" + server.Address + "/").CreateChannel()
+                        .RegisterComputer("tester@example.com", "secret1", new ComputerInformation { Identifier = computer, Name = "manager-test" });
+                    // The form on a thread of its own: the refresh RunAccountSetup sets for 5 seconds
+                    // later (a form timer) never fires once the thread is gone.
+                    Thread thread = new Thread(() =>
+                    {
+                        using (MonitorSettingsForm form = new MonitorSettingsForm(new string[0]))
+                        {
+                            Call(form, "RunAccountSetup", "tester@example.com", SecureTextBox.SetSecureString(password), server.Address, false);
+                        }
+                    });
+                    thread.Start();
+                    thread.Join();
+                    Assert.Equal("", RuntimeSettings.AccountUsername);
+                    return computer;
+                };
 
-                Assert.True(client.UnregisterComputer());
-                Assert.DoesNotContain(RuntimeSettings.ComputerIdentifier, admin.DownloadString("http://" + server.Address + "/admin/computers"));
+                Assert.Contains(reset("wrong-password"), admin.DownloadString("http://" + server.Address + "/admin/computers"));
+                Assert.DoesNotContain(reset("secret1"), admin.DownloadString("http://" + server.Address + "/admin/computers"));
             }
         }
     }
