@@ -363,11 +363,11 @@ class ManagementServer:
             if operation == "Sync":
                 request = parameters.get("request") or {}
                 keys = (os.urandom(32), os.urandom(16))
-                token = str(uuid.uuid4())
-                self.sessions[token] = keys
+                client_token = str(uuid.uuid4())
+                self.sessions[client_token] = keys
                 sealed = public_key(request.get("K")).encrypt(keys[0] + keys[1], padding.OAEP(
                     mgf=padding.MGF1(hashes.SHA1()), algorithm=hashes.SHA1(), label=None))
-                return {"AK": base64.b64encode(sealed).decode("ascii"), "CT": token, "E": False, "K": None, "R": None,
+                return {"AK": base64.b64encode(sealed).decode("ascii"), "CT": client_token, "E": False, "K": None, "R": None,
                         "ST": self.token, "SV": 2}
             if operation == "UnregisterSystem":
                 return self.account(parameters.get("username")) is not None and self.computers.pop(parameters.get("systemIdentifier"), None) is not None

@@ -164,6 +164,23 @@ namespace PCMonitorManager.Tests
             }
         }
 
+        [Fact]
+        public void Connect_TheGroupPickerGivesTheChosenGroupsRegistration()
+        {
+            using (StandInServer server = new StandInServer("management-server", "management_server_stub.py"))
+            using (GroupPickerForm picker = new GroupPickerForm("tester@example.com", SecureTextBox.SetSecureString("secret1"), false, null, true, server.Address))
+            {
+                // Load lists the account's groups; OK asks for the chosen one's registration.
+                typeof(Form).GetMethod("OnLoad", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(picker, new object[] { EventArgs.Empty });
+                TreeView groups = (TreeView)typeof(GroupPickerForm).GetField("groups", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(picker);
+                groups.SelectedNode = groups.Nodes[0].Nodes[1];
+
+                Assert.Null(typeof(GroupPickerForm).GetMethod("Check", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(picker, null));
+                Assert.Equal("Head office / Laptops", picker.GetFullName());
+                Assert.False(string.IsNullOrWhiteSpace(picker.GetJwt()));
+            }
+        }
+
         private static string CheckAccount(StandInServer server, string password)
         {
             using (AccountConnectDialog dialog = new AccountConnectDialog("tester@example.com", SecureTextBox.SetSecureString(password), false, null, true, server.Address))
