@@ -35,14 +35,14 @@ namespace PCMonitorManager.Tests
             Registry.LocalMachine.DeleteSubKeyTree(@"Software\" + Publisher, false);
         }
 
-        private static T Control<T>(MonitorSettingsForm form, string name)
+        private static T Control<T>(Form form, string name)
         {
-            return (T)typeof(MonitorSettingsForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
-        private static void Call(MonitorSettingsForm form, string method, params object[] arguments)
+        private static object Call(Form form, string method, params object[] arguments)
         {
-            typeof(MonitorSettingsForm).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, arguments);
+            return form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, arguments);
         }
 
         private static string PageOf(Control control)
@@ -104,8 +104,8 @@ namespace PCMonitorManager.Tests
             {
                 dialog.Shown += (sender, e) =>
                 {
-                    ((ComboBox)typeof(MailboxPickerDialog).GetField("mailboxList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).SelectedIndex = 0;
-                    ((Button)typeof(MailboxPickerDialog).GetField("okayButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+                    Control<ComboBox>(dialog, "mailboxList").SelectedIndex = 0;
+                    Control<Button>(dialog, "okayButton").PerformClick();
                 };
 
                 Assert.Equal(DialogResult.OK, dialog.ShowDialog());
@@ -171,11 +171,11 @@ namespace PCMonitorManager.Tests
             using (GroupPickerForm picker = new GroupPickerForm("tester@example.com", SecureTextBox.SetSecureString("secret1"), false, null, true, server.Address))
             {
                 // Load lists the account's groups; OK asks for the chosen one's registration.
-                typeof(Form).GetMethod("OnLoad", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(picker, new object[] { EventArgs.Empty });
-                TreeView groups = (TreeView)typeof(GroupPickerForm).GetField("groups", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(picker);
+                Call(picker, "OnLoad", EventArgs.Empty);
+                TreeView groups = Control<TreeView>(picker, "groups");
                 groups.SelectedNode = groups.Nodes[0].Nodes[1];
 
-                Assert.Null(typeof(GroupPickerForm).GetMethod("Check", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(picker, null));
+                Assert.Null(Call(picker, "Check"));
                 Assert.Equal("Head office / Laptops", picker.GetFullName());
                 Assert.False(string.IsNullOrWhiteSpace(picker.GetJwt()));
             }
@@ -185,7 +185,7 @@ namespace PCMonitorManager.Tests
         {
             using (AccountConnectDialog dialog = new AccountConnectDialog("tester@example.com", SecureTextBox.SetSecureString(password), false, null, true, server.Address))
             {
-                return (string)typeof(AccountConnectDialog).GetMethod("Check", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, null);
+                return (string)Call(dialog, "Check");
             }
         }
 
