@@ -619,13 +619,12 @@ public sealed partial class MonitorSettingsForm : Form
             // A manager is created only when the Exchange monitoring box is checked. It is built
             // from the values currently in the form, not from the saved settings.
             Exchange exchangeServer = this.CreateExchangeManager();
-            if (exchangeServer == null)
+            // When Exchange monitoring is off there is no manager to query, and the empty list is
+            // cached below.
+            if (exchangeServer != null)
             {
-                // When Exchange monitoring is off there is no manager to query. The return still
-                // runs the finally block, and the empty list is then cached below.
-                return;
+                list = exchangeServer.GetMonitorableMailboxes();
             }
-            list = exchangeServer.GetMonitorableMailboxes();
         }
         catch (Exception ex)
         {

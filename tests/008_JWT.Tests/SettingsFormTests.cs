@@ -84,15 +84,31 @@ namespace PCMonitorManager.Tests
         public void Form_ListsConditionsAndDrivesByName()
         {
             HardDrive drive = ComputerDetails.GetHardDrives(null)[0];
-            RuntimeSettings.PerformanceCounterConditions = new List<CounterCondition> { new CounterCondition { Name = "heap too big", Counter = new Counter { CategoryName = ".NET CLR Memory", Name = "# Bytes in all Heaps" }, Comparator = ValueComparator.GREATER_THAN, Value = 500000000, Minutes = 5 } };
+            RuntimeSettings.PerformanceCounterConditions = new List<CounterCondition>
+            {
+                new CounterCondition { Name = "heap too big", Counter = new Counter { CategoryName = ".NET CLR Memory", Name = "# Bytes in all Heaps" }, Comparator = ValueComparator.GREATER_THAN, Value = 500000000, Minutes = 5 },
+                new CounterCondition { Counter = new Counter { CategoryName = "Processor", InstanceName = "_Total", Name = "% Processor Time" }, Comparator = ValueComparator.GREATER_THAN, Value = 78, Minutes = 5 },
+            };
             RuntimeSettings.ProcessConditions = new List<ProcessCondition> { new ProcessCondition { ProcessName = "nginx", SendNotificationWhenStopped = true } };
             RuntimeSettings.HDDList = new List<HDDLimit> { new HDDLimit { Id = drive.Id, UsePercentage = true, Percentage = 20 } };
 
             using (MonitorSettingsForm form = new MonitorSettingsForm(new string[0]))
             {
                 Assert.Equal("heap too big", Control<ListView>(form, "counterConditionList").Items[0].Text);
+                // A condition without a name is named by its counter, comparison and value.
+                Assert.Equal("% Processor Time > 78", Control<ListView>(form, "counterConditionList").Items[1].Text);
                 Assert.Equal("nginx", Control<ListView>(form, "listViewPerformance").Items[0].Text);
                 Assert.Equal(drive.GetDisplayString(), Control<ListView>(form, "listViewHardware").Items[0].Text);
+            }
+        }
+
+        [Fact]
+        public void MailboxPicker_GetsNoMailboxesWithExchangeMonitoringOff()
+        {
+            using (MonitorSettingsForm form = new MonitorSettingsForm(new string[0]))
+            {
+                Control<CheckBox>(form, "chkbxExchangeMonitor").Checked = false;
+                Assert.Empty((List<ExchangeMonitoredMailbox>)Call(form, "GetCachedMailboxes", false));
             }
         }
 

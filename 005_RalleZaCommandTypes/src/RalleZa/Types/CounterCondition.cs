@@ -37,10 +37,10 @@ namespace RalleZa.Types
             }
         }
 
-        /// <summary>The condition as its alert names it: its name.</summary>
+        /// <summary>The condition as its alert names it: its name, or without one its counter, comparison and value.</summary>
         public override string ToString()
         {
-            return Name;
+            return string.IsNullOrEmpty(Name) ? Counter?.Name + " " + Comparator + " " + Value : Name;
         }
     }
 }
