@@ -51,7 +51,14 @@ namespace RalleZa.Autotask
             {
                 Action<AutotaskIntegration> doIt = new Action<AutotaskIntegration>(it => it.CreateAtTicket(AccountId, QueueId, subject, body, priority));
 
-                DoIt(doIt);
+                try
+                {
+                    DoIt(doIt);
+                }
+                catch (Exception ex)
+                {
+                    Trace("Failed to create ticket: " + ex);
+                }
             }).Start();
         }
 
