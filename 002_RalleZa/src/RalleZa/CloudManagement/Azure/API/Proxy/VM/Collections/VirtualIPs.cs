@@ -60,9 +60,9 @@ namespace RalleZa.CloudManagement.Azure.API.Proxy.VM.Collections
     }
 
     /// <summary>
-    /// There is no ItemName, so each subnet is read and written as an element named string.
+    /// ItemName is set, so each subnet is read and written as an element named SubnetName.
     /// </summary>
-    [CollectionDataContract(Namespace = "http://schemas.microsoft.com/windowsazure", Name = "SubnetNames")]
+    [CollectionDataContract(Namespace = "http://schemas.microsoft.com/windowsazure", Name = "SubnetNames", ItemName = "SubnetName")]
     class SubnetNames : List<string>
     {
     }
