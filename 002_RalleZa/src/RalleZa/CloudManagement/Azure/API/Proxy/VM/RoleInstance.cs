@@ -55,19 +55,19 @@ namespace RalleZa.CloudManagement.Azure.API.Proxy.VM
         /// <summary>
         /// Instance IP Address
         /// </summary>
-        [DataMember(Name = "IpAddress", Order = 7)]
+        [DataMember(Name = "IpAddress", Order = 8)]
         public String IPAddress { get; set; }
 
         /// <summary>
         /// Instance endpoint list
         /// </summary>
-        [DataMember(Name = "InstanceEndpoints", Order = 8)]
+        [DataMember(Name = "InstanceEndpoints", Order = 9)]
         public InstanceEndpoints InstanceEndpoints { get; set; }
 
         /// <summary>
         /// Error code (if an error occurred)
         /// </summary>
-        [DataMember(Name = "InstanceErrorCode", Order = 9)]
+        [DataMember(Name = "InstanceErrorCode", Order = 7)]
         public String ErrorCode { get; set; }
 
         /// <summary>
