@@ -181,7 +181,7 @@ public sealed class AgentWebSocketClient : IDisposable
 
     /// <summary>
     /// Strips a known scheme, prefixes "websockets" and appends "/Delta/i"; the returned string
-    /// carries no scheme.
+    /// carries the wss scheme.
     /// </summary>
     private static string GetDeltaEndpointServer(string server)
     {
@@ -218,7 +218,7 @@ public sealed class AgentWebSocketClient : IDisposable
         if (!ret.EndsWith("/Delta/i"))
             ret += "/Delta/i";
 
-        return ret;
+        return "wss://" + ret;
     }
 
     public T? SendCommand<T>(RalleZa.Types.WebSockets.Command command, object? data) where T : class
