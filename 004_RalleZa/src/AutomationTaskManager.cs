@@ -594,7 +594,7 @@ public sealed partial class AutomationTaskManager : IDisposable
             if (totalBytes + byteCount > maxBytes)
             {
                 // Too long a string. Return the remaining part.
-                return s.Substring(index, s.Length - index);
+                return s.Substring(index + 1, s.Length - index - 1);
             }
             else
             {
