@@ -846,7 +846,7 @@ internal sealed class BitdefenderAddon : AddonAgent
 
     private static void startBDRM()
     {
-        if (RuntimeSettings.BitdefenderNewIntegrationEnabledOnServer)
+        if (!RuntimeSettings.BitdefenderNewIntegrationEnabledOnServer)
         {
             LogMessage("BitdefenderUninstall not called. BitdefenderNewIntegrationEnabledOnServer was set to false");
             return;
