@@ -22,7 +22,7 @@ public sealed class BrowseCoordinator : IDisposable
 	private readonly ConcurrentDictionary<string, BrowseRequest> _pending =
 		new ConcurrentDictionary<string, BrowseRequest>();
 	private TaskCompletionSource<bool> _newRequest =
-		new TaskCompletionSource<bool>();
+		new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
 	private Task _pollingTask;
 	private BrowseRequest _active;
 	private int _disposed;
@@ -116,7 +116,7 @@ public sealed class BrowseCoordinator : IDisposable
 		{
 			if (_newRequest.Task.IsCompleted)
 			{
-				_newRequest = new TaskCompletionSource<bool>();
+				_newRequest = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
 				if (!_pending.IsEmpty)
 					_newRequest.TrySetResult(true);
 			}
