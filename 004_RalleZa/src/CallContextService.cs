@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.Remoting.Messaging;
 
 using RalleZa.Common.Threading;
@@ -45,9 +46,10 @@ sealed class CallContextService<T> : IAsyncContextService<T>
 	static void SetContextObject(object context)
 	{
 		var value = CallContext.LogicalGetData(ContextKey) as Stack<object>;
-		if (value == null && context != null)
+		// Each change works on a private copy, so flows sharing the stored reference stay apart.
+		value = value != null ? new Stack<object>(value.Reverse()) : context != null ? new Stack<object>() : null;
+		if (value != null)
 		{
-			value = new Stack<object>();
 			CallContext.LogicalSetData(ContextKey, value);
 		}
 
