@@ -148,10 +148,11 @@ internal sealed class DriveUsageCollector : ReportModule<DrivesUsageData>
                     var driveLetter = (string)bitLockerItem.Properties["DriveLetter"].Value;
                     if (!string.IsNullOrWhiteSpace(driveLetter))
                     {
-                        // Matching ignores case. Name.Value is read without a null check, so an
+                        // Matching ignores case and the trailing backslash (Name "C:\" matches
+                        // DriveLetter "C:"). Name.Value is read without a null check, so an
                         // entry with no Name throws here, and the catch below ends the whole
                         // encryption pass.
-                        var existingItem = dataContainer.Drives.FirstOrDefault(item => item.Name.Value.Equals(driveLetter, StringComparison.InvariantCultureIgnoreCase));
+                        var existingItem = dataContainer.Drives.FirstOrDefault(item => item.Name.Value.TrimEnd('\\').Equals(driveLetter.TrimEnd('\\'), StringComparison.InvariantCultureIgnoreCase));
                         if (existingItem is not null)
                         {
                             //1 - ProtectionStatus == On
