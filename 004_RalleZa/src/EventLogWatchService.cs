@@ -353,9 +353,9 @@ public sealed class EventLogWatchService : IReloadable
 
 				var record = e.EventRecord;
 
-				// The record level is cast straight to EventLogEntryType, so a level without a
-				// matching member passes through as a bare number.
-				var parameters = new EventLogNotification(record.Id, record.LogName, eventLogFilter.Settings.Name, (EventLogEntryType)(int)record.Level,record.FormatDescription(), record.ProviderName);
+				// The record level is mapped to EventLogEntryType; a level without a matching
+				// member is reported as information.
+				var parameters = new EventLogNotification(record.Id, record.LogName, eventLogFilter.Settings.Name, ToEntryType(record.Level),record.FormatDescription(), record.ProviderName);
 				ProcessNotification(eventLogFilter.Settings, notification, record.FormatDescription(), parameters);
 			}
 		}
@@ -365,6 +365,20 @@ public sealed class EventLogWatchService : IReloadable
 			_errorReporter.HandleErrorCode(ErrorCode.EVENT_LOG_WATCHER_NOTIFICATION_CREATION_FAILED_EX, ex);
 		}
     }
+
+	private static EventLogEntryType ToEntryType(byte? level)
+	{
+		switch (level)
+		{
+			case 1:
+			case 2:
+				return EventLogEntryType.Error;
+			case 3:
+				return EventLogEntryType.Warning;
+			default:
+				return EventLogEntryType.Information;
+		}
+	}
 
 	private Notification GetNotification(ProfileSettingsWithMetadata<EventLogFilter> eventLogFilterWithMetadata)
 	{
