@@ -686,7 +686,7 @@ public sealed partial class MonitorService : ServiceBase, RalleZa.Types.IRuleChe
             else if (vmwareConnection != null)
             {
                 // Turning VMware monitoring off disposes the connection. alarmHandlerAttached is
-                // not reset here, so a connection created later would not get the handler
+                // reset during disposal, so a connection created later gets the handler
                 // attached.
                 DisposeVMwareConnection();
             }
@@ -778,6 +778,7 @@ public sealed partial class MonitorService : ServiceBase, RalleZa.Types.IRuleChe
         {
             // The field is cleared in every case, so the next apply call builds a new connection.
             vmwareConnection = null;
+            alarmHandlerAttached = false;
         }
     }
 
