@@ -511,9 +511,8 @@ public sealed partial class MonitorService
 		return false;
 	}
 
-	private void UpdateServiceStates(List<string> skippedServices)
+	private void UpdateServiceStates(List<string> skippedServices, InstalledServices services)
 	{
-		InstalledServices services = DataFactory.GetMonitoredServices(true, false);
 		if (services == null)
 			return;
 
@@ -605,7 +604,7 @@ public sealed partial class MonitorService
 
 		// Runs after the lock is released; services that had no alert policy are left out so their
 		// cached status stays non-stopped for the next pass.
-		UpdateServiceStates(skippedServices);
+		UpdateServiceStates(skippedServices, services);
 		return alerts;
 	}
 
