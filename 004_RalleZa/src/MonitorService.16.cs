@@ -698,7 +698,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
             // separator IndexOf gives -1, Substring throws, and the command is only logged.
             int index = request.Arguments.IndexOf("||||");
             string printerName = request.Arguments.Substring(0, index);
-            string jobId = request.Arguments.Substring(index + 14);
+            string jobId = request.Arguments.Substring(index + 4);
 
             var printerManager = GetPrintersManager();
             printerManager.ResumeJob(printerName, jobId);
@@ -728,7 +728,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
         {
             int index = request.Arguments.IndexOf("||||");
             string printerName = request.Arguments.Substring(0, index);
-            string jobId = request.Arguments.Substring(index + 14);
+            string jobId = request.Arguments.Substring(index + 4);
 
             var printerManager = GetPrintersManager();
             printerManager.PauseJob(printerName, jobId);
@@ -758,7 +758,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
         {
             int index = request.Arguments.IndexOf("||||");
             string printerName = request.Arguments.Substring(0, index);
-            string jobId = request.Arguments.Substring(index + 14);
+            string jobId = request.Arguments.Substring(index + 4);
 
             var printerManager = GetPrintersManager();
             printerManager.DeleteJob(printerName, jobId);
