@@ -283,7 +283,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
                 // Everything before the separator is the job id. For example, with "abc@@@@..."
                 // the separator is at index 3 and the job id is "abc".
                 jobId = request.Arguments.Remove(separatorIndex);
-                int lastDocIndex = separatorIndex + 14;
+                int lastDocIndex = separatorIndex + "@@@@".Length;
                 // The last document id is read only when the arguments reach past the computed
                 // start index. Otherwise it stays null.
                 if (request.Arguments.Length >= lastDocIndex + 1) { lastDocId = request.Arguments.Substring(lastDocIndex); }
