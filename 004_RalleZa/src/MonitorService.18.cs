@@ -193,7 +193,7 @@ public sealed partial class MonitorService : System.ServiceProcess.ServiceBase, 
 
 	private void StartDiscoveryAsync()
 	{
-		Task.Factory.StartNew(StopDiscovery);
+		Task.Factory.StartNew(StartDiscovery);
 	}
 
 	private void StartDiscovery()
