@@ -546,11 +546,17 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
                 }
 
                 taskAwaiter.GetResult();
-                // The flag is reset only after SyncNotifications returns. If the sync throws, the
-                // flag stays 1, and the exception faults the task.
-                service.SyncNotifications();
-                // Clears the flag so a later caller can start this sync again.
-                Interlocked.Exchange(ref service.policyTaskStarted, 0);
+                // The flag is reset after SyncNotifications, even if the sync throws, and the
+                // exception still faults the task.
+                try
+                {
+                    service.SyncNotifications();
+                }
+                finally
+                {
+                    // Clears the flag so a later caller can start this sync again.
+                    Interlocked.Exchange(ref service.policyTaskStarted, 0);
+                }
             }
             catch (Exception exception)
             {
