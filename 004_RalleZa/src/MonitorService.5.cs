@@ -485,7 +485,9 @@ public sealed partial class MonitorService : ServiceBase, RalleZa.Types.IRuleChe
         finally
         {
             syslogReportRunning = false;
-            syslogTimer.Enabled = RuntimeSettings.GetEnableSyslogReport();
+            System.Timers.Timer timer = syslogTimer;
+            if (timer != null)
+                timer.Enabled = RuntimeSettings.GetEnableSyslogReport();
         }
     }
 
