@@ -661,8 +661,8 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
         }
 
         // Input commands are moved ahead of all others while keeping their relative order, e.g.
-        // [A, input B, C, input D] becomes [B, D, A, C]. A null array becomes an empty one, so the
-        // loop below needs no null check.
+        // [A, input B, C, input D] becomes [B, D, A, C]. A null array becomes an empty one and null
+        // entries are left out, so the loop below needs no null check.
         rr = SortInputRequestsFirst(rr);
 
         try
@@ -766,14 +766,14 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
         {
             foreach (Request r in rr)
             {
-                if (r.IsInputCommand())
+                if (r != null && r.IsInputCommand())
                 {
                     lr.Add(r);
                 }
             }
             foreach (Request r in rr)
             {
-                if (!r.IsInputCommand())
+                if (r != null && !r.IsInputCommand())
                 {
                     lr.Add(r);
                 }
