@@ -42,7 +42,8 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 	
 	/// <summary>
 	/// Only one delayed reconnect may be outstanding; isActionPending is cleared by the background
-	/// task after it reconnects, or by the catch blocks when scheduling fails.
+	/// task after it reconnects, by the catch blocks when scheduling fails, or at once when nothing
+	/// is scheduled.
 	/// </summary>
 	private void ScheduleRandomDelayedAction(Request request)
 	{
@@ -51,10 +52,11 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 			this.isActionPending = true;
 			try
 			{
-				// Returning here leaves isActionPending set, so every later request is ignored
-				// with "Update already waiting" until the flag is cleared some other way.
+				// Returning here clears isActionPending first, so later requests are still
+				// accepted.
 				if (string.IsNullOrWhiteSpace(request.Arguments))
 				{
+					this.isActionPending = false;
 					return;
 				}
 				// Arguments take the form "computerId@minMinutes@maxMinutes", e.g. "PC1@5@30"
@@ -65,13 +67,14 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 					"@"	
 				}, StringSplitOptions.None);
 				// A request addressed to another computer identifier is dropped; the pending flag
-				// stays set, as it does for the empty case above.
+				// is cleared, as it is for the empty case above.
 				if (array.Length != 0 && !array[0].Equals(RuntimeSettings.ComputerIdentifier))
 				{
+					this.isActionPending = false;
 					return;
 				}
-				// With fewer than three parts nothing is scheduled, yet the pending flag is still
-				// left set.
+				// With fewer than three parts nothing is scheduled, and the pending flag is
+				// cleared.
 				if (array.Length > 2)
 				{
 					int num = -1;
@@ -138,6 +141,14 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
 							LogException(exception);
 						}
 					}
+					else
+					{
+						this.isActionPending = false;
+					}
+				}
+				else
+				{
+					this.isActionPending = false;
 				}
 			}
 			catch (Exception exception2)
