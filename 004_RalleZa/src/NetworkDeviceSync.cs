@@ -54,7 +54,9 @@ internal sealed class NetworkDeviceSync : MonitorServiceBase
 
     private List<PersistedDevice> CreatePersistedNewDevices(Dictionary<string, PersistedDevice> known, Device[] current)
     {
+        // An identifier reported twice yields one new device, from its first occurrence.
         return current.Where(e => !known.ContainsKey(e.Identifier))
+          .GroupBy(e => e.Identifier).Select(g => g.First())
           .Select(e => new PersistedDevice
           {
               ParentIdentifier = e.ParentIdentifier,

@@ -40,11 +40,12 @@ internal sealed class NetworkDeviceSynchronizer : global::IConnectorDeviceReceiv
     private global::System.Collections.Generic.List<global::RalleZa.Types.Integrations.Virtualization.PersistedDevice> FindNewDevices(global::System.Collections.Generic.Dictionary<string, global::RalleZa.Types.Integrations.Virtualization.PersistedDevice> knownDevices, global::RalleZa.Types.Integrations.Virtualization.Device[] devices)
     {
         global::System.Collections.Generic.Dictionary<string, global::RalleZa.Types.Integrations.Virtualization.PersistedDevice> known = knownDevices;
-        // A reported identifier that appears twice is added twice here, and the later
-        // Dictionary.Add then throws.
+        global::System.Collections.Generic.HashSet<string> added = new global::System.Collections.Generic.HashSet<string>();
+        // A reported identifier that appears twice yields only one new device here, taken
+        // from its first occurrence.
         return global::System.Linq.Enumerable.ToList(devices.Where(new global::System.Func<global::RalleZa.Types.Integrations.Virtualization.Device, bool>((global::RalleZa.Types.Integrations.Virtualization.Device device) =>
         {
-            return !known.ContainsKey(device.Identifier);
+            return !known.ContainsKey(device.Identifier) && added.Add(device.Identifier);
         }
         )).Select(NetworkDeviceSynchronizer.DeviceSelectors.persistedDeviceFactory ?? (NetworkDeviceSynchronizer.DeviceSelectors.persistedDeviceFactory = new global::System.Func<global::RalleZa.Types.Integrations.Virtualization.Device, global::RalleZa.Types.Integrations.Virtualization.PersistedDevice>(NetworkDeviceSynchronizer.DeviceSelectors.Instance.CreatePersistedDevice))));
     }
