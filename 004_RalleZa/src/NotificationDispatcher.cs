@@ -255,18 +255,20 @@ public sealed class NotificationDispatcher : NotificationSenderBase
 
             // The worker that runs may dequeue another caller's notification, so each wake-up only
             // checks whether this caller's Id has a result. If it does not, the caller waits
-            // again. Each wait gets a new ten-minute token, and a cancelled token makes Wait
-            // throw, which ends in the catch and returns false.
+            // again. Each wait lasts up to ten minutes, and a timed-out wait throws, which ends
+            // in the catch and returns false.
             Boolean wait = false;
             Boolean sent = false;
-            while (!wait)
+            lock (NOTIFICATIONS_PROCESSED)
             {
-                THREAD_LOCK.Wait(GetCancellationToken(TimeSpan.FromMinutes(10)));
-                wait = NOTIFICATIONS_PROCESSED.TryRemove(na.Id, out sent);
-                // The event is reset only after this caller has removed its own result. Other
-                // callers still waiting see it set and check their own Ids.
-                if (wait)
-                    THREAD_LOCK.Reset();
+                while (!wait)
+                {
+                    // The check and the wait happen under the same lock the worker takes to record
+                    // its result, so a result recorded before the wait is seen here.
+                    wait = NOTIFICATIONS_PROCESSED.TryRemove(na.Id, out sent);
+                    if (!wait && !Monitor.Wait(NOTIFICATIONS_PROCESSED, TimeSpan.FromMinutes(10)))
+                        throw new TimeoutException("The notification was not processed in time.");
+                }
             }
 
             // True only when the worker that handled this notification recorded a successful
@@ -313,11 +315,14 @@ public sealed class NotificationDispatcher : NotificationSenderBase
             // The result is recorded and the event set in every case, including failures. A
             // waiting SendPooled caller is woken even when nothing was dequeued.
             ExecutionResult result = ExecutionUtils.DoSafe(() => {
-                // A second result for the same Id is not overwritten; it is only reported.
-                if (notification != null && !NOTIFICATIONS_PROCESSED.TryAdd(notification.Id, succeeded))
-                    ReportExecutionDetails($"Duplicate value {notification.Notification.Type}");
+                lock (NOTIFICATIONS_PROCESSED) {
+                    // A second result for the same Id is not overwritten; it is only reported.
+                    if (notification != null && !NOTIFICATIONS_PROCESSED.TryAdd(notification.Id, succeeded))
+                        ReportExecutionDetails($"Duplicate value {notification.Notification.Type}");
 
-                THREAD_LOCK.Set();
+                    THREAD_LOCK.Set();
+                    Monitor.PulseAll(NOTIFICATIONS_PROCESSED);
+                }
             });
 
             if (!result.IsSuccess)
