@@ -347,6 +347,7 @@ internal sealed partial class OSPatchAddon : AddonAgent {
     }
 
     private void HandleRevokeSettings() {
+        patching = false;
         // The handler is removed before disposing, so a disposed scheduler cannot start a run.
         if (patch != null) {
             patch.RemovePatchStartedHandler(HandlePatchCommand);
