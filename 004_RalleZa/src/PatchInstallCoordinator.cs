@@ -105,7 +105,7 @@ internal sealed class PatchInstallCoordinator {
 		}
 
 		// Request a reboot once installation finished if the system requires one
-		if (rebootRequired && customPolicy.General.GetRebootOption() == General.Types.RebootOption.RebootBeforeInstall) {
+		if (rebootRequired && customPolicy.General.GetRebootOption() == General.Types.RebootOption.RESTART_AFTER_PATCHING) {
 			this.patchEvents.RequestReboot(rebootPending ? RestartState.PostInstallRebootStart : RestartState.RestartCompleted, false);
 			rebootStarted = true;
 			return;
