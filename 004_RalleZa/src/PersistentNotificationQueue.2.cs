@@ -32,11 +32,13 @@ public sealed class PersistentNotificationQueue : IValueHolder2<NotificationAdap
     public string GetQueuePath() => persistentStoragePath;
 
     /// <summary>
-    /// Trim only when nothing was enqueued for longer than the trim interval and some file in the
-    /// queue folder still holds data; an empty or missing folder never triggers a reset.
+    /// Trim only when nothing was enqueued for longer than the trim interval, the queue holds no
+    /// items and some file in the queue folder still holds data; an empty or missing folder never
+    /// triggers a reset.
     /// </summary>
     private bool ShouldTrim() =>
         DateTime.Now.Subtract(lastUpdated) > queueTrimInterval &&
+        persistentQueue.EstimatedCountOfItemsInQueue == 0 &&
         Directory.Exists(GetQueuePath()) && new DirectoryInfo(GetQueuePath()).GetFiles().Any(e => e.Length > 0);
 
     public bool ResetQueue()

@@ -16,6 +16,9 @@ namespace DiskQueue
     {
         IPersistentQueueImpl Internals { get; }
 
+        /// <summary>The items in the folder that no session has taken.</summary>
+        int EstimatedCountOfItemsInQueue { get; }
+
         IPersistentQueueSession OpenSession();
     }
 
@@ -68,6 +71,17 @@ namespace DiskQueue
                 catch (IOException) when (DateTime.UtcNow < end)
                 {
                     Thread.Sleep(100);
+                }
+            }
+        }
+
+        public int EstimatedCountOfItemsInQueue
+        {
+            get
+            {
+                lock (sync)
+                {
+                    return ItemFiles().Count(file => !taken.Contains(file));
                 }
             }
         }
