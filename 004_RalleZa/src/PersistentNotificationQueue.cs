@@ -23,8 +23,8 @@ public sealed class PersistentNotificationQueue : IScopedStack<NotificationAdapt
     /// </summary>
     private readonly TimeSpan _inactivityBeforeCleanup = TimeSpan.FromMinutes(30);
     /// <summary>
-    /// Starts at DateTime.MinValue, so before the first push the idle period always counts as
-    /// exceeded.
+    /// Starts at construction time, so before the first push the idle period is measured from
+    /// then.
     /// </summary>
     private DateTime _lastEnqueue;
 
@@ -33,6 +33,7 @@ public sealed class PersistentNotificationQueue : IScopedStack<NotificationAdapt
         _queueLocation = queueLocation;
         _queue = queue;
         _inactivityBeforeCleanup = inactivityBeforeCleanup;
+        _lastEnqueue = DateTime.Now;
     }
 
     public string GetQueuePath()
