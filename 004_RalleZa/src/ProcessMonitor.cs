@@ -64,6 +64,7 @@ public sealed class ProcessMonitor
       {
         // The check runs on a pool task and this call returns at once. A call arriving while a
         // check is flagged as running is dropped, not queued.
+        this.isChecking = true;
         Task.Factory.StartNew(new Action<object>(this.CheckProcessesImpl), new Tuple<ICollection<ProcessCondition>, RunningProcesses>(watchList, runningProcesses));
       }
     }
