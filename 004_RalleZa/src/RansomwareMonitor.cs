@@ -244,7 +244,7 @@ internal sealed class RansomwareMonitor : IRansomwareSession, IDisposable
             // The delay is 500 * 2^attempt ms, capped at 100000: 500, 1000, 2000 and so on up to
             // 64000, then 100000 from the ninth retry. Waiting on stopEvent lets a stop cut the
             // delay short.
-            this.stopEvent.Wait(Math.Min((int)(Math.Pow(2.0, attempt) * 500.0), 100000));
+            this.stopEvent.Wait((int)Math.Min(Math.Pow(2.0, attempt) * 500.0, 100000.0));
             attempt++;
         }
 
