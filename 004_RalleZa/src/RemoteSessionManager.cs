@@ -162,11 +162,11 @@ public sealed class RemoteSessionManager : IDisposable
                                     StartConsoleSession(server, settings);
                                     break;
                                 default:
-                                    StartRDSession(server, settings);
                                     if (monitorSettings.Credentials != null)
                                     {
                                         ValidateCredentials(monitorSettings.Credentials);
                                     }
+                                    StartRDSession(server, settings);
                                     break;
                             }
 
@@ -175,14 +175,31 @@ public sealed class RemoteSessionManager : IDisposable
                             {
                                 // The key is the identifier returned by a pooled private session,
                                 // or AgentId for every other session type. When the key already
-                                // exists and a different login was stored, that old value is
-                                // passed to RemoveSessionHostNameMap before the new login replaces
-                                // it.
+                                // exists and a different login was stored, that old login is
+                                // logged off and deleted from the settings store before the new
+                                // login replaces it.
                                 SessionHostNameMap.AddOrUpdate(sessionId ?? monitorSettings.AgentId,
                                     monitorSettings.Credentials?.Login, (k, val) =>
                                     {
                                         if (val != null && val != monitorSettings.Credentials.Login)
-                                            RemoveSessionHostNameMap(val);
+                                        {
+                                            try
+                                            {
+                                                _settingsStore.SetValue(val);
+                                            }
+                                            catch (Exception ex)
+                                            {
+                                                LogMessage(ex.Message, false);
+                                            }
+                                            try
+                                            {
+                                                _settingsStore.DeleteValue(val);
+                                            }
+                                            catch (Exception ex)
+                                            {
+                                                LogMessage(ex.Message, true);
+                                            }
+                                        }
                                         return monitorSettings.Credentials.Login;
                                     });
                             }
@@ -344,19 +361,19 @@ public sealed class RemoteSessionManager : IDisposable
     {
         try
         {
-            // An empty domain, or the local machine name, checks the account against local machine
-            // accounts instead of the domain.
-            ContextType sessionContext = string.IsNullOrEmpty(credentials.Domain) ||
-                                         credentials.Domain == Environment.MachineName
-                ? ContextType.Machine
-                : ContextType.Domain;
-
             // if domain is not set, then it's considered region = computer
             string username = credentials.Login;
             string domain = credentials.Domain;
             // This may rewrite both username and domain. The split values, not the originals, are
             // validated and sent to LoginManager.
             AccountNameHelper.SplitAccountName(ref username, ref domain, true);
+
+            // An empty domain, ".", or the local machine name (in any case) checks the account
+            // against local machine accounts instead of the domain.
+            ContextType sessionContext = string.IsNullOrEmpty(domain) || domain == "." ||
+                                         string.Equals(domain, Environment.MachineName, StringComparison.OrdinalIgnoreCase)
+                ? ContextType.Machine
+                : ContextType.Domain;
 
             using (PrincipalContext context = new PrincipalContext(sessionContext))
             {
@@ -450,6 +467,7 @@ public sealed class RemoteSessionManager : IDisposable
         }
         catch (Exception ex)
         {
+            sessionToken?.Dispose();
             sessionTracker.Disable();
             LogError(ex);
             throw new CodedException(Message.FailSetConnection, 2);
@@ -498,6 +516,7 @@ public sealed class RemoteSessionManager : IDisposable
             }
         }
 
+        sessionToken?.Dispose();
         sessionTracker.Disable();
         // Any outcome other than success is reported with its name as the message and code 2.
         throw new CodedException(resp.GetName(), 2);
