@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using RalleZa.Types;
 
@@ -41,7 +42,7 @@ public static class RequestDurationHelper
                 DateTime scheduledTime;
                 // Mode 2 reads a time from argument 2. If it is missing or unparsable, the reboot
                 // is treated as 5 seconds from now.
-                if (string.IsNullOrWhiteSpace(scheduled) || !DateTime.TryParse(scheduled, out scheduledTime))
+                if (string.IsNullOrWhiteSpace(scheduled) || !DateTime.TryParse(scheduled, CultureInfo.CurrentCulture, DateTimeStyles.AssumeLocal | DateTimeStyles.AdjustToUniversal, out scheduledTime))
                 {
                     scheduledTime = now.AddSeconds(5d);
                 }
