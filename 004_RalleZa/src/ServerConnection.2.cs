@@ -55,6 +55,7 @@ public sealed partial class ServerConnection : IServerConnection, IDisposable
     private ServerClient _server;
     private SecureServerClient _secureServer;
     private readonly ConnectionRequestor? _requestor;
+    private bool _slotReleased;
 
     /// <summary>
     /// Token-mode constructor. It leaves _accountUsername, _secureAccountPassword and
@@ -154,8 +155,8 @@ public sealed partial class ServerConnection : IServerConnection, IDisposable
         string username = agentToken.Server;
         if (requestor.HasValue)
         {
-            // The slot is taken before the instance exists. Disconnect gives it back after a
-            // successful Close of a client.
+            // The slot is taken before the instance exists. It is given back once, when the
+            // connection is disposed.
             _serverConnectionsManager.AcquireSlot(requestor.Value);
         }
         return new ServerConnection(username, agentToken, 
@@ -184,14 +185,14 @@ public sealed partial class ServerConnection : IServerConnection, IDisposable
                 {
                     try
                     {
-                        // The throttle slot is released only after Close returns. If Close throws,
-                        // the channel is aborted and the slot-release line is skipped.
+                        // The throttle slot is released once after Close returns. If Close throws,
+                        // the channel is aborted and Dispose releases the slot.
                         _server.Close();
                         
                         //  Keep track of closed connections
                         if (_requestor.HasValue)
                         {
-                            _serverConnectionsManager.ReleaseSlot(_requestor.Value);
+                            ReleaseSlotOnce();
                         }
                     }
                     catch
@@ -225,7 +226,7 @@ public sealed partial class ServerConnection : IServerConnection, IDisposable
                         //  Keep track of closed connections
                         if (_requestor.HasValue)
                         {
-                            _serverConnectionsManager.ReleaseSlot(_requestor.Value);
+                            ReleaseSlotOnce();
                         }
                     }
                     catch
@@ -238,6 +239,15 @@ public sealed partial class ServerConnection : IServerConnection, IDisposable
         }
         catch
         {
+        }
+    }
+
+    private void ReleaseSlotOnce()
+    {
+        if (_requestor.HasValue && !_slotReleased)
+        {
+            _slotReleased = true;
+            _serverConnectionsManager.ReleaseSlot(_requestor.Value);
         }
     }
 
@@ -3279,6 +3289,7 @@ public sealed partial class ServerConnection : IServerConnection, IDisposable
             {
                 Disconnect();
             }
+            ReleaseSlotOnce();
             if (_secureAccountPassword != null)
             {
                 _secureAccountPassword.Dispose();

@@ -130,7 +130,7 @@ public sealed class ServerConnection : IServerConnection, IDisposable
     /// <summary>
     /// Network Relay Connection Target
     /// </summary>
-    private readonly ConnectionRequestor? _networkRelayConnectionRequestor;
+    private ConnectionRequestor? _networkRelayConnectionRequestor;
 
     /// <summary>
     /// Network relay connections.
@@ -295,10 +295,12 @@ public sealed class ServerConnection : IServerConnection, IDisposable
         // only logged.
         try
         {
-            // The supernode is static and shared, and only this instance's requestor is released.
+            // The supernode is static and shared, and only this instance's requestor is released,
+            // once: the requestor is cleared after its release.
             if (_networkRelayConnectionRequestor.HasValue)
             {
                 _networkAddressSupernode.CloseConnection(_networkRelayConnectionRequestor.Value);
+                _networkRelayConnectionRequestor = null;
             }
         }
         catch (Exception ex)
@@ -4432,9 +4434,9 @@ public sealed class ServerConnection : IServerConnection, IDisposable
             return;
         }
 
-        // Close runs only when at least one client exists, and the relay release inside Close
-        // depends on that as well.
-        if ((this._client != null) || (this._clientSecure != null) || (this._clientAgentCommunication != null))
+        // Close runs when at least one client exists or a relay connection is still held, so the
+        // relay is released even when no client was built.
+        if ((this._client != null) || (this._clientSecure != null) || (this._clientAgentCommunication != null) || _networkRelayConnectionRequestor.HasValue)
         {
             this.Close();
         }
