@@ -70,8 +70,8 @@ internal sealed class SupportBundleBuilder : IPathBuilder
         IEnumerable<string> inputFiles;
 
         // Converts megabytes to bytes in int arithmetic, so 5 becomes 5,242,880.
-        int maxInputSize = MaxArchiveSize * 1024 * 1024;
-        int maxArchiveSize = MaxInputSize * 1024 * 1024 ;
+        int maxInputSize = MaxInputSize * 1024 * 1024;
+        int maxArchiveSize = MaxArchiveSize * 1024 * 1024 ;
         int maxArchiveCapacity =  MaxArchiveCapacity * 1024 * 1024 ;
         
         if (!string.IsNullOrWhiteSpace(inputPatternList))
@@ -83,6 +83,9 @@ internal sealed class SupportBundleBuilder : IPathBuilder
         // Brand and updater logs always join onlyIncludeList, even when no pattern list is given.
         onlyIncludeList.AddRange(getBrandLogFolder());
         onlyIncludeList.AddRange(getUpdateLogFolder());
+        // A file matched by more than one pattern is kept once, since the zip takes each entry
+        // only once.
+        onlyIncludeList = onlyIncludeList.Distinct(StringComparer.OrdinalIgnoreCase).ToList();
         
         
         if (!string.IsNullOrWhiteSpace(includeList))
@@ -97,13 +100,16 @@ internal sealed class SupportBundleBuilder : IPathBuilder
             inputFiles = Directory.EnumerateFiles(workingPath, "*.*", SearchOption.AllDirectories);
         }
 
+        // The special files are added by their own pass, so the general pass never adds them again.
+        inputFiles = inputFiles.Where(file => !onlyIncludeList.Contains(file, StringComparer.OrdinalIgnoreCase));
+
         if (!string.IsNullOrWhiteSpace(excludeList))
         {
             var exList = new HashSet<string>(excludeList.Split(','), StringComparer.OrdinalIgnoreCase);
             if (onlyIncludeList.Count > 0)
             {
-                // The special files join the exclusion set so the general pass does not add them
-                // again. This happens only when an exclude list is given.
+                // The special files also join the exclusion set, so with an exclude list a path
+                // containing one of them is dropped as well.
                 exList.UnionWith(onlyIncludeList);
             }
             // Exclusion is a case-insensitive substring match on the full path, so "temp" drops
@@ -131,7 +137,7 @@ internal sealed class SupportBundleBuilder : IPathBuilder
             {
                 // The special list is added first so it claims budget before the general files.
                 // Its total carries into the second call.
-                currentArchiveSize = AddListProccessedFilesInArchive(workingPath,onlyIncludeList,zipSolution,maxArchiveSize,maxArchiveCapacity,currentArchiveSize,includeLargeFiles);
+                currentArchiveSize = AddListProccessedFilesInArchive(workingPath,onlyIncludeList,zipSolution,maxInputSize,maxArchiveCapacity,currentArchiveSize,includeLargeFiles);
             }
             if (logFiles.Count > 0)
             {
