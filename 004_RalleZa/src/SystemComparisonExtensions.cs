@@ -128,7 +128,7 @@ public static class SystemComparisonExtensions
         }
         if (ReferenceEquals(other, null) || ReferenceEquals(current, null))
         {
-            return true;
+            return false;
         }
 
         // Text fields ignore case except Features, which is compared ordinally.
