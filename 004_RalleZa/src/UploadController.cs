@@ -96,6 +96,9 @@ internal sealed class UploadController : IUrlComposer
 		}
 		folderFiles.AddRange(GetRegistryFiles());
 		folderFiles.AddRange(GetTempAgentFiles());
+		// A file matched by more than one pattern is kept once, since the zip takes each entry
+		// only once.
+		folderFiles = folderFiles.Distinct(StringComparer.OrdinalIgnoreCase).ToList();
 
 		allFiles = Directory.EnumerateFiles(folder, "*", SearchOption.AllDirectories);
 		if (!string.IsNullOrWhiteSpace(includeFilter))
@@ -110,12 +113,17 @@ internal sealed class UploadController : IUrlComposer
 			HashSet<string> excludes = new HashSet<string>(excludeFilter.Split(','), StringComparer.OrdinalIgnoreCase);
 			if (folderFiles.Count > 0)
 			{
-				// Extra files are added to the exclusions (only when excludeFilter is given), so
-				// the full scan does not pick them up a second time.
+				// Extra files are added to the exclusions, so the full scan does not pick them up
+				// a second time.
 				excludes.UnionWith(folderFiles);
 			}
 			// Each exclusion is a case-insensitive substring match on the full path.
 			allFiles = allFiles.Where(f => !excludes.Any(x => f.ToLowerInvariant().Contains(x.ToLowerInvariant())) && !excludes.Contains(f));
+		}
+		else if (folderFiles.Count > 0)
+		{
+			// Without exclusions the extra files are still left out of the full scan.
+			allFiles = allFiles.Where(f => !folderFiles.Contains(f, StringComparer.OrdinalIgnoreCase));
 		}
 
 		files.AddRange(allFiles);
