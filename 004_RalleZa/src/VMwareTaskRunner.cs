@@ -45,10 +45,10 @@ internal sealed class VMwareTaskRunner : IVMwareClient
     /// <returns></returns>
     private async Task<T> ExecuteTask<T>(Func<CancellationToken, Task<T>> action, CancellationToken cancellationToken)
     {
-        // This is a blocking wait, so the calling thread stalls until a slot frees up. If the
+        // This wait is asynchronous, so the calling thread is not held while a slot frees up. If the
         // token is cancelled first, it throws OperationCanceledException, nothing is acquired, and
         // there is nothing to release.
-        _throttler.Wait(cancellationToken);
+        await _throttler.WaitAsync(cancellationToken);
 
         try
         {
