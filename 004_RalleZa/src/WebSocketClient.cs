@@ -364,12 +364,12 @@ public sealed class WebSocketClient : IStreamSession, IDisposable
             // the potential for overflow exception (number of retries) is quite high
             // that's why we reset the number of retries after 2 days of disconnection.
             var msRunning = (DateTime.UtcNow - workStarted).TotalDays;
-            // After two days the loop exits; the next close event starts a fresh loop with the
-            // retry count back at zero.
+            // After two days the retry count goes back to zero and the loop carries on retrying.
             if (msRunning >= 2)
             {
                 MonitorService.LogMessage("Reconnection loop is running for a long time - resetting the counter");
-                break;
+                currentReconnectionRetry = 0;
+                workStarted = DateTime.UtcNow;
             }
 
             try
