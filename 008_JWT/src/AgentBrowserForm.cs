@@ -306,6 +306,13 @@ public sealed class AgentBrowserForm : Form
     /// <param name="variables"></param>
     private void OnCrawlFinished(RalleZa.SNMP.ValueObjects.Agent agent, List<RalleZa.SNMP.ValueObjects.AgentVariableValue> variables)
     {         
+        // common control update pattern
+        if (this.InvokeRequired)
+        {
+            Invoke(new Action(delegate() { OnCrawlFinished(agent, variables); }));
+            return;
+        }
+
         // The default OID is searched only after the tree is filled, because FindDefaultOID looks
         // up nodes that this call creates.
         FillAgentVariableValues(agent, variables);
