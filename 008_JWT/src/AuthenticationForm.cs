@@ -339,9 +339,9 @@ public sealed class AuthenticationForm : MfaLoginForm
 			try
 			{
 				var registration = new ClientRegistration(computerIdentifier, null);
-				// Rejects only when the registration has no contact e-mail and its contact phone
-				// differs from the entered text; the comparison ignores case.
-				if (String.IsNullOrWhiteSpace(registration.GetContactEmail()) && !String.Equals(registration.GetContactPhone(), _TextBoxAccountUsername.Text, StringComparison.InvariantCultureIgnoreCase))
+				// Rejects when the entered text differs from the token's account (its subject), on the
+				// default server and on a custom one alike; the comparison ignores case.
+				if (!String.Equals(registration.GetContactPhone(), _TextBoxAccountUsername.Text, StringComparison.InvariantCultureIgnoreCase))
 				{
 					MessageBox.Show(this, StringsEngine.DlgMonitorOptionsEmailAccountDoesNotMatchRegisteredUser, StringsEngine.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					return;
@@ -480,9 +480,17 @@ public sealed class AuthenticationForm : MfaLoginForm
 	{
 		// make a network call to see if a result exists
 		AgentRegistrationModel agentRegistration;
-		using (var proxy = MonitorClient.CreateClient(null, null, useProxy, proxySettings, true, GetServerAddress()))
+		try
 		{
-			agentRegistration = proxy.GetInternalRequestResult(InteractiveRequestUniqueId);
+			using (var proxy = MonitorClient.CreateClient(null, null, useProxy, proxySettings, true, GetServerAddress()))
+			{
+				agentRegistration = proxy.GetInternalRequestResult(InteractiveRequestUniqueId);
+			}
+		}
+		catch (Exception)
+		{
+			// try again on the next tick
+			return;
 		}
 		// Any status other than Abandoned or Completed leaves the timer running, so polling
 		// continues every 5 seconds.
