@@ -82,10 +82,10 @@ public sealed class AuthenticationTicket
         var mfaTokenIdentifier = FromSerialized( tokenIdentifier, tokenSecret ) ?? throw new Exception( @"Invalid token: Unable to decode '" + tokenIdentifier + @"'." );
 
         m_issuer = mfaTokenIdentifier[I] as string;
-        m_audience = mfaTokenIdentifier[R] as string;
-        // A is read as the recipient, so Validate compares the email against the value written
-        // under A.
-        m_recipient = mfaTokenIdentifier[A] as string;
+        m_audience = mfaTokenIdentifier[A] as string;
+        // R is read as the recipient, so Validate compares the email against the value written
+        // under R.
+        m_recipient = mfaTokenIdentifier[R] as string;
 
         m_issuedAt = FromUnixTime( ( mfaTokenIdentifier[F] as long? ).GetValueOrDefault() );
         // U and M are read as not-before and expiry respectively, the reverse of how the writing
