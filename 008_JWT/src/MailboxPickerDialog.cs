@@ -327,8 +327,10 @@ public sealed class MailboxPickerDialog : Form
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
-
-        this.dialogSubmitted = false;
+        else
+        {
+            this.dialogSubmitted = false;
+        }
     }
 
     /// <summary>
