@@ -196,7 +196,7 @@ public sealed partial class MonitorSettingsForm : Form
         // The label text shows which meaning the shared server text box has at the moment, and so
         // decides which setting it is saved into. Only one of the two settings is written on each
         // save, and the other keeps its earlier value.
-        if (this.lblExchange_ServerText.Text.Contains("\u0091"))
+        if (this.lblExchange_ServerText.Text.Contains("Domain Controller"))
         {
             RuntimeSettings.ExchangeServerDomainController = this.txtExchange_ServerName.Text;
         }
