@@ -16,6 +16,8 @@ public sealed class SnmpAgentEditForm : Form
 
 	private RalleZa.SNMP.Crawler _crawlerInstance;
 
+	private SNMPConfigAgent _crawlerAgent;
+
 	private IContainer components;
 
 	private Label labelName;
@@ -114,8 +116,8 @@ public sealed class SnmpAgentEditForm : Form
 
 	/// <summary>
 	/// Writes every field into the instance passed to the constructor and returns that same object,
-	/// so the caller's reference sees the edits. GetCrawlerInstance also calls this, so querying
-	/// the device writes the current form values before OK is pressed.
+	/// so the caller's reference sees the edits. GetCrawlerInstance also calls this, on a temporary
+	/// agent, so querying the device leaves the caller's instance untouched.
 	/// </summary>
 	public SNMPConfigAgent BuildAgent()
 	{
@@ -326,7 +328,17 @@ public sealed class SnmpAgentEditForm : Form
 		{
 			// If construction throws, the error is swallowed and null is returned, the same as for
 			// a bad endpoint.
-			this._crawlerInstance = new RalleZa.SNMP.Crawler(RalleZa.SNMP.Helper.ConvertFromInternalType(this.BuildAgent()));
+			SNMPConfigAgent entityCurrent = this._entityCurrent;
+			this._entityCurrent = this._crawlerAgent = new SNMPConfigAgent();
+			this._entityCurrent.Identifier = entityCurrent.Identifier;
+			try
+			{
+				this._crawlerInstance = new RalleZa.SNMP.Crawler(RalleZa.SNMP.Helper.ConvertFromInternalType(this.BuildAgent()));
+			}
+			finally
+			{
+				this._entityCurrent = entityCurrent;
+			}
 			return this._crawlerInstance;
 		}
 		catch
@@ -349,7 +361,7 @@ public sealed class SnmpAgentEditForm : Form
 
 	private void buttonQuery_Click(object sender, EventArgs e)
 	{
-		using SnmpVariableEditor variableEditor = new SnmpVariableEditor(this.GetCrawlerInstance(), this._entityCurrent);
+		using SnmpVariableEditor variableEditor = new SnmpVariableEditor(this.GetCrawlerInstance(), this._crawlerAgent);
 		if (variableEditor.ShowDialog() != DialogResult.OK)
 		{
 			return;
@@ -387,7 +399,7 @@ public sealed class SnmpAgentEditForm : Form
 		{
 			return;
 		}
-		using SnmpVariableEditor variableEditor = new SnmpVariableEditor(this.GetCrawlerInstance(), this._entityCurrent, this.listVariables.SelectedItems[0].Tag as SNMPConfigAgentVariable);
+		using SnmpVariableEditor variableEditor = new SnmpVariableEditor(this.GetCrawlerInstance(), this._crawlerAgent, this.listVariables.SelectedItems[0].Tag as SNMPConfigAgentVariable);
 		if (variableEditor.ShowDialog() != DialogResult.OK)
 		{
 			return;
