@@ -245,7 +245,7 @@ internal sealed class RemoteDesktopInterop
 	}
 
 	/// <summary>
-	/// Returns true when nothing is loaded, and otherwise the IsRunning result as it stands.
+	/// Returns true when nothing is loaded, and otherwise the negated IsRunning result.
 	/// </summary>
 	internal static bool IsSessionIdle()
 	{
@@ -255,7 +255,7 @@ internal sealed class RemoteDesktopInterop
 			{
 				return false;
 			}
-			return library.IsRunning();
+			return !library.IsRunning();
 		}
 		return true;
 	}
