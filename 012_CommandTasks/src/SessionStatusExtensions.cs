@@ -58,8 +58,8 @@ public static class SessionStatusExtensions
                 obj.Description = "Restarted";
                 return;
             case WtsSessionChange.WTS_SESSION_UNLOCK:
-                // Unlock returns with no change at all. IsLocked stays true until a later event or
-                // a details refresh clears it.
+                // Unlock mirrors lock, passing the process's own session type and clearing IsLocked.
+                UpdateStatus(obj, true, true, session, false);
                 return;
         }
         ChangeToError(obj, change.ToString());
