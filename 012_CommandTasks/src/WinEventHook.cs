@@ -89,10 +89,11 @@ public static class WinEventHook
     private static void OnWinEvent(IntPtr hWinEventHook, uint eventType, IntPtr hwnd, int idObject,
         int idChild, uint dwEventThread, uint dwmsEventTime)
     {
-        // The handler is read twice; a removal between the check and the call could see null.
-        if (_eventHandler != null)
+        // The handler is read once, so the check and the call see the same value.
+        WinEventProc handler = _eventHandler;
+        if (handler != null)
         {
-            _eventHandler(hWinEventHook, eventType, hwnd, idObject, idChild, dwEventThread, dwmsEventTime);
+            handler(hWinEventHook, eventType, hwnd, idObject, idChild, dwEventThread, dwmsEventTime);
         }
     }
 
