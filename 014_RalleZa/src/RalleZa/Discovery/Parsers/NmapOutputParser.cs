@@ -472,7 +472,7 @@ namespace RalleZa.Discovery.Parsers
                                         XmlReader hops = host.ReadSubtree();
                                         while (hops.Read() && (hops.NodeType == XmlNodeType.Element))
                                         {
-                                            if (hops.HasAttributes)
+                                            if (hops.HasAttributes && hops.Name == "hop")
                                             {
                                                 DeviceTraceRoute deviceTraceRoute = new DeviceTraceRoute();
 
