@@ -18,7 +18,8 @@ public class RegistryHelper
 
     public RegistryKey? CreateKey(string key)
     {
-        using var rootKey = GetRootKey();
+        using var rootKey = GetRootKey()
+            ?? RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).CreateSubKey(RootName);
         return rootKey.CreateSubKey(key);
     }
 
