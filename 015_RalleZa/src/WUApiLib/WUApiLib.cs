@@ -535,7 +535,7 @@ namespace WUApiLib {
         /// <summary>
         /// The flags are passed to the service unchanged.
         /// </summary>
-        [DispIdAttribute(1610874882)]
+        [DispIdAttribute(1610940417)]
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         new void Commit([In()] uint dwFlags);
     }
