@@ -89,7 +89,7 @@ namespace ELLEDEX.Framework.Utils.Tests
             Assert.Equal(
                 "Name,When,Count," + Environment.NewLine +
                 "\"a,\"\"b\"\"\",2024-01-02,," + Environment.NewLine +
-                ",2024-01-02 02:05:00,," + Environment.NewLine,
+                ",2024-01-02 14:05:00,," + Environment.NewLine,
                 File.ReadAllText(file));
         }
     }

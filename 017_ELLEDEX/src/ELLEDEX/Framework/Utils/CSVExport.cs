@@ -62,22 +62,22 @@ namespace ELLEDEX.Framework.Utils
             }
             else if (value is DateTime)
             {
-                // Midnight values are written as date only. The time format uses "hh", a 12-hour
-                // clock with no AM/PM, so 14:05:00 is written as 02:05:00.
+                // Midnight values are written as date only. The time format uses "HH", a 24-hour
+                // clock, so 14:05:00 is written as 14:05:00.
                 if (((DateTime)value).TimeOfDay.TotalSeconds == 0)
                     return ((DateTime)value).ToString(@"yyyy-MM-dd");
                 else
-                    return ((DateTime)value).ToString(@"yyyy-MM-dd hh:mm:ss");
+                    return ((DateTime)value).ToString(@"yyyy-MM-dd HH:mm:ss");
             }
             else
             {
                 string res = value.ToString();
 
                 // correzione del separatore
-                if (res.Contains(",") || res.Contains("\""))
+                if (res.Contains(",") || res.Contains("\"") || res.Contains("\n") || res.Contains("\r"))
                 {
                     // Quotes are doubled and the whole value is wrapped, so a,"b" becomes
-                    // "a,""b""". Values holding only line breaks are not wrapped.
+                    // "a,""b""". Values holding line breaks are wrapped as well.
                     res = "\"" + res.Replace(@"""", @"""""") + "\"";
                 }
 
