@@ -114,6 +114,7 @@ namespace ELLEDEX.Framework.Utils
         private int _maxIntervalSeconds;
         private InvalidRequestDelegate _invalid;
         private ConcurrentList<string, RequestData> _requests = new ConcurrentList<string, RequestData>();
+        private readonly object _recordLock = new object();
 
         #endregion
 
@@ -217,7 +218,7 @@ namespace ELLEDEX.Framework.Utils
             // Go through each rule and see if it's still processing as valid
             RequestData requestData = _requests[key];
 
-            lock (requestData)
+            lock (requestData.Requests)
             {
                 foreach (RequestRule rule in _rules)
                 {
@@ -269,14 +270,17 @@ namespace ELLEDEX.Framework.Utils
         /// <returns></returns>
         public bool RecordRequest(string key, bool fireEventIfInvalid = false, string ipAddress = null)
         {
-            // if this is an invalid request, return not recorded
-            if (!this.IsValidRequest(key, fireEventIfInvalid, ipAddress))
-                return false;
+            lock (_recordLock)
+            {
+                // if this is an invalid request, return not recorded
+                if (!this.IsValidRequest(key, fireEventIfInvalid, ipAddress))
+                    return false;
 
-            // record this valid request
-            this.Record(key);
+                // record this valid request
+                this.Record(key);
 
-            return true;
+                return true;
+            }
         }
 
         #endregion
