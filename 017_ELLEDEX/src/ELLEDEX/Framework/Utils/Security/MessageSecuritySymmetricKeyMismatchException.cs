@@ -26,7 +26,7 @@ namespace ELLEDEX.Framework.Utils.Security
                 return;
             }
 
-            sb.Append(Convert.ToBase64String(bits));
+            sb.Append(bits.Length).Append(" bytes");
         }
 
         private static void ShowKeyBits(SymmetricKeyPair pair, StringBuilder sb)
