@@ -34,8 +34,8 @@ namespace ELLEDEX.Framework.Utils.Security
 
         public override string ToString()
         {
-            return string.Format("MessageSecurityValidationException (Message: {0}, AESKey: {1}, AESIV: {2}, Message XML: {3})",
-                Message, AESKey, AESIV, MessageXML);
+            return string.Format("MessageSecurityValidationException (Message: {0})",
+                Message);
         }
     }
 }
