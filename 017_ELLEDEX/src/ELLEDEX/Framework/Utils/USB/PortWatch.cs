@@ -73,7 +73,7 @@ namespace ELLEDEX.Framework.Utils.USB
             // WMI polls for instance changes every 3 seconds, so a notification can lag the device
             // change by up to that long.
             query.WithinInterval = new TimeSpan(0, 0, 3);
-            query.Condition = "TargetInstance ISA 'Win32_USBMinipPort' AND TargetInstance ISA 'Win32_PnPEntity'";
+            query.Condition = "TargetInstance ISA 'Win32_USBControllerDevice'";
             
             LiveWatch = new ManagementEventWatcher(scope, query);
             LiveWatch.EventArrived += new EventArrivedEventHandler(WatchEvent);
