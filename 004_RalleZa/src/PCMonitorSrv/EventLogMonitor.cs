@@ -86,7 +86,7 @@ namespace PCMonitorSrv
             catch (Exception ex)
             {
                 TraceLog.Trace(StringLookup.dwy(-629690913).ToString(), ex.ToString(), false);
-                this.errorReporter.vEbx2SK1M22INTB8b9xyO4wVbJwG6(ErrorCode.CmdWatchEventLog, ex);
+                this.errorReporter.HandleErrorCode(ErrorCode.CmdWatchEventLog, ex);
             }
         }
 
@@ -310,7 +310,7 @@ namespace PCMonitorSrv
             catch (Exception ex)
             {
                 TraceLog.Trace(StringLookup.dwy(-629690913).ToString(), ex.ToString(), false);
-                this.errorReporter.vEbx2SK1M22INTB8b9xyO4wVbJwG6(ErrorCode.CmdWatchEventLogCallback, ex);
+                this.errorReporter.HandleErrorCode(ErrorCode.CmdWatchEventLogCallback, ex);
             }
         }
 
@@ -350,7 +350,7 @@ namespace PCMonitorSrv
             catch (Exception ex)
             {
                 TraceLog.Trace(StringLookup.dwy(-629690913).ToString(), ex.ToString(), false);
-                this.errorReporter.vEbx2SK1M22INTB8b9xyO4wVbJwG6(ErrorCode.CmdWatchEventLogRecordGot, ex);
+                this.errorReporter.HandleErrorCode(ErrorCode.CmdWatchEventLogRecordGot, ex);
             }
         }
 
@@ -388,7 +388,7 @@ namespace PCMonitorSrv
             catch (Exception ex)
             {
                 TraceLog.Trace(StringLookup.dwy(-629690913).ToString(), ex.ToString(), false);
-                this.errorReporter.vEbx2SK1M22INTB8b9xyO4wVbJwG6(ErrorCode.CmdWatchEventLogRecordGot, ex);
+                this.errorReporter.HandleErrorCode(ErrorCode.CmdWatchEventLogRecordGot, ex);
             }
         }
 
