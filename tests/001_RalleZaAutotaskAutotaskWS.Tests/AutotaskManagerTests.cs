@@ -45,6 +45,36 @@ namespace RalleZa.Autotask.Tests
         }
 
         [Fact]
+        public void ABackgroundTicketTheServiceRefusesIsTracedNotThrown()
+        {
+            string failure = null;
+            var traced = new System.Threading.ManualResetEventSlim();
+            Action<string, string> handler = (source, message) =>
+            {
+                if (source == "Autotask Manager" && message.StartsWith("Failed to create ticket"))
+                {
+                    failure = message;
+                    traced.Set();
+                }
+            };
+            TraceLog.OnTrace += handler;
+            try
+            {
+                using (var stub = new PsaStub())
+                {
+                    stub.Manager("wrong").CreateTicket("Disk C: is full", "", NotificationPriority.Critical);
+
+                    Assert.True(traced.Wait(TimeSpan.FromSeconds(30)), "the failure was not traced");
+                    Assert.Contains("System.Net.WebException", failure);
+                }
+            }
+            finally
+            {
+                TraceLog.OnTrace -= handler;
+            }
+        }
+
+        [Fact]
         public void ListsActiveAccountsPageByPage()
         {
             // 1203 active accounts take three queries of at most 500 rows; inactive ones are left out.

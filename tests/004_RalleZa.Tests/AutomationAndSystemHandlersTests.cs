@@ -68,6 +68,33 @@ public class AutomationAndSystemHandlersTests : IDisposable
     }
 
     [Fact]
+    public void OutputOverTheTaskLimitKeepsOnlyItsLastBytes()
+    {
+        var sent = new List<AutomationTaskProgress>();
+        using (var ended = new ManualResetEventSlim())
+        using (var manager = new AutomationTaskManager(progress =>
+        {
+            sent.Add(progress);
+            if (progress.TaskEnded)
+            {
+                ended.Set();
+            }
+            return new AutomationSetTaskProgressResponse();
+        }))
+        {
+            manager.StartTask(new AutomationTaskSerialNumber { TaskId = "8", TaskExecutionId = "1" }, new AutomationTaskData
+            {
+                MaximumOutputInBytes = 3,
+                Scripts = new List<AutomationScriptData> { Script(0, "printf abcdef") }
+            });
+
+            Assert.True(ended.Wait(TimeSpan.FromSeconds(40)));
+            Assert.Equal("def", sent.Single().ScriptOutput);
+            Assert.True(sent.Single().ScriptOutputTrimmed);
+        }
+    }
+
+    [Fact]
     public void WriteFileWritesTheFileTheServerDescribesAndRefusesOneWithoutPath()
     {
         string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));

@@ -130,13 +130,19 @@ public class IntegrationJobsTests : IDisposable
         {
             Version = "5.2.7",
             License = new StorageCraftService.ProductLicense { ProductName = "ShadowProtect", Activated = true, ExpirationDate = DateTime.Today.AddYears(1) },
-            Jobs = { new StorageCraftService.BackupJob { Id = "job-1", Name = "System volume", RunSeconds = 0.5, FailWith = "The destination is not reachable." } }
+            Jobs = { new StorageCraftService.BackupJob { Id = "job-1", Name = "System volume", RunSeconds = 0.5, FailWith = "The destination is not reachable." } },
+            History = { Run("run-a"), Run("run-b"), Run("run-c") }
         });
         RuntimeSettings.MonitorStorageCraft = true;
         RuntimeSettings.SendNotificationOnStorageCraftFailedBackups = true;
         Installed(ServerModuleType.StorageCraft);
         Dispatch(Command.StorageCraftBackupJobs);
         Assert.Contains("System volume", Received("SetStorageCraftBackupJobs"));
+        // The next page after the last entry the server has (newest first): only the older run.
+        Dispatch(Command.StorageCraftBackupHistory, "job-1@@@@run-b");
+        string history = Received("SetStorageCraftBackupHistory");
+        Assert.Contains("run-a", history);
+        Assert.DoesNotContain("run-c", history);
         Dispatch(Command.StorageCraftTask, "job-1");
         Thread.Sleep(1500);
         // The manager's check (each minute) finds the failed run.
@@ -194,6 +200,12 @@ public class IntegrationJobsTests : IDisposable
             Dispatch(command, arguments);
             Assert.Contains(expected, Received(operation));
         }
+    }
+
+    /// <summary>A finished run of job-1 in the StorageCraft service's history.</summary>
+    private static StorageCraftService.BackupRun Run(string id)
+    {
+        return new StorageCraftService.BackupRun { Id = id, JobId = "job-1", StartTime = DateTime.Today, EndTime = DateTime.Today, State = "Succeeded" };
     }
 
     /// <summary>Runs the check that a manager of the service runs on its timer.</summary>

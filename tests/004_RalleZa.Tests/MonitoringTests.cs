@@ -70,6 +70,21 @@ public sealed class MonitoringTests : IDisposable
     }
 
     [Fact]
+    public void TheFirstPushAfterStartKeepsWhatTheLastRunLeftQueued()
+    {
+        using (var left = NotificationAdapterFactory.CreateNotificationAdapter("PCMonitor_Notifications_1"))
+        {
+            left.SetValue(new NotificationAdapter(Alert("left", NotificationPriority.CRITICAL)));
+        }
+        using (var queue = NotificationAdapterFactory.CreateNotificationAdapter("PCMonitor_Notifications_1"))
+        {
+            queue.SetValue(new NotificationAdapter(Alert("new", NotificationPriority.CRITICAL)));
+            Assert.Equal("left", queue.GetValue().Notification.NotificationMessages[0].Parameters[0]);
+            Assert.Equal("new", queue.GetValue().Notification.NotificationMessages[0].Parameters[0]);
+        }
+    }
+
+    [Fact]
     public void HelpDeskTicketsArePrefixedByPriorityAndSentOnlyForForwardedOnes()
     {
         string dir = Path.Combine(Path.GetDirectoryName(typeof(MonitoringTests).Assembly.Location), "zendesk");

@@ -210,6 +210,27 @@ public sealed class ToolsTests : IDisposable
         }
     }
 
+    [Fact]
+    public void DiagnosticLogsPackAFileNamedByBothListsAndSendIt()
+    {
+        // A file that both the include list (its extension) and the pattern list name.
+        string file = Path.Combine(RuntimeSettings.StartPath, Guid.NewGuid().ToString("N") + ".rzbundle");
+        File.WriteAllText(file, "agent log");
+        string working = RuntimeSettings.WorkingPath;
+        Directory.CreateDirectory(working);
+        try
+        {
+            Set("archiveBuilder", new SupportBundleBuilder(new IIdentifierFormatter[0]));
+            Invoke("SendDiagnosticLogs", new Request(RuntimeSettings.ComputerIdentifier, "1", Command.FileTransfer, "100000|bundle-1|.rzbundle||*.rzbundle|5|5|50"));
+            Assert.Contains("bundle-1", Received("SendDiagnosticLogsPackage", "bundle-1"));
+        }
+        finally
+        {
+            File.Delete(file);
+            Directory.Delete(working, true);
+        }
+    }
+
     /// <summary>A plug-in whose page shows the last text the server put in.</summary>
     public sealed class ToolsPlugin : RalleZa.Client.ClientPlugin
     {

@@ -58,6 +58,16 @@ namespace PCMonitorManager.Tests
         }
 
         [Fact]
+        public void AuthenticationTicket_ReadBackWithItsKeyValidatesForItsEmail()
+        {
+            string ticket = new AuthenticationTicket("user@example.com", "token-1", DateTime.UtcNow.AddMinutes(10), "totp-key").GetTicket();
+
+            AuthenticationTicket read = new AuthenticationTicket(ticket, "totp-key");
+
+            read.Validate("user@example.com");
+        }
+
+        [Fact]
         public void ScopedToken_RefusesAnotherAudienceKeyOrText()
         {
             string token = new ScopedToken(1, "computer-1", 10, "dashboard", "manager", "settings", "n-1", false, false, false, "key").GetToken();

@@ -170,6 +170,40 @@ namespace PCMonitorManager.Tests
         }
 
         [Fact]
+        public void Form_SavesTheServerBoxAsTheDomainControllerInExchange2007Mode()
+        {
+            RuntimeSettings.ExchangeServerVersion = ExchangeServerVersion.Ex2007;
+            RuntimeSettings.ExchangeServerName = "exchange-1";
+            RuntimeSettings.ExchangeServerDomainController = "dc-old";
+
+            using (MonitorSettingsForm form = new MonitorSettingsForm(new string[0]))
+            {
+                Assert.Equal("dc-old", Control<TextBox>(form, "txtExchange_ServerName").Text);
+                Control<TextBox>(form, "txtExchange_ServerName").Text = "dc-1";
+
+                Call(form, "OnApplyClick", null, EventArgs.Empty);
+            }
+
+            Assert.Equal("dc-1", RuntimeSettings.ExchangeServerDomainController);
+            Assert.Equal("exchange-1", RuntimeSettings.ExchangeServerName);
+        }
+
+        [Fact]
+        public void SnmpAgentEdit_QueryingTheDeviceLeavesTheCallersAgentAsItWas()
+        {
+            SNMPConfigAgent agent = new SNMPConfigAgent { Identifier = "agent-1", Name = "switch", Endpoint = new SNMPConfigAgentEndpoint("127.0.0.1", 161), Version = SNMPConfigAgentVersion.V2C, Comunity = "public" };
+            using (SnmpAgentEditForm form = new SnmpAgentEditForm(agent))
+            {
+                Control<TextBox>(form, "textName").Text = "router";
+
+                Assert.NotNull(Call(form, "GetCrawlerInstance"));
+            }
+
+            // Cancel: the caller's agent keeps what it had.
+            Assert.Equal("switch", agent.Name);
+        }
+
+        [Fact]
         public void Connect_TheServerAcceptsTheListedAccountOnly()
         {
             // data.json's account, at the management-server stand-in as the custom server.

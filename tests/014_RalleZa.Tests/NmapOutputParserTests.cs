@@ -80,6 +80,20 @@ namespace RalleZa.Discovery.Tests
         }
 
         [Fact]
+        public void ATraceWithOneHopGivesOneHop()
+        {
+            string file = TempXml(
+                "<host><status state=\"up\"/><address addr=\"127.0.0.1\" addrtype=\"ipv4\"/>" +
+                "<trace port=\"80\" proto=\"tcp\"><hop ttl=\"1\" ipaddr=\"127.0.0.1\" rtt=\"0.05\" host=\"localhost\"/></trace></host>");
+
+            var device = Assert.Single(new NmapOutputParser().Read(file));
+
+            var hop = Assert.Single(device.DeviceTraceRoutes);
+            Assert.Equal("127.0.0.1", hop.HopIpAddress);
+            Assert.Equal("80", hop.TracePort);
+        }
+
+        [Fact]
         public void ABrokenFileFailsAsAWhole()
         {
             string file = TempXml("<host><status state=\"up\"/><address addr=\"127.0.0.1\"/></host>");
