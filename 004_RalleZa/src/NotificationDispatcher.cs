@@ -59,11 +59,6 @@ public sealed class NotificationDispatcher : NotificationSenderBase
 
     #region fields (threading) [private] ....................................
     /// <summary>
-    /// Handles the queue notifications.
-    /// </summary>
-    private readonly ManualResetEventSlim THREAD_LOCK = new ManualResetEventSlim(false);
-    
-    /// <summary>
     /// Handles the notifications transmited.
     /// </summary>
     private readonly ConcurrentDictionary<Guid, Boolean> NOTIFICATIONS_PROCESSED = new ConcurrentDictionary<Guid, Boolean>();
@@ -312,7 +307,7 @@ public sealed class NotificationDispatcher : NotificationSenderBase
             return;
         }
         finally {
-            // The result is recorded and the event set in every case, including failures. A
+            // The result is recorded and the waiters pulsed in every case, including failures. A
             // waiting SendPooled caller is woken even when nothing was dequeued.
             ExecutionResult result = ExecutionUtils.DoSafe(() => {
                 lock (NOTIFICATIONS_PROCESSED) {
@@ -320,7 +315,6 @@ public sealed class NotificationDispatcher : NotificationSenderBase
                     if (notification != null && !NOTIFICATIONS_PROCESSED.TryAdd(notification.Id, succeeded))
                         ReportExecutionDetails($"Duplicate value {notification.Notification.Type}");
 
-                    THREAD_LOCK.Set();
                     Monitor.PulseAll(NOTIFICATIONS_PROCESSED);
                 }
             });
@@ -390,8 +384,6 @@ public sealed class NotificationDispatcher : NotificationSenderBase
             return;
 
         if (disposing) {
-            this.THREAD_LOCK.Dispose();
-
             //  dispose the queues
             this.NotificationsQueue?.Dispose();
         }
@@ -403,20 +395,6 @@ public sealed class NotificationDispatcher : NotificationSenderBase
     {
         this.Dispose2(true);
         GC.SuppressFinalize(this);
-    }
-    #endregion
-    #region methods (timeout) [private]......................................
-    /// <summary>
-    /// Creates a cancellation token that is cancelled after the specified timeout.
-    /// </summary>
-    /// <param name="timeout">The timeout.</param>
-    /// <returns>Returns the cancellation token.</returns>
-    private CancellationToken GetCancellationToken(TimeSpan timeout)
-    {
-        // The source is never disposed; each call leaves a timer running until it fires.
-        CancellationTokenSource cts = new CancellationTokenSource();
-        cts.CancelAfter(timeout);
-        return cts.Token;
     }
     #endregion
 }
