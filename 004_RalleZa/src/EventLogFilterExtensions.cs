@@ -16,9 +16,7 @@ internal static class EventLogFilterExtensions
         long keywords = record.Keywords ?? 0;
         EventLogEntryType type = (keywords & AuditFailure) != 0 ? EventLogEntryType.FailureAudit
             : (keywords & AuditSuccess) != 0 ? EventLogEntryType.SuccessAudit
-            : record.Level == 1 || record.Level == 2 ? EventLogEntryType.Error
-            : record.Level == 3 ? EventLogEntryType.Warning
-            : EventLogEntryType.Information;
+            : ToEntryType(record.Level);
         string message;
         try
         {
@@ -29,5 +27,23 @@ internal static class EventLogFilterExtensions
             message = null;
         }
         return filter.Matches(record.LogName, type, message);
+    }
+
+    /// <summary>
+    /// The entry type of a record's level: critical (1) and error (2) are errors, warning (3) a
+    /// warning, and any other level information.
+    /// </summary>
+    public static EventLogEntryType ToEntryType(byte? level)
+    {
+        switch (level)
+        {
+            case 1:
+            case 2:
+                return EventLogEntryType.Error;
+            case 3:
+                return EventLogEntryType.Warning;
+            default:
+                return EventLogEntryType.Information;
+        }
     }
 }

@@ -355,7 +355,7 @@ public sealed class EventLogWatchService : IReloadable
 
 				// The record level is mapped to EventLogEntryType; a level without a matching
 				// member is reported as information.
-				var parameters = new EventLogNotification(record.Id, record.LogName, eventLogFilter.Settings.Name, ToEntryType(record.Level),record.FormatDescription(), record.ProviderName);
+				var parameters = new EventLogNotification(record.Id, record.LogName, eventLogFilter.Settings.Name, EventLogFilterExtensions.ToEntryType(record.Level),record.FormatDescription(), record.ProviderName);
 				ProcessNotification(eventLogFilter.Settings, notification, record.FormatDescription(), parameters);
 			}
 		}
@@ -365,20 +365,6 @@ public sealed class EventLogWatchService : IReloadable
 			_errorReporter.HandleErrorCode(ErrorCode.EVENT_LOG_WATCHER_NOTIFICATION_CREATION_FAILED_EX, ex);
 		}
     }
-
-	private static EventLogEntryType ToEntryType(byte? level)
-	{
-		switch (level)
-		{
-			case 1:
-			case 2:
-				return EventLogEntryType.Error;
-			case 3:
-				return EventLogEntryType.Warning;
-			default:
-				return EventLogEntryType.Information;
-		}
-	}
 
 	private Notification GetNotification(ProfileSettingsWithMetadata<EventLogFilter> eventLogFilterWithMetadata)
 	{

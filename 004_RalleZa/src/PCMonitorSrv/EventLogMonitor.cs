@@ -378,7 +378,7 @@ namespace PCMonitorSrv
                         {
                             EventRecord record = recordArgs.EventRecord;
 
-                            EventLogNotification parameters = new EventLogNotification(record.Id, record.LogName, matchingFilter.Settings.Name, ToEntryType(record.Level.Value), record.FormatDescription(), record.ProviderName);
+                            EventLogNotification parameters = new EventLogNotification(record.Id, record.LogName, matchingFilter.Settings.Name, EventLogFilterExtensions.ToEntryType(record.Level.Value), record.FormatDescription(), record.ProviderName);
 
                             SendNotification(matchingFilter.Settings, notification, record.FormatDescription(), parameters);
                         }
@@ -389,23 +389,6 @@ namespace PCMonitorSrv
             {
                 TraceLog.Trace(StringLookup.dwy(-629690913).ToString(), ex.ToString(), false);
                 this.errorReporter.HandleErrorCode(ErrorCode.CmdWatchEventLogRecordGot, ex);
-            }
-        }
-
-        /// <summary>
-        /// Maps a record severity level (1 critical, 2 error, 3 warning) to an entry type.
-        /// </summary>
-        private static EventLogEntryType ToEntryType(byte level)
-        {
-            switch (level)
-            {
-                case 1:
-                case 2:
-                    return EventLogEntryType.Error;
-                case 3:
-                    return EventLogEntryType.Warning;
-                default:
-                    return EventLogEntryType.Information;
             }
         }
 
