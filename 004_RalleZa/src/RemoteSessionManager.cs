@@ -182,24 +182,7 @@ public sealed class RemoteSessionManager : IDisposable
                                     monitorSettings.Credentials?.Login, (k, val) =>
                                     {
                                         if (val != null && val != monitorSettings.Credentials.Login)
-                                        {
-                                            try
-                                            {
-                                                _settingsStore.SetValue(val);
-                                            }
-                                            catch (Exception ex)
-                                            {
-                                                LogMessage(ex.Message, false);
-                                            }
-                                            try
-                                            {
-                                                _settingsStore.DeleteValue(val);
-                                            }
-                                            catch (Exception ex)
-                                            {
-                                                LogMessage(ex.Message, true);
-                                            }
-                                        }
+                                            LogoffIdentity(val);
                                         return monitorSettings.Credentials.Login;
                                     });
                             }
@@ -332,25 +315,30 @@ public sealed class RemoteSessionManager : IDisposable
         // so DeleteValue still runs when SetValue fails.
         if (SessionHostNameMap.TryRemove(sessionId, out hostName))
         {
-            // non-blocking removal of user
-            try
-            {
-                _settingsStore.SetValue(hostName);
-                LogMessage($"{RcAgentService.AgentOperationalLogDescLogoffIdentity}{hostName}{RcAgentService.AgentOperationalLogDescSucceeded}", true);
-            }
-            catch (Exception ex)
-            {
-                LogMessage(ex.Message, false);
-            }
+            LogoffIdentity(hostName);
+        }
+    }
 
-            try
-            {
-                _settingsStore.DeleteValue(hostName);
-            }
-            catch (Exception ex)
-            {
-                LogMessage(ex.Message, true);
-            }
+    private void LogoffIdentity(string hostName)
+    {
+        // non-blocking removal of user
+        try
+        {
+            _settingsStore.SetValue(hostName);
+            LogMessage($"{RcAgentService.AgentOperationalLogDescLogoffIdentity}{hostName}{RcAgentService.AgentOperationalLogDescSucceeded}", true);
+        }
+        catch (Exception ex)
+        {
+            LogMessage(ex.Message, false);
+        }
+
+        try
+        {
+            _settingsStore.DeleteValue(hostName);
+        }
+        catch (Exception ex)
+        {
+            LogMessage(ex.Message, true);
         }
     }
 
