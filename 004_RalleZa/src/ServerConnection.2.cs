@@ -185,15 +185,9 @@ public sealed partial class ServerConnection : IServerConnection, IDisposable
                 {
                     try
                     {
-                        // The throttle slot is released once after Close returns. If Close throws,
-                        // the channel is aborted and Dispose releases the slot.
+                        // The throttle slot is not released here: Dispose releases it once, after
+                        // this call, whether Close succeeds or throws.
                         _server.Close();
-                        
-                        //  Keep track of closed connections
-                        if (_requestor.HasValue)
-                        {
-                            ReleaseSlotOnce();
-                        }
                     }
                     catch
                     {
@@ -222,12 +216,6 @@ public sealed partial class ServerConnection : IServerConnection, IDisposable
                     try
                     {
                         _secureServer.Close();
-                        
-                        //  Keep track of closed connections
-                        if (_requestor.HasValue)
-                        {
-                            ReleaseSlotOnce();
-                        }
                     }
                     catch
                     {
