@@ -6,7 +6,8 @@ It serves HTTPS on 127.0.0.1 only, asks every client for a certificate and accep
 given with --client-cert (the subscription's management certificate), wants the x-ms-version
 header, and answers the calls of IAzureServiceManagement from the subscriptions in the JSON file
 given with --data (see data.json beside this file). Start, shutdown and restart change the state of
-the role instance; deleting a deployment removes it. Answers are built from that state on each call.
+the role instance; deleting a role removes that machine, deleting a deployment removes it. Answers
+are built from that state on each call.
 
 usage: azure_management_stub.py --data data.json [--port 0] [--cert server.pem] [--client-cert client.pem]
 Prints "listening on PORT" once it accepts connections. server.pem (for 127.0.0.1) and
@@ -233,6 +234,9 @@ class Handler(BaseHTTPRequestHandler):
                 return self.not_found("role")
             if len(parts) == 8 and parts[6] == "roles" and method == "GET":
                 return self.send_xml(200, role_xml(None, dep, vm))
+            if len(parts) == 8 and parts[6] == "roles" and method == "DELETE":
+                dep["vms"].remove(vm)
+                return self.send_xml(202)
             if len(parts) == 9 and parts[6] == "roleinstances" and parts[8] == "Operations" and method == "POST":
                 try:
                     op = ET.fromstring(body).find("{%s}OperationType" % NS).text

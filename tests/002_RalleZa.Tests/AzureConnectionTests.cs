@@ -89,13 +89,15 @@ namespace RalleZa.CloudManagement.Tests
         }
 
         [Fact]
-        public void DeleteRemovesTheDeploymentOfTheMachine()
+        public void DeleteRemovesTheNamedMachineOnly()
         {
-            using (var stub = new ManagementStub())
+            // A second machine in the same deployment stays.
+            string json = File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(ManagementStub).Assembly.Location), "azure-management", "data.json"));
+            using (var stub = new ManagementStub(json.Replace("\"vms\": [", "\"vms\": [ { \"name\": \"web-vm2\" },")))
             {
                 new AzureConnection(stub.Settings()).ExecuteVirtualMachineCommand(VirtualMachineInstanceCommand.DELETE, "web-vm1");
 
-                Assert.Empty(new AzureConnection(stub.Settings()).ListVirtualMachineInstances().Instances);
+                Assert.Equal("web-vm2", Assert.Single(new AzureConnection(stub.Settings()).ListVirtualMachineInstances().Instances).Name);
             }
         }
 

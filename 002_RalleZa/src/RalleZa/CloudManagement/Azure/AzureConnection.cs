@@ -313,9 +313,7 @@ namespace RalleZa.CloudManagement.Azure
                         client.RestartRole(Settings.SubscriptionID, cached.HostedServiceName, cached.DeploymentName, cached.Name, new RestartRoleOperation());
                         break;
                     case VirtualMachineInstanceCommand.DELETE:
-                        // Sends only the service and deployment names, not the machine name that
-                        // the other three commands pass.
-                        client.DeleteRole(Settings.SubscriptionID, cached.HostedServiceName, cached.DeploymentName);
+                        client.DeleteRole(Settings.SubscriptionID, cached.HostedServiceName, cached.DeploymentName, cached.Name);
                         break;
                 }
             }

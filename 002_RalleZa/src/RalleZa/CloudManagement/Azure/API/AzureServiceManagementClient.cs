@@ -188,11 +188,12 @@ namespace RalleZa.CloudManagement.Azure.API
         /// <param name="subscriptionId"></param>
         /// <param name="serviceName"></param>
         /// <param name="deploymentName"></param>
-        public void DeleteRole(string subscriptionId, string serviceName, string deploymentName)
+        /// <param name="roleName"></param>
+        public void DeleteRole(string subscriptionId, string serviceName, string deploymentName, string roleName)
         {
             try
             {
-                Channel.DeleteRole(subscriptionId, serviceName, deploymentName);
+                Channel.DeleteRole(subscriptionId, serviceName, deploymentName, roleName);
             }
             catch (Exception ex)
             {

@@ -51,13 +51,9 @@ namespace RalleZa.CloudManagement.Azure.API
         [WebInvoke(UriTemplate = "/{subscriptionId}/services/hostedservices/{serviceName}/deployments/{deploymentName}/roleinstances/{roleName}/Operations", Method = "POST")]
         void RestartRole(string subscriptionId, string serviceName, string deploymentName, string roleName, RestartRoleOperation operation);
         
-        /// <summary>
-        /// The URI ends at the deployment with no role segment, so this DELETE addresses the whole
-        /// deployment.
-        /// </summary>
         [OperationContract]
-        [WebInvoke(UriTemplate = "/{subscriptionId}/services/hostedservices/{serviceName}/deployments/{deploymentName}", Method = "DELETE")]
-        void DeleteRole(string subscriptionId, string serviceName, string deploymentName);
+        [WebInvoke(UriTemplate = "/{subscriptionId}/services/hostedservices/{serviceName}/deployments/{deploymentName}/roles/{roleName}", Method = "DELETE")]
+        void DeleteRole(string subscriptionId, string serviceName, string deploymentName, string roleName);
 
         [OperationContract]
         [WebInvoke(UriTemplate = "/{subscriptionId}", Method = "GET")]
