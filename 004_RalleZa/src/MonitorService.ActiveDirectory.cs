@@ -815,9 +815,7 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
             // The stored version is overwritten before the install. If InstallUpdate throws, the
             // value stays as set.
             RuntimeSettings.CurrentServiceVersion = "10.X.X.XXX";
-            serviceUpdater.InstallUpdate(serviceUpdateInfo, RuntimeSettings.ProxySettings);
-
-            return true;
+            return serviceUpdater.InstallUpdate(serviceUpdateInfo, RuntimeSettings.ProxySettings);
         }
         catch (Exception ex)
         {

@@ -37,10 +37,10 @@ internal sealed class ServiceUpdater
 
     #region --- Download Update ---
 
-    internal void InstallUpdate(ServiceUpdateInfo serviceUpdateInfo, ProxySettings proxySettings)
+    internal bool InstallUpdate(ServiceUpdateInfo serviceUpdateInfo, ProxySettings proxySettings)
     {
         if (serviceUpdateInfo == null)
-            return;
+            return false;
 
         var log = new Simple(GetBinaryPath() + "Update.log", true);
 
@@ -154,11 +154,13 @@ internal sealed class ServiceUpdater
                 Process.Start(processStartInfo);
 
                 log.Write("[MonitoringAgent] end...");
+                return true;
             }
             else
             {
                 log.Write("[MonitoringAgent] error MD5 :(...");
                 IOOperations.DeleteFolder(tempPath, true);
+                return false;
             }
         }
         catch (Exception e)
@@ -168,6 +170,7 @@ internal sealed class ServiceUpdater
             {
                 FailureHandler(e);
             }
+            return false;
         }
     }
     #endregion

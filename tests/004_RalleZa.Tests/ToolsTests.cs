@@ -171,6 +171,10 @@ public sealed class ToolsTests : IDisposable
                 {
                     RuntimeSettings.CustomServerAddress = updateServer.Address;
                     Dispatch(Command.Update, null);
+                    // The update timer connects to the server itself when the package was not installed.
+                    RuntimeSettings.AutoUpdate = true;
+                    if (checksum != md5)
+                        Assert.False((bool)typeof(MonitorService).GetMethod("TryAutoUpdate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(service, null));
                 }
                 Assert.Equal(checksum == md5, File.Exists(updater));
             }
