@@ -118,14 +118,12 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
                 // Go throw each notification configuration
                 foreach (NotificationConfiguration cfg in loginConfigurations)
                 {
-                    // One Notification object is created per configuration and reused for every
-                    // user in the loop below. Titles, messages and parameters are added to it
-                    // again for each user before each ShouldNotify call.
-                    Notification notification = NotificationsHelpers.CreateNotification(NotificationType.USER_LOGGED_IN, cfg);
-
                     // For each user that was loged in create the notification
                     for (int i = 0; i < loggedInUsernames.Count; i++)
                     {
+                        // Each user gets a Notification of its own, so no title, message or
+                        // parameter of an earlier user is carried into it.
+                        Notification notification = NotificationsHelpers.CreateNotification(NotificationType.USER_LOGGED_IN, cfg);
                         NotificationMessage titleMsg = new NotificationMessage(NotificationTemplate.USER_LOGED_IN, new string[] {
                                                                                                                               loggedInUsernames[i],
                                                                                                                               RuntimeSettings.ComputerName,
