@@ -59,8 +59,7 @@ internal sealed class CommandResolver : IArcProvider
             case "DELETE_VMWARE_MACHINE_SNAPSHOT":
                 {
                 var command = new FormattedCommand<UniqueData<SnapshotData>>( this );
-                // Delete formats its text from the RevertSnapshot description.
-                command.SetFormatter ( data => VirtualMachineCommand.RevertSnapshot.GetEnumDescription () + ((ItemBasedData)data.Data).Identifier + "/" + data.Data.SnapshotId + "\"" );
+                command.SetFormatter ( data => VirtualMachineCommand.DeleteSnapshot.GetEnumDescription () + ((ItemBasedData)data.Data).Identifier + "/" + data.Data.SnapshotId + "\"" );
                 return command;
                 }
             case "ACKNOWLEDGE_VMWARE_ALARM":

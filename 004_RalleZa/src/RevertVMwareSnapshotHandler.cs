@@ -28,7 +28,7 @@ internal sealed class RevertVMwareSnapshotHandler : ActionHandlerBase2<UniqueDat
 		try
 		{
 			var connector = await connectorMap.GetAsync( task.Data.ConnectorId, cancellationToken );
-			var isSuccessful = await connector.IsReachableAsync( task.Data.SnapshotId, cancellationToken );
+			var isSuccessful = await connector.RevertToVirtualMachineSnapshotAsync( task.Data.SnapshotId, cancellationToken );
 			return new UniqueData<CommandExecutionResult>
 			{
 				UniqueId = task.UniqueId,

@@ -45,7 +45,7 @@ internal sealed class VMwareConnectionTester : IVmwareConnectionTester
             // login attempt fails.
             _service.SetModuleType(ServerModuleType.VMware);
 
-            var connection = new Connection(settings.Server, settings.UserName, settings.Password);
+            var connection = new Connection(settings.Server, settings.UserName, settings.Password, settings.TrustRemoteCertificate);
             connection.TestConnection();
 
             result.IsSuccess = true;

@@ -11,11 +11,18 @@ QueryEvents, AcknowledgeAlarm, the snapshot tasks and the host and virtual machi
 methods. Power methods check and change the state (InvalidPowerState / InvalidState faults);
 snapshots and acknowledgements are kept for later calls. Nothing is written back to the file.
 
+On the same port it serves HTTPS (https://127.0.0.1:PORT/sdk) with the self-signed certificate of
+the management server's stand-in (../management-server/server.pem): a connection whose first byte
+opens a TLS handshake is served over TLS.
+
 usage: vsphere_stub.py --data data.json [--port 0]
 Prints "listening on PORT" once it accepts connections.
 """
 import argparse
 import json
+import os
+import socket
+import ssl
 import sys
 import uuid
 import xml.etree.ElementTree as ET
@@ -324,6 +331,16 @@ class Handler(BaseHTTPRequestHandler):
         sys.stderr.write(format % args + "\n")
 
 
+class Server(HTTPServer):
+    """Plain HTTP, and HTTPS on the same port for a connection that opens with a TLS handshake."""
+
+    def finish_request(self, request, client_address):
+        if request.recv(1, socket.MSG_PEEK) == b"\x16":
+            with self.tls.wrap_socket(request, server_side=True) as secure:
+                return super().finish_request(secure, client_address)
+        super().finish_request(request, client_address)
+
+
 def main():
     parser = argparse.ArgumentParser()
     parser.add_argument("--data", required=True)
@@ -331,7 +348,9 @@ def main():
     options = parser.parse_args()
     with open(options.data) as file:
         Handler.inventory = Inventory(json.load(file))
-    server = HTTPServer(("127.0.0.1", options.port), Handler)
+    server = Server(("127.0.0.1", options.port), Handler)
+    server.tls = ssl.SSLContext(ssl.PROTOCOL_TLS_SERVER)
+    server.tls.load_cert_chain(os.path.join(os.path.dirname(os.path.abspath(__file__)), "..", "management-server", "server.pem"))
     print("listening on %d" % server.server_address[1], flush=True)
     server.serve_forever()
 

@@ -21,6 +21,7 @@ using RalleZa.Types.Integrations.Virtualization.HyperV;
 using RalleZa.Types.NetworkMonitoring;
 using Xunit;
 using VMwareSettings = RalleZa.Types.Integrations.Virtualization.VMware.ConnectionSettings;
+using SnapshotData = RalleZa.Types.Integrations.Virtualization.VMware.SnapshotData;
 using XenSettings = RalleZa.Types.Integrations.Virtualization.Xen.ConnectionSettings;
 
 namespace PCMonitorSrv.Tests
@@ -88,6 +89,10 @@ namespace PCMonitorSrv.Tests
             var test = Reply<UniqueData<TestConnectionResult>>("TEST_VMWARE_CONNECTION", new UniqueData<VMwareSettings> { UniqueId = "t1", Data = settings });
             Assert.Equal("t1", test.UniqueId);
             Assert.True(test.Data.IsSuccess);
+            // Over HTTPS with its self-signed certificate, which the user has the agent trust.
+            settings.Server = "https://" + vcenter.Address + "/sdk";
+            settings.TrustRemoteCertificate = true;
+            Assert.True(Reply<UniqueData<TestConnectionResult>>("TEST_VMWARE_CONNECTION", new UniqueData<VMwareSettings> { Data = settings }).Data.IsSuccess);
 
             Assert.Equal("7.0.3", Reply<ConnectorBasedData<VMwareServerInfo>>("SYNC_VMWARE_SERVER_INFO", new ConnectorBasedData { ConnectorId = 7 }, StringResolver.GetString(-3861448)).Data.Version);
 
@@ -103,6 +108,18 @@ namespace PCMonitorSrv.Tests
             // A monitored host is online unless it is not responding or disconnected.
             Assert.True(IsOnline("host-10"));
             Assert.False(IsOnline("host-11"));
+        }
+
+        [Fact]
+        public void ASnapshotDeletionIsLoggedAsADeletion()
+        {
+            var eventLog = new EventLogEntries();
+            Set("eventLog", eventLog);
+            Assert.Null(Reply<UniqueData<CommandExecutionResult>>("DELETE_VMWARE_MACHINE_SNAPSHOT", new UniqueData<SnapshotData>
+            {
+                Data = new SnapshotData { ConnectorId = 7, Identifier = "vm-30", SnapshotId = "snapshot-2" }
+            }).Data.Error);
+            Assert.Equal("Delete snapshot \"vm-30/snapshot-2\"", Assert.Single(eventLog));
         }
 
         [Fact]
@@ -232,6 +249,13 @@ namespace PCMonitorSrv.Tests
             RemoteDeviceBase device = ((IVirtualizationDeviceFactory)Invoke("GetVirtualizationDeviceFactory")).Create(new NetworkDeviceConfigurationForAgent { Identifier = identifier });
             device.UpdateState(CancellationToken.None);
             return device.IsOnline;
+        }
+
+        private sealed class EventLogEntries : System.Collections.Generic.List<string>, IEventLogWriter
+        {
+            public void WriteEntry(string source, string message, System.Diagnostics.EventLogEntryType entryType) => Add(message);
+            public void WriteAuditEntry(string source, string message, System.Diagnostics.EventLogEntryType entryType) => Add(message);
+            public string GetSource() => "test";
         }
 
         private object Invoke(string method, params object[] arguments)

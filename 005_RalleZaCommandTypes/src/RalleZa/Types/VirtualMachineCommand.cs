@@ -20,6 +20,9 @@ namespace RalleZa.Types
         ShutDown,
         Save,
         Pause,
-        Reset
+        Reset,
+        // Last, so the commands above keep their numbers.
+        [Description("Delete snapshot \"")]
+        DeleteSnapshot
     }
 }
