@@ -72,11 +72,9 @@ public sealed class ProcessConditionMonitor
     {
       if (this._isRunning)
         return;
+      this._isRunning = true;
       Task.Factory.StartNew((Action<object>) (data =>
       {
-        // The flag is set inside the task rather than under the lock, so two calls arriving before
-        // the task starts can both launch a check.
-        this._isRunning = true;
         try
         {
           Tuple<ICollection<ProcessCondition>, RunningProcesses> tuple = data as Tuple<ICollection<ProcessCondition>, RunningProcesses>;

@@ -235,7 +235,10 @@ public sealed class ReportEventDispatcher : IAsyncEventReporter, IDisposable
     /// <param name="request"></param>
     private void BufferFileTransfers(ReportEventRequest request)
     {
-        GetMergingBuffer(request.SessionIdentifier).EnqueueEvent(request);
+        lock (mergingBuffers)
+        {
+            GetMergingBuffer(request.SessionIdentifier).EnqueueEvent(request);
+        }
     }
 
 
@@ -248,13 +251,19 @@ public sealed class ReportEventDispatcher : IAsyncEventReporter, IDisposable
     /// <returns>The merged observation, if any.</returns>
     private ReportEventRequest EvictMergingBuffer(string sessionId)
     {
-        IEventReporter needle = GetMergingBuffer(sessionId);
-        IEventReporter removed;
-        // Removed before reading, so new bulk events for this session go into a fresh buffer.
-        mergingBuffers.TryRemove(sessionId, out removed);
+        List<ReportEventRequest> hay;
+        // Taken and cleared under the lock that BufferFileTransfers holds, so no bulk event for
+        // this session is added between the read and the clear.
+        lock (mergingBuffers)
+        {
+            IEventReporter needle = GetMergingBuffer(sessionId);
+            IEventReporter removed;
+            // Removed before reading, so new bulk events for this session go into a fresh buffer.
+            mergingBuffers.TryRemove(sessionId, out removed);
 
-        var hay = needle.GetEvents().ToList();
-        needle.ClearEvents();
+            hay = needle.GetEvents().ToList();
+            needle.ClearEvents();
+        }
 
         if (CollectionChecks.ListHasItems(hay))
         {
@@ -279,8 +288,7 @@ public sealed class ReportEventDispatcher : IAsyncEventReporter, IDisposable
     private IEventReporter GetMergingBuffer(string sessionId)
     {
         IEventReporter mergingBuffer;
-        // Check-then-set is not atomic; concurrent callers could each create a buffer for the same
-        // session.
+        // Check-then-set is not atomic; its callers hold the mergingBuffers lock.
         if (!mergingBuffers.TryGetValue(sessionId, out mergingBuffer))
         {
             mergingBuffer = componentFactory.CreateEventReporter(sessionId);

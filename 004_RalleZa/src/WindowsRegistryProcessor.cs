@@ -30,13 +30,10 @@ public sealed class WindowsRegistryProcessor : RegistryWriterBase
         {
             TraceLog.Trace("WindowsUpdate", $"Transmit multiple event: {value.GetValue().GetName()}, {value.GetValue().GetData()}, {writer.GetName()}", hasRecord: false);
 
-            // This runs before the skip check, so every entry is reported as deleted, including
-            // entries that are not re-sent below.
-            NotifyRegistryValueDeleted(value.GetValue(), writer);
-
-            // An integer-kind value with blank data is not forwarded as a change.
+            // An integer-kind value with blank data is reported as deleted, not forwarded as a change.
             if (IntegerValues.Contains(value.GetValue().GetKind()) && String.IsNullOrWhiteSpace(value.GetValue().GetData()))
             {
+                NotifyRegistryValueDeleted(value.GetValue(), writer);
                 TraceLog.Trace("WindowsUpdate", $"Skipping 0 integer: {value.GetValue().GetName()}", hasRecord: true);
 
                 continue;

@@ -147,6 +147,26 @@ public sealed class MonitoringTests : IDisposable
     }
 
     [Fact]
+    public void AHangCheckAskedTwiceAtOnceListsTheSessionOnce()
+    {
+        // The process listing of another session, as the session's tray helper answers it.
+        int listings = 0;
+        var condition = new ProcessCondition { ProcessName = "app.exe", SendNotificationWhenHang = true };
+        var monitor = new ProcessConditionMonitor((session, conditions) =>
+        {
+            System.Threading.Interlocked.Increment(ref listings);
+            System.Threading.Thread.Sleep(500);
+            return new List<ProcessStatus> { new ProcessStatus { Condition = condition, IsHanged = true } };
+        });
+        var processes = new RunningProcesses { Processes = new List<RunningProcess> { new RunningProcess { FileName = "app.exe", SessionId = Process.GetCurrentProcess().SessionId + 1 } } };
+
+        monitor.CheckProcessConditions(new[] { condition }, processes);
+        monitor.CheckProcessConditions(new[] { condition }, processes);
+        System.Threading.Thread.Sleep(1000);
+        Assert.Equal(1, listings);
+    }
+
+    [Fact]
     public void ServerMonitoringProfileAlertsUnderItsOwnId()
     {
         // The agent's server endpoint (its configuration file) and the server's stand-in handing out the

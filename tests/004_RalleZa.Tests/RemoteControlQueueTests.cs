@@ -1,10 +1,15 @@
 using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Linq;
+using Task = System.Threading.Tasks.Task;
 using Microsoft.Win32;
 using Newtonsoft.Json;
 using RalleZa.CommandTypes;
 using RalleZa.Service.RemoteControl;
 using RalleZa.Types;
+using RalleZa.Types.RD.Event;
+using RalleZa.Types.RD.Event.Data;
 using Xunit;
 
 namespace RalleZa.Agent.Tests
@@ -47,6 +52,27 @@ namespace RalleZa.Agent.Tests
             var again = new RemoteControlRequestCache();
             again.ClearSessions();
             Assert.Empty(again.ListSessionIds());
+        }
+
+        [Fact]
+        public void FileTransfersOfASessionFlushedMeanwhileAreAllSent()
+        {
+            // The agent's audit-event dispatcher: the tray helper's file transfers go to the
+            // session's buffer while the agent's update timer flushes the session.
+            string session = "session-" + Guid.NewGuid().ToString("N");
+            var sent = new ConcurrentBag<string>();
+            var dispatcher = new ReportEventDispatcher(r => { foreach (var file in ((FilesTransfer)r.AuditLog).Files) sent.Add(file.Name); }, new ComponentFactory(), () => new[] { session });
+            Task sender = null;
+            Task flusher = Task.Run(() => { while (sender == null || !sender.IsCompleted) dispatcher.FlushEvents(); });
+            for (int i = 0; i < 200; i++)
+            {
+                sender = dispatcher.ReportEventAsync(new ReportEventRequest { SessionIdentifier = session, LogType = ReportEventType.FileBulk, EventOccured = DateTime.UtcNow,
+                    AuditLog = new FilesTransfer { Files = new List<FileInfo> { new FileInfo { Name = "file" + i } } } });
+            }
+            sender.Wait();
+            flusher.Wait();
+            dispatcher.FlushEvents();
+            Assert.Equal(200, sent.Distinct().Count());
         }
 
         private static RcRequestArguments Request(string sessionId, bool isRc)
