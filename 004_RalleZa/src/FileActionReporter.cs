@@ -20,8 +20,7 @@ public sealed class FileActionReporter : IFileActionEvents
       ErrorType = errorType.GetValueOrDefault()
     };
 
-    // The send is not awaited, so the connection may be disposed before the asynchronous send has
-    // finished.
+    // The send waits for the server's answer, so it ends before the connection is disposed.
     using (var serviceController = MonitorService.GetInstance().CreateConnection(true, null))
       serviceController.ReportFileActionPrecheckStatus(fileActionPreCheckStatus);
   }

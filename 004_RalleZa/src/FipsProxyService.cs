@@ -15,6 +15,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Security;
 using System.Net.Sockets;
+using System.Runtime.InteropServices;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading;
@@ -181,7 +182,7 @@ internal sealed class FipsProxyService : IManagedService, ICommunicationHost, ID
                     continue;
                 }
 
-                using (var client = await this.listener.AcceptTcpClientAsync().ConfigureAwait(false))
+                using (var client = await this.AcceptProxyClientAsync().ConfigureAwait(false))
                 using (this.dataStream = client.GetStream())
                 {
                     startRetryAttempt = 0;
@@ -197,6 +198,8 @@ internal sealed class FipsProxyService : IManagedService, ICommunicationHost, ID
                             this.TraceDebug($"[{nameof(FipsProxyService)}] Connected client closed the connection");
 
                             await Task.Delay(5000, cancellationToken);
+
+                            break;
                         }
                     }
 
@@ -218,10 +221,68 @@ internal sealed class FipsProxyService : IManagedService, ICommunicationHost, ID
         this.TraceDebug($"FipsProxyService is shut down");
     }
 
+    [DllImport("iphlpapi.dll")]
+    private static extern int GetExtendedTcpTable(IntPtr tcpTable, ref int size, bool order, int ipVersion, int tableClass, int reserved);
+
+    /// <summary>
+    /// Accepts connections until one comes from the proxy process this service started; a
+    /// connection of any other local process is closed unread, so it cannot set the proxy port
+    /// or the certificate that is trusted.
+    /// </summary>
+    private async Task<TcpClient> AcceptProxyClientAsync()
+    {
+        while (true)
+        {
+            var client = await this.listener.AcceptTcpClientAsync().ConfigureAwait(false);
+
+            if (this.IsProxyProcessPort(((IPEndPoint)client.Client.RemoteEndPoint).Port))
+                return client;
+
+            this.TraceDebug($"[{nameof(FipsProxyService)}] Closed a connection that is not from the started proxy");
+            client.Close();
+        }
+    }
+
+    /// <summary>
+    /// Whether the IPv4 TCP table with owners (TCP_TABLE_OWNER_PID_ALL) gives the started proxy
+    /// process as the owner of the local port: rows of six DWORDs after the count, the local
+    /// port (network byte order) third and the process id last.
+    /// </summary>
+    private bool IsProxyProcessPort(int port)
+    {
+        var size = 0;
+        var table = IntPtr.Zero;
+
+        try
+        {
+            int result;
+
+            while ((result = GetExtendedTcpTable(table, ref size, false, 2, 5, 0)) == 122)
+            {
+                Marshal.FreeHGlobal(table);
+                table = Marshal.AllocHGlobal(size);
+            }
+
+            for (int i = 0, count = result == 0 ? Marshal.ReadInt32(table) : 0; i < count; i++)
+            {
+                var localPort = Marshal.ReadInt32(table, 4 + i * 24 + 8);
+
+                if (((localPort & 0xFF) << 8 | (localPort >> 8) & 0xFF) == port && Marshal.ReadInt32(table, 4 + i * 24 + 20) == this.processInstance?.Id)
+                    return true;
+            }
+
+            return false;
+        }
+        finally
+        {
+            Marshal.FreeHGlobal(table);
+        }
+    }
+
     private async Task<bool> ReceiveMessageAsync(CancellationToken cancellationToken)
     {
         byte[] buffer = new byte[2]; //The max data length is 65535. So indicator to hold the data length is of 2 bytes.
-        var bytesReceived = await this.dataStream.ReadAsync(buffer, 0, 2, cancellationToken);
+        var bytesReceived = await this.ReadFullyAsync(buffer, cancellationToken);
 
         if (bytesReceived == 0)
             return false;
@@ -231,7 +292,7 @@ internal sealed class FipsProxyService : IManagedService, ICommunicationHost, ID
 
         buffer = new byte[messageLength];
 
-        await this.dataStream.ReadAsync(buffer, 0, messageLength, cancellationToken);
+        await this.ReadFullyAsync(buffer, cancellationToken);
 
         var receivedRawData = Encoding.UTF8.GetString(buffer).TrimEnd('\0');
 
@@ -243,6 +304,20 @@ internal sealed class FipsProxyService : IManagedService, ICommunicationHost, ID
         await this.ProcessMessageAsync(receivedRawData, this.shutdownCancellation);
 
         return true;
+    }
+
+    /// <summary>
+    /// Reads until the buffer is full or the client closes the connection, as TCP may deliver a
+    /// message in several pieces; returns the number of bytes read.
+    /// </summary>
+    private async Task<int> ReadFullyAsync(byte[] buffer, CancellationToken cancellationToken)
+    {
+        int total = 0, read;
+
+        while (total < buffer.Length && (read = await this.dataStream.ReadAsync(buffer, total, buffer.Length - total, cancellationToken)) > 0)
+            total += read;
+
+        return total;
     }
 
     private async Task ProcessMessageAsync(string message, CancellationToken cancellationToken)
