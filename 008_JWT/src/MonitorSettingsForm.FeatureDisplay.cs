@@ -793,6 +793,9 @@ public sealed partial class MonitorSettingsForm : Form
                 case ComputerFeature.Security:
                     RuntimeSettings.DisplaySecurity = item.Checked;
                     break;
+                case ComputerFeature.Login:
+                    RuntimeSettings.DisplayLogin = item.Checked;
+                    break;
                 case ComputerFeature.Lock:
                     RuntimeSettings.DisplayLock = item.Checked;
                     break;

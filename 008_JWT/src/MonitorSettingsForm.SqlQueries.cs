@@ -396,8 +396,8 @@ public sealed partial class MonitorSettingsForm : Form
     this.btnPingDevicesMoveDown.Enabled = this.checkBoxSendNotificationOnDevicesPingResponses.Checked && this.listViewPorts.SelectedItems.Count == 1 &&
       this.listViewPorts.SelectedItems[0].Index < this.listViewPorts.Items.Count - 1;
 
-    this.btnPingDevicesExport.Enabled = this.checkBoxSendNotificationOnDevicesPingResponses.Checked;
-    this.btnPingDevicesImport.Enabled = this.checkBoxSendNotificationOnDevicesPingResponses.Checked && this.listViewPorts.Items.Count >= 1;
+    this.btnPingDevicesExport.Enabled = this.checkBoxSendNotificationOnDevicesPingResponses.Checked && this.listViewPorts.Items.Count >= 1;
+    this.btnPingDevicesImport.Enabled = this.checkBoxSendNotificationOnDevicesPingResponses.Checked;
   }
 
   private void OnPingSelectionChanged(object sender, EventArgs e)
@@ -500,6 +500,7 @@ public sealed partial class MonitorSettingsForm : Form
             else
               ++unsuccessfulImports;
           }
+          UpdatePingControlStates();
 
           // Same count message as the query import: one success gets no plural suffix, and
           // rejected duplicates are counted separately.

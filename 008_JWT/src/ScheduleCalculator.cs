@@ -224,9 +224,9 @@ public sealed class ScheduleCalculator
             tz = @"Default [UTC]";
         }
 
-        // Times are shown in the resolved zone, and "Default [UTC]" must be a valid Tzdb id here,
-        // or the lookup throws.
-        var nextOccuenceInTimeZone = GetLocalDateTime(schedule.Timestamp, GetDateTimeZone(tz));
+        // Times are shown in the schedule's own zone (a blank Label gives UTC); "Default [UTC]" is
+        // display text only.
+        var nextOccuenceInTimeZone = GetLocalDateTime(schedule.Timestamp, GetDateTimeZone(schedule.Label));
         //_type_ of Schedule
         switch (schedule.Misses)
         {
@@ -319,7 +319,7 @@ public sealed class ScheduleCalculator
                 }
                 else
                 {
-                    sb.Append($" {nextOccuenceInTimeZone.DayOfWeek}");
+                    sb.Append($" {nextOccuenceInTimeZone.Day}");
                 }
             }
 

@@ -58,7 +58,7 @@ public sealed class ScopedToken : TokenBase {
   /// <summary>
   /// Constructor for a saved token that must belong to the expected audience.
   /// </summary>
-  public ScopedToken(string expectedAudience, string token, string key = null) : this(token, key) {
+  public ScopedToken(string expectedAudience, string token, string key) : this(token, key) {
     // The audience check happens only after the full parse, so a token with bad content throws
     // from the parse first.
     if (GetAudience() != expectedAudience)

@@ -45,6 +45,16 @@ namespace PCMonitorManager.Tests
         }
 
         [Fact]
+        public void Describe_NamesTheDayOfTheMonthInTheSchedulesZoneOrPage()
+        {
+            // DescribeSchedule numbers its kinds 1 to 4; 3 is monthly on a day of the month.
+            SampleRecord monthly = new SampleRecord { Misses = 3, Hits = 1, Timestamp = Utc(2024, 1, 15, 10) };
+            Assert.Matches(@"^Every month on the 15 at .* \[Default \[UTC\] time\]$", ScheduleCalculator.DescribeSchedule(monthly, null));
+            monthly.Label = "Europe/Berlin";
+            Assert.Matches(@"T11:00.* \[Intranet time\]$", ScheduleCalculator.DescribeSchedule(monthly, "Intranet"));
+        }
+
+        [Fact]
         public void RefusesNoScheduleAnUnknownIntervalAndAZeroStep()
         {
             Assert.Throws<ArgumentNullException>(() => ScheduleCalculator.GetNextRunUtc(null, DateTime.UtcNow));

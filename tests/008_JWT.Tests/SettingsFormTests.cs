@@ -59,6 +59,8 @@ namespace PCMonitorManager.Tests
         {
             RuntimeSettings.SendNotificationOnEventLogFilters = true;
             RuntimeSettings.SendNotificationOnLowHDDSpace = true;
+            RuntimeSettings.SendNotificationOnDevicesPingResponses = true;
+            RuntimeSettings.DevicesPingResponses = new List<PingResponse>();
 
             using (MonitorSettingsForm form = new MonitorSettingsForm(new string[0]))
             {
@@ -73,6 +75,9 @@ namespace PCMonitorManager.Tests
                 // The boxes that load and save the settings switch the lists' buttons, at once.
                 Assert.True(Control<Button>(form, "_buttonEventLogDetails").Enabled);
                 Assert.True(Control<Button>(form, "_buttonAddLimit").Enabled);
+                // An empty device list can be imported into but has nothing to export.
+                Assert.True(Control<Button>(form, "btnPingDevicesImport").Enabled);
+                Assert.False(Control<Button>(form, "btnPingDevicesExport").Enabled);
                 Control<CheckBox>(form, "checkBoxSendNotificationOnEventLogFilters").Checked = false;
                 Control<CheckBox>(form, "checkBoxSendNotificationOnLowHDDSpace").Checked = false;
                 Assert.False(Control<Button>(form, "_buttonEventLogDetails").Enabled);
@@ -139,6 +144,7 @@ namespace PCMonitorManager.Tests
             RuntimeSettings.PrioritySendNotificationOnStartUp = NotificationPriority.CRITICAL;
             RuntimeSettings.EnableLock = true;
             RuntimeSettings.UseCustomServer = true;
+            RuntimeSettings.DisplayLogin = true;
 
             using (MonitorSettingsForm form = new MonitorSettingsForm(new string[0]))
             {
@@ -155,6 +161,10 @@ namespace PCMonitorManager.Tests
                 Control<CheckBox>(form, "checkBoxEnableLock").Checked = false;
                 Control<RadioButton>(form, "radioButtonMetric").Checked = true;
                 Control<PriorityComboBox>(form, "priorityControlNotificationOnStartUp").SetPriority(NotificationPriority.LOW);
+                foreach (ListViewItem item in Control<ListView>(form, "age").Items)
+                {
+                    if ((ComputerFeature)item.Tag == ComputerFeature.Login) item.Checked = false;
+                }
                 RuntimeSettings.ComputerConfigurationDataUpdated = false;
 
                 Call(form, "OnApplyClick", null, EventArgs.Empty);
@@ -162,6 +172,7 @@ namespace PCMonitorManager.Tests
 
             Assert.Equal("127.0.0.3", RuntimeSettings.PingServer);
             Assert.False(RuntimeSettings.EnableLock);
+            Assert.False(RuntimeSettings.DisplayLogin);
             Assert.Equal(UnitOfMeasure.Celsius, RuntimeSettings.UnitOfMeasure);
             Assert.Equal(NotificationPriority.LOW, RuntimeSettings.PrioritySendNotificationOnStartUp);
             Assert.Equal(2525, RuntimeSettings.EmailServerPort);
