@@ -84,22 +84,32 @@ internal sealed class ConnectorSyncService : IConnectorOperations
                 continue;
             }
 
-            Task task = this.apiClientsProvider
-                .GetConnectorSettings(connector.ConnectorType)
-                .UpdateDeviceAsync(connector.ConnectorId, connector.Settings, cancellationToken)
-                .ContinueWith(async completedTask =>
-                {
-                    try
+            Task task;
+            try
+            {
+                task = this.apiClientsProvider
+                    .GetConnectorSettings(connector.ConnectorType)
+                    .UpdateDeviceAsync(connector.ConnectorId, connector.Settings, cancellationToken)
+                    .ContinueWith(async completedTask =>
                     {
-                        await completedTask; // throw exception if any.
-                    }
-                    finally
-                    {
-                        // after task completing remove it from running tasks.
-                        runningTasks.TryRemove(connector.ConnectorId, out _);
-                    }
-                }, CancellationToken.None)
-                .Unwrap();
+                        try
+                        {
+                            await completedTask; // throw exception if any.
+                        }
+                        finally
+                        {
+                            // after task completing remove it from running tasks.
+                            runningTasks.TryRemove(connector.ConnectorId, out _);
+                        }
+                    }, CancellationToken.None)
+                    .Unwrap();
+            }
+            catch
+            {
+                // No task was started, so nothing else would free the claim taken above.
+                runningTasks.TryRemove(connector.ConnectorId, out _);
+                throw;
+            }
 
             // Swaps the placeholder for the task only if the entry is still null; if the task
             // already finished and removed the key, this does nothing.

@@ -468,6 +468,7 @@ internal sealed class FipsProxyService : IManagedService, ICommunicationHost, ID
                 ExecutionUtils.DoSafe(() =>
                 {
                     this.linkedTokenSource?.Dispose();
+                    this.linkedTokenSource = null;
                 });
             }
         }

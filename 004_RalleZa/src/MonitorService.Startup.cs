@@ -502,16 +502,16 @@ public sealed partial class MonitorService : ServiceBase, IRuleChecker, INotific
                 {
                     dataCollectionBusy = true;
                     // The timer is stopped during collection so ticks do not pile up while a long
-                    // collection runs.
+                    // collection runs, and started again in finally even when collection throws.
                     dataCollectionTimer.Enabled = false;
                     CollectStatistics();
-                    dataCollectionTimer.Enabled = true;
                 }
                 catch
                 {
                 }
                 finally
                 {
+                    dataCollectionTimer.Enabled = true;
                     // cycleCounter always stays in the range 0 to cycleLimit - 1. For example,
                     // with cycleLimit 4 it counts 0, 1, 2, 3, 0, and so on. It advances even when
                     // collection throws.

@@ -176,8 +176,10 @@ public sealed class SecureZipArchive : IDisposable
     }
 
     /// <summary>
-    /// Writes the archive to path, replacing any existing file there. A failed delete is rethrown
-    /// with the path, and the original exception is kept as the inner exception.
+    /// Writes the archive to path, replacing any existing file there. The archive's own file is
+    /// not deleted first, since its entries are read from it; ZipFile.Save replaces it through a
+    /// temporary file. A failed delete is rethrown with the path, and the original exception is
+    /// kept as the inner exception.
     /// </summary>
     public void SaveArchive(string path)
     {
@@ -187,7 +189,7 @@ public sealed class SecureZipArchive : IDisposable
         }
         try
         {
-            if (File.Exists(path))
+            if (File.Exists(path) && (this.zipFile.Name == null || !string.Equals(Path.GetFullPath(path), Path.GetFullPath(this.zipFile.Name), StringComparison.OrdinalIgnoreCase)))
             {
                 File.Delete(path);
             }

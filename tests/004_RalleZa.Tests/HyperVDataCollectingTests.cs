@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using Autofac;
 using HyperVWmi;
 using RalleZa.Service.Configuration.Management.VM;
 using RalleZa.Types;
@@ -32,6 +33,36 @@ namespace RalleZa.Service.Configuration.Tests
             Assert.Equal(new[] { "0001-web/HV-HOST", "0002-db/HV-HOST", "HV-HOST/" },
                 receiver.Devices.Select(device => device.Identifier + "/" + device.ParentIdentifier).OrderBy(text => text));
             Assert.Equal(new[] { "0001-web", "0002-db" }, server.Synced.OrderBy(id => id));
+        }
+
+        [Fact]
+        public void AConnectorWhoseUpdaterCouldNotStartIsHandledOnTheNextRequest()
+        {
+            var receiver = new DeviceReceiver();
+            var updaters = new ContainerBuilder();
+            updaters.RegisterInstance<IAsyncDeviceUpdater>(new HyperVDeviceSyncHandler(new LocalHyperV(new HyperVWmiStub("HV-HOST")), new SyncClient(), new StateSetter(), new FormatterProxy(new JsonHelper()), receiver)).Named<IAsyncDeviceUpdater>(ConnectorType.HyperV.ToString());
+            // The server first gives the connector a type the agent has no updater for, then Hyper-V.
+            var server = new ConnectorAnswers(new ConnectorDetails { ConnectorId = 8401, ConnectorType = (ConnectorType)99, IsActive = true, Settings = "{}" },
+                new ConnectorDetails { ConnectorId = 8401, ConnectorType = ConnectorType.HyperV, IsActive = true, Settings = "{}" });
+            IConnectorOperations connectors = new ConnectorSyncService(server, new ConnectorResolver(updaters.Build()), new CommandHandlerStub(null));
+
+            connectors.GetConnectorAsync(8401, CancellationToken.None).Wait();
+            connectors.GetConnectorAsync(8401, CancellationToken.None).Wait();
+
+            Assert.Equal(8401, receiver.ConnectorId);
+        }
+
+        private sealed class ConnectorAnswers : IConnectorDetailsSource
+        {
+            private readonly Queue<ConnectorDetails> answers;
+
+            public ConnectorAnswers(params ConnectorDetails[] answers)
+            {
+                this.answers = new Queue<ConnectorDetails>(answers);
+            }
+
+            public Task<ConnectorDetails> GetConnectorAsync(long connectorId, CancellationToken cancellationToken) => Task.FromResult(answers.Dequeue());
+            public Task<IEnumerable<ConnectorDetails>> GetAllConnectorsAsync(CancellationToken cancellationToken) => Task.FromResult<IEnumerable<ConnectorDetails>>(answers);
         }
 
         private sealed class LocalHyperV : IHyperVClientFactory

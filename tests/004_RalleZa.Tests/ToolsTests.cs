@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Threading;
@@ -184,6 +185,46 @@ public sealed class ToolsTests : IDisposable
         {
             File.Delete(updater);
         }
+    }
+
+    [Fact]
+    public void AnArchiveSavedBackToItsOwnFileKeepsEveryEntry()
+    {
+        string path = Path.Combine(folder, "archive.zip");
+        using (var archive = new SecureZipArchive(null))
+        {
+            archive.AddBytesEntry("one", new byte[] { 1 });
+            archive.SaveArchive(path);
+            archive.AddBytesEntry("two", new byte[] { 2 });
+            archive.SaveArchive(path);
+        }
+        using (var archive = new SecureZipArchive(path))
+        {
+            archive.AddBytesEntry("three", new byte[] { 3 });
+            archive.SaveArchive(path);
+        }
+        using (var archive = new SecureZipArchive(path))
+        {
+            Assert.Equal(new byte[] { 1 }, archive.ReadEntryBytes("one"));
+            Assert.Equal(new byte[] { 2 }, archive.ReadEntryBytes("two"));
+            Assert.Equal(new byte[] { 3 }, archive.ReadEntryBytes("three"));
+        }
+    }
+
+    [Fact]
+    public void TheFipsProxyHostStoppedBeforeAnInitializeListensAgain()
+    {
+        RuntimeSettings.AgentCommunicationData = new AgentCommunicationData { IsFipsCompliantEnabled = true };
+        var host = new FipsProxyService(() => null, CancellationToken.None);
+        host.Start();
+        host.Stop();
+        // A proxy settings change re-initializes the host, which stops it again first.
+        host.Initialize();
+        using (var client = new TcpClient())
+        {
+            client.Connect(IPAddress.Loopback, (int)typeof(FipsProxyService).GetField("tcpListenerPort", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(host));
+        }
+        host.Dispose();
     }
 
     [Fact]
