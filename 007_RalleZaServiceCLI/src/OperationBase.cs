@@ -16,8 +16,21 @@ namespace RalleZa.Service.CLI
         /// <returns>An operation result.</returns>
         protected static T InvokeOperation<T>(Func<ICLIServer, T> func) where T : OperationResult
         {
-            // Each operation opens a fresh connection through Connect.
-            T result = func(CliServerClient.Connect());
+            // Each operation opens a fresh connection through Connect and closes it after the call;
+            // a failed call aborts it and its own exception goes on.
+            CliServerClient client = CliServerClient.Connect();
+            T result;
+            try
+            {
+                result = func(client);
+                client.Close();
+            }
+            catch
+            {
+                client.Abort();
+                throw;
+            }
+
             // Null results and error results both become exceptions, so callers only receive
             // results where IsError is false.
             if (result == null)

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace RalleZa.Service.CLI.Tests
@@ -38,6 +39,25 @@ namespace RalleZa.Service.CLI.Tests
                 Assert.True(process.WaitForExit(60000));
                 Assert.Equal(exitCode, process.ExitCode);
                 Assert.Equal(message, output);
+            }
+        }
+
+        [Fact]
+        public void ManyCallsInOneProcessCloseTheirConnections()
+        {
+            GlobalBrandConfig.AddBrandConfig(ProductBrandConfig.GetInstance(), true);
+            using (new CliServerHost())
+            {
+                var store = new ConfigStore("engine");
+                // Connections left open fill the host's limit and the later calls hang.
+                Assert.True(Task.Run(() =>
+                {
+                    for (int i = 0; i < 20; i++)
+                    {
+                        Assert.True(store.SetVariable("Foo", "v" + i));
+                        Assert.Equal("v" + i, store.GetVariable("Foo"));
+                    }
+                }).Wait(60000));
             }
         }
     }

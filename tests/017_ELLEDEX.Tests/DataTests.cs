@@ -22,6 +22,7 @@ namespace ELLEDEX.Framework.Utils.Tests
             Assert.Equal(3, back.Count);
 
             Assert.Equal("ab\tc", XmlUtils.ValidateXml("a&#1;b\t\u0001c"));
+            Assert.Equal("a&#9;&#10;&#13;b", XmlUtils.ValidateXml("a&#9;&#10;&#11;&#13;b"));
             Assert.Equal("&lt;a href=&quot;x&quot;&gt;&amp;&apos;", XmlUtils.EscapeXML("<a href=\"x\">&'"));
             Assert.Equal("&lt;", XmlUtils.UnescapeXML("&amp;lt;"));
             Assert.Throws<ArgumentNullException>(() => XmlUtils.DeserializeObject<Sample>(new byte[0]));

@@ -30,10 +30,18 @@ namespace RalleZa.Discovery.Services
 
             foreach (Device device in devices.Where(d => string.IsNullOrEmpty(d.MacAddress)))
             {
-                // IPAddress.Parse throws on a null or malformed IpAddress, and a failed ARP lookup
-                // throws Win32Exception; either one stops the loop and leaves later devices
-                // unchanged.
-                var macAddress = GetMacAddress(IPAddress.Parse(device.IpAddress));
+                // IPAddress.Parse throws on a null or malformed IpAddress, which stops the loop and
+                // leaves later devices unchanged; a device whose ARP lookup fails (Win32Exception)
+                // is skipped.
+                string macAddress;
+                try
+                {
+                    macAddress = GetMacAddress(IPAddress.Parse(device.IpAddress));
+                }
+                catch (Win32Exception)
+                {
+                    continue;
+                }
 
                 if (!discoveredMacAddresses.Contains(macAddress))
                 {

@@ -83,7 +83,7 @@ namespace ELLEDEX.Framework.Utils
                     regex = @"&#(?x:0x00|00?|[12]0|1[01])\;";
                     break;
                 default:
-                    regex = @"&#(?x:0x00|0*[1-8]|1[0-9]|0*2[0-9]|0?9)\;";
+                    regex = @"&#(?x:0x00|0*[1-8]|1[124-9]|0*2[0-9])\;";
                     break;
             }
 
