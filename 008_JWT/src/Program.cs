@@ -12,6 +12,9 @@ internal static class Program
     private static void Main(string[] args)
     {
         GlobalBrandConfig.AddBrandConfig(ProductBrandConfig.GetInstance(), true);
+        // The server calls wait on the UI thread; under Mono their replies can be posted to the
+        // forms' synchronization context, which that wait never runs, so none is installed.
+        WindowsFormsSynchronizationContext.AutoInstall = false;
         Application.EnableVisualStyles();
         Application.SetCompatibleTextRenderingDefault(false);
         Application.Run(new MonitorSettingsForm(args));

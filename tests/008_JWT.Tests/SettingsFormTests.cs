@@ -28,6 +28,8 @@ namespace PCMonitorManager.Tests
         public SettingsFormTests()
         {
             GlobalBrandConfig.AddBrandConfig(new TestBrand(Publisher), true);
+            // As the manager's Program.Main.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
         }
 
         public void Dispose()
